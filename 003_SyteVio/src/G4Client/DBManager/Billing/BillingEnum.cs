@@ -1,0 +1,176 @@
+using System;
+
+namespace SyteVio.G4Client.DBManager.Billing
+{
+    /// <summary>
+    /// Explicit values start at one, so a default zero is not a valid action.
+    /// </summary>
+    public enum InvoiceActionType
+    {
+        Invoice_Charge = 1,
+        Invoice_Void = 2,
+        Invoice_Refund = 3,
+        Invoice_Report = 4,
+        Invoice_Authorize = 5,
+        Invoice_Forfeit = 6,
+    }
+
+    public enum PaymentType
+    {
+        Automatic,
+        Manual,
+        Void,
+        Return,
+        Chargeback,
+    }
+
+    public enum InvoiceStatus
+    {
+        Scheduled,
+        InProgress,
+        Reprocessing,
+        Delinquent,
+        Cancelled,
+        Forfeited,
+        Completed,
+        Pending,
+    }
+
+    public enum PaymentProcessMode
+    {
+        InHouse,
+        ByBillingService,
+    }
+
+    public enum PaymentStatus
+    {
+        Success,
+        InProgress,
+        Processing,
+        Reprocessing,
+        Failed,
+        Void,
+        Returned,
+    }
+
+    /// <summary>
+    /// None is minus one, which makes Cash zero and the default value.
+    /// </summary>
+    public enum PaymentMethod
+    {
+        None = -1,
+        Cash,
+        CreditCard,
+        EFT,
+        Check,
+        Debit,
+    }
+
+    public enum TransactionStatus
+    {
+        New,
+        GoodStanding,
+        Reprocessing,
+        Delinquent,
+        Cancelled,
+        Forfeit,
+        Completed,
+        Refunded,
+        PartiallyRefunded,
+    }
+
+    public enum FinanceInfoStatus
+    {
+        Valid,
+        Invalid,
+    }
+
+    public enum ChargebackStatus
+    {
+        New,
+        InProgress,
+        Won,
+        Lost,
+    }
+
+    public enum BillingProcessResult
+    {
+        Success,
+        CommunicationFailed,
+        GatewayProcessFailed,
+        InvalidFinanceInfo,
+        BillingAccountNotSetup,
+    }
+
+    public enum PaymentMethodType
+    {
+        CreditCard,
+        EFT,
+    }
+
+    public enum BillingServiceStatus
+    {
+        Ready,
+        APIServiceNotAvailable,
+        APIServiceLoginFailed,
+        OrganizationNotRegistered,
+    }
+
+    /// <summary>
+    /// Unknown sits between the card brands, so InterAc and Debit come after it numerically.
+    /// </summary>
+    public enum CreditCardType
+    {
+        Visa,
+        Mastercard,
+        AMEX,
+        Discover,
+        Unknown,
+        InterAc,
+        Debit
+    }
+
+    public enum EFTCountry
+    {
+        US,
+        CA,
+        AU,
+        UK
+    }
+
+    public enum AccountType
+    {
+        PersonalSaving,
+        PersonalChequing,
+        CorporateSaving,
+        CorporateChequing
+    }
+
+    /// <summary>
+    /// Members mirror AccountType in the same order, so a cast between the two maps each kind to
+    /// its namesake.
+    /// </summary>
+    public enum BankAccountType
+    {
+        PersonalSaving,
+        PersonalChequing,
+        CorporateSaving,
+        CorporateChequing
+    }
+
+    /// <summary>
+    /// names for Billing objects. 
+    /// </summary>
+    public static class BillingObjectName
+    {
+        public const string Transaction = "Transaction";
+        public const string Invoice = "Invoice";
+        public const string Payment = "Payment";
+        public const string FinanceInfo = "FinanceInfo";
+        public const string Chargeback = "Chargeback";
+        public const string Contract = "Contract";
+        public const string Recurrence = "Recurrence";
+        public const string BillingSetting = "BillingSetting";
+    }
+
+}

@@ -1,0 +1,21 @@
+namespace SyteVio.G4Client.DBManager.DataDefinition
+{
+	public enum ActualDataType
+	{
+		Unknown, Entity, EntityCollection
+	}
+	/// <summary>
+	/// Members are declared on one line; values still follow declaration order from zero.
+	/// </summary>
+	public enum DataSaveAction
+	{
+		Save, Delete, SaveAzureImage, SaveAzureBlob, DeleteAzureBlob, DeleteAzureContainer
+	}
+
+    public enum AttendeeObject
+    {
+        Student,
+        Lead,
+        Attendance,
+    }
+}

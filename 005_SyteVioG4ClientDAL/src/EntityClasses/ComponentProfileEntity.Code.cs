@@ -1,0 +1,7 @@
+using System.Xml.Serialization;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL;
+
+namespace SyteVio.G4Client.DAL.EntityClasses
+{
+}

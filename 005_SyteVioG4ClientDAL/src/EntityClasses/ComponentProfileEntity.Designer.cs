@@ -1,0 +1,3 @@
+namespace SyteVio.G4Client.DAL.EntityClasses
+{
+}

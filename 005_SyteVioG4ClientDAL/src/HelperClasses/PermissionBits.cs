@@ -1,0 +1,51 @@
+using System;
+
+namespace SyteVio.G4Client.DAL.HelperClasses
+{
+	/// <summary>
+	/// Bit values that are used by permission settings.
+	/// </summary>
+	[Flags]
+	public enum PermissionBits
+	{
+		/// <summary>
+		/// Bit that represents view permission.
+		/// </summary>
+		View = 1,
+
+		/// <summary>
+		/// Bit that represents add permission.
+		/// </summary>
+		Add = 2,
+
+		/// <summary>
+		/// Bit that represents edit permission.
+		/// </summary>
+		Edit = 4,
+
+		/// <summary>
+		/// Bit that represents delete permission.
+		/// </summary>
+		Delete = 8,
+
+		/// <summary>
+		/// Indicates the user is allowed to perform the operation requested.
+		/// </summary>
+		Allow = 16,
+
+		/// <summary>
+		/// Indicates the user is denied to perform the operation requested.
+		/// </summary>
+		Deny = 32,
+
+		/// <summary>
+		/// Indicates the user is permitted to read but not to edit the record.
+		/// </summary>
+		ReadOnly = 64,
+
+		/// <summary>
+		/// Indicates the user is allowed to assign the permission to those within its scope.
+		/// </summary>
+		Assign = 128,
+	}
+}

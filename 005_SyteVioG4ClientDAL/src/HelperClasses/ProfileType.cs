@@ -1,0 +1,48 @@
+namespace SyteVio.G4Client.DAL.HelperClasses
+{
+	/// <summary>
+	/// Profile types can denote profiles for the public audience as well as internal used profiles.
+	/// </summary>
+	public enum ProfileType
+	{
+		/// <summary>
+		/// This means to take no security check.
+		/// </summary>
+		None = 0,
+
+		/// <summary>
+		/// Profile is meant for users from the public audience, e.g. who are not logged in.
+		/// </summary>
+		Public = 5,
+
+		/// <summary>
+		/// Profile is for everyone with a user account. This is typically a custom profile created by the administrator. For instance, an employees profile.
+		/// </summary>
+		Everyone = 10,
+
+		/// <summary>
+		/// Profile for members.
+		/// </summary>
+		Member = 20,
+
+		/// <summary>
+		/// Profile for machines. For options that are designed for machines, like the SQL profiler account.
+		/// </summary>
+		Machine = 25,
+
+		/// <summary>
+		/// Profile to identify a user account.
+		/// </summary>
+		User = 30,
+
+		/// <summary>
+		/// Profile for administrative tasks.
+		/// </summary>
+		Admin = 50,
+
+		/// <summary>
+		/// Profile for the owner.
+		/// </summary>
+		Owner = 60,
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace SyteVio.G4Platform.DAL
+{
+	/// <summary>
+	/// Index enum for TemplateValueTagParameterEntity. Contains an index for each field the entity has. When instantiating a resultset with an overload
+	/// which accepts field indexes, this enum can be used instead of direct numeric values.
+	/// </summary>
+	public enum TemplateValueTagParameterFieldIndex : int
+	{
+		/// <summary>ID</summary>
+		ID,
+		/// <summary>ClientID</summary>
+		ClientID,
+		/// <summary>TemplateValueTagId</summary>
+		TemplateValueTagId,
+		/// <summary>Value</summary>
+		Value,
+		/// <summary>ValueOrder</summary>
+		ValueOrder,
+		/// <summary>CreatedByUserId</summary>
+		CreatedByUserId,
+		/// <summary>CreatedDate</summary>
+		CreatedDate,
+		/// <summary>ModifiedByUserId</summary>
+		ModifiedByUserId,
+		/// <summary>ModifiedDate</summary>
+		ModifiedDate,
+		/// <summary>RowVersion</summary>
+		RowVersion,
+		/// <summary>Amount of fields in TemplateValueTagParameterEntity. Useful for declaring arrays.</summary>
+		AmountOfFields
+	}
+}
