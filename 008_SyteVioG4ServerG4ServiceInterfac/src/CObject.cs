@@ -268,6 +268,8 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         [ThreadStatic]
         protected static string _serverSessionId;
         protected bool _isNew = true;
+        protected bool _allowRegularUsers;
+        protected string _encryptionPassword = "<encryption-key>";
 
         public static string SessionId {
             get { return _sessionId; }
@@ -323,6 +325,10 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         
         public virtual IG4ServiceGateway CreateChannel() {
             return (_cf as  System.ServiceModel.ChannelFactory<IG4ServiceGateway>).CreateChannel();
+        }
+
+        public IG4ServiceGateway GetInstance() {
+            return GetInstance(null);
         }
 
         /// <summary>
@@ -493,7 +499,7 @@ namespace SyteVio.G4Server.G4ServiceInterface {
             }
             else {
                 loginResult = _apiService.Login(_userName, _password, _sessionId,
-                    false, runWorkflow);
+                    _allowRegularUsers, runWorkflow);
             }
 
             // Only a successful login updates the thread's service name and session id and clears

@@ -1,8 +1,6 @@
 using System;
 using System.ServiceModel;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.Data;
-using SyteVio.G4Server.G4ServiceInterface.Events;
 using System.Windows.Forms;
 using System.IO.Compression;
 

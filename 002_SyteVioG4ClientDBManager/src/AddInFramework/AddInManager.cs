@@ -117,7 +117,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             AddInHostView addIn = null;
             if (_appAddIns.TryGetValue(addInID, out addIn))
             {
-                run = addIn.RunFunction(functionName, selectedRecord, ref output);
+                run = addIn.RunFunction(functionName, selectedRecord, out output);
             }
 
             return run;
@@ -142,7 +142,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             AddInHostView addIn = null;
             if (_appAddIns.TryGetValue(addInID, out addIn))
             {
-                run = addIn.RunFunction(functionName, para, ref output);
+                run = addIn.RunFunction(functionName, para, out output);
             }
 
             return run;

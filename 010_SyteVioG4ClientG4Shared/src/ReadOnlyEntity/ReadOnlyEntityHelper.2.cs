@@ -1,12 +1,6 @@
 #region Directives
-using SyteVio.G4Client.G4Shared.Interface;
-using SyteVio.G4Client.NGPartsShared.ReadOnlyEntity;
-using SyteVio.G4Client.NGPartsShared.Interface.NGPartsViewInterface;
-using SyteVio.G4Client.G4Shared.Common;
 using System.Web;
 using System.Web.Caching;
-using SyteVio.G4Client.G4LookUp.LookUp;
-using SyteVio.G4Client.G4Shared.Extensions;
 #endregion
 
 namespace SyteVio.G4Client.G4Shared.ReadOnlyEntity
