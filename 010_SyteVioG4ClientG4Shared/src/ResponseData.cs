@@ -10,12 +10,20 @@ namespace SyteVio.G4Client.G4Shared
     public class ResponseData
     {
         protected bool _success;
+        protected string _messageText;
 
         [DataMember]
         public bool Success
         {
             get { return _success; }
             set { _success = value; }
+        }
+
+        [DataMember]
+        public string MessageText
+        {
+            get { return _messageText; }
+            set { _messageText = value; }
         }
     }
 }
