@@ -1,9 +1,10 @@
 namespace SyteVio.G4Client.G4Shared
 {
     /// <summary>
-    /// Kinds of custom field, cast from FieldType.ID. The values that the code also compares as
-    /// plain numbers keep those numbers (e.g. 18 MasterDetail, 19 LookUp, 34 Address); the others
-    /// take free ids.
+    /// Kinds of custom field, cast from FieldType.ID. The kinds that the code also compares as
+    /// plain numbers keep those numbers (18, 19, 39 and 40 are the lookups that workflow and
+    /// templating treat alike); names that the callers use for one kind share its value. The other
+    /// kinds take free ids.
     /// </summary>
     public enum CustFieldType
     {
@@ -17,24 +18,24 @@ namespace SyteVio.G4Client.G4Shared
         ObjectMappedInverse = 8,
         ObjectLookUp = 9,
         ObjectMasterDetail = 10,
-        OtherLookUp = 11,
+        IncidentBilledTimeEntryLookup = 11,
         MultiStringMV = 12,
-        OtherMasterDetail = 13,
-        LookupField = 14,
+        MultiReferenceFieldType = 13,
         DateTime = 15,
         Email = 16,
         MasterDetail = 18,
         LookUp = 19,
+        LookupField = LookUp,
         Formula = 20,
         PredefinedLocationName = 21,
-        IncidentBilledTimeEntryLookup = 23,
-        MultiReferenceFieldType = 25,
         Person = 27,
         DateTimeTwelveHour = 31,
         Address = 34,
         PredefinedUserName = 35,
         SubTypeField = 39,
+        OtherLookUp = SubTypeField,
         FloatingLookupField = 40,
+        OtherMasterDetail = FloatingLookupField,
         Image = 47
     }
 }
