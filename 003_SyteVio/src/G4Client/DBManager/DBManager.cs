@@ -10,8 +10,6 @@ namespace SyteVio.G4Client.DBManager
     using SyteVio.G4Client.DAL.HelperClasses;
     using SyteVio.G4Client.DBManager.DataDefinition;
     using SyteVio.G4Client.G4Shared;
-    using SyteVio.G4Client.G4Shared.ErrorHandling;
-    using SyteVio.G4Client.G4Shared.ErrorHandling.ExceptionHandling;
     using SyteVio.G4Client.G4Shared.SharedEnums;
     using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -6,8 +6,6 @@ namespace SyteVio.G4Client.DBManager
     using System.Xml.Serialization;
     using SyteVio.G4Client.DAL.HelperClasses;
     using SyteVio.G4Client.DBManager.FilterAndView;
-    using SyteVio.G4Client.G4Shared.ErrorHandling;
-    using SyteVio.G4Client.G4Shared.Licensing;
     using SyteVio.G4Client.G4Shared.SharedEnums;
     using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -6,9 +6,9 @@ using System.ServiceModel.Dispatcher;
 using System.Diagnostics;
 using System.ServiceModel;
 using System.Timers;
-using SyteVio.VelvoRix.G4Shared;
+using SyteVio.G4Client.G4Shared;
 
-namespace SyteVio.VelvoRix.DBManager
+namespace SyteVio.G4Client.DBManager
 {
     /// <summary>
     /// Client message inspector that stamps each outgoing call with the session and location

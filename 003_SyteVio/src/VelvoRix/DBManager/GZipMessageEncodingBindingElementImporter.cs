@@ -4,7 +4,7 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
 
-namespace SyteVio.VelvoRix.DBManager
+namespace SyteVio.G4Client.DBManager
 {
     /// <summary>
     /// Converts the gzip policy assertion found in imported service metadata into a gzip encoding

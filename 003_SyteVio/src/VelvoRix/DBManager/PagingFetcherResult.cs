@@ -1,6 +1,6 @@
 using System;
 
-namespace SyteVio.VelvoRix.DBManager
+namespace SyteVio.G4Client.DBManager
 {
     /// <summary>
     /// Holds one page of a paged fetch together with the totals needed to move between pages.

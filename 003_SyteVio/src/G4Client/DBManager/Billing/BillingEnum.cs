@@ -102,6 +102,16 @@ namespace SyteVio.G4Client.DBManager.Billing
         BillingAccountNotSetup,
     }
 
+    /// <summary>
+    /// Who processes a payment made with ProcessNow: the billing service or the organization itself.
+    /// </summary>
+    public enum BillingProcessor
+    {
+        None,
+        Billingservices,
+        InHouse,
+    }
+
     public enum PaymentMethodType
     {
         CreditCard,

@@ -352,5 +352,101 @@ namespace SyteVio.G4Client.DBManager.Properties {
                 return ResourceManager.GetString("DateValueYesterday", resourceCulture);
             }
         }
+        
+        internal static string ButtonStep1PaymentOptions {
+            get {
+                return ResourceManager.GetString("ButtonStep1PaymentOptions", resourceCulture);
+            }
+        }
+        
+        internal static string ButtonStep2CreateTransaction {
+            get {
+                return ResourceManager.GetString("ButtonStep2CreateTransaction", resourceCulture);
+            }
+        }
+        
+        internal static string DateValueLastNNMinutes {
+            get {
+                return ResourceManager.GetString("DateValueLastNNMinutes", resourceCulture);
+            }
+        }
+        
+        internal static string LabelFirstPayment {
+            get {
+                return ResourceManager.GetString("LabelFirstPayment", resourceCulture);
+            }
+        }
+        
+        internal static string LabelLastPayment {
+            get {
+                return ResourceManager.GetString("LabelLastPayment", resourceCulture);
+            }
+        }
+        
+        internal static string MsgBillingAccountSetupErrorMessage {
+            get {
+                return ResourceManager.GetString("MsgBillingAccountSetupErrorMessage", resourceCulture);
+            }
+        }
+        
+        internal static string SubjectPassword {
+            get {
+                return ResourceManager.GetString("SubjectPassword", resourceCulture);
+            }
+        }
+        
+        internal static string masCheckPaymentFailedtoReturn {
+            get {
+                return ResourceManager.GetString("masCheckPaymentFailedtoReturn", resourceCulture);
+            }
+        }
+        
+        internal static string msgCheckPaymentReturnedSuccessfully {
+            get {
+                return ResourceManager.GetString("msgCheckPaymentReturnedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string msgObjectIsDeleted {
+            get {
+                return ResourceManager.GetString("msgObjectIsDeleted", resourceCulture);
+            }
+        }
+        
+        internal static string msgPaymentChargedBackSuccessfully {
+            get {
+                return ResourceManager.GetString("msgPaymentChargedBackSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string msgPaymentFailedToChargeBack {
+            get {
+                return ResourceManager.GetString("msgPaymentFailedToChargeBack", resourceCulture);
+            }
+        }
+        
+        internal static string msgPaymentFailedToRefund {
+            get {
+                return ResourceManager.GetString("msgPaymentFailedToRefund", resourceCulture);
+            }
+        }
+        
+        internal static string msgPaymentRefundedSuccessfully {
+            get {
+                return ResourceManager.GetString("msgPaymentRefundedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string msgWrongFormula {
+            get {
+                return ResourceManager.GetString("msgWrongFormula", resourceCulture);
+            }
+        }
+        
+        internal static string msgWrongFormulaField {
+            get {
+                return ResourceManager.GetString("msgWrongFormulaField", resourceCulture);
+            }
+        }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace SyteVio.VelvoRix.DBManager.Billing
+namespace SyteVio.G4Client.DBManager.Billing
 {
     /// <summary>
     /// Field name strings used to address finance record columns by name. They are static fields,

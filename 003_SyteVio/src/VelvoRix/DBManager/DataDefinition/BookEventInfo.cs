@@ -1,7 +1,7 @@
 using System;
 
 
-namespace SyteVio.VelvoRix.DBManager.DataDefinition
+namespace SyteVio.G4Client.DBManager.DataDefinition
 {
     /// <summary>
     /// Describes one attendance entry for an event and whether it is booked. Marked serializable so

@@ -1,9 +1,9 @@
 using System;
-using SyteVio.VelvoRix.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.EntityClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.VelvoRix.G4Shared;
+using SyteVio.G4Client.G4Shared;
 
-namespace SyteVio.VelvoRix.DBManager.FilterAndView
+namespace SyteVio.G4Client.DBManager.FilterAndView
 {
     /// <summary>
     /// Carries what is needed to add or edit a filter. Marked serializable so it can be passed
