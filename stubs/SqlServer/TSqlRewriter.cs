@@ -1,0 +1,536 @@
+// Stand-in for SQL Server (see Program.cs): turns T-SQL into PostgreSQL SQL, rewriting only what the two
+// dialects spell differently. Each SQL Server catalog + schema is one PostgreSQL schema named "<catalog>_<schema>"
+// (lower case) in one database; identifiers are folded to lower case, as SQL Server compares them without case.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace SqlServerStandIn
+{
+    public enum TokenKind { Space, Comment, String, QuotedName, Word, Number, Parameter, GlobalVariable, Symbol }
+
+    public class Token
+    {
+        public TokenKind Kind;
+        public string Text;   // the text sent to PostgreSQL
+        public string Value;  // the name or string content
+
+        public Token(TokenKind kind, string text, string value) { Kind = kind; Text = text; Value = value; }
+
+        public bool IsWord(string word) { return Kind == TokenKind.Word && string.Equals(Value, word, StringComparison.OrdinalIgnoreCase); }
+        public bool IsSymbol(string symbol) { return Kind == TokenKind.Symbol && Text == symbol; }
+        public bool IsName { get { return Kind == TokenKind.Word || Kind == TokenKind.QuotedName; } }
+        public bool IsSignificant { get { return Kind != TokenKind.Space && Kind != TokenKind.Comment; } }
+        public override string ToString() { return Text; }
+    }
+
+    public static class TSqlLexer
+    {
+        public static List<Token> Tokenize(string sql)
+        {
+            var tokens = new List<Token>();
+            int i = 0, n = sql.Length;
+            while (i < n)
+            {
+                char c = sql[i];
+                int start = i;
+                if (char.IsWhiteSpace(c))
+                {
+                    while (i < n && char.IsWhiteSpace(sql[i])) i++;
+                    tokens.Add(new Token(TokenKind.Space, sql.Substring(start, i - start), null));
+                }
+                else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
+                {
+                    while (i < n && sql[i] != '\n') i++;
+                    tokens.Add(new Token(TokenKind.Comment, " ", null));
+                }
+                else if (c == '/' && i + 1 < n && sql[i + 1] == '*')
+                {
+                    int end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = end < 0 ? n : end + 2;
+                    tokens.Add(new Token(TokenKind.Comment, " ", null));
+                }
+                else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\''))
+                {
+                    if (c != '\'') i++;
+                    var value = new StringBuilder();
+                    i++;
+                    while (i < n)
+                    {
+                        if (sql[i] == '\'')
+                        {
+                            if (i + 1 < n && sql[i + 1] == '\'') { value.Append('\''); i += 2; continue; }
+                            i++;
+                            break;
+                        }
+                        value.Append(sql[i++]);
+                    }
+                    tokens.Add(new Token(TokenKind.String, "'" + value.ToString().Replace("'", "''") + "'", value.ToString()));
+                }
+                else if (c == '[' || c == '"')
+                {
+                    char close = c == '[' ? ']' : '"';
+                    var value = new StringBuilder();
+                    i++;
+                    while (i < n)
+                    {
+                        if (sql[i] == close)
+                        {
+                            if (i + 1 < n && sql[i + 1] == close) { value.Append(close); i += 2; continue; }
+                            i++;
+                            break;
+                        }
+                        value.Append(sql[i++]);
+                    }
+                    tokens.Add(new Token(TokenKind.QuotedName, QuoteName(value.ToString()), value.ToString()));
+                }
+                else if (c == '@' || c == '#' || char.IsLetter(c) || c == '_')
+                {
+                    i++;
+                    bool global = c == '@' && i < n && sql[i] == '@';
+                    if (global || (c == '#' && i < n && sql[i] == '#')) i++;
+                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '$' || sql[i] == '#' || sql[i] == '@')) i++;
+                    string text = sql.Substring(start, i - start);
+                    if (global) tokens.Add(new Token(TokenKind.GlobalVariable, text, text.Substring(2)));
+                    else if (c == '@') tokens.Add(new Token(TokenKind.Parameter, "@" + text.Substring(1).ToLowerInvariant(), text.Substring(1)));
+                    else if (c == '#') tokens.Add(new Token(TokenKind.QuotedName, QuoteName("tmp_" + text.TrimStart('#')), text));
+                    else tokens.Add(new Token(TokenKind.Word, text, text));
+                }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
+                {
+                    if (c == '0' && i + 1 < n && (sql[i + 1] == 'x' || sql[i + 1] == 'X'))
+                    {
+                        i += 2;
+                        while (i < n && Uri.IsHexDigit(sql[i])) i++;
+                        string hex = sql.Substring(start + 2, i - start - 2);
+                        tokens.Add(new Token(TokenKind.String, "'\\x" + hex + "'::bytea", hex));
+                        continue;
+                    }
+                    while (i < n && (char.IsDigit(sql[i]) || sql[i] == '.')) i++;
+                    if (i < n && (sql[i] == 'e' || sql[i] == 'E') && i + 1 < n && (char.IsDigit(sql[i + 1]) || sql[i + 1] == '-' || sql[i + 1] == '+'))
+                    {
+                        i += 2;
+                        while (i < n && char.IsDigit(sql[i])) i++;
+                    }
+                    tokens.Add(new Token(TokenKind.Number, sql.Substring(start, i - start), sql.Substring(start, i - start)));
+                }
+                else
+                {
+                    i++;
+                    if (i < n && ((c == '<' && (sql[i] == '>' || sql[i] == '=')) || (c == '>' && sql[i] == '=') || (c == '!' && (sql[i] == '=' || sql[i] == '<' || sql[i] == '>'))))
+                        i++;
+                    string text = sql.Substring(start, i - start);
+                    if (text == "!=") text = "<>";
+                    tokens.Add(new Token(TokenKind.Symbol, text, text));
+                }
+            }
+            return tokens;
+        }
+
+        public static string QuoteName(string name)
+        {
+            return "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>Splits a batch into statements: at ';', and before a keyword that starts a new statement.</summary>
+        public static List<List<Token>> SplitStatements(List<Token> tokens)
+        {
+            var statements = new List<List<Token>>();
+            var current = new List<Token>();
+            int depth = 0;
+            Token previous = null;
+            foreach (var token in tokens)
+            {
+                if (token.IsSymbol("(")) depth++;
+                else if (token.IsSymbol(")")) depth--;
+                if (depth == 0 && token.IsSymbol(";"))
+                {
+                    Flush(statements, ref current);
+                    previous = null;
+                    continue;
+                }
+                if (depth == 0 && token.Kind == TokenKind.Word && previous != null && StartsStatement(current, token, previous))
+                    Flush(statements, ref current);
+                current.Add(token);
+                if (token.IsSignificant) previous = token;
+            }
+            Flush(statements, ref current);
+            return statements;
+        }
+
+        private static bool StartsStatement(List<Token> current, Token token, Token previous)
+        {
+            var first = current.FirstOrDefault(t => t.IsSignificant);
+            if (first == null) return false;
+            string word = token.Value.ToUpperInvariant();
+            string prev = previous.Kind == TokenKind.Word ? previous.Value.ToUpperInvariant() : previous.Text;
+            switch (word)
+            {
+                case "INSERT": case "DECLARE": case "USE": case "TRUNCATE": case "EXEC": case "EXECUTE": case "IF": case "PRINT":
+                    return !first.IsWord("CREATE") || word == "USE";
+                case "CREATE": case "ALTER": case "DROP":
+                    return prev != "(";
+                case "DELETE": case "UPDATE":
+                    return prev != "ON" && prev != "FOR" && !first.IsWord("CREATE") && !first.IsWord("ALTER");
+                case "SET":
+                    return !first.IsWord("UPDATE") && prev != "ON" && !first.IsWord("CREATE") && !first.IsWord("ALTER");
+                case "SELECT":
+                    if (prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "(" || prev == "AS") return false;
+                    if (first.IsWord("INSERT")) return current.Any(t => t.IsWord("VALUES"));
+                    if (first.IsWord("WITH") || first.IsWord("CREATE") || first.IsWord("ALTER")) return false;
+                    return true;
+            }
+            return false;
+        }
+
+        private static void Flush(List<List<Token>> statements, ref List<Token> current)
+        {
+            if (current.Any(t => t.IsSignificant)) statements.Add(current);
+            current = new List<Token>();
+        }
+    }
+
+    /// <summary>Rewrites one statement's tokens. Schemas are asked of the session to tell a schema from a table alias.</summary>
+    public class TSqlRewriter
+    {
+        private readonly string _catalog;
+        private readonly Func<string, bool> _schemaExists;
+        public readonly Dictionary<string, string> Spellings = new Dictionary<string, string>();
+
+        private static readonly Dictionary<string, string> TypeNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "datetime", "timestamp" }, { "datetime2", "timestamp" }, { "smalldatetime", "timestamp" }, { "nvarchar", "varchar" },
+            { "nchar", "char" }, { "ntext", "text" }, { "uniqueidentifier", "uuid" }, { "bit", "boolean" }, { "tinyint", "smallint" },
+            { "money", "numeric(19,4)" }, { "smallmoney", "numeric(10,4)" }, { "image", "bytea" }, { "varbinary", "bytea" },
+            { "binary", "bytea" }, { "float", "float8" }, { "sysname", "varchar(128)" }, { "xml", "text" }, { "rowversion", "bytea" },
+        };
+
+        public TSqlRewriter(string catalog, Func<string, bool> schemaExists)
+        {
+            _catalog = catalog;
+            _schemaExists = schemaExists;
+        }
+
+        public static string SchemaName(string catalog, string schema)
+        {
+            return (catalog + "_" + (string.IsNullOrEmpty(schema) ? "dbo" : schema)).ToLowerInvariant();
+        }
+
+        public string Rewrite(List<Token> input)
+        {
+            var tokens = input.Where(t => t.Kind != TokenKind.Comment).ToList();
+            foreach (var t in tokens)
+                if (t.IsName && !Spellings.ContainsKey(t.Value.ToLowerInvariant())) Spellings[t.Value.ToLowerInvariant()] = t.Value;
+            tokens = ResolveNames(tokens);
+            tokens = RewriteFunctionsAndTypes(tokens);
+            tokens = RewriteTop(tokens);
+            return string.Concat(tokens.Select(t => t.Text));
+        }
+
+        private List<Token> ResolveNames(List<Token> tokens)
+        {
+            var output = new List<Token>();
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                var t = tokens[i];
+                if (!t.IsName || (i > 0 && tokens[i - 1].IsSymbol(".")))
+                {
+                    output.Add(t);
+                    continue;
+                }
+                // A dotted chain: a.b.c.d, a..c
+                var parts = new List<Token> { t };
+                int j = i + 1;
+                while (j + 1 < tokens.Count && tokens[j].IsSymbol("."))
+                {
+                    if (tokens[j + 1].IsName || tokens[j + 1].IsSymbol("*")) { parts.Add(tokens[j + 1]); j += 2; }
+                    else if (tokens[j + 1].IsSymbol(".") && j + 2 < tokens.Count && tokens[j + 2].IsName) { parts.Add(null); j += 1; }
+                    else break;
+                }
+                if (parts.Count == 1)
+                {
+                    output.Add(t);
+                    continue;
+                }
+                int names = parts.Count(p => p == null || !p.IsSymbol("*"));
+                string schema = null;
+                int rest;
+                if (names >= 3 && _schemaExists(SchemaName(parts[0].Value, parts[1] == null ? null : parts[1].Value)))
+                {
+                    schema = SchemaName(parts[0].Value, parts[1] == null ? null : parts[1].Value);
+                    rest = 2;
+                }
+                else if (parts[0] != null && _schemaExists(SchemaName(_catalog, parts[0].Value)))
+                {
+                    schema = SchemaName(_catalog, parts[0].Value);
+                    rest = 1;
+                }
+                else
+                {
+                    rest = 0;
+                }
+                var text = new StringBuilder();
+                if (schema != null) text.Append(TSqlLexer.QuoteName(schema));
+                for (int k = rest; k < parts.Count; k++)
+                {
+                    if (text.Length > 0) text.Append('.');
+                    text.Append(parts[k] == null ? "" : parts[k].Text);
+                }
+                output.Add(new Token(TokenKind.QuotedName, text.ToString(), parts[parts.Count - 1] == null ? "" : parts[parts.Count - 1].Value));
+                i = j - 1;
+            }
+            return output;
+        }
+
+        private static int Next(List<Token> tokens, int i)
+        {
+            for (int k = i + 1; k < tokens.Count; k++)
+                if (tokens[k].IsSignificant) return k;
+            return -1;
+        }
+
+        private static int Previous(List<Token> tokens, int i)
+        {
+            for (int k = i - 1; k >= 0; k--)
+                if (tokens[k].IsSignificant) return k;
+            return -1;
+        }
+
+        /// <summary>Index of the ')' that closes the '(' at open.</summary>
+        private static int Close(List<Token> tokens, int open)
+        {
+            int depth = 0;
+            for (int k = open; k < tokens.Count; k++)
+            {
+                if (tokens[k].IsSymbol("(")) depth++;
+                else if (tokens[k].IsSymbol(")") && --depth == 0) return k;
+            }
+            return tokens.Count - 1;
+        }
+
+        /// <summary>The arguments of a call whose '(' is at open, split at top-level commas.</summary>
+        private static List<List<Token>> Arguments(List<Token> tokens, int open, int close)
+        {
+            var args = new List<List<Token>> { new List<Token>() };
+            int depth = 0;
+            for (int k = open + 1; k < close; k++)
+            {
+                if (tokens[k].IsSymbol("(")) depth++;
+                else if (tokens[k].IsSymbol(")")) depth--;
+                if (depth == 0 && tokens[k].IsSymbol(",")) args.Add(new List<Token>());
+                else args[args.Count - 1].Add(tokens[k]);
+            }
+            return args;
+        }
+
+        private static Token Sql(string text) { return new Token(TokenKind.Symbol, text, text); }
+
+        private List<Token> RewriteFunctionsAndTypes(List<Token> tokens)
+        {
+            var output = new List<Token>();
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                var t = tokens[i];
+                if (t.Kind == TokenKind.GlobalVariable && (t.Value.Equals("IDENTITY", StringComparison.OrdinalIgnoreCase)))
+                {
+                    output.Add(Sql("lastval()"));
+                    continue;
+                }
+                if (t.IsWord("LIKE"))
+                {
+                    output.Add(Sql("ILIKE"));
+                    continue;
+                }
+                if (t.Kind != TokenKind.Word)
+                {
+                    output.Add(t);
+                    continue;
+                }
+                int next = Next(tokens, i);
+                bool call = next >= 0 && tokens[next].IsSymbol("(");
+                string word = t.Value.ToUpperInvariant();
+                int prev = Previous(tokens, i);
+                if (prev >= 0 && tokens[prev].IsSymbol(".")) call = false;
+                if (call)
+                {
+                    int close = Close(tokens, next);
+                    var args = Arguments(tokens, next, close);
+                    string replacement = null;
+                    switch (word)
+                    {
+                        case "ISNULL": replacement = "COALESCE"; break;
+                        case "LEN": replacement = "length"; break;
+                        case "DATALENGTH": replacement = "octet_length"; break;
+                        case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP":
+                            output.Add(Sql("LOCALTIMESTAMP")); i = close; continue;
+                        case "GETUTCDATE": case "SYSUTCDATETIME":
+                            output.Add(Sql("(now() at time zone 'utc')")); i = close; continue;
+                        case "SCOPE_IDENTITY": case "IDENT_CURRENT":
+                            output.Add(Sql("lastval()")); i = close; continue;
+                        case "NEWID":
+                            output.Add(Sql("gen_random_uuid()")); i = close; continue;
+                        case "IDENTITY":
+                            if (prev >= 0 && (tokens[prev].Kind == TokenKind.Word || tokens[prev].IsSymbol(")")))
+                            {
+                                output.Add(Sql("GENERATED BY DEFAULT AS IDENTITY")); i = close; continue;
+                            }
+                            break;
+                        case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
+                            if (args.Count > 1 && args[0].Count(a => a.IsSignificant) == 1)
+                            {
+                                output.Add(Sql(word.ToLowerInvariant() + "('" + args[0].First(a => a.IsSignificant).Value.ToLowerInvariant() + "', "));
+                                output.AddRange(RewriteFunctionsAndTypes(tokens.Skip(next + 1 + args[0].Count + 1).Take(close - next - 2 - args[0].Count).ToList()));
+                                output.Add(Sql(")"));
+                                i = close;
+                                continue;
+                            }
+                            break;
+                        case "CONVERT":
+                        case "TRY_CONVERT":
+                            if (args.Count >= 2)
+                            {
+                                output.Add(Sql("CAST("));
+                                output.AddRange(RewriteFunctionsAndTypes(args[1]));
+                                output.Add(Sql(" AS "));
+                                output.AddRange(RewriteFunctionsAndTypes(args[0]));
+                                output.Add(Sql(")"));
+                                i = close;
+                                continue;
+                            }
+                            break;
+                        case "CHARINDEX":
+                            if (args.Count == 2)
+                            {
+                                output.Add(Sql("strpos("));
+                                output.AddRange(RewriteFunctionsAndTypes(args[1]));
+                                output.Add(Sql(", "));
+                                output.AddRange(RewriteFunctionsAndTypes(args[0]));
+                                output.Add(Sql(")"));
+                                i = close;
+                                continue;
+                            }
+                            break;
+                        case "IIF":
+                            if (args.Count == 3)
+                            {
+                                output.Add(Sql("CASE WHEN "));
+                                output.AddRange(RewriteFunctionsAndTypes(args[0]));
+                                output.Add(Sql(" THEN "));
+                                output.AddRange(RewriteFunctionsAndTypes(args[1]));
+                                output.Add(Sql(" ELSE "));
+                                output.AddRange(RewriteFunctionsAndTypes(args[2]));
+                                output.Add(Sql(" END"));
+                                i = close;
+                                continue;
+                            }
+                            break;
+                        case "COUNT":
+                            // SQL Server's COUNT is an int, PostgreSQL's a bigint.
+                            output.Add(Sql("CAST(COUNT("));
+                            output.AddRange(RewriteFunctionsAndTypes(tokens.Skip(next + 1).Take(close - next - 1).ToList()));
+                            output.Add(Sql(") AS int)"));
+                            i = close;
+                            continue;
+                    }
+                    if (replacement != null)
+                    {
+                        output.Add(Sql(replacement));
+                        continue;
+                    }
+                }
+                string type;
+                if (TypeNames.TryGetValue(t.Value, out type) && (prev < 0 || !tokens[prev].IsSymbol(".")))
+                {
+                    // nvarchar(max), varbinary(50): PostgreSQL's text and bytea take no length.
+                    if (call)
+                    {
+                        int close = Close(tokens, next);
+                        bool max = tokens.Skip(next).Take(close - next).Any(a => a.IsWord("MAX"));
+                        if (max || type == "bytea" || type.Contains("("))
+                        {
+                            output.Add(Sql(max && type == "varchar" ? "text" : type));
+                            i = close;
+                            continue;
+                        }
+                    }
+                    output.Add(Sql(type));
+                    continue;
+                }
+                if ((word == "VARCHAR" || word == "CHAR") && call && tokens.Skip(next).Take(Close(tokens, next) - next).Any(a => a.IsWord("MAX")))
+                {
+                    output.Add(Sql("text"));
+                    i = Close(tokens, next);
+                    continue;
+                }
+                if (word == "CLUSTERED" || word == "NONCLUSTERED")
+                    continue;
+                if (word == "WITH" && call)
+                {
+                    // Table hints: WITH (NOLOCK), WITH (UPDLOCK, ROWLOCK)
+                    int close = Close(tokens, next);
+                    var inner = tokens.Skip(next + 1).Take(close - next - 1).Where(a => a.IsSignificant).ToList();
+                    if (inner.Count > 0 && inner.All(a => a.IsSymbol(",") || (a.Kind == TokenKind.Word && IsHint(a.Value))))
+                    {
+                        i = close;
+                        continue;
+                    }
+                }
+                output.Add(t);
+            }
+            // (NOLOCK) without WITH
+            for (int k = 0; k + 2 < output.Count; k++)
+                if (output[k].IsSymbol("(") && output[k + 1].Kind == TokenKind.Word && IsHint(output[k + 1].Value) && output[k + 2].IsSymbol(")"))
+                    output.RemoveRange(k, 3);
+            return output;
+        }
+
+        private static bool IsHint(string word)
+        {
+            switch (word.ToUpperInvariant())
+            {
+                case "NOLOCK": case "READUNCOMMITTED": case "UPDLOCK": case "ROWLOCK": case "HOLDLOCK": case "READPAST": case "TABLOCK": case "TABLOCKX": case "PAGLOCK": case "XLOCK": case "NOWAIT":
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>SELECT [DISTINCT] TOP n ... -> SELECT [DISTINCT] ... LIMIT n, at the end of that query.</summary>
+        private static List<Token> RewriteTop(List<Token> tokens)
+        {
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if (!tokens[i].IsWord("TOP")) continue;
+                int prev = Previous(tokens, i);
+                if (prev < 0 || !(tokens[prev].IsWord("SELECT") || tokens[prev].IsWord("DISTINCT") || tokens[prev].IsWord("ALL"))) continue;
+                int k = Next(tokens, i);
+                if (k < 0) continue;
+                string limit;
+                int end;
+                if (tokens[k].IsSymbol("("))
+                {
+                    end = Close(tokens, k);
+                    limit = string.Concat(tokens.Skip(k).Take(end - k + 1).Select(t => t.Text));
+                }
+                else
+                {
+                    end = k;
+                    limit = tokens[k].Text;
+                }
+                int after = Next(tokens, end);
+                bool percent = after >= 0 && tokens[after].IsWord("PERCENT");
+                if (percent) end = after;
+                tokens.RemoveRange(i, end - i + 1);
+                if (percent) continue;
+                int depth = 0, stop = tokens.Count;
+                for (int m = i; m < tokens.Count; m++)
+                {
+                    if (tokens[m].IsSymbol("(")) depth++;
+                    else if (tokens[m].IsSymbol(")") && --depth < 0) { stop = m; break; }
+                }
+                tokens.Insert(stop, Sql(" LIMIT " + limit + " "));
+            }
+            return tokens;
+        }
+    }
+}
