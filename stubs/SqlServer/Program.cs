@@ -18,6 +18,7 @@ namespace SqlServerStandIn
     public static class Program
     {
         private const string Setup = @"
+CREATE SEQUENCE IF NOT EXISTS public.standin_rowversion;
 CREATE TABLE IF NOT EXISTS public.standin_names (lower_name text PRIMARY KEY, name text);
 CREATE TABLE IF NOT EXISTS public.standin_procedures (catalog text, schema_name text, name text, parameters text, body text, PRIMARY KEY (catalog, schema_name, name));
 CREATE OR REPLACE FUNCTION public.standin_bool_int_eq(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = ($2 <> 0)';

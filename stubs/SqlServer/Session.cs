@@ -385,7 +385,7 @@ namespace SqlServerStandIn
                 bool more = inProcedure || i < statements.Count - 1;
                 try
                 {
-                    ExecuteStatement(statements[i], variables, w, done, more);
+                    ExecuteStatement(statements[i], variables, w, done, more, sql);
                 }
                 catch (ReportedException)
                 {
@@ -403,7 +403,7 @@ namespace SqlServerStandIn
 
         private static List<Token> Significant(List<Token> tokens) { return tokens.Where(t => t.IsSignificant).ToList(); }
 
-        private void ExecuteStatement(List<Token> tokens, Dictionary<string, RpcParameter> variables, TdsWriter w, byte done, bool more)
+        private void ExecuteStatement(List<Token> tokens, Dictionary<string, RpcParameter> variables, TdsWriter w, byte done, bool more, string batchText)
         {
             int moreFlag = more ? TdsWriter.DoneMore : 0;
             var s = Significant(tokens);
@@ -462,7 +462,7 @@ namespace SqlServerStandIn
             }
             if ((first == "CREATE" || first == "ALTER") && s.Take(4).Any(t => t.IsWord("PROC") || t.IsWord("PROCEDURE")))
             {
-                StoreProcedure(tokens);
+                StoreProcedure(tokens, batchText);
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
@@ -632,6 +632,8 @@ namespace SqlServerStandIn
                 case TdsType.TimeN: return NpgsqlDbType.Time;
                 case TdsType.DateTimeOffsetN: return NpgsqlDbType.TimestampTz;
                 case TdsType.BigVarBinary: case TdsType.BigBinary: case TdsType.Image: return NpgsqlDbType.Bytea;
+                case TdsType.NVarChar: case TdsType.NChar: case TdsType.BigVarChar: case TdsType.BigChar: case TdsType.Text: case TdsType.NText:
+                    return NpgsqlDbType.Text;
             }
             return NpgsqlDbType.Unknown;
         }
@@ -651,7 +653,7 @@ namespace SqlServerStandIn
             return new[] { catalog.ToLowerInvariant(), schema.ToLowerInvariant(), name.ToLowerInvariant() };
         }
 
-        private void StoreProcedure(List<Token> tokens)
+        private void StoreProcedure(List<Token> tokens, string sql)
         {
             var s = Significant(tokens);
             int k = s.FindIndex(t => t.IsWord("PROC") || t.IsWord("PROCEDURE")) + 1;
@@ -660,7 +662,7 @@ namespace SqlServerStandIn
             int asIndex = s.FindIndex(k, t => t.IsWord("AS"));
             string parameters = string.Join(" ", s.Skip(k).Take(asIndex - k).Select(t => t.Text));
             int bodyStart = tokens.IndexOf(s[asIndex]) + 1;
-            string body = string.Concat(tokens.Skip(bodyStart).Select(t => t.Text)).Trim();
+            string body = bodyStart < tokens.Count ? sql.Substring(tokens[bodyStart].Position).Trim() : "";
             var key = ProcedureKey(NameParts(chain));
             using (var cmd = new NpgsqlCommand("INSERT INTO public.standin_procedures (catalog, schema_name, name, parameters, body) VALUES (@c, @s, @n, @p, @b) " +
                 "ON CONFLICT (catalog, schema_name, name) DO UPDATE SET parameters = excluded.parameters, body = excluded.body", _pg))

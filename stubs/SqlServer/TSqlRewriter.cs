@@ -16,6 +16,8 @@ namespace SqlServerStandIn
         public string Text;   // the text sent to PostgreSQL
         public string Value;  // the name or string content
 
+        public int Position;  // where it starts in the T-SQL text
+
         public Token(TokenKind kind, string text, string value) { Kind = kind; Text = text; Value = value; }
 
         public bool IsWord(string word) { return Kind == TokenKind.Word && string.Equals(Value, word, StringComparison.OrdinalIgnoreCase); }
@@ -38,18 +40,18 @@ namespace SqlServerStandIn
                 if (char.IsWhiteSpace(c))
                 {
                     while (i < n && char.IsWhiteSpace(sql[i])) i++;
-                    tokens.Add(new Token(TokenKind.Space, sql.Substring(start, i - start), null));
+                    Add(tokens, start, new Token(TokenKind.Space, sql.Substring(start, i - start), null));
                 }
                 else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
                 {
                     while (i < n && sql[i] != '\n') i++;
-                    tokens.Add(new Token(TokenKind.Comment, " ", null));
+                    Add(tokens, start, new Token(TokenKind.Comment, " ", null));
                 }
                 else if (c == '/' && i + 1 < n && sql[i + 1] == '*')
                 {
                     int end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
                     i = end < 0 ? n : end + 2;
-                    tokens.Add(new Token(TokenKind.Comment, " ", null));
+                    Add(tokens, start, new Token(TokenKind.Comment, " ", null));
                 }
                 else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\''))
                 {
@@ -66,7 +68,7 @@ namespace SqlServerStandIn
                         }
                         value.Append(sql[i++]);
                     }
-                    tokens.Add(new Token(TokenKind.String, "'" + value.ToString().Replace("'", "''") + "'", value.ToString()));
+                    Add(tokens, start, new Token(TokenKind.String, "'" + value.ToString().Replace("'", "''") + "'", value.ToString()));
                 }
                 else if (c == '[' || c == '"')
                 {
@@ -83,7 +85,7 @@ namespace SqlServerStandIn
                         }
                         value.Append(sql[i++]);
                     }
-                    tokens.Add(new Token(TokenKind.QuotedName, QuoteName(value.ToString()), value.ToString()));
+                    Add(tokens, start, new Token(TokenKind.QuotedName, QuoteName(value.ToString()), value.ToString()));
                 }
                 else if (c == '@' || c == '#' || char.IsLetter(c) || c == '_')
                 {
@@ -92,10 +94,10 @@ namespace SqlServerStandIn
                     if (global || (c == '#' && i < n && sql[i] == '#')) i++;
                     while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '$' || sql[i] == '#' || sql[i] == '@')) i++;
                     string text = sql.Substring(start, i - start);
-                    if (global) tokens.Add(new Token(TokenKind.GlobalVariable, text, text.Substring(2)));
-                    else if (c == '@') tokens.Add(new Token(TokenKind.Parameter, "@" + text.Substring(1).ToLowerInvariant(), text.Substring(1)));
-                    else if (c == '#') tokens.Add(new Token(TokenKind.QuotedName, QuoteName("tmp_" + text.TrimStart('#')), text));
-                    else tokens.Add(new Token(TokenKind.Word, text, text));
+                    if (global) Add(tokens, start, new Token(TokenKind.GlobalVariable, text, text.Substring(2)));
+                    else if (c == '@') Add(tokens, start, new Token(TokenKind.Parameter, "@" + text.Substring(1).ToLowerInvariant(), text.Substring(1)));
+                    else if (c == '#') Add(tokens, start, new Token(TokenKind.QuotedName, QuoteName("tmp_" + text.TrimStart('#')), text));
+                    else Add(tokens, start, new Token(TokenKind.Word, text, text));
                 }
                 else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
                 {
@@ -104,7 +106,7 @@ namespace SqlServerStandIn
                         i += 2;
                         while (i < n && Uri.IsHexDigit(sql[i])) i++;
                         string hex = sql.Substring(start + 2, i - start - 2);
-                        tokens.Add(new Token(TokenKind.String, "'\\x" + hex + "'::bytea", hex));
+                        Add(tokens, start, new Token(TokenKind.String, "'\\x" + hex + "'::bytea", hex));
                         continue;
                     }
                     while (i < n && (char.IsDigit(sql[i]) || sql[i] == '.')) i++;
@@ -113,7 +115,7 @@ namespace SqlServerStandIn
                         i += 2;
                         while (i < n && char.IsDigit(sql[i])) i++;
                     }
-                    tokens.Add(new Token(TokenKind.Number, sql.Substring(start, i - start), sql.Substring(start, i - start)));
+                    Add(tokens, start, new Token(TokenKind.Number, sql.Substring(start, i - start), sql.Substring(start, i - start)));
                 }
                 else
                 {
@@ -122,10 +124,16 @@ namespace SqlServerStandIn
                         i++;
                     string text = sql.Substring(start, i - start);
                     if (text == "!=") text = "<>";
-                    tokens.Add(new Token(TokenKind.Symbol, text, text));
+                    Add(tokens, start, new Token(TokenKind.Symbol, text, text));
                 }
             }
             return tokens;
+        }
+
+        private static void Add(List<Token> tokens, int start, Token token)
+        {
+            token.Position = start;
+            tokens.Add(token);
         }
 
         public static string QuoteName(string name)
@@ -203,7 +211,10 @@ namespace SqlServerStandIn
             { "datetime", "timestamp" }, { "datetime2", "timestamp" }, { "smalldatetime", "timestamp" }, { "nvarchar", "varchar" },
             { "nchar", "char" }, { "ntext", "text" }, { "uniqueidentifier", "uuid" }, { "bit", "boolean" }, { "tinyint", "smallint" },
             { "money", "numeric(19,4)" }, { "smallmoney", "numeric(10,4)" }, { "image", "bytea" }, { "varbinary", "bytea" },
-            { "binary", "bytea" }, { "float", "float8" }, { "sysname", "varchar(128)" }, { "xml", "text" }, { "rowversion", "bytea" },
+            { "binary", "bytea" }, { "float", "float8" }, { "sysname", "varchar(128)" }, { "xml", "text" }, { "datetimeoffset", "timestamptz" },
+            { "sql_variant", "text" },
+            // SQL Server gives a rowversion column a new database-wide number on insert.
+            { "rowversion", "bytea NOT NULL DEFAULT int8send(nextval('public.standin_rowversion'))" },
         };
 
         public TSqlRewriter(string catalog, Func<string, bool> schemaExists)
@@ -225,6 +236,10 @@ namespace SqlServerStandIn
             tokens = ResolveNames(tokens);
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
+            // T-SQL's common table expressions may refer to themselves without saying RECURSIVE.
+            int first = Next(tokens, -1);
+            if (first >= 0 && tokens[first].IsWord("WITH") && Next(tokens, first) >= 0 && !tokens[Next(tokens, first)].IsWord("RECURSIVE"))
+                tokens[first] = Sql("WITH RECURSIVE");
             return string.Concat(tokens.Select(t => t.Text));
         }
 
@@ -440,7 +455,7 @@ namespace SqlServerStandIn
                     }
                 }
                 string type;
-                if (TypeNames.TryGetValue(t.Value, out type) && (prev < 0 || !tokens[prev].IsSymbol(".")))
+                if (TypeNames.TryGetValue(t.Value, out type) && IsTypePosition(tokens, prev))
                 {
                     // nvarchar(max), varbinary(50): PostgreSQL's text and bytea take no length.
                     if (call)
@@ -483,6 +498,21 @@ namespace SqlServerStandIn
                 if (output[k].IsSymbol("(") && output[k + 1].Kind == TokenKind.Word && IsHint(output[k + 1].Value) && output[k + 2].IsSymbol(")"))
                     output.RemoveRange(k, 3);
             return output;
+        }
+
+        private static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT", "WHERE", "AND", "OR", "NOT", "ON", "BY", "SET", "FROM", "JOIN", "DISTINCT", "TOP", "WHEN", "THEN", "ELSE", "CASE",
+            "IS", "IN", "LIKE", "VALUES", "INTO", "UPDATE", "INSERT", "DELETE", "RETURN", "GROUP", "ORDER", "HAVING", "UNION", "ALL",
+            "EXISTS", "BETWEEN", "END", "ASC", "DESC", "OUTPUT", "NULL", "WITH",
+        };
+
+        /// <summary>A type name stands after a column name (DDL), a variable (DECLARE), AS (CAST), or first in CONVERT's arguments.</summary>
+        private static bool IsTypePosition(List<Token> tokens, int prev)
+        {
+            if (prev < 0) return true;
+            var p = tokens[prev];
+            return p.Kind == TokenKind.QuotedName || p.Kind == TokenKind.Parameter || p.IsWord("AS") || (p.Kind == TokenKind.Word && !Keywords.Contains(p.Value));
         }
 
         private static bool IsHint(string word)
