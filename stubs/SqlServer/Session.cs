@@ -373,32 +373,56 @@ namespace SqlServerStandIn
             byte done = inProcedure ? (byte)0xFF : (byte)0xFD;
             var tokens = TSqlLexer.Tokenize(sql);
             var significant = tokens.Where(t => t.IsSignificant).Take(4).ToList();
-            List<List<Token>> statements;
+            List<BatchNode> nodes;
             if (significant.Count >= 2 && (significant[0].IsWord("CREATE") || significant[0].IsWord("ALTER"))
                 && significant.Skip(1).Take(3).Any(t => t.IsWord("PROC") || t.IsWord("PROCEDURE")))
-                statements = new List<List<Token>> { tokens };
+                nodes = new List<BatchNode> { new BatchNode { Statement = tokens } };
             else
-                statements = TSqlLexer.SplitStatements(tokens);
-            if (statements.Count == 0 && !inProcedure) w.Done(done, 0, 0, 0);
-            for (int i = 0; i < statements.Count; i++)
+                nodes = TSqlLexer.Parse(tokens);
+            try
             {
-                bool more = inProcedure || i < statements.Count - 1;
-                try
+                ExecuteNodes(nodes, variables, w, done, sql);
+            }
+            catch (ReportedException)
+            {
+                return false;
+            }
+            catch (Exception e) when (e is NpgsqlException || e is NotSupportedException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
+            {
+                Error(w, e, done, inProcedure);
+                return false;
+            }
+            if (!inProcedure) w.Done(done, 0, 0, 0);
+            return true;
+        }
+
+        private void ExecuteNodes(List<BatchNode> nodes, Dictionary<string, RpcParameter> variables, TdsWriter w, byte done, string sql)
+        {
+            foreach (var node in nodes)
+            {
+                if (node.Block != null)
                 {
-                    ExecuteStatement(statements[i], variables, w, done, more, sql);
+                    ExecuteNodes(node.Block, variables, w, done, sql);
                 }
-                catch (ReportedException)
+                else if (node.Condition != null)
                 {
-                    return false;
+                    bool holds = Convert.ToInt32(Scalar("SELECT CASE WHEN " + Rewrite(node.Condition) + " THEN 1 ELSE 0 END", variables)) == 1;
+                    if (holds) ExecuteNodes(node.Then, variables, w, done, sql);
+                    else if (node.Else != null) ExecuteNodes(node.Else, variables, w, done, sql);
                 }
-                catch (Exception e) when (e is NpgsqlException || e is NotSupportedException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is OverflowException)
+                else
                 {
-                    Console.Error.WriteLine("SqlServerStandIn: " + e.Message + " in: " + string.Concat(statements[i].Select(t => t.Text)).Trim());
-                    Error(w, e, done, inProcedure);
-                    return false;
+                    try
+                    {
+                        ExecuteStatement(node.Statement, variables, w, done, true, sql);
+                    }
+                    catch (Exception e) when (!(e is ReportedException))
+                    {
+                        Console.Error.WriteLine("SqlServerStandIn: " + e.Message + " in: " + string.Concat(node.Statement.Select(t => t.Text)).Trim());
+                        throw;
+                    }
                 }
             }
-            return true;
         }
 
         private static List<Token> Significant(List<Token> tokens) { return tokens.Where(t => t.IsSignificant).ToList(); }
@@ -442,8 +466,14 @@ namespace SqlServerStandIn
             }
             if (first == "DECLARE")
             {
-                foreach (var name in s.Where(t => t.Kind == TokenKind.Parameter))
-                    if (!variables.ContainsKey(name.Value)) SetVariable(variables, name.Value, DBNull.Value);
+                // DECLARE @a type [= value], @b type
+                foreach (var item in SplitTopLevel(s.Skip(1).ToList()))
+                {
+                    if (item.Count < 2 || item[0].Kind != TokenKind.Parameter) continue;
+                    int eq = item.FindIndex(t => t.IsSymbol("="));
+                    SetVariable(variables, item[0].Value, eq < 0 ? DBNull.Value : Scalar("SELECT " + Rewrite(item.Skip(eq + 1).ToList()), variables));
+                    variables[item[0].Value].DeclaredType = item[1].Value;
+                }
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
@@ -471,11 +501,28 @@ namespace SqlServerStandIn
                 ExecuteProcedureStatement(tokens, variables, w, done, more);
                 return;
             }
-            // SELECT @x = expr [FROM ...]: an assignment, as used for output parameters.
+            // SELECT @x = expr, @y = expr [FROM ...]: assignments, as used for output parameters.
             if (first == "SELECT" && s.Count > 3 && s[1].Kind == TokenKind.Parameter && s[2].IsSymbol("="))
             {
-                int eq = tokens.IndexOf(s[2]);
-                SetVariable(variables, s[1].Value, Scalar("SELECT " + Rewrite(tokens.Skip(eq + 1).ToList()), variables));
+                int from = s.Count, depth = 0;
+                for (int i = 1; i < s.Count; i++)
+                {
+                    if (s[i].IsSymbol("(")) depth++;
+                    else if (s[i].IsSymbol(")")) depth--;
+                    else if (depth == 0 && s[i].IsWord("FROM")) { from = i; break; }
+                }
+                var targets = new List<string>();
+                var expressions = new List<string>();
+                foreach (var item in SplitTopLevel(s.Skip(1).Take(from - 1).ToList()))
+                {
+                    targets.Add(item[0].Value);
+                    expressions.Add(Rewrite(item.Skip(2).ToList()));
+                }
+                string rest = from < s.Count ? " " + Rewrite(tokens.Skip(tokens.IndexOf(s[from])).ToList()) : "";
+                using (var cmd = Command("SELECT " + string.Join(", ", expressions) + rest, variables))
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        for (int i = 0; i < targets.Count; i++) SetVariable(variables, targets[i], reader.GetValue(i));
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
@@ -578,9 +625,25 @@ namespace SqlServerStandIn
                     case "ERROR": return new Token(TokenKind.Number, "0", null);
                     case "SPID": return new Token(TokenKind.Number, "51", null);
                     case "VERSION": return new Token(TokenKind.String, "'Microsoft SQL Server (stand-in on PostgreSQL)'", null);
+                    case "DBTS": return new Token(TokenKind.Symbol, "int8send((SELECT last_value FROM public.standin_rowversion))", null);
                 }
                 return t;
             }).ToList();
+        }
+
+        /// <summary>Splits tokens at commas outside parentheses, dropping spaces.</summary>
+        private static List<List<Token>> SplitTopLevel(List<Token> tokens)
+        {
+            var items = new List<List<Token>> { new List<Token>() };
+            int depth = 0;
+            foreach (var t in tokens.Where(x => x.IsSignificant))
+            {
+                if (t.IsSymbol("(")) depth++;
+                else if (t.IsSymbol(")")) depth--;
+                if (depth == 0 && t.IsSymbol(",")) items.Add(new List<Token>());
+                else items[items.Count - 1].Add(t);
+            }
+            return items;
         }
 
         private static void SetVariable(Dictionary<string, RpcParameter> variables, string name, object value)
@@ -604,16 +667,35 @@ namespace SqlServerStandIn
                 string name = v.Key.ToLowerInvariant();
                 if (!used.Contains(name)) continue;
                 var p = new NpgsqlParameter(name, v.Value.Value ?? DBNull.Value);
-                var type = PgType(v.Value.Type, v.Value.Value);
+                var type = v.Value.DeclaredType != null && (v.Value.Value == null || v.Value.Value is DBNull) ? DeclaredPgType(v.Value.DeclaredType) : PgType(v.Value.Type, v.Value.Value);
                 if (type.HasValue) p.NpgsqlDbType = type.Value;
                 cmd.Parameters.Add(p);
             }
             return cmd;
         }
 
+        private static NpgsqlDbType DeclaredPgType(string type)
+        {
+            switch (type.ToLowerInvariant())
+            {
+                case "uniqueidentifier": return NpgsqlDbType.Uuid;
+                case "int": return NpgsqlDbType.Integer;
+                case "bigint": return NpgsqlDbType.Bigint;
+                case "smallint": case "tinyint": return NpgsqlDbType.Smallint;
+                case "bit": return NpgsqlDbType.Boolean;
+                case "decimal": case "numeric": case "money": case "smallmoney": return NpgsqlDbType.Numeric;
+                case "float": return NpgsqlDbType.Double;
+                case "real": return NpgsqlDbType.Real;
+                case "datetime": case "datetime2": case "smalldatetime": return NpgsqlDbType.Timestamp;
+                case "date": return NpgsqlDbType.Date;
+                case "varbinary": case "binary": case "image": return NpgsqlDbType.Bytea;
+            }
+            return NpgsqlDbType.Text;
+        }
+
         private static NpgsqlDbType? PgType(TypeInfo t, object value)
         {
-            if (t == null) return value is string || value == null || value is DBNull ? NpgsqlDbType.Unknown : (NpgsqlDbType?)null;
+            if (t == null) return value is string ? NpgsqlDbType.Text : value == null || value is DBNull ? NpgsqlDbType.Unknown : (NpgsqlDbType?)null;
             switch (t.Type)
             {
                 case TdsType.Guid: return NpgsqlDbType.Uuid;

@@ -27,6 +27,15 @@ namespace SqlServerStandIn
         public override string ToString() { return Text; }
     }
 
+    /// <summary>One statement, a BEGIN ... END block, or IF Condition Then [ELSE Else].</summary>
+    public class BatchNode
+    {
+        public List<Token> Statement;
+        public List<BatchNode> Block;
+        public List<Token> Condition;
+        public List<BatchNode> Then, Else;
+    }
+
     public static class TSqlLexer
     {
         public static List<Token> Tokenize(string sql)
@@ -141,30 +150,96 @@ namespace SqlServerStandIn
             return "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
         }
 
-        /// <summary>Splits a batch into statements: at ';', and before a keyword that starts a new statement.</summary>
-        public static List<List<Token>> SplitStatements(List<Token> tokens)
+        /// <summary>Parses a batch into statements and the control flow around them (IF ... ELSE, BEGIN ... END).
+        /// A statement ends at ';' or before a keyword that starts a new one.</summary>
+        public static List<BatchNode> Parse(List<Token> tokens)
         {
-            var statements = new List<List<Token>>();
-            var current = new List<Token>();
-            int depth = 0;
-            Token previous = null;
-            foreach (var token in tokens)
+            int pos = 0;
+            return ParseList(tokens, ref pos, false);
+        }
+
+        private static void SkipTrivia(List<Token> tokens, ref int pos)
+        {
+            while (pos < tokens.Count && (!tokens[pos].IsSignificant || tokens[pos].IsSymbol(";"))) pos++;
+        }
+
+        private static List<BatchNode> ParseList(List<Token> tokens, ref int pos, bool inBlock)
+        {
+            var nodes = new List<BatchNode>();
+            while (true)
             {
-                if (token.IsSymbol("(")) depth++;
-                else if (token.IsSymbol(")")) depth--;
-                if (depth == 0 && token.IsSymbol(";"))
-                {
-                    Flush(statements, ref current);
-                    previous = null;
-                    continue;
-                }
-                if (depth == 0 && token.Kind == TokenKind.Word && previous != null && StartsStatement(current, token, previous))
-                    Flush(statements, ref current);
-                current.Add(token);
-                if (token.IsSignificant) previous = token;
+                SkipTrivia(tokens, ref pos);
+                if (pos >= tokens.Count) break;
+                if (inBlock && tokens[pos].IsWord("END")) { pos++; break; }
+                nodes.Add(ParseOne(tokens, ref pos));
             }
-            Flush(statements, ref current);
-            return statements;
+            return nodes;
+        }
+
+        private static bool IsBlockBegin(List<Token> tokens, int pos)
+        {
+            if (!tokens[pos].IsWord("BEGIN")) return false;
+            var next = tokens.Skip(pos + 1).FirstOrDefault(t => t.IsSignificant);
+            return next == null || !(next.IsWord("TRAN") || next.IsWord("TRANSACTION"));
+        }
+
+        private static readonly HashSet<string> StatementWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT", "INSERT", "UPDATE", "DELETE", "BEGIN", "SET", "EXEC", "EXECUTE", "RETURN", "DECLARE", "PRINT", "IF", "CREATE", "DROP", "ALTER", "TRUNCATE", "WITH",
+        };
+
+        private static BatchNode ParseOne(List<Token> tokens, ref int pos)
+        {
+            SkipTrivia(tokens, ref pos);
+            if (IsBlockBegin(tokens, pos))
+            {
+                pos++;
+                return new BatchNode { Block = ParseList(tokens, ref pos, true) };
+            }
+            int depth = 0;
+            if (tokens[pos].IsWord("IF"))
+            {
+                pos++;
+                var condition = new List<Token>();
+                for (; pos < tokens.Count; pos++)
+                {
+                    var x = tokens[pos];
+                    if (x.IsSymbol("(")) depth++;
+                    else if (x.IsSymbol(")")) depth--;
+                    if (depth == 0 && x.Kind == TokenKind.Word && StatementWords.Contains(x.Value) && condition.Any(t => t.IsSignificant)) break;
+                    condition.Add(x);
+                }
+                var node = new BatchNode { Condition = condition, Then = new List<BatchNode> { ParseOne(tokens, ref pos) } };
+                int save = pos;
+                SkipTrivia(tokens, ref pos);
+                if (pos < tokens.Count && tokens[pos].IsWord("ELSE"))
+                {
+                    pos++;
+                    node.Else = new List<BatchNode> { ParseOne(tokens, ref pos) };
+                }
+                else pos = save;
+                return node;
+            }
+            var current = new List<Token>();
+            int cases = 0;
+            Token previous = null;
+            for (; pos < tokens.Count; pos++)
+            {
+                var x = tokens[pos];
+                if (x.IsSymbol("(")) depth++;
+                else if (x.IsSymbol(")")) depth--;
+                if (depth == 0)
+                {
+                    if (x.IsSymbol(";")) { pos++; break; }
+                    if (x.IsWord("CASE")) cases++;
+                    else if (x.IsWord("END")) { if (cases > 0) cases--; else break; }
+                    else if (x.IsWord("ELSE") && cases == 0) break;
+                    else if (x.Kind == TokenKind.Word && previous != null && StartsStatement(current, x, previous)) break;
+                }
+                current.Add(x);
+                if (x.IsSignificant) previous = x;
+            }
+            return new BatchNode { Statement = current };
         }
 
         private static bool StartsStatement(List<Token> current, Token token, Token previous)
@@ -175,7 +250,7 @@ namespace SqlServerStandIn
             string prev = previous.Kind == TokenKind.Word ? previous.Value.ToUpperInvariant() : previous.Text;
             switch (word)
             {
-                case "INSERT": case "DECLARE": case "USE": case "TRUNCATE": case "EXEC": case "EXECUTE": case "IF": case "PRINT":
+                case "INSERT": case "DECLARE": case "USE": case "TRUNCATE": case "EXEC": case "EXECUTE": case "IF": case "PRINT": case "RETURN": case "BEGIN":
                     return !first.IsWord("CREATE") || word == "USE";
                 case "CREATE": case "ALTER": case "DROP":
                     return prev != "(";
@@ -190,12 +265,6 @@ namespace SqlServerStandIn
                     return true;
             }
             return false;
-        }
-
-        private static void Flush(List<List<Token>> statements, ref List<Token> current)
-        {
-            if (current.Any(t => t.IsSignificant)) statements.Add(current);
-            current = new List<Token>();
         }
     }
 
@@ -236,6 +305,15 @@ namespace SqlServerStandIn
             tokens = ResolveNames(tokens);
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
+            // #name tables are temporary: CREATE TABLE #t, SELECT ... INTO #t
+            for (int k = 0; k < tokens.Count; k++)
+            {
+                int next = Next(tokens, k);
+                if (next < 0 || tokens[next].Kind != TokenKind.QuotedName || !tokens[next].Value.StartsWith("#")) continue;
+                int prev = Previous(tokens, k);
+                if ((tokens[k].IsWord("TABLE") && prev >= 0 && tokens[prev].IsWord("CREATE")) || (tokens[k].IsWord("INTO") && (prev < 0 || !tokens[prev].IsWord("INSERT"))))
+                    tokens[k] = Sql(tokens[k].Text + " TEMP");
+            }
             // T-SQL's common table expressions may refer to themselves without saying RECURSIVE.
             int first = Next(tokens, -1);
             if (first >= 0 && tokens[first].IsWord("WITH") && Next(tokens, first) >= 0 && !tokens[Next(tokens, first)].IsWord("RECURSIVE"))
@@ -394,7 +472,7 @@ namespace SqlServerStandIn
                         case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
                             if (args.Count > 1 && args[0].Count(a => a.IsSignificant) == 1)
                             {
-                                output.Add(Sql(word.ToLowerInvariant() + "('" + args[0].First(a => a.IsSignificant).Value.ToLowerInvariant() + "', "));
+                                output.AddRange(new[] { Sql(word.ToLowerInvariant()), Sql("("), Sql("'" + args[0].First(a => a.IsSignificant).Value.ToLowerInvariant() + "'"), Sql(", ") });
                                 output.AddRange(RewriteFunctionsAndTypes(tokens.Skip(next + 1 + args[0].Count + 1).Take(close - next - 2 - args[0].Count).ToList()));
                                 output.Add(Sql(")"));
                                 i = close;
@@ -405,7 +483,7 @@ namespace SqlServerStandIn
                         case "TRY_CONVERT":
                             if (args.Count >= 2)
                             {
-                                output.Add(Sql("CAST("));
+                                output.AddRange(new[] { Sql("CAST"), Sql("(") });
                                 output.AddRange(RewriteFunctionsAndTypes(args[1]));
                                 output.Add(Sql(" AS "));
                                 output.AddRange(RewriteFunctionsAndTypes(args[0]));
@@ -417,7 +495,7 @@ namespace SqlServerStandIn
                         case "CHARINDEX":
                             if (args.Count == 2)
                             {
-                                output.Add(Sql("strpos("));
+                                output.AddRange(new[] { Sql("strpos"), Sql("(") });
                                 output.AddRange(RewriteFunctionsAndTypes(args[1]));
                                 output.Add(Sql(", "));
                                 output.AddRange(RewriteFunctionsAndTypes(args[0]));
@@ -442,9 +520,9 @@ namespace SqlServerStandIn
                             break;
                         case "COUNT":
                             // SQL Server's COUNT is an int, PostgreSQL's a bigint.
-                            output.Add(Sql("CAST(COUNT("));
+                            output.AddRange(new[] { Sql("CAST"), Sql("("), Sql("COUNT"), Sql("(") });
                             output.AddRange(RewriteFunctionsAndTypes(tokens.Skip(next + 1).Take(close - next - 1).ToList()));
-                            output.Add(Sql(") AS int)"));
+                            output.AddRange(new[] { Sql(")"), Sql(" AS int"), Sql(")") });
                             i = close;
                             continue;
                     }

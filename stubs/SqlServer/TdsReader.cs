@@ -13,6 +13,7 @@ namespace SqlServerStandIn
         public bool IsOutput;
         public TypeInfo Type;
         public object Value;
+        public string DeclaredType;  // the T-SQL type of a DECLAREd variable
     }
 
     public class TdsReader
