@@ -360,6 +360,7 @@ namespace SqlServerStandIn
                     case "23503": number = 547; break;    // foreign key
                     case "23502": number = 515; break;    // not null
                     case "42P01": number = 208; break;    // invalid object name
+                    case "42P07": number = 2714; break;   // object already exists
                     case "42703": number = 207; break;    // invalid column name
                     case "40P01": number = 1205; break;   // deadlock
                 }

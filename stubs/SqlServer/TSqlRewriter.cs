@@ -305,6 +305,14 @@ namespace SqlServerStandIn
             tokens = ResolveNames(tokens);
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
+            // INSERT [INTO], DELETE [FROM]: PostgreSQL needs the second word.
+            for (int k = 0; k < tokens.Count; k++)
+            {
+                int next = Next(tokens, k);
+                if (next < 0) break;
+                if (tokens[k].IsWord("INSERT") && !tokens[next].IsWord("INTO")) tokens[k] = Sql(tokens[k].Text + " INTO");
+                else if (tokens[k].IsWord("DELETE") && !tokens[next].IsWord("FROM") && tokens[next].IsName) tokens[k] = Sql(tokens[k].Text + " FROM");
+            }
             // #name tables are temporary: CREATE TABLE #t, SELECT ... INTO #t
             for (int k = 0; k < tokens.Count; k++)
             {
@@ -321,17 +329,39 @@ namespace SqlServerStandIn
             return string.Concat(tokens.Select(t => t.Text));
         }
 
+        private static readonly HashSet<string> TableContextWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "FROM", "JOIN", "INTO", "UPDATE", "TABLE", "REFERENCES", "DELETE", "INSERT", "APPLY",
+        };
+
+        private static readonly HashSet<string> FromListEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "ON", "SET", "SELECT", "VALUES", "OPTION", "FOR",
+        };
+
+        /// <summary>Dotted names. Where a table is named (after FROM, JOIN, INTO, UPDATE, TABLE ... and in a FROM list),
+        /// catalog.schema.table and schema.table become "catalog_schema".table; in expressions catalog.schema.table.column
+        /// and schema.table.column become "catalog_schema".table.column, and table.column stays.</summary>
         private List<Token> ResolveNames(List<Token> tokens)
         {
             var output = new List<Token>();
+            int depth = 0, fromDepth = -1;
+            Token previous = null;
             for (int i = 0; i < tokens.Count; i++)
             {
                 var t = tokens[i];
+                if (t.IsSymbol("(")) depth++;
+                else if (t.IsSymbol(")") && --depth < fromDepth) fromDepth = -1;
+                if (t.IsWord("FROM")) fromDepth = depth;
+                else if (depth == fromDepth && t.Kind == TokenKind.Word && FromListEnd.Contains(t.Value)) fromDepth = -1;
                 if (!t.IsName || (i > 0 && tokens[i - 1].IsSymbol(".")))
                 {
                     output.Add(t);
+                    if (t.IsSignificant) previous = t;
                     continue;
                 }
+                bool tableContext = previous != null && ((previous.Kind == TokenKind.Word && TableContextWords.Contains(previous.Value))
+                    || (previous.IsSymbol(",") && depth == fromDepth));
                 // A dotted chain: a.b.c.d, a..c
                 var parts = new List<Token> { t };
                 int j = i + 1;
@@ -341,27 +371,25 @@ namespace SqlServerStandIn
                     else if (tokens[j + 1].IsSymbol(".") && j + 2 < tokens.Count && tokens[j + 2].IsName) { parts.Add(null); j += 1; }
                     else break;
                 }
+                previous = t;
                 if (parts.Count == 1)
                 {
                     output.Add(t);
                     continue;
                 }
-                int names = parts.Count(p => p == null || !p.IsSymbol("*"));
+                int names = parts.Count;
+                int objectNames = tableContext ? names : names - 1;  // the names before the table's own (or the column's)
                 string schema = null;
-                int rest;
-                if (names >= 3 && _schemaExists(SchemaName(parts[0].Value, parts[1] == null ? null : parts[1].Value)))
+                int rest = 0;
+                if (objectNames >= 3)
                 {
                     schema = SchemaName(parts[0].Value, parts[1] == null ? null : parts[1].Value);
                     rest = 2;
                 }
-                else if (parts[0] != null && _schemaExists(SchemaName(_catalog, parts[0].Value)))
+                else if (objectNames == 2 && parts[0] != null && (tableContext || _schemaExists(SchemaName(_catalog, parts[0].Value))))
                 {
                     schema = SchemaName(_catalog, parts[0].Value);
                     rest = 1;
-                }
-                else
-                {
-                    rest = 0;
                 }
                 var text = new StringBuilder();
                 if (schema != null) text.Append(TSqlLexer.QuoteName(schema));
