@@ -413,6 +413,9 @@ namespace SqlServerStandIn
                 }
                 else
                 {
+                    // A failed statement leaves SQL Server's transaction open, where PostgreSQL's would be aborted.
+                    bool savepoint = _inTransaction;
+                    if (savepoint) Run("SAVEPOINT standin_statement");
                     try
                     {
                         ExecuteStatement(node.Statement, variables, w, done, true, sql);
@@ -420,8 +423,10 @@ namespace SqlServerStandIn
                     catch (Exception e) when (!(e is ReportedException))
                     {
                         Console.Error.WriteLine("SqlServerStandIn: " + e.Message + " in: " + string.Concat(node.Statement.Select(t => t.Text)).Trim());
+                        if (savepoint && _inTransaction) Run("ROLLBACK TO SAVEPOINT standin_statement");
                         throw;
                     }
+                    if (savepoint && _inTransaction) Run("RELEASE SAVEPOINT standin_statement");
                 }
             }
         }
