@@ -361,7 +361,7 @@ namespace SqlServerStandIn
                     continue;
                 }
                 bool tableContext = previous != null && ((previous.Kind == TokenKind.Word && TableContextWords.Contains(previous.Value))
-                    || (previous.IsSymbol(",") && depth == fromDepth));
+                    || (previous.IsSymbol(",") && depth == fromDepth) || (previous.IsSymbol("(") && OpensJoin(output)));
                 // A dotted chain: a.b.c.d, a..c
                 var parts = new List<Token> { t };
                 int j = i + 1;
@@ -386,6 +386,11 @@ namespace SqlServerStandIn
                     schema = SchemaName(parts[0].Value, parts[1] == null ? null : parts[1].Value);
                     rest = 2;
                 }
+                else if (objectNames == 2 && !tableContext && parts[1] != null && _schemaExists(SchemaName(parts[0].Value, parts[1].Value)))
+                {
+                    schema = SchemaName(parts[0].Value, parts[1].Value);
+                    rest = 2;
+                }
                 else if (objectNames == 2 && parts[0] != null && (tableContext || _schemaExists(SchemaName(_catalog, parts[0].Value))))
                 {
                     schema = SchemaName(_catalog, parts[0].Value);
@@ -402,6 +407,14 @@ namespace SqlServerStandIn
                 i = j - 1;
             }
             return output;
+        }
+
+        /// <summary>Whether the '(' just written opens a join: FROM ( a INNER JOIN b ...), also nested.</summary>
+        private static bool OpensJoin(List<Token> output)
+        {
+            int k = Previous(output, output.Count);
+            while (k >= 0 && output[k].IsSymbol("(")) k = Previous(output, k);
+            return k >= 0 && (output[k].IsWord("FROM") || output[k].IsWord("JOIN"));
         }
 
         private static int Next(List<Token> tokens, int i)
