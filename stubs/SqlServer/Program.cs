@@ -19,6 +19,8 @@ namespace SqlServerStandIn
     {
         private const string Setup = @"
 CREATE SEQUENCE IF NOT EXISTS public.standin_rowversion;
+CREATE OR REPLACE FUNCTION public.standin_next_rowversion() RETURNS trigger LANGUAGE plpgsql AS
+  $$BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], int8send(nextval('public.standin_rowversion')))); RETURN NEW; END$$;
 CREATE TABLE IF NOT EXISTS public.standin_names (lower_name text PRIMARY KEY, name text);
 CREATE TABLE IF NOT EXISTS public.standin_procedures (catalog text, schema_name text, name text, parameters text, body text, PRIMARY KEY (catalog, schema_name, name));
 CREATE OR REPLACE FUNCTION public.standin_bool_int_eq(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = ($2 <> 0)';

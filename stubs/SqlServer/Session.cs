@@ -535,6 +535,9 @@ namespace SqlServerStandIn
             var rewriter = new TSqlRewriter(_catalog, SchemaExists);
             string sql = rewriter.Rewrite(SubstituteGlobals(tokens));
             if (first == "CREATE" || first == "ALTER") KeepSpellings(rewriter);
+            if (rewriter.CreatedTable != null && rewriter.RowVersionColumns.Count > 0)
+                sql += "; CREATE TRIGGER standin_rowversion BEFORE UPDATE ON " + rewriter.CreatedTable +
+                    " FOR EACH ROW EXECUTE FUNCTION public.standin_next_rowversion('" + rewriter.RowVersionColumns[0].ToLowerInvariant().Replace("'", "''") + "')";
             using (var cmd = Command(sql, variables))
             using (var reader = cmd.ExecuteReader())
             {

@@ -274,6 +274,8 @@ namespace SqlServerStandIn
         private readonly string _catalog;
         private readonly Func<string, bool> _schemaExists;
         public readonly Dictionary<string, string> Spellings = new Dictionary<string, string>();
+        public string CreatedTable;  // the table a CREATE TABLE makes, as PostgreSQL names it
+        public readonly List<string> RowVersionColumns = new List<string>();
 
         private static readonly Dictionary<string, string> TypeNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -303,6 +305,9 @@ namespace SqlServerStandIn
             foreach (var t in tokens)
                 if (t.IsName && !Spellings.ContainsKey(t.Value.ToLowerInvariant())) Spellings[t.Value.ToLowerInvariant()] = t.Value;
             tokens = ResolveNames(tokens);
+            int create = Next(tokens, -1), table = create < 0 ? -1 : Next(tokens, create);
+            if (table >= 0 && tokens[create].IsWord("CREATE") && tokens[table].IsWord("TABLE") && Next(tokens, table) >= 0)
+                CreatedTable = tokens[Next(tokens, table)].Text;
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
             // INSERT [INTO], DELETE [FROM]: PostgreSQL needs the second word.
@@ -576,6 +581,7 @@ namespace SqlServerStandIn
                 string type;
                 if (TypeNames.TryGetValue(t.Value, out type) && IsTypePosition(tokens, prev))
                 {
+                    if (word == "ROWVERSION" && prev >= 0) RowVersionColumns.Add(tokens[prev].Value);
                     // nvarchar(max), varbinary(50): PostgreSQL's text and bytea take no length.
                     if (call)
                     {
