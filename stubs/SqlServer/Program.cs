@@ -48,6 +48,9 @@ CREATE OR REPLACE FUNCTION public.datepart(text, timestamp) RETURNS integer LANG
     ELSE date_part(CASE WHEN $1 IN ('yy','yyyy') THEN 'year' WHEN $1 IN ('mm','m') THEN 'month' WHEN $1 IN ('dd','d') THEN 'day'
       WHEN $1 IN ('dayofyear','dy','y') THEN 'doy' WHEN $1 IN ('hh') THEN 'hour' WHEN $1 IN ('mi','n') THEN 'minute' WHEN $1 IN ('ss','s') THEN 'second'
       WHEN $1 IN ('qq','q') THEN 'quarter' WHEN $1 IN ('wk','ww') THEN 'week' ELSE $1 END, $2)::int END$$;
+CREATE OR REPLACE FUNCTION public.datename(text, timestamp) RETURNS text LANGUAGE sql IMMUTABLE AS
+  $$SELECT CASE WHEN $1 IN ('month','mm','m') THEN to_char($2, 'FMMonth') WHEN $1 IN ('weekday','dw') THEN to_char($2, 'FMDay')
+    ELSE public.datepart($1, $2)::text END$$;
 CREATE OR REPLACE FUNCTION public.year(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT date_part(''year'', $1)::int';
 CREATE OR REPLACE FUNCTION public.month(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT date_part(''month'', $1)::int';
 CREATE OR REPLACE FUNCTION public.day(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT date_part(''day'', $1)::int';

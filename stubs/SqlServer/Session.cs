@@ -29,6 +29,7 @@ namespace SqlServerStandIn
         private bool _inTransaction;
         private long _transactionId;
         private long _rowCount;
+        private long _rowLimit;
 
         public Session(Stream stream, string pgConnectionString)
         {
@@ -183,6 +184,8 @@ namespace SqlServerStandIn
         {
             if (_inTransaction) Run("ROLLBACK");
             _inTransaction = false;
+            _rowLimit = 0;
+            Run("DISCARD TEMP");
             if (!string.Equals(_catalog, _loginCatalog, StringComparison.OrdinalIgnoreCase)) ChangeCatalog(_loginCatalog, new TdsWriter(), _catalog);
         }
 
@@ -386,6 +389,7 @@ namespace SqlServerStandIn
             }
             catch (ReportedException)
             {
+                if (!inProcedure) w.Done(done, TdsWriter.DoneError, 0, 0);
                 return false;
             }
             catch (Exception e) when (e is NpgsqlException || e is NotSupportedException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
@@ -462,6 +466,13 @@ namespace SqlServerStandIn
                     cmd.Parameters.AddWithValue("n", key[2]);
                     cmd.ExecuteNonQuery();
                 }
+                w.Done(done, moreFlag, 0, 0);
+                return;
+            }
+            if (first == "SET" && second == "ROWCOUNT" && s.Count > 2)
+            {
+                // Limits the rows of each later result on this connection; 0 lifts the limit.
+                _rowLimit = s[2].Kind == TokenKind.Parameter ? Convert.ToInt64(Scalar("SELECT " + s[2].Text, variables)) : long.Parse(s[2].Text);
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
@@ -564,7 +575,7 @@ namespace SqlServerStandIn
                         w.ColumnMetadata(names, types);
                         long rows = 0;
                         var values = new object[names.Length];
-                        while (reader.Read())
+                        while ((_rowLimit == 0 || rows < _rowLimit) && reader.Read())
                         {
                             reader.GetValues(values);
                             w.Byte(0xD1);
@@ -676,7 +687,12 @@ namespace SqlServerStandIn
                 string name = v.Key.ToLowerInvariant();
                 if (!used.Contains(name)) continue;
                 var p = new NpgsqlParameter(name, v.Value.Value ?? DBNull.Value);
-                var type = v.Value.DeclaredType != null && (v.Value.Value == null || v.Value.Value is DBNull) ? DeclaredPgType(v.Value.DeclaredType) : PgType(v.Value.Type, v.Value.Value);
+                // A declared variable or procedure parameter takes its value in the declared type, as SQL Server converts it.
+                object value = v.Value.Value;
+                var type = v.Value.DeclaredType == null ? PgType(v.Value.Type, value)
+                    : value == null || value is DBNull ? DeclaredPgType(v.Value.DeclaredType)
+                    : value is string && DeclaredPgType(v.Value.DeclaredType) != NpgsqlDbType.Text ? NpgsqlDbType.Unknown
+                    : PgType(v.Value.Type, value);
                 if (type.HasValue) p.NpgsqlDbType = type.Value;
                 cmd.Parameters.Add(p);
             }
@@ -786,6 +802,7 @@ namespace SqlServerStandIn
             }
             // Declared parameters: @name type [= default] [OUTPUT], in order.
             var declared = new List<KeyValuePair<string, List<Token>>>();
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             var ptokens = Significant(TSqlLexer.Tokenize(parameters));
             for (int i = 0; i < ptokens.Count; i++)
             {
@@ -800,6 +817,7 @@ namespace SqlServerStandIn
                     for (j++; j < ptokens.Count && !ptokens[j].IsSymbol(",") && !ptokens[j].IsWord("OUTPUT") && !ptokens[j].IsWord("OUT"); j++) defaultValue.Add(ptokens[j]);
                 }
                 declared.Add(new KeyValuePair<string, List<Token>>(ptokens[i].Value, defaultValue));
+                types[ptokens[i].Value] = i + 1 < ptokens.Count ? ptokens[i + 1].Value : null;
             }
             for (int i = 0; i < arguments.Count; i++)
             {
@@ -810,6 +828,8 @@ namespace SqlServerStandIn
             foreach (var d in declared)
                 if (!variables.ContainsKey(d.Key))
                     SetVariable(variables, d.Key, d.Value == null ? DBNull.Value : Scalar("SELECT " + string.Join(" ", d.Value.Select(t => t.Text)), variables));
+            foreach (var t in types)
+                if (variables.ContainsKey(t.Key)) variables[t.Key].DeclaredType = t.Value;
             var bodyTokens = Significant(TSqlLexer.Tokenize(body));
             if (bodyTokens.Count > 1 && bodyTokens[0].IsWord("BEGIN") && !bodyTokens[1].IsWord("TRAN") && !bodyTokens[1].IsWord("TRANSACTION") && bodyTokens[bodyTokens.Count - 1].IsWord("END"))
             {
@@ -838,7 +858,17 @@ namespace SqlServerStandIn
                 arguments.Add(new RpcParameter { Name = name, Value = Scalar("SELECT " + Rewrite(value), variables) });
             }
             string procedure = string.Join(".", NameParts(chain));
-            if (!CallProcedure(procedure, arguments, new Dictionary<string, RpcParameter>(StringComparer.OrdinalIgnoreCase), w))
+            bool ok;
+            if (procedure.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && arguments.Count > 0)
+            {
+                // EXEC sp_executesql N'statement', N'@a int, ...', @a = value, ...
+                var inner = new Dictionary<string, RpcParameter>(StringComparer.OrdinalIgnoreCase);
+                foreach (var a in arguments.Skip(2).Where(a => a.Name != null)) inner[a.Name] = a;
+                ok = ExecuteBatch(Convert.ToString(arguments[0].Value), inner, w, true);
+            }
+            else
+                ok = CallProcedure(procedure, arguments, new Dictionary<string, RpcParameter>(StringComparer.OrdinalIgnoreCase), w);
+            if (!ok)
                 throw new ReportedException();
             w.Done(done, more ? TdsWriter.DoneMore : 0, 0, 0);
         }

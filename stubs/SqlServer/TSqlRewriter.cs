@@ -324,7 +324,9 @@ namespace SqlServerStandIn
                 int next = Next(tokens, k);
                 if (next < 0 || tokens[next].Kind != TokenKind.QuotedName || !tokens[next].Value.StartsWith("#")) continue;
                 int prev = Previous(tokens, k);
-                if ((tokens[k].IsWord("TABLE") && prev >= 0 && tokens[prev].IsWord("CREATE")) || (tokens[k].IsWord("INTO") && (prev < 0 || !tokens[prev].IsWord("INSERT"))))
+                if (tokens[k].IsWord("TABLE") && prev >= 0 && tokens[prev].IsWord("CREATE"))
+                    tokens[k] = Sql("TEMP " + tokens[k].Text);
+                else if (tokens[k].IsWord("INTO") && (prev < 0 || !tokens[prev].IsWord("INSERT")))
                     tokens[k] = Sql(tokens[k].Text + " TEMP");
             }
             // T-SQL's common table expressions may refer to themselves without saying RECURSIVE.
@@ -501,6 +503,15 @@ namespace SqlServerStandIn
                         case "ISNULL": replacement = "COALESCE"; break;
                         case "LEN": replacement = "length"; break;
                         case "DATALENGTH": replacement = "octet_length"; break;
+                        case "REPLICATE": replacement = "repeat"; break;
+                        case "DB_NAME":
+                            if (args.All(a => !a.Any(x => x.IsSignificant)))
+                            {
+                                output.Add(new Token(TokenKind.String, "'" + _catalog.Replace("'", "''") + "'", _catalog));
+                                i = close;
+                                continue;
+                            }
+                            break;
                         case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP":
                             output.Add(Sql("LOCALTIMESTAMP")); i = close; continue;
                         case "GETUTCDATE": case "SYSUTCDATETIME":
