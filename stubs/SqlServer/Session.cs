@@ -162,6 +162,8 @@ namespace SqlServerStandIn
             foreach (var o in options) w.Bytes(o);
         }
 
+        /// <summary>Login7: any user and password are let in (a stand-in, not a sign-in service); the login's database
+        /// becomes the current catalog.</summary>
         private void Login(TdsReader r, TdsWriter w)
         {
             r.Position = 8;
