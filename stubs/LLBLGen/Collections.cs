@@ -48,7 +48,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 	/// <summary>A plain list of entities; the base of the entity collections.</summary>
 	[Serializable]
-	public abstract class CollectionCore<T> : IList<T>, IList where T : class
+	public abstract class CollectionCore<T> : IList<T>, IList, IDisposable where T : class
 	{
 		private List<T> _contents = new List<T>();
 
@@ -109,6 +109,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public IEnumerator<T> GetEnumerator() { return _contents.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _contents.GetEnumerator(); }
 
+		/// <summary>Releases the contents.</summary>
+		public virtual void Dispose()
+		{
+			_contents.Clear();
+		}
+
 		public void AddRange(IEnumerable<T> items)
 		{
 			foreach(T item in items) { Add(item); }
@@ -136,11 +142,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_entityFactoryToUse = entityFactoryToUse;
 		}
 
-		protected EntityCollectionBase2(IList<TEntity> initialContents) : this((IEntityFactory2)null)
+		/// <summary>A collection holding the given entities (an IEnumerable of TEntity); typed object so that base(null) picks the factory constructor.</summary>
+		protected EntityCollectionBase2(object initialContents) : this((IEntityFactory2)null)
 		{
-			if(initialContents != null)
+			IEnumerable<TEntity> contents = initialContents as IEnumerable<TEntity>;
+			if(contents != null)
 			{
-				foreach(TEntity entity in initialContents) { Add(entity); }
+				foreach(TEntity entity in contents) { Add(entity); }
 			}
 		}
 

@@ -335,7 +335,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected abstract InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get; }
 		protected abstract bool LLBLGenProIsSubType { get; }
 
-		public bool IsNew
+		public virtual bool IsNew
 		{
 			get { return _isNew; }
 			set
@@ -427,6 +427,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected virtual void OnRelatedEntitySet(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnRelatedEntityUnset(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnFieldValueChanged(object originalValue, IEntityField2 field) { }
+		/// <summary>Hooks of the XML serialization for properties it cannot write itself; the stand-in has no XML serialization that calls them.</summary>
+		protected virtual void PerformCustomXmlSerialization(PropertyDescriptor descriptor, object propertyValue, System.Xml.XmlWriter writer, XmlFormatAspect aspects) { }
+		protected virtual void PerformCustomXmlDeserialization(PropertyDescriptor descriptor, System.Xml.XmlReader reader) { }
 		#endregion
 
 		#region field values

@@ -115,13 +115,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareValuePredicate : Predicate
 	{
-		public FieldCompareValuePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value)
+		/// <summary>Compares the field with its own current value.</summary>
+		public FieldCompareValuePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator)
+			: this(field, persistenceInfo, comparisonOperator, field.CurrentValue, null, false) { }
+
+		public FieldCompareValuePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value)
 			: this(field, persistenceInfo, comparisonOperator, value, null, false) { }
 
-		public FieldCompareValuePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value, string objectAlias)
+		public FieldCompareValuePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value, string objectAlias)
 			: this(field, persistenceInfo, comparisonOperator, value, objectAlias, false) { }
 
-		public FieldCompareValuePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value, string objectAlias, bool negate)
+		public FieldCompareValuePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value, string objectAlias, bool negate)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; Operator = comparisonOperator; Value = value;
 			ObjectAlias = objectAlias ?? (field == null ? null : field.ObjectAlias); Negate = negate;
@@ -186,11 +190,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareNullPredicate : Predicate
 	{
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo) : this(field, persistenceInfo, null, false) { }
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, bool negate) : this(field, persistenceInfo, null, negate) { }
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string objectAlias) : this(field, persistenceInfo, objectAlias, false) { }
+		public FieldCompareNullPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo) : this(field, persistenceInfo, null, false) { }
+		public FieldCompareNullPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, bool negate) : this(field, persistenceInfo, null, negate) { }
+		public FieldCompareNullPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string objectAlias) : this(field, persistenceInfo, objectAlias, false) { }
 
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string objectAlias, bool negate)
+		public FieldCompareNullPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string objectAlias, bool negate)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; ObjectAlias = objectAlias ?? (field == null ? null : field.ObjectAlias); Negate = negate;
 		}
@@ -216,9 +220,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareRangePredicate : Predicate
 	{
-		public FieldCompareRangePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, params object[] values) : this(field, persistenceInfo, false, values) { }
+		public FieldCompareRangePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, params object[] values) : this(field, persistenceInfo, false, values) { }
 
-		public FieldCompareRangePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, bool negate, params object[] values)
+		public FieldCompareRangePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, bool negate, params object[] values)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; Negate = negate; ObjectAlias = field == null ? null : field.ObjectAlias;
 			Values = new ArrayList();
@@ -276,10 +280,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldLikePredicate : Predicate
 	{
-		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string pattern) : this(field, persistenceInfo, null, pattern, false) { }
-		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate) : this(field, persistenceInfo, null, pattern, negate) { }
+		public FieldLikePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string pattern) : this(field, persistenceInfo, null, pattern, false) { }
+		public FieldLikePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate) : this(field, persistenceInfo, null, pattern, negate) { }
 
-		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string objectAlias, string pattern, bool negate)
+		public FieldLikePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string objectAlias, string pattern, bool negate)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; Pattern = pattern; Negate = negate;
 			ObjectAlias = objectAlias ?? (field == null ? null : field.ObjectAlias);
@@ -315,9 +319,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldBetweenPredicate : Predicate
 	{
-		public FieldBetweenPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, object valueBegin, object valueEnd) : this(field, persistenceInfo, valueBegin, valueEnd, false) { }
+		public FieldBetweenPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, object valueBegin, object valueEnd) : this(field, persistenceInfo, valueBegin, valueEnd, false) { }
 
-		public FieldBetweenPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, object valueBegin, object valueEnd, bool negate)
+		public FieldBetweenPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, object valueBegin, object valueEnd, bool negate)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; ValueBegin = valueBegin; ValueEnd = valueEnd; Negate = negate;
 			ObjectAlias = field == null ? null : field.ObjectAlias;
@@ -367,10 +371,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareExpressionPredicate : Predicate
 	{
-		public FieldCompareExpressionPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith)
+		public FieldCompareExpressionPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith)
 			: this(field, persistenceInfo, comparisonOperator, expressionToCompareWith, null, false) { }
 
-		public FieldCompareExpressionPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith, string objectAlias, bool negate)
+		public FieldCompareExpressionPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith, string objectAlias, bool negate)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; Operator = comparisonOperator; ExpressionToCompareWith = expressionToCompareWith;
 			ObjectAlias = objectAlias ?? (field == null ? null : field.ObjectAlias); Negate = negate;
@@ -403,7 +407,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldFullTextSearchPredicate : Predicate
 	{
-		public FieldFullTextSearchPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, FullTextSearchOperator searchOperator, string pattern)
+		public FieldFullTextSearchPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, FullTextSearchOperator searchOperator, string pattern)
 		{
 			FieldCore = field; PersistenceInfo = persistenceInfo; SearchOperator = searchOperator; Pattern = pattern;
 			ObjectAlias = field == null ? null : field.ObjectAlias;
@@ -456,15 +460,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareSetPredicate : Predicate
 	{
-		public FieldCompareSetPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfoField, IEntityField2 setField, IFieldPersistenceInfo persistenceInfoSetField,
+		public FieldCompareSetPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfoField, IEntityFieldCore setField, IFieldPersistenceInfo persistenceInfoSetField,
 			SetOperator operatorToUse, IPredicate filter)
 			: this(field, persistenceInfoField, setField, persistenceInfoSetField, operatorToUse, filter, null, false) { }
 
-		public FieldCompareSetPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfoField, IEntityField2 setField, IFieldPersistenceInfo persistenceInfoSetField,
+		public FieldCompareSetPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfoField, IEntityFieldCore setField, IFieldPersistenceInfo persistenceInfoSetField,
 			SetOperator operatorToUse, IPredicate filter, bool negate)
 			: this(field, persistenceInfoField, setField, persistenceInfoSetField, operatorToUse, filter, null, negate) { }
 
-		public FieldCompareSetPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfoField, IEntityField2 setField, IFieldPersistenceInfo persistenceInfoSetField,
+		public FieldCompareSetPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfoField, IEntityFieldCore setField, IFieldPersistenceInfo persistenceInfoSetField,
 			SetOperator operatorToUse, IPredicate filter, IRelationCollection relations, bool negate)
 		{
 			FieldCore = field; PersistenceInfoField = persistenceInfoField; SetFieldCore = setField; PersistenceInfoSetField = persistenceInfoSetField;

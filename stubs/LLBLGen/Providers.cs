@@ -9,6 +9,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IFieldInfoProvider
 	{
 		IFieldInfo GetFieldInfo(string elementName, int fieldIndex);
+		IFieldInfo GetFieldInfo(string elementName, string elementFieldName);
 		IFieldInfo[] GetFieldInfos(string elementName);
 		Dictionary<string, int> GetFieldIndexes(string elementName);
 		IEntityFields2 GetEntityFields(IInheritanceInfoProvider inheritanceInfoProvider, string elementName);
@@ -128,6 +129,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			throw new ORMGeneralOperationException("No field info for " + elementName + " index " + fieldIndex);
 		}
 
+		public IFieldInfo GetFieldInfo(string elementName, string elementFieldName)
+		{
+			Dictionary<string, int> indexes = GetFieldIndexes(elementName);
+			int index;
+			if(indexes == null || !indexes.TryGetValue(elementFieldName, out index))
+			{
+				throw new ORMGeneralOperationException("No field info for " + elementName + "." + elementFieldName);
+			}
+			return GetFieldInfo(elementName, index);
+		}
+
 		public IFieldInfo[] GetFieldInfos(string elementName)
 		{
 			ElementFieldInfos infos = GetElementFieldInfos(elementName);
@@ -173,6 +185,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IInheritanceInfo GetInheritanceInfo(string entityName, bool includeEntityFields);
 		IEntityFieldCore[] GetEntityFields(string entityName);
+		IRelationCollection GetHierarchyRelations(string entityName);
+		object GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
+		IPredicateExpression GetEntityTypeFilter(string entityName, bool negate);
 	}
 
 	/// <summary>Inheritance info: the generated code has no hierarchies, so every entity stands alone.</summary>
@@ -188,6 +203,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public abstract IEntityFieldCore[] GetEntityFields(string entityName);
+
+		/// <summary>No hierarchies: no relations to super or sub types.</summary>
+		public virtual IRelationCollection GetHierarchyRelations(string entityName) { return new RelationCollection(); }
+		/// <summary>No hierarchies: no subtype factory is chosen (the caller keeps its own).</summary>
+		public virtual object GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity) { return null; }
+		/// <summary>No hierarchies: no type filter is needed.</summary>
+		public virtual IPredicateExpression GetEntityTypeFilter(string entityName, bool negate) { return null; }
 	}
 
 	/// <summary>Where an entity and its fields live in the database.</summary>

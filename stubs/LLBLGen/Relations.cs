@@ -18,6 +18,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
 		void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
+		void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore;
+		string AliasStartEntity { get; }
+		string AliasEndEntity { get; }
+		void SetAliases(string aliasStartEntity, string aliasEndEntity);
 		IEntityFieldCore GetPKEntityFieldCore(int index);
 		IEntityFieldCore GetFKEntityFieldCore(int index);
 		List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects();
@@ -72,6 +76,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_fkInfos.Add(null);
 		}
 
+		public void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore
+		{
+			AddEntityFieldPair((IEntityFieldCore)primaryKeyField, (IEntityFieldCore)foreignKeyField);
+		}
+
+		/// <summary>Aliases used for the two sides when the relation is added to a relation collection without aliases.</summary>
+		public string AliasStartEntity { get; private set; }
+		public string AliasEndEntity { get; private set; }
+
+		public void SetAliases(string aliasStartEntity, string aliasEndEntity)
+		{
+			AliasStartEntity = aliasStartEntity;
+			AliasEndEntity = aliasEndEntity;
+		}
+
 		public IEntityFieldCore GetPKEntityFieldCore(int index) { return _pkFields[index]; }
 		public IEntityFieldCore GetFKEntityFieldCore(int index) { return _fkFields[index]; }
 		public List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects() { return new List<IEntityFieldCore>(_pkFields); }
@@ -123,8 +142,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string GetStartAlias(int index) { return _startAliases[index]; }
 		public string GetEndAlias(int index) { return _endAliases[index]; }
 
-		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, null, null, relationToAdd.HintForJoins); }
-		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, null, null, hint); }
+		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, relationToAdd.HintForJoins); }
+		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, hint); }
 		public int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity, JoinHint hint) { return Add(relationToAdd, null, aliasRelationEndEntity, hint); }
 
 		public int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint)
