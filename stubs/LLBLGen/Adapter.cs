@@ -233,10 +233,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			for(int i = 0; i < fields.Count; i++)
 			{
 				IEntityField2 field = fields[i];
-				if(field != null && (field.ExpressionToApply == null || field.IsChanged || field.CurrentValue != null || !string.IsNullOrEmpty(field.ContainingObjectName)))
-				{
-					toReturn[i] = GetFieldPersistenceInfo(field);
-				}
+				toReturn[i] = GetFieldPersistenceInfo(field);
 			}
 			return toReturn;
 		}
@@ -733,7 +730,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				List<IEntityFieldCore> childFields = relation.EndFields;
 				if(element.TypeOfRelation == RelationType.ManyToMany)
 				{
-					throw new ORMQueryConstructionException("Prefetching a many to many relation (" + element.PropertyName + ") is not supported.");
+					FetchManyToManyElement(parents, element, context);
+					continue;
 				}
 				// the filter: child fields matching the values of the parents
 				PredicateExpression filter = new PredicateExpression();
@@ -784,6 +782,37 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				{
 					FetchPrefetchPath(children, element.SubPath, context);
 				}
+			}
+		}
+
+		/// <summary>m:n: per parent, the destination entities joined over the element's filter relations, where the
+		/// intermediate entity (the end of the element's relation, under its end alias) points at the parent.</summary>
+		private void FetchManyToManyElement(List<IEntity2> parents, IPrefetchPathElement2 element, Context context)
+		{
+			EntityRelation intermediate = (EntityRelation)element.Relation;
+			IEntityFactory2 factory = element.EntityFactoryToUse ?? element.RetrievalCollection.EntityFactoryToUse;
+			List<IEntity2> allChildren = new List<IEntity2>();
+			foreach(IEntity2 parent in parents)
+			{
+				PredicateExpression filter = new PredicateExpression();
+				for(int f = 0; f < intermediate.AmountFields; f++)
+				{
+					IEntityField2 linkField = ((IEntityField2)intermediate.EndFields[f]).Clone();
+					linkField.ObjectAlias = intermediate.AliasEndEntity;
+					filter.Add(new FieldCompareValuePredicate(linkField, null, ComparisonOperator.Equal, parent.Fields[intermediate.StartFields[f].Name].CurrentValue));
+				}
+				if(element.Filter != null && element.Filter.Count > 0) { filter.AddWithAnd(element.Filter); }
+				List<IEntity2> children = FetchEntities(factory, filter, element.FilterRelations, element.MaxAmountOfItemsToReturn, element.Sorter,
+					element.ExcludedIncludedFields, 0, 0, context);
+				foreach(IEntity2 child in children)
+				{
+					parent.SetRelatedEntityProperty(element.PropertyName, child);
+					allChildren.Add(child);
+				}
+			}
+			if(element.SubPath.Count > 0 && allChildren.Count > 0)
+			{
+				FetchPrefetchPath(allChildren, element.SubPath, context);
 			}
 		}
 
@@ -1002,9 +1031,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				OnSaveEntity(query, entity);
 				int affected = ExecuteActionQuery(query);
-				if(affected == 0 && (checkRows || !insert))
+				if(affected == 0)
 				{
-					throw new ORMConcurrencyException("During a save action an entity's update action failed. The entity which failed is enclosed.", entity);
+					if(checkRows)
+					{
+						throw new ORMConcurrencyException("During a save action an entity's update action failed. The entity which failed is enclosed.", entity);
+					}
+					// no row written (the row is gone): not saved
+					return false;
 				}
 				OnSaveEntityComplete(query, entity);
 			}
@@ -1143,10 +1177,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Deletes in the database the entities of the named type matching the filter, without fetching them.</summary>
 		public int DeleteEntitiesDirectly(string entityName, IRelationPredicateBucket filterBucket)
 		{
-			IFieldPersistenceInfo[] infos = _persistenceInfoProvider.GetAllFieldPersistenceInfos(entityName);
-			if(infos == null) { throw new ORMGeneralOperationException("The entity " + entityName + " has no mapping."); }
 			PrepareBucket(filterBucket, null);
-			IEntityFields2 fields = FieldsFor(entityName, filterBucket, infos);
+			IEntityFields2 fields = FieldsFor(entityName);
+			IFieldPersistenceInfo[] infos = GetFieldPersistenceInfos(fields);
 			IActionQuery query = CreateDynamicQueryEngine().CreateDeleteDQ(fields, infos, GetActiveConnection(),
 				filterBucket == null ? null : filterBucket.PredicateExpression, filterBucket == null ? null : filterBucket.Relations);
 			try
@@ -1164,17 +1197,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return DeleteEntitiesDirectly(((IEntity2)Activator.CreateInstance(typeOfEntity)).LLBLGenProEntityName, filterBucket);
 		}
 
-		/// <summary>The fields of the named entity (for its primary key); made from the field mapping when no field of it is at hand.</summary>
-		private static IEntityFields2 FieldsFor(string entityName, IRelationPredicateBucket filterBucket, IFieldPersistenceInfo[] infos)
+		/// <summary>The fields of the named entity, from its field infos.</summary>
+		private static IEntityFields2 FieldsFor(string entityName)
 		{
-			EntityFields2 fields = new EntityFields2(infos.Length, null, null);
-			for(int i = 0; i < infos.Length; i++)
-			{
-				if(infos[i] == null) { continue; }
-				bool isPk = i == 0 && string.Equals(infos[i].SourceColumnName, "ID", StringComparison.OrdinalIgnoreCase);
-				fields[i] = new EntityField2(new EntityFieldInfo(infos[i].SourceColumnName, entityName, infos[i].ActualDotNetType ?? typeof(object), isPk, false, false,
-					infos[i].SourceColumnIsNullable, i, infos[i].SourceColumnMaxLength, infos[i].SourceColumnScale, infos[i].SourceColumnPrecision));
-			}
+			IFieldInfo[] infos = FieldInfoProviderBase.FindFieldInfos(entityName);
+			if(infos == null) { throw new ORMGeneralOperationException("The entity " + entityName + " has no field infos."); }
+			int size = 0;
+			foreach(IFieldInfo info in infos) { size = Math.Max(size, info.FieldIndex + 1); }
+			EntityFields2 fields = new EntityFields2(size);
+			foreach(IFieldInfo info in infos) { fields[info.FieldIndex] = new EntityField2(info); }
 			return fields;
 		}
 

@@ -502,6 +502,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return toReturn;
 		}
 
+		/// <summary>The self-servicing variant: the same walk over entities that are IEntity2 as well.</summary>
+		public List<IEntity> ProduceTopologyOrderedList(IEntity root)
+		{
+			List<IEntity> toReturn = new List<IEntity>();
+			foreach(IEntity2 entity in ProduceTopologyOrderedList(root as IEntity2))
+			{
+				if(entity is IEntity) { toReturn.Add((IEntity)entity); }
+			}
+			return toReturn;
+		}
+
 		private static void Visit(IEntity2 entity, HashSet<IEntity2> seen, List<IEntity2> result)
 		{
 			if(entity == null || !seen.Add(entity)) { return; }

@@ -22,6 +22,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		object GetCurrentFieldValue(int fieldIndex);
 	}
 
+	/// <summary>The self-servicing entity contract (no entity of this project implements it).</summary>
+	public interface IEntity : IEntityCore
+	{
+		IEntityFields2 Fields { get; }
+	}
+
 	public interface IEntity2 : IEntityCore
 	{
 		IEntityFields2 Fields { get; set; }

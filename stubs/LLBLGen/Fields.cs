@@ -337,6 +337,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private IEntityField2[] _fields;
 		private Dictionary<string, int> _fieldNameToIndex;
 
+		public EntityFields2(int amountFields) : this(amountFields, null, null) { }
+
 		public EntityFields2(int amountFields, IInheritanceInfoProvider inheritanceInfoProvider, Dictionary<string, int> fieldNameToIndex)
 		{
 			_fields = new IEntityField2[amountFields];

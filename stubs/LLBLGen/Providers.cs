@@ -74,6 +74,28 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public abstract class FieldInfoProviderBase : IFieldInfoProvider
 	{
 		private Dictionary<string, ElementFieldInfos> _elementFieldInfos = new Dictionary<string, ElementFieldInfos>();
+		private static readonly List<WeakReference> _providers = new List<WeakReference>();
+
+		protected FieldInfoProviderBase()
+		{
+			lock(_providers) { _providers.Add(new WeakReference(this)); }
+		}
+
+		/// <summary>The field infos of an element from any live provider (the adapter needs them where it only has an entity name).</summary>
+		internal static IFieldInfo[] FindFieldInfos(string elementName)
+		{
+			lock(_providers)
+			{
+				for(int i = _providers.Count - 1; i >= 0; i--)
+				{
+					FieldInfoProviderBase provider = _providers[i].Target as FieldInfoProviderBase;
+					if(provider == null) { _providers.RemoveAt(i); continue; }
+					IFieldInfo[] infos = provider.GetFieldInfos(elementName);
+					if(infos != null) { return infos; }
+				}
+			}
+			return null;
+		}
 
 		protected void InitClass(int amountOfElements)
 		{
