@@ -227,13 +227,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return _persistenceInfoProvider.GetFieldPersistenceInfo(field.ContainingObjectName, field.Name);
 		}
 
+		/// <summary>The persistence infos of the fields, by index; null for a field that is not mapped (it is neither read nor written).</summary>
 		public IFieldPersistenceInfo[] GetFieldPersistenceInfos(IEntityFields2 fields)
 		{
 			IFieldPersistenceInfo[] toReturn = new IFieldPersistenceInfo[fields.Count];
 			for(int i = 0; i < fields.Count; i++)
 			{
 				IEntityField2 field = fields[i];
-				toReturn[i] = GetFieldPersistenceInfo(field);
+				if(field == null || string.IsNullOrEmpty(field.ContainingObjectName)) { continue; }
+				toReturn[i] = _persistenceInfoProvider.TryGetFieldPersistenceInfo(field.ContainingObjectName, field.Name);
 			}
 			return toReturn;
 		}

@@ -221,10 +221,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					_validator = (IValidator)info.GetValue("_validator", typeof(IValidator));
 					_concurrencyPredicateFactory = (IConcurrencyPredicateFactory)info.GetValue("_concurrencyPredicateFactory", typeof(IConcurrencyPredicateFactory));
 					_fields = CreateEntityFactory().CreateFields();
-					object[] values = (object[])info.GetValue("_fieldValues", typeof(object[]));
-					object[] dbValues = (object[])info.GetValue("_fieldDbValues", typeof(object[]));
 					bool[] changed = (bool[])info.GetValue("_fieldChanged", typeof(bool[]));
 					bool[] nulls = (bool[])info.GetValue("_fieldNull", typeof(bool[]));
+					object[] values = new object[changed.Length];
+					object[] dbValues = new object[changed.Length];
+					for(int i = 0; i < changed.Length; i++)
+					{
+						values[i] = info.GetValue("_v" + i, typeof(object));
+						dbValues[i] = info.GetValue("_d" + i, typeof(object));
+					}
 					RestoreFieldValues(values, dbValues, changed, nulls, info.GetBoolean("_isDirty"), (EntityState)info.GetInt32("_state"));
 				}
 			}
@@ -252,8 +257,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			info.AddValue("_concurrencyPredicateFactory", _concurrencyPredicateFactory, typeof(IConcurrencyPredicateFactory));
 			object[] values; object[] dbValues; bool[] changed; bool[] nulls;
 			GetFieldValues(out values, out dbValues, out changed, out nulls);
-			info.AddValue("_fieldValues", values);
-			info.AddValue("_fieldDbValues", dbValues);
+			for(int i = 0; i < values.Length; i++)
+			{
+				// one entry a value: the serializers keep each value's type
+				info.AddValue("_v" + i, values[i], typeof(object));
+				info.AddValue("_d" + i, dbValues[i], typeof(object));
+			}
 			info.AddValue("_fieldChanged", changed);
 			info.AddValue("_fieldNull", nulls);
 			info.AddValue("_isDirty", IsDirty);
@@ -608,6 +617,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				relatedEntity.SyncFKFields();
 			}
+		}
+
+		protected void PerformSetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
+			IEntityRelation relation, bool thisIsFkSide)
+		{
+			PerformSetupSyncRelatedEntity(relatedEntity, handler, fieldName, relation, thisIsFkSide, null);
 		}
 
 		/// <summary>Removes the sync with a related entity, optionally telling it and resetting this entity's FK fields.</summary>

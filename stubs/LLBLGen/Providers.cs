@@ -249,6 +249,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IFieldPersistenceInfo GetFieldPersistenceInfo(string elementName, string fieldName);
 		IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName);
+		IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName);
 	}
 
 	/// <summary>Holds the table/column mappings; the generated PersistenceInfoProviderCore fills it.</summary>
@@ -307,6 +308,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				throw new ORMGeneralOperationException("No persistence info for " + elementName + "." + fieldName);
 			}
 			return mapping.Fields[index];
+		}
+
+		/// <summary>The field's mapping, or null when the element or the field is not mapped.</summary>
+		public IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName)
+		{
+			ElementMapping mapping = (ElementMapping)_mappings[elementName];
+			int index;
+			return mapping != null && mapping.FieldIndexes.TryGetValue(fieldName, out index) ? mapping.Fields[index] : null;
 		}
 
 		public IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName)

@@ -10,6 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IEntityRelation
 	{
 		RelationType TypeOfRelation { get; set; }
+		RelationType ReferenceType { get; }
 		string MappedFieldName { get; set; }
 		bool StartEntityIsPkSide { get; set; }
 		int AmountFields { get; }
@@ -60,6 +61,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public RelationType TypeOfRelation { get; set; }
+		/// <summary>The kind of relation seen from the start entity (same as TypeOfRelation).</summary>
+		public RelationType ReferenceType { get { return TypeOfRelation; } }
 		public string MappedFieldName { get; set; }
 		public bool StartEntityIsPkSide { get; set; }
 		public JoinHint HintForJoins { get; set; }
