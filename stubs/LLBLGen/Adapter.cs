@@ -12,6 +12,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IDataAccessAdapter : IDisposable
 	{
 		bool IsTransactionInProgress { get; }
+		string TransactionName { get; }
+		bool FetchEntityUsingUniqueConstraint(IEntity2 entityToFetch, IPredicateExpression uniqueConstraintFilter);
 		void StartTransaction(IsolationLevel isolationLevelToUse, string name);
 		void Commit();
 		void Rollback();

@@ -14,9 +14,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		bool IsNew { get; set; }
 		bool IsDirty { get; set; }
 		bool MarkedForDeletion { get; set; }
-		bool IsDeserializing { get; }
-		Guid ObjectID { get; }
+		bool IsDeserializing { get; set; }
+		Guid ObjectID { get; set; }
 		IValidator Validator { get; set; }
+		IConcurrencyPredicateFactory ConcurrencyPredicateFactoryToUse { get; set; }
 		bool SetNewFieldValue(int fieldIndex, object value);
 		bool SetNewFieldValue(string fieldName, object value);
 		object GetCurrentFieldValue(int fieldIndex);
@@ -33,7 +34,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFields2 Fields { get; set; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 		IEntityFactory2 GetEntityFactory();
-		IConcurrencyPredicateFactory ConcurrencyPredicateFactoryToUse { get; set; }
 		Context ActiveContext { get; set; }
 		void SetRelatedEntity(IEntity2 relatedEntity, string fieldName);
 		void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName);
@@ -372,8 +372,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			set { _markedForDeletion = value; }
 		}
 
-		public bool IsDeserializing { get { return _isDeserializing; } }
-		public Guid ObjectID { get { return _objectID; } }
+		public bool IsDeserializing { get { return _isDeserializing; } set { _isDeserializing = value; } }
+		public Guid ObjectID { get { return _objectID; } set { _objectID = value; } }
 
 		public IValidator Validator
 		{
@@ -538,13 +538,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				return true;
 			}
 			field.CurrentValue = value;
-			_fields.IsDirty = true;
 			if(performDesyncForFKFields && field.IsForeignKey && !_isSyncing && !_isDeserializing)
 			{
 				PerformDesyncSetupFKFieldChange(fieldIndex);
 			}
 			OnFieldValueChanged(originalValue, field);
-			OnPropertyChanged(field.Name);
+			PostFieldValueSetAction(true, field.Name);
 			return true;
 		}
 
@@ -560,6 +559,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				return true;
 			}
 			return a.Equals(b);
+		}
+
+		/// <summary>After a value changed: the entity is dirty and PropertyChanged is raised for the name.</summary>
+		protected void PostFieldValueSetAction(bool fieldValueChanged, string fieldName)
+		{
+			if(!fieldValueChanged) { return; }
+			_fields.IsDirty = true;
+			OnPropertyChanged(fieldName);
+		}
+
+		/// <summary>Sets the entity name (LLBLGenProEntityName) of an entity whose type serves several entities.</summary>
+		protected void SetName(string name)
+		{
+			_name = name;
 		}
 
 		protected virtual void OnPropertyChanged(string propertyName)
@@ -627,7 +640,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		/// <summary>Removes the sync with a related entity, optionally telling it and resetting this entity's FK fields.</summary>
 		protected void PerformDesetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
-			IEntityRelation relation, bool thisIsFkSide, bool signalRelatedEntity, string relatedEntityFieldName, bool resetFKFields, int[] fkFieldIndexes)
+			IEntityRelation relation, bool thisIsFkSide, bool signalRelatedEntity, string relatedEntityFieldName, bool resetFKFields, params int[] fkFieldIndexes)
 		{
 			_syncInfos.Remove(fieldName);
 			if(relatedEntity == null) { return; }

@@ -314,7 +314,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	}
 
 	/// <summary>The fields of one entity (or of a typed list / resultset).</summary>
-	public interface IEntityFields2 : IEnumerable
+	public interface IEntityFields2 : IEnumerable<IEntityField2>
 	{
 		IEntityField2 this[int index] { get; set; }
 		IEntityField2 this[string name] { get; }
@@ -323,6 +323,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		bool IsDirty { get; set; }
 		EntityState State { get; set; }
 		IEntityFields2 Clone();
+		void Expand(int numberOfNewFields);
 		int GetFieldIndex(string name);
 		void AcceptChanges();
 		void DefineField(IEntityField2 fieldToDefine, int indexToAdd);
@@ -437,6 +438,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			this[indexToAdd] = field;
 		}
 
-		public IEnumerator GetEnumerator() { return _fields.GetEnumerator(); }
+		/// <summary>Adds empty slots at the end (for fields defined later).</summary>
+		public void Expand(int numberOfNewFields)
+		{
+			if(numberOfNewFields <= 0) { return; }
+			Array.Resize(ref _fields, _fields.Length + numberOfNewFields);
+			_fieldNameToIndex = null;
+		}
+
+		public IEnumerator<IEntityField2> GetEnumerator() { return ((IEnumerable<IEntityField2>)_fields).GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _fields.GetEnumerator(); }
 	}
 }

@@ -466,7 +466,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter);
-		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, ExcludeIncludeFieldsList excludedIncludedFields);
+		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse);
+		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse, ExcludeIncludeFieldsList excludedIncludedFields);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, ExcludeIncludeFieldsList excludedIncludedFields);
 	}
 
@@ -495,32 +496,39 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, null, null, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, null, null, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, null, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, null, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, ExcludeIncludeFieldsList excludedIncludedFields)
 		{
-			return Add(elementToAdd, 0, null, null, null, excludedIncludedFields);
+			return Add(elementToAdd, 0, null, null, null, null, excludedIncludedFields);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter,
-			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, ExcludeIncludeFieldsList excludedIncludedFields)
+			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse)
 		{
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, entityFactoryToUse, null);
+		}
+
+		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter,
+			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse, ExcludeIncludeFieldsList excludedIncludedFields)
+		{
+			if(entityFactoryToUse != null) { elementToAdd.EntityFactoryToUse = entityFactoryToUse; }
 			elementToAdd.MaxAmountOfItemsToReturn = maxAmountOfItemsToReturn;
 			if(additionalFilter != null) { elementToAdd.Filter = additionalFilter; }
 			if(additionalFilterRelations != null) { elementToAdd.FilterRelations = additionalFilterRelations; }
