@@ -123,6 +123,86 @@ namespace SyteVio.G4Client.DAL
 		DashboardId = 58,
 		/// <summary>CacheIdType.TaskObjectId</summary>
 		TaskObjectId = 59,
+		/// <summary>CacheIdType.ButtonFunctionId, the name CacheRefreshManager uses</summary>
+		buttonFunctionId = ButtonFunctionId,
+		/// <summary>CacheIdType.ButtonFunctionValueId, the name CacheRefreshManager uses</summary>
+		buttonFunctionValueId = ButtonFunctionValueId,
+		/// <summary>CacheIdType.ButtonId, the name CacheRefreshManager uses</summary>
+		buttonId = ButtonId,
+		/// <summary>CacheIdType.ChartId, the name CacheRefreshManager uses</summary>
+		chartId = ChartId,
+		/// <summary>CacheIdType.DeleteOccurrenceId, the name CacheRefreshManager uses</summary>
+		deleteOccurrenceId = DeleteOccurrenceId,
+		/// <summary>CacheIdType.FieldDependencyId, the name CacheRefreshManager uses</summary>
+		fieldDependencyId = FieldDependencyId,
+		/// <summary>CacheIdType.FieldDependencyValuesId, the name CacheRefreshManager uses</summary>
+		fieldDependencyValuesId = FieldDependencyValuesId,
+		/// <summary>CacheIdType.FieldId, the name CacheRefreshManager uses</summary>
+		fieldId = FieldId,
+		/// <summary>CacheIdType.FieldListValueId, the name CacheRefreshManager uses</summary>
+		fieldListValueId = FieldListValueId,
+		/// <summary>CacheIdType.FieldProfilePermissions, the name CacheRefreshManager uses</summary>
+		fieldProfilePermissionId = FieldProfilePermissions,
+		/// <summary>CacheIdType.FilterId, the name CacheRefreshManager uses</summary>
+		filterId = FilterId,
+		/// <summary>CacheIdType.FormButtonId, the name CacheRefreshManager uses</summary>
+		formButtonId = FormButtonId,
+		/// <summary>CacheIdType.FormId, the name CacheRefreshManager uses</summary>
+		formId = FormId,
+		/// <summary>CacheIdType.FormObjectTabId, the name CacheRefreshManager uses</summary>
+		formObjectTabId = FormObjectTabId,
+		/// <summary>CacheIdType.FormTabFieldId, the name CacheRefreshManager uses</summary>
+		formTabFieldId = FormTabFieldId,
+		/// <summary>CacheIdType.FunctionId, the name CacheRefreshManager uses</summary>
+		functionId = FunctionId,
+		/// <summary>CacheIdType.LocationId, the name CacheRefreshManager uses</summary>
+		locationId = LocationId,
+		/// <summary>CacheIdType.ObjectId, the name CacheRefreshManager uses</summary>
+		objectId = ObjectId,
+		/// <summary>CacheIdType.PermissionId, the name CacheRefreshManager uses</summary>
+		permissionId = PermissionId,
+		/// <summary>CacheIdType.PermissionTypeId, the name CacheRefreshManager uses</summary>
+		permissionTypeId = PermissionTypeId,
+		/// <summary>CacheIdType.ProfilePermissionId, the name CacheRefreshManager uses</summary>
+		profilePermissionId = ProfilePermissionId,
+		/// <summary>CacheIdType.RecurrenceId, the name CacheRefreshManager uses</summary>
+		recurrenceId = RecurrenceId,
+		/// <summary>CacheIdType.RegionId, the name CacheRefreshManager uses</summary>
+		regionId = RegionId,
+		/// <summary>CacheIdType.ReportId, the name CacheRefreshManager uses</summary>
+		reportId = ReportId,
+		/// <summary>CacheIdType.SectionChartId, the name CacheRefreshManager uses</summary>
+		sectionChartId = SectionChartId,
+		/// <summary>CacheIdType.SectionId, the name CacheRefreshManager uses</summary>
+		sectionId = SectionId,
+		/// <summary>CacheIdType.SectionFieldId, the name CacheRefreshManager uses</summary>
+		sectonFieldId = SectionFieldId,
+		/// <summary>CacheIdType.ServiceId, the name CacheRefreshManager uses</summary>
+		serviceId = ServiceId,
+		/// <summary>CacheIdType.SetupName, the name CacheRefreshManager uses</summary>
+		setupName = SetupName,
+		/// <summary>CacheIdType.SkinId, the name CacheRefreshManager uses</summary>
+		skinId = SkinId,
+		/// <summary>CacheIdType.TemplateId, the name CacheRefreshManager uses</summary>
+		templateId = TemplateId,
+		/// <summary>CacheIdType.TemplateProfileId, the name CacheRefreshManager uses</summary>
+		templateProfileId = TemplateProfileId,
+		/// <summary>CacheIdType.TemplateValueId, the name CacheRefreshManager uses</summary>
+		templateValueId = TemplateValueId,
+		/// <summary>CacheIdType.TemplateValueTagId, the name CacheRefreshManager uses</summary>
+		templateValueTagId = TemplateValueTagId,
+		/// <summary>CacheIdType.TemplateValueTagParameterId, the name CacheRefreshManager uses</summary>
+		templateValueTagParameterId = TemplateValueTagParameterId,
+		/// <summary>CacheIdType.ThemeId, the name CacheRefreshManager uses</summary>
+		themeId = ThemeId,
+		/// <summary>CacheIdType.UserId, the name CacheRefreshManager uses</summary>
+		userId = UserId,
+		/// <summary>CacheIdType.ViewId, the name CacheRefreshManager uses</summary>
+		viewId = ViewId,
+		/// <summary>CacheIdType.subdomain</summary>
+		subdomain = 60,
+		/// <summary>CacheIdType.RoleId, the name CacheRefreshManager uses for a role</summary>
+		ID = RoleId,
 	}
 
 	/// <summary>Enumeration definition for CategoryFieldIndex. </summary>

@@ -17,7 +17,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 
 

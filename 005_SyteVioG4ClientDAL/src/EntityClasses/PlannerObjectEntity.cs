@@ -15,7 +15,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
 
-using SyteVio.G4Client.DAL.CollectionClasses;
 
 namespace SyteVio.G4Client.DAL.EntityClasses
 {

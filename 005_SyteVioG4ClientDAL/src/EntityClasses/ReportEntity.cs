@@ -10,7 +10,6 @@ using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
-using SyteVio.G4Client.DAL.InheritanceInfoProviderClasses;
 
 namespace SyteVio.G4Client.DAL.EntityClasses
 {

@@ -13,8 +13,6 @@ using SyteVio.G4Client.DAL.RelationClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 
-using G4.Shared;
-using G4.Shared.Model.Entities;
 
 namespace SyteVio.G4Client.DAL.EntityClasses
 {

@@ -1,0 +1,858 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL.FactoryClasses;
+using SyteVio.G4Client.DAL.RelationClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+
+namespace SyteVio.G4Client.DAL.EntityClasses
+{
+	/// <summary>Entity class which represents the entity 'Contact'.<br/><br/></summary>
+	[Serializable]
+	public class ContactEntity : CommonEntityBase, ISerializable
+	{
+		#region Class Member Declarations
+		private EntityCollection<ContactCategoryEntity>		_contactCategory;
+		private EntityCollection<OpportunityEntity>		_opportunity;
+		private LocationEntity _location;
+		private static Dictionary<string, string> _customProperties;
+		private static Dictionary<string, Dictionary<string, string>> _fieldsCustomProperties;
+		#endregion
+
+		#region Statics
+		/// <summary>All names of fields mapped onto a relation. Usable for in-memory filtering</summary>
+		public static partial class MemberNames
+		{
+			/// <summary>Member name Location</summary>
+			public static readonly string Location = "Location";
+			/// <summary>Member name ContactCategory</summary>
+			public static readonly string ContactCategory = "ContactCategory";
+			/// <summary>Member name Opportunity</summary>
+			public static readonly string Opportunity = "Opportunity";
+		}
+		#endregion
+
+		/// <summary>Static CTor for setting up custom property hashtables. Is executed before the first instance of this entity class is created.</summary>
+		static ContactEntity()
+		{
+			SetupCustomPropertyHashtables();
+		}
+
+		/// <summary>CTor</summary>
+		public ContactEntity():base("ContactEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public ContactEntity(IEntityFields2 fields):base("ContactEntity")
+		{
+			InitClassEmpty(null, fields);
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="validator">The IValidator implementation which should be used for validating entity field values.</param>
+		public ContactEntity(IValidator validator):base("ContactEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for Contact which data should be fetched into this Contact object</param>
+		public ContactEntity(System.Guid iD):base("ContactEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for Contact which data should be fetched into this Contact object</param>
+		/// <param name="validator">The custom validator object for this ContactEntity</param>
+		public ContactEntity(System.Guid iD, IValidator validator):base("ContactEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>Deserializes this entity using the SerializationInfo passed.</summary>
+		/// <param name="info">SerializationInfo with data</param>
+		/// <param name="context">Context for serialization</param>
+		/// <remarks>Used by the CLR for deserialization.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected ContactEntity(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+				_contactCategory = (EntityCollection<ContactCategoryEntity>)info.GetValue("_contactCategory", typeof(EntityCollection<ContactCategoryEntity>));
+				_opportunity = (EntityCollection<OpportunityEntity>)info.GetValue("_opportunity", typeof(EntityCollection<OpportunityEntity>));
+				_location = (LocationEntity)info.GetValue("_location", typeof(LocationEntity));
+				if(_location!=null)
+				{
+					_location.AfterSave+=new EventHandler(OnEntityAfterSave);
+				}
+				this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
+			}
+		}
+
+		/// <summary>Performs the desync setup when an FK field has been changed. The entity referenced based on the FK field will be dereferenced and sync info will be removed.</summary>
+		/// <param name="fieldIndex">The fieldindex.</param>
+		protected override void PerformDesyncSetupFKFieldChange(int fieldIndex)
+		{
+			switch((ContactFieldIndex)fieldIndex)
+			{
+				case ContactFieldIndex.LocationId:
+					DesetupSyncLocation(true, false);
+					break;
+				default:
+					base.PerformDesyncSetupFKFieldChange(fieldIndex);
+					break;
+			}
+		}
+
+		/// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>
+		/// <param name="propertyName">Name of the property.</param>
+		/// <param name="entity">Entity to set as an related entity</param>
+		/// <remarks>Used by prefetch path logic.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntityProperty(string propertyName, IEntity2 entity)
+		{
+			switch(propertyName)
+			{
+				case "Location":
+					this.Location = (LocationEntity)entity;
+					break;
+				case "ContactCategory":
+					this.ContactCategory.Add((ContactCategoryEntity)entity);
+					break;
+				case "Opportunity":
+					this.Opportunity.Add((OpportunityEntity)entity);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Checks if the relation mapped by the property with the name specified is a one way / single sided relation. If the passed in name is null, it
+		/// will return true if the entity has a single sided relation collection, otherwise false</summary>
+		/// <param name="propertyName">Name of the property which is mapped onto the relation to check.</param>
+		/// <returns>true if the relation is a single sided relation, false otherwise</returns>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override bool CheckOneWayRelations(string propertyName)
+		{
+			int numberOfOneWayRelations = 0;
+			switch(propertyName)
+			{
+				case null:
+					return ((numberOfOneWayRelations > 0) || base.CheckOneWayRelations(null));
+				default:
+					return base.CheckOneWayRelations(propertyName);
+			}
+		}
+
+		/// <summary>Sets the internal parameter related to the fieldname passed to the instance relatedEntity. </summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntity(IEntity2 relatedEntity, string fieldName)
+		{
+			switch(fieldName)
+			{
+				case "Location":
+					SetupSyncLocation(relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				case "ContactCategory":
+					this.ContactCategory.Add((ContactCategoryEntity)relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				case "Opportunity":
+					this.Opportunity.Add((OpportunityEntity)relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Unsets the internal parameter related to the fieldname passed to the instance relatedEntity. Reverses the actions taken by SetRelatedEntity() </summary>
+		/// <param name="relatedEntity">Instance to unset as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		/// <param name="signalRelatedEntityManyToOne">if set to true it will notify the manytoone side, if applicable.</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName, bool signalRelatedEntityManyToOne)
+		{
+			switch(fieldName)
+			{
+				case "Location":
+					DesetupSyncLocation(false, true);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				case "ContactCategory":
+					this.PerformRelatedEntityRemoval(this.ContactCategory, relatedEntity, signalRelatedEntityManyToOne);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				case "Opportunity":
+					this.PerformRelatedEntityRemoval(this.Opportunity, relatedEntity, signalRelatedEntityManyToOne);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which depend on this entity (this entity is the PK side of their FK fields). These
+		/// entities will have to be persisted after this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependingRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			return toReturn;
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which this entity depends on (this entity is the FK side of their PK fields). These
+		/// entities will have to be persisted before this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependentRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			if(_location!=null)
+			{
+				toReturn.Add(_location);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Gets a list of all entity collections stored as member variables in this entity. The contents of the ArrayList is used by the DataAccessAdapter to perform recursive saves. Only 1:n related collections are returned.</summary>
+		/// <returns>Collection with 0 or more IEntityCollection2 objects, referenced by this entity</returns>
+		public override List<IEntityCollection2> GetMemberEntityCollections()
+		{
+			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
+			toReturn.Add(this.ContactCategory);
+			toReturn.Add(this.Opportunity);
+			return toReturn;
+		}
+
+		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+				info.AddValue("_contactCategory", ((_contactCategory!=null) && (_contactCategory.Count>0) && !this.MarkedForDeletion)?_contactCategory:null);
+				info.AddValue("_opportunity", ((_opportunity!=null) && (_opportunity.Count>0) && !this.MarkedForDeletion)?_opportunity:null);
+				info.AddValue("_location", (!this.MarkedForDeletion?_location:null));
+			}
+			base.GetObjectData(info, context);
+		}
+
+		/// <summary>Returns true if the original value for the field with the fieldIndex passed in, read from the persistent storage was NULL, false otherwise.
+		/// Should not be used for testing if the current value is NULL, use <see cref="TestCurrentFieldValueForNull"/> for that.</summary>
+		/// <param name="fieldIndex">Index of the field to test if that field was NULL in the persistent storage</param>
+		/// <returns>true if the field with the passed in index was NULL in the persistent storage, false otherwise</returns>
+		public bool TestOriginalFieldValueForNull(ContactFieldIndex fieldIndex)
+		{
+			return ((IEntity2)this).Fields[(int)fieldIndex].IsNull;
+		}
+
+		/// <summary>Returns true if the current value for the field with the fieldIndex passed in represents null/not defined, false otherwise.
+		/// Should not be used for testing if the original value (read from the db) is NULL</summary>
+		/// <param name="fieldIndex">Index of the field to test if its currentvalue is null/undefined</param>
+		/// <returns>true if the field's value isn't defined yet, false otherwise</returns>
+		public bool TestCurrentFieldValueForNull(ContactFieldIndex fieldIndex)
+		{
+			return base.CheckIfCurrentFieldValueIsNull((int)fieldIndex);
+		}
+
+		/// <summary>Gets all relations of the ContactEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public override List<IEntityRelation> GetAllRelations()
+		{
+			return new ContactRelations().GetAllRelations();
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entities of type 'ContactCategoryEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoContactCategory()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(ContactCategoryFields.ContactID, null, ComparisonOperator.Equal, this.ID));
+			return bucket;
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entities of type 'OpportunityEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoOpportunity()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(OpportunityFields.ContactId, null, ComparisonOperator.Equal, this.ID));
+			return bucket;
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entity of type 'LocationEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoLocation()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(LocationFields.ID, null, ComparisonOperator.Equal, this.LocationId));
+			return bucket;
+		}
+
+		/// <summary>Creates the fields for this entity</summary>
+		/// <returns>the fields of this entity</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(SyteVio.G4Client.DAL.EntityType.ContactEntity);
+		}
+
+		/// <summary>Creates a new instance of the factory related to this entity</summary>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return EntityFactoryCache2.GetEntityFactory(typeof(ContactEntityFactory));
+		}
+
+		/// <summary>Creates the ITypeDefaultValue instance used to provide default values for value types which aren't of type nullable(of T)</summary>
+		protected override ITypeDefaultValue CreateTypeDefaultValueProvider()
+		{
+			return new TypeDefaultValue();
+		}
+
+		/// <summary>Adds the member collections to the collections queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void AddToMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.AddToMemberEntityCollectionsQueue(collectionsQueue);
+			collectionsQueue.Enqueue(_contactCategory);
+			collectionsQueue.Enqueue(_opportunity);
+		}
+
+		/// <summary>Gets the member collections queue from the queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void GetFromMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
+			_contactCategory = (EntityCollection<ContactCategoryEntity>) collectionsQueue.Dequeue();
+			_opportunity = (EntityCollection<OpportunityEntity>) collectionsQueue.Dequeue();
+		}
+
+		/// <summary>Determines whether the entity has populated member collections</summary>
+		/// <returns>true if the entity has populated member collections.</returns>
+		protected override bool HasPopulatedMemberEntityCollections()
+		{
+			bool toReturn = false;
+			toReturn |=(_contactCategory != null);
+			toReturn |=(_opportunity != null);
+			return toReturn ? true : base.HasPopulatedMemberEntityCollections();
+		}
+
+		/// <summary>Creates the member collections queue.</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		/// <param name="requiredQueue">The required queue.</param>
+		protected override void CreateMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue, Queue<bool> requiredQueue)
+		{
+			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<ContactCategoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ContactCategoryEntityFactory))) : null);
+			collectionsQueue.Enqueue(requiredQueue.Dequeue() ? new EntityCollection<OpportunityEntity>(EntityFactoryCache2.GetEntityFactory(typeof(OpportunityEntityFactory))) : null);
+		}
+
+		/// <summary>Gets all related data objects, stored by name. The name is the field name mapped onto the relation for that particular data element.</summary>
+		/// <returns>Dictionary with per name the related referenced data element, which can be an entity collection or an entity or null</returns>
+		public override Dictionary<string, object> GetRelatedData()
+		{
+			Dictionary<string, object> toReturn = new Dictionary<string, object>();
+			toReturn.Add("Location", _location);
+			toReturn.Add("ContactCategory", _contactCategory);
+			toReturn.Add("Opportunity", _opportunity);
+			return toReturn;
+		}
+
+		/// <summary> Adds the internals to the active context. </summary>
+		protected override void AddInternalsToContext()
+		{
+			if(_contactCategory!=null)
+			{
+				_contactCategory.ActiveContext = this.ActiveContext;
+			}
+			if(_opportunity!=null)
+			{
+				_opportunity.ActiveContext = this.ActiveContext;
+			}
+			if(_location!=null)
+			{
+				_location.ActiveContext = this.ActiveContext;
+			}
+		}
+
+		/// <summary> Initializes the class members</summary>
+		protected virtual void InitClassMembers()
+		{
+			_contactCategory = null;
+			_opportunity = null;
+			_location = null;
+			PerformDependencyInjection();
+			OnInitClassMembersComplete();
+		}
+
+		#region Custom Property Hashtable Setup
+		/// <summary> Initializes the hashtables for the entity type and entity field custom properties. </summary>
+		private static void SetupCustomPropertyHashtables()
+		{
+			_customProperties = new Dictionary<string, string>();
+			_fieldsCustomProperties = new Dictionary<string, Dictionary<string, string>>();
+			Dictionary<string, string> fieldHashtable;
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RecordName", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LocationId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("AccountId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Salutation", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("FirstName", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("MiddleName", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LastName", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("FullName", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Gender", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("JobTitle", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Company", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Department", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Division", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("HomePhone", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("WorkPhone", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("MobilePhone", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("FaxNumber", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Email", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Website", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Birthdate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Picture", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Description", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LeadId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("HomePhone_NoSpace", fieldHashtable);
+		}
+		#endregion
+
+		/// <summary> Removes the sync logic for member _location</summary>
+		/// <param name="signalRelatedEntity">If set to true, it will call the related entity's UnsetRelatedEntity method</param>
+		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
+		private void DesetupSyncLocation(bool signalRelatedEntity, bool resetFKFields)
+		{
+			this.PerformDesetupSyncRelatedEntity( _location, new PropertyChangedEventHandler( OnLocationPropertyChanged ), "Location", ContactEntity.Relations.LocationEntityUsingLocationId, true, signalRelatedEntity, "Contact", resetFKFields, new int[] { (int)ContactFieldIndex.LocationId } );
+			_location = null;
+		}
+
+		/// <summary> setups the sync logic for member _location</summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		private void SetupSyncLocation(IEntity2 relatedEntity)
+		{
+			DesetupSyncLocation(true, true);
+			_location = (LocationEntity)relatedEntity;
+			this.PerformSetupSyncRelatedEntity( _location, new PropertyChangedEventHandler( OnLocationPropertyChanged ), "Location", ContactEntity.Relations.LocationEntityUsingLocationId, true, new string[] {  } );
+		}
+
+		/// <summary>Handles property change events of properties in a related entity.</summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnLocationPropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			switch( e.PropertyName )
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary> Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this ContactEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			InitClassMembers();
+			OnInitialized();
+		}
+
+		#region Class Property Declarations
+		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
+		public static ContactRelations Relations
+		{
+			get	{ return new ContactRelations(); }
+		}
+
+		/// <summary> The custom properties for this entity type.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, string> CustomProperties
+		{
+			get { return _customProperties;}
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ContactCategoryEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathContactCategory
+		{
+			get	{ return new PrefetchPathElement2( new EntityCollection<ContactCategoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ContactCategoryEntityFactory))), ContactEntity.Relations.ContactCategoryEntityUsingContactID, (int)SyteVio.G4Client.DAL.EntityType.ContactEntity, (int)SyteVio.G4Client.DAL.EntityType.ContactCategoryEntity, 0, null, null, null, null, "ContactCategory", RelationType.OneToMany); }
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'OpportunityEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathOpportunity
+		{
+			get	{ return new PrefetchPathElement2( new EntityCollection<OpportunityEntity>(EntityFactoryCache2.GetEntityFactory(typeof(OpportunityEntityFactory))), ContactEntity.Relations.OpportunityEntityUsingContactId, (int)SyteVio.G4Client.DAL.EntityType.ContactEntity, (int)SyteVio.G4Client.DAL.EntityType.OpportunityEntity, 0, null, null, null, null, "Opportunity", RelationType.OneToMany); }
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'LocationEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathLocation
+		{
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(LocationEntityFactory))), ContactEntity.Relations.LocationEntityUsingLocationId, (int)SyteVio.G4Client.DAL.EntityType.ContactEntity, (int)SyteVio.G4Client.DAL.EntityType.LocationEntity, 0, null, null, null, null, "Location", RelationType.ManyToOne); }
+		}
+
+		/// <summary> The custom properties for the type of this entity instance.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, string> CustomPropertiesOfType
+		{
+			get { return CustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of this entity type. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, Dictionary<string, string>> FieldsCustomProperties
+		{
+			get { return _fieldsCustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of the type of this entity instance. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, Dictionary<string, string>> FieldsCustomPropertiesOfType
+		{
+			get { return FieldsCustomProperties;}
+		}
+
+		/// <summary> The ID property of the Entity Contact<br/><br/></summary>
+		public virtual System.Guid ID
+		{
+			get { return (System.Guid)GetValue((int)ContactFieldIndex.ID, true); }
+			set	{ SetValue((int)ContactFieldIndex.ID, value); }
+		}
+
+		/// <summary> The RecordName property of the Entity Contact<br/><br/></summary>
+		public virtual System.String RecordName
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.RecordName, true); }
+			set	{ SetValue((int)ContactFieldIndex.RecordName, value); }
+		}
+
+		/// <summary> The LocationId property of the Entity Contact<br/><br/></summary>
+		public virtual System.Guid LocationId
+		{
+			get { return (System.Guid)GetValue((int)ContactFieldIndex.LocationId, true); }
+			set	{ SetValue((int)ContactFieldIndex.LocationId, value); }
+		}
+
+		/// <summary> The CreatedDate property of the Entity Contact<br/><br/></summary>
+		public virtual System.DateTime CreatedDate
+		{
+			get { return (System.DateTime)GetValue((int)ContactFieldIndex.CreatedDate, true); }
+			set	{ SetValue((int)ContactFieldIndex.CreatedDate, value); }
+		}
+
+		/// <summary> The CreatedByUserID property of the Entity Contact<br/><br/></summary>
+		public virtual System.Guid CreatedByUserID
+		{
+			get { return (System.Guid)GetValue((int)ContactFieldIndex.CreatedByUserID, true); }
+			set	{ SetValue((int)ContactFieldIndex.CreatedByUserID, value); }
+		}
+
+		/// <summary> The ModifiedDate property of the Entity Contact<br/><br/></summary>
+		public virtual System.DateTime ModifiedDate
+		{
+			get { return (System.DateTime)GetValue((int)ContactFieldIndex.ModifiedDate, true); }
+			set	{ SetValue((int)ContactFieldIndex.ModifiedDate, value); }
+		}
+
+		/// <summary> The ModifiedByUserID property of the Entity Contact<br/><br/></summary>
+		public virtual System.Guid ModifiedByUserID
+		{
+			get { return (System.Guid)GetValue((int)ContactFieldIndex.ModifiedByUserID, true); }
+			set	{ SetValue((int)ContactFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity Contact<br/><br/></summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)ContactFieldIndex.RowVersion, true); }
+		}
+
+		/// <summary> The AccountId property of the Entity Contact<br/><br/></summary>
+		public virtual Nullable<System.Guid> AccountId
+		{
+			get { return (Nullable<System.Guid>)GetValue((int)ContactFieldIndex.AccountId, false); }
+			set	{ SetValue((int)ContactFieldIndex.AccountId, value); }
+		}
+
+		/// <summary> The Salutation property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Salutation
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Salutation, true); }
+			set	{ SetValue((int)ContactFieldIndex.Salutation, value); }
+		}
+
+		/// <summary> The FirstName property of the Entity Contact<br/><br/></summary>
+		public virtual System.String FirstName
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.FirstName, true); }
+			set	{ SetValue((int)ContactFieldIndex.FirstName, value); }
+		}
+
+		/// <summary> The MiddleName property of the Entity Contact<br/><br/></summary>
+		public virtual System.String MiddleName
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.MiddleName, true); }
+			set	{ SetValue((int)ContactFieldIndex.MiddleName, value); }
+		}
+
+		/// <summary> The LastName property of the Entity Contact<br/><br/></summary>
+		public virtual System.String LastName
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.LastName, true); }
+			set	{ SetValue((int)ContactFieldIndex.LastName, value); }
+		}
+
+		/// <summary> The FullName property of the Entity Contact<br/><br/></summary>
+		public virtual System.String FullName
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.FullName, true); }
+		}
+
+		/// <summary> The Gender property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Gender
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Gender, true); }
+			set	{ SetValue((int)ContactFieldIndex.Gender, value); }
+		}
+
+		/// <summary> The JobTitle property of the Entity Contact<br/><br/></summary>
+		public virtual System.String JobTitle
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.JobTitle, true); }
+			set	{ SetValue((int)ContactFieldIndex.JobTitle, value); }
+		}
+
+		/// <summary> The Company property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Company
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Company, true); }
+			set	{ SetValue((int)ContactFieldIndex.Company, value); }
+		}
+
+		/// <summary> The Department property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Department
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Department, true); }
+			set	{ SetValue((int)ContactFieldIndex.Department, value); }
+		}
+
+		/// <summary> The Division property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Division
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Division, true); }
+			set	{ SetValue((int)ContactFieldIndex.Division, value); }
+		}
+
+		/// <summary> The HomePhone property of the Entity Contact<br/><br/></summary>
+		public virtual System.String HomePhone
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.HomePhone, true); }
+			set	{ SetValue((int)ContactFieldIndex.HomePhone, value); }
+		}
+
+		/// <summary> The WorkPhone property of the Entity Contact<br/><br/></summary>
+		public virtual System.String WorkPhone
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.WorkPhone, true); }
+			set	{ SetValue((int)ContactFieldIndex.WorkPhone, value); }
+		}
+
+		/// <summary> The MobilePhone property of the Entity Contact<br/><br/></summary>
+		public virtual System.String MobilePhone
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.MobilePhone, true); }
+			set	{ SetValue((int)ContactFieldIndex.MobilePhone, value); }
+		}
+
+		/// <summary> The FaxNumber property of the Entity Contact<br/><br/></summary>
+		public virtual System.String FaxNumber
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.FaxNumber, true); }
+			set	{ SetValue((int)ContactFieldIndex.FaxNumber, value); }
+		}
+
+		/// <summary> The Email property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Email
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Email, true); }
+			set	{ SetValue((int)ContactFieldIndex.Email, value); }
+		}
+
+		/// <summary> The Website property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Website
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Website, true); }
+			set	{ SetValue((int)ContactFieldIndex.Website, value); }
+		}
+
+		/// <summary> The Birthdate property of the Entity Contact<br/><br/></summary>
+		public virtual Nullable<System.DateTime> Birthdate
+		{
+			get { return (Nullable<System.DateTime>)GetValue((int)ContactFieldIndex.Birthdate, false); }
+			set	{ SetValue((int)ContactFieldIndex.Birthdate, value); }
+		}
+
+		/// <summary> The Picture property of the Entity Contact<br/><br/></summary>
+		public virtual System.Byte[] Picture
+		{
+			get { return (System.Byte[])GetValue((int)ContactFieldIndex.Picture, true); }
+			set	{ SetValue((int)ContactFieldIndex.Picture, value); }
+		}
+
+		/// <summary> The Description property of the Entity Contact<br/><br/></summary>
+		public virtual System.String Description
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.Description, true); }
+			set	{ SetValue((int)ContactFieldIndex.Description, value); }
+		}
+
+		/// <summary> The LeadId property of the Entity Contact<br/><br/></summary>
+		public virtual Nullable<System.Guid> LeadId
+		{
+			get { return (Nullable<System.Guid>)GetValue((int)ContactFieldIndex.LeadId, false); }
+			set	{ SetValue((int)ContactFieldIndex.LeadId, value); }
+		}
+
+		/// <summary> The HomePhone_NoSpace property of the Entity Contact<br/><br/></summary>
+		public virtual System.String HomePhone_NoSpace
+		{
+			get { return (System.String)GetValue((int)ContactFieldIndex.HomePhone_NoSpace, true); }
+			set	{ SetValue((int)ContactFieldIndex.HomePhone_NoSpace, value); }
+		}
+
+		/// <summary> Gets the EntityCollection with the related entities of type 'ContactCategoryEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection hasn't been fetched yet, the collection returned will be empty.</summary>
+		[TypeContainedAttribute(typeof(ContactCategoryEntity))]
+		public virtual EntityCollection<ContactCategoryEntity> ContactCategory
+		{
+			get
+			{
+				if(_contactCategory==null)
+				{
+					_contactCategory = new EntityCollection<ContactCategoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ContactCategoryEntityFactory)));
+					_contactCategory.SetContainingEntityInfo(this, "Contact");
+				}
+				return _contactCategory;
+			}
+		}
+
+		/// <summary> Gets the EntityCollection with the related entities of type 'OpportunityEntity' which are related to this entity via a relation of type '1:n'. If the EntityCollection hasn't been fetched yet, the collection returned will be empty.</summary>
+		[TypeContainedAttribute(typeof(OpportunityEntity))]
+		public virtual EntityCollection<OpportunityEntity> Opportunity
+		{
+			get
+			{
+				if(_opportunity==null)
+				{
+					_opportunity = new EntityCollection<OpportunityEntity>(EntityFactoryCache2.GetEntityFactory(typeof(OpportunityEntityFactory)));
+					_opportunity.SetContainingEntityInfo(this, "Contact");
+				}
+				return _opportunity;
+			}
+		}
+
+		/// <summary> Gets / sets related entity of type 'LocationEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
+		[Browsable(false)]
+		public virtual LocationEntity Location
+		{
+			get	{ return _location; }
+			set
+			{
+				if(this.IsDeserializing)
+				{
+					SetupSyncLocation(value);
+				}
+				else
+				{
+					if(value==null)
+					{
+						if(_location != null)
+						{
+							_location.UnsetRelatedEntity(this, "Contact");
+						}
+					}
+					else
+					{
+						((IEntity2)value).SetRelatedEntity(this, "Contact");
+					}
+				}
+			}
+		}
+
+		/// <summary> Gets the type of the hierarchy this entity is in. </summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary> Gets or sets a value indicating whether this entity is a subtype</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Returns the SyteVio.G4Client.DAL.EntityType enum value for this entity.</summary>
+		[Browsable(false), XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)SyteVio.G4Client.DAL.EntityType.ContactEntity; }
+		}
+		#endregion
+	}
+}

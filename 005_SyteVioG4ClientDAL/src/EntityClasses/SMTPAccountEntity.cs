@@ -1,0 +1,501 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL.FactoryClasses;
+using SyteVio.G4Client.DAL.RelationClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+
+namespace SyteVio.G4Client.DAL.EntityClasses
+{
+	/// <summary>Entity class which represents the entity 'SMTPAccount'.<br/><br/></summary>
+	[Serializable]
+	public class SMTPAccountEntity : CommonEntityBase, ISerializable
+	{
+		#region Class Member Declarations
+		private static Dictionary<string, string> _customProperties;
+		private static Dictionary<string, Dictionary<string, string>> _fieldsCustomProperties;
+		#endregion
+
+		#region Statics
+		/// <summary>All names of fields mapped onto a relation. Usable for in-memory filtering</summary>
+		public static partial class MemberNames
+		{
+		}
+		#endregion
+
+		/// <summary>Static CTor for setting up custom property hashtables. Is executed before the first instance of this entity class is created.</summary>
+		static SMTPAccountEntity()
+		{
+			SetupCustomPropertyHashtables();
+		}
+
+		/// <summary>CTor</summary>
+		public SMTPAccountEntity():base("SMTPAccountEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public SMTPAccountEntity(IEntityFields2 fields):base("SMTPAccountEntity")
+		{
+			InitClassEmpty(null, fields);
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="validator">The IValidator implementation which should be used for validating entity field values.</param>
+		public SMTPAccountEntity(IValidator validator):base("SMTPAccountEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for SMTPAccount which data should be fetched into this SMTPAccount object</param>
+		public SMTPAccountEntity(System.Guid iD):base("SMTPAccountEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for SMTPAccount which data should be fetched into this SMTPAccount object</param>
+		/// <param name="validator">The custom validator object for this SMTPAccountEntity</param>
+		public SMTPAccountEntity(System.Guid iD, IValidator validator):base("SMTPAccountEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>Deserializes this entity using the SerializationInfo passed.</summary>
+		/// <param name="info">SerializationInfo with data</param>
+		/// <param name="context">Context for serialization</param>
+		/// <remarks>Used by the CLR for deserialization.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected SMTPAccountEntity(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+				this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
+			}
+		}
+
+		/// <summary>Performs the desync setup when an FK field has been changed. The entity referenced based on the FK field will be dereferenced and sync info will be removed.</summary>
+		/// <param name="fieldIndex">The fieldindex.</param>
+		protected override void PerformDesyncSetupFKFieldChange(int fieldIndex)
+		{
+			switch((SMTPAccountFieldIndex)fieldIndex)
+			{
+				default:
+					base.PerformDesyncSetupFKFieldChange(fieldIndex);
+					break;
+			}
+		}
+
+		/// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>
+		/// <param name="propertyName">Name of the property.</param>
+		/// <param name="entity">Entity to set as an related entity</param>
+		/// <remarks>Used by prefetch path logic.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntityProperty(string propertyName, IEntity2 entity)
+		{
+			switch(propertyName)
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Checks if the relation mapped by the property with the name specified is a one way / single sided relation. If the passed in name is null, it
+		/// will return true if the entity has a single sided relation collection, otherwise false</summary>
+		/// <param name="propertyName">Name of the property which is mapped onto the relation to check.</param>
+		/// <returns>true if the relation is a single sided relation, false otherwise</returns>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override bool CheckOneWayRelations(string propertyName)
+		{
+			int numberOfOneWayRelations = 0;
+			switch(propertyName)
+			{
+				case null:
+					return ((numberOfOneWayRelations > 0) || base.CheckOneWayRelations(null));
+				default:
+					return base.CheckOneWayRelations(propertyName);
+			}
+		}
+
+		/// <summary>Sets the internal parameter related to the fieldname passed to the instance relatedEntity. </summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntity(IEntity2 relatedEntity, string fieldName)
+		{
+			switch(fieldName)
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Unsets the internal parameter related to the fieldname passed to the instance relatedEntity. Reverses the actions taken by SetRelatedEntity() </summary>
+		/// <param name="relatedEntity">Instance to unset as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		/// <param name="signalRelatedEntityManyToOne">if set to true it will notify the manytoone side, if applicable.</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName, bool signalRelatedEntityManyToOne)
+		{
+			switch(fieldName)
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which depend on this entity (this entity is the PK side of their FK fields). These
+		/// entities will have to be persisted after this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependingRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			return toReturn;
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which this entity depends on (this entity is the FK side of their PK fields). These
+		/// entities will have to be persisted before this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependentRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			return toReturn;
+		}
+
+		/// <summary>Gets a list of all entity collections stored as member variables in this entity. The contents of the ArrayList is used by the DataAccessAdapter to perform recursive saves. Only 1:n related collections are returned.</summary>
+		/// <returns>Collection with 0 or more IEntityCollection2 objects, referenced by this entity</returns>
+		public override List<IEntityCollection2> GetMemberEntityCollections()
+		{
+			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
+			return toReturn;
+		}
+
+		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+			}
+			base.GetObjectData(info, context);
+		}
+
+		/// <summary>Returns true if the original value for the field with the fieldIndex passed in, read from the persistent storage was NULL, false otherwise.
+		/// Should not be used for testing if the current value is NULL, use <see cref="TestCurrentFieldValueForNull"/> for that.</summary>
+		/// <param name="fieldIndex">Index of the field to test if that field was NULL in the persistent storage</param>
+		/// <returns>true if the field with the passed in index was NULL in the persistent storage, false otherwise</returns>
+		public bool TestOriginalFieldValueForNull(SMTPAccountFieldIndex fieldIndex)
+		{
+			return ((IEntity2)this).Fields[(int)fieldIndex].IsNull;
+		}
+
+		/// <summary>Returns true if the current value for the field with the fieldIndex passed in represents null/not defined, false otherwise.
+		/// Should not be used for testing if the original value (read from the db) is NULL</summary>
+		/// <param name="fieldIndex">Index of the field to test if its currentvalue is null/undefined</param>
+		/// <returns>true if the field's value isn't defined yet, false otherwise</returns>
+		public bool TestCurrentFieldValueForNull(SMTPAccountFieldIndex fieldIndex)
+		{
+			return base.CheckIfCurrentFieldValueIsNull((int)fieldIndex);
+		}
+
+		/// <summary>Gets all relations of the SMTPAccountEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public override List<IEntityRelation> GetAllRelations()
+		{
+			return new SMTPAccountRelations().GetAllRelations();
+		}
+
+		/// <summary>Creates the fields for this entity</summary>
+		/// <returns>the fields of this entity</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(SyteVio.G4Client.DAL.EntityType.SMTPAccountEntity);
+		}
+
+		/// <summary>Creates a new instance of the factory related to this entity</summary>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return EntityFactoryCache2.GetEntityFactory(typeof(SMTPAccountEntityFactory));
+		}
+
+		/// <summary>Creates the ITypeDefaultValue instance used to provide default values for value types which aren't of type nullable(of T)</summary>
+		protected override ITypeDefaultValue CreateTypeDefaultValueProvider()
+		{
+			return new TypeDefaultValue();
+		}
+
+		/// <summary>Adds the member collections to the collections queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void AddToMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.AddToMemberEntityCollectionsQueue(collectionsQueue);
+		}
+
+		/// <summary>Gets the member collections queue from the queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void GetFromMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
+		}
+
+		/// <summary>Determines whether the entity has populated member collections</summary>
+		/// <returns>true if the entity has populated member collections.</returns>
+		protected override bool HasPopulatedMemberEntityCollections()
+		{
+			bool toReturn = false;
+			return toReturn ? true : base.HasPopulatedMemberEntityCollections();
+		}
+
+		/// <summary>Creates the member collections queue.</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		/// <param name="requiredQueue">The required queue.</param>
+		protected override void CreateMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue, Queue<bool> requiredQueue)
+		{
+			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
+		}
+
+		/// <summary>Gets all related data objects, stored by name. The name is the field name mapped onto the relation for that particular data element.</summary>
+		/// <returns>Dictionary with per name the related referenced data element, which can be an entity collection or an entity or null</returns>
+		public override Dictionary<string, object> GetRelatedData()
+		{
+			Dictionary<string, object> toReturn = new Dictionary<string, object>();
+			return toReturn;
+		}
+
+		/// <summary> Adds the internals to the active context. </summary>
+		protected override void AddInternalsToContext()
+		{
+		}
+
+		/// <summary> Initializes the class members</summary>
+		protected virtual void InitClassMembers()
+		{
+			PerformDependencyInjection();
+			OnInitClassMembersComplete();
+		}
+
+		#region Custom Property Hashtable Setup
+		/// <summary> Initializes the hashtables for the entity type and entity field custom properties. </summary>
+		private static void SetupCustomPropertyHashtables()
+		{
+			_customProperties = new Dictionary<string, string>();
+			_fieldsCustomProperties = new Dictionary<string, Dictionary<string, string>>();
+			Dictionary<string, string> fieldHashtable;
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("Name", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("SMTPServer", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("SMTPPort", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LoginUsername", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LoginPassword", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("FromAddress", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedByUserId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedByUserId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("EnableSSL", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("UseSPA", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("SMTPUserID", fieldHashtable);
+		}
+		#endregion
+
+		/// <summary> Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this SMTPAccountEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			InitClassMembers();
+			OnInitialized();
+		}
+
+		#region Class Property Declarations
+		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
+		public static SMTPAccountRelations Relations
+		{
+			get	{ return new SMTPAccountRelations(); }
+		}
+
+		/// <summary> The custom properties for this entity type.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, string> CustomProperties
+		{
+			get { return _customProperties;}
+		}
+
+		/// <summary> The custom properties for the type of this entity instance.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, string> CustomPropertiesOfType
+		{
+			get { return CustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of this entity type. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, Dictionary<string, string>> FieldsCustomProperties
+		{
+			get { return _fieldsCustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of the type of this entity instance. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, Dictionary<string, string>> FieldsCustomPropertiesOfType
+		{
+			get { return FieldsCustomProperties;}
+		}
+
+		/// <summary> The ID property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Guid ID
+		{
+			get { return (System.Guid)GetValue((int)SMTPAccountFieldIndex.ID, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.ID, value); }
+		}
+
+		/// <summary> The Name property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.String Name
+		{
+			get { return (System.String)GetValue((int)SMTPAccountFieldIndex.Name, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.Name, value); }
+		}
+
+		/// <summary> The SMTPServer property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.String SMTPServer
+		{
+			get { return (System.String)GetValue((int)SMTPAccountFieldIndex.SMTPServer, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.SMTPServer, value); }
+		}
+
+		/// <summary> The SMTPPort property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual Nullable<System.Int32> SMTPPort
+		{
+			get { return (Nullable<System.Int32>)GetValue((int)SMTPAccountFieldIndex.SMTPPort, false); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.SMTPPort, value); }
+		}
+
+		/// <summary> The LoginUsername property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.String LoginUsername
+		{
+			get { return (System.String)GetValue((int)SMTPAccountFieldIndex.LoginUsername, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.LoginUsername, value); }
+		}
+
+		/// <summary> The LoginPassword property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.String LoginPassword
+		{
+			get { return (System.String)GetValue((int)SMTPAccountFieldIndex.LoginPassword, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.LoginPassword, value); }
+		}
+
+		/// <summary> The FromAddress property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.String FromAddress
+		{
+			get { return (System.String)GetValue((int)SMTPAccountFieldIndex.FromAddress, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.FromAddress, value); }
+		}
+
+		/// <summary> The CreatedByUserId property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Guid CreatedByUserId
+		{
+			get { return (System.Guid)GetValue((int)SMTPAccountFieldIndex.CreatedByUserId, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.CreatedByUserId, value); }
+		}
+
+		/// <summary> The CreatedDate property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.DateTime CreatedDate
+		{
+			get { return (System.DateTime)GetValue((int)SMTPAccountFieldIndex.CreatedDate, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.CreatedDate, value); }
+		}
+
+		/// <summary> The ModifiedByUserId property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Guid ModifiedByUserId
+		{
+			get { return (System.Guid)GetValue((int)SMTPAccountFieldIndex.ModifiedByUserId, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.ModifiedByUserId, value); }
+		}
+
+		/// <summary> The ModifiedDate property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.DateTime ModifiedDate
+		{
+			get { return (System.DateTime)GetValue((int)SMTPAccountFieldIndex.ModifiedDate, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.ModifiedDate, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)SMTPAccountFieldIndex.RowVersion, true); }
+		}
+
+		/// <summary> The EnableSSL property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Boolean EnableSSL
+		{
+			get { return (System.Boolean)GetValue((int)SMTPAccountFieldIndex.EnableSSL, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.EnableSSL, value); }
+		}
+
+		/// <summary> The UseSPA property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Boolean UseSPA
+		{
+			get { return (System.Boolean)GetValue((int)SMTPAccountFieldIndex.UseSPA, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.UseSPA, value); }
+		}
+
+		/// <summary> The SMTPUserID property of the Entity SMTPAccount<br/><br/></summary>
+		public virtual System.Guid SMTPUserID
+		{
+			get { return (System.Guid)GetValue((int)SMTPAccountFieldIndex.SMTPUserID, true); }
+			set	{ SetValue((int)SMTPAccountFieldIndex.SMTPUserID, value); }
+		}
+
+		/// <summary> Gets the type of the hierarchy this entity is in. </summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary> Gets or sets a value indicating whether this entity is a subtype</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Returns the SyteVio.G4Client.DAL.EntityType enum value for this entity.</summary>
+		[Browsable(false), XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)SyteVio.G4Client.DAL.EntityType.SMTPAccountEntity; }
+		}
+		#endregion
+	}
+}

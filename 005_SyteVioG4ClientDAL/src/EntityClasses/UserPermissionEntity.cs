@@ -1,0 +1,902 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL.FactoryClasses;
+using SyteVio.G4Client.DAL.RelationClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+
+namespace SyteVio.G4Client.DAL.EntityClasses
+{
+	/// <summary>Entity class which represents the entity 'UserPermission'.<br/><br/></summary>
+	[Serializable]
+	public class UserPermissionEntity : CommonEntityBase, ISerializable
+	{
+		#region Class Member Declarations
+		private LocationEntity _location;
+		private PermissionEntity _permission;
+		private RegionEntity _region;
+		private UserEntity _user;
+		private static Dictionary<string, string> _customProperties;
+		private static Dictionary<string, Dictionary<string, string>> _fieldsCustomProperties;
+		#endregion
+
+		#region Statics
+		/// <summary>All names of fields mapped onto a relation. Usable for in-memory filtering</summary>
+		public static partial class MemberNames
+		{
+			/// <summary>Member name Location</summary>
+			public static readonly string Location = "Location";
+			/// <summary>Member name Permission</summary>
+			public static readonly string Permission = "Permission";
+			/// <summary>Member name Region</summary>
+			public static readonly string Region = "Region";
+			/// <summary>Member name User</summary>
+			public static readonly string User = "User";
+		}
+		#endregion
+
+		/// <summary>Static CTor for setting up custom property hashtables. Is executed before the first instance of this entity class is created.</summary>
+		static UserPermissionEntity()
+		{
+			SetupCustomPropertyHashtables();
+		}
+
+		/// <summary>CTor</summary>
+		public UserPermissionEntity():base("UserPermissionEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public UserPermissionEntity(IEntityFields2 fields):base("UserPermissionEntity")
+		{
+			InitClassEmpty(null, fields);
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="validator">The IValidator implementation which should be used for validating entity field values.</param>
+		public UserPermissionEntity(IValidator validator):base("UserPermissionEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for UserPermission which data should be fetched into this UserPermission object</param>
+		public UserPermissionEntity(System.Guid iD):base("UserPermissionEntity")
+		{
+			InitClassEmpty(null, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>CTor</summary>
+		/// <param name="iD">PK value for UserPermission which data should be fetched into this UserPermission object</param>
+		/// <param name="validator">The custom validator object for this UserPermissionEntity</param>
+		public UserPermissionEntity(System.Guid iD, IValidator validator):base("UserPermissionEntity")
+		{
+			InitClassEmpty(validator, CreateFields());
+			this.ID = iD;
+		}
+
+		/// <summary>Deserializes this entity using the SerializationInfo passed.</summary>
+		/// <param name="info">SerializationInfo with data</param>
+		/// <param name="context">Context for serialization</param>
+		/// <remarks>Used by the CLR for deserialization.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected UserPermissionEntity(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+				_location = (LocationEntity)info.GetValue("_location", typeof(LocationEntity));
+				if(_location!=null)
+				{
+					_location.AfterSave+=new EventHandler(OnEntityAfterSave);
+				}
+				_permission = (PermissionEntity)info.GetValue("_permission", typeof(PermissionEntity));
+				if(_permission!=null)
+				{
+					_permission.AfterSave+=new EventHandler(OnEntityAfterSave);
+				}
+				_region = (RegionEntity)info.GetValue("_region", typeof(RegionEntity));
+				if(_region!=null)
+				{
+					_region.AfterSave+=new EventHandler(OnEntityAfterSave);
+				}
+				_user = (UserEntity)info.GetValue("_user", typeof(UserEntity));
+				if(_user!=null)
+				{
+					_user.AfterSave+=new EventHandler(OnEntityAfterSave);
+				}
+				this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
+			}
+		}
+
+		/// <summary>Performs the desync setup when an FK field has been changed. The entity referenced based on the FK field will be dereferenced and sync info will be removed.</summary>
+		/// <param name="fieldIndex">The fieldindex.</param>
+		protected override void PerformDesyncSetupFKFieldChange(int fieldIndex)
+		{
+			switch((UserPermissionFieldIndex)fieldIndex)
+			{
+				case UserPermissionFieldIndex.LocationID:
+					DesetupSyncLocation(true, false);
+					break;
+				case UserPermissionFieldIndex.PermissionID:
+					DesetupSyncPermission(true, false);
+					break;
+				case UserPermissionFieldIndex.RegionID:
+					DesetupSyncRegion(true, false);
+					break;
+				case UserPermissionFieldIndex.UserID:
+					DesetupSyncUser(true, false);
+					break;
+				default:
+					base.PerformDesyncSetupFKFieldChange(fieldIndex);
+					break;
+			}
+		}
+
+		/// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>
+		/// <param name="propertyName">Name of the property.</param>
+		/// <param name="entity">Entity to set as an related entity</param>
+		/// <remarks>Used by prefetch path logic.</remarks>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntityProperty(string propertyName, IEntity2 entity)
+		{
+			switch(propertyName)
+			{
+				case "Location":
+					this.Location = (LocationEntity)entity;
+					break;
+				case "Permission":
+					this.Permission = (PermissionEntity)entity;
+					break;
+				case "Region":
+					this.Region = (RegionEntity)entity;
+					break;
+				case "User":
+					this.User = (UserEntity)entity;
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Checks if the relation mapped by the property with the name specified is a one way / single sided relation. If the passed in name is null, it
+		/// will return true if the entity has a single sided relation collection, otherwise false</summary>
+		/// <param name="propertyName">Name of the property which is mapped onto the relation to check.</param>
+		/// <returns>true if the relation is a single sided relation, false otherwise</returns>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override bool CheckOneWayRelations(string propertyName)
+		{
+			int numberOfOneWayRelations = 0;
+			switch(propertyName)
+			{
+				case null:
+					return ((numberOfOneWayRelations > 0) || base.CheckOneWayRelations(null));
+				default:
+					return base.CheckOneWayRelations(propertyName);
+			}
+		}
+
+		/// <summary>Sets the internal parameter related to the fieldname passed to the instance relatedEntity. </summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SetRelatedEntity(IEntity2 relatedEntity, string fieldName)
+		{
+			switch(fieldName)
+			{
+				case "Location":
+					SetupSyncLocation(relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				case "Permission":
+					SetupSyncPermission(relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				case "Region":
+					SetupSyncRegion(relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				case "User":
+					SetupSyncUser(relatedEntity);
+					OnRelatedEntitySet(relatedEntity, fieldName);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Unsets the internal parameter related to the fieldname passed to the instance relatedEntity. Reverses the actions taken by SetRelatedEntity() </summary>
+		/// <param name="relatedEntity">Instance to unset as the related entity of type entityType</param>
+		/// <param name="fieldName">Name of field mapped onto the relation which resolves in the instance relatedEntity</param>
+		/// <param name="signalRelatedEntityManyToOne">if set to true it will notify the manytoone side, if applicable.</param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName, bool signalRelatedEntityManyToOne)
+		{
+			switch(fieldName)
+			{
+				case "Location":
+					DesetupSyncLocation(false, true);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				case "Permission":
+					DesetupSyncPermission(false, true);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				case "Region":
+					DesetupSyncRegion(false, true);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				case "User":
+					DesetupSyncUser(false, true);
+					OnRelatedEntityUnset(relatedEntity, fieldName);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which depend on this entity (this entity is the PK side of their FK fields). These
+		/// entities will have to be persisted after this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependingRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			return toReturn;
+		}
+
+		/// <summary>Gets a collection of related entities referenced by this entity which this entity depends on (this entity is the FK side of their PK fields). These
+		/// entities will have to be persisted before this entity during a recursive save.</summary>
+		/// <returns>Collection with 0 or more IEntity2 objects, referenced by this entity</returns>
+		public override List<IEntity2> GetDependentRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
+			if(_location!=null)
+			{
+				toReturn.Add(_location);
+			}
+			if(_permission!=null)
+			{
+				toReturn.Add(_permission);
+			}
+			if(_region!=null)
+			{
+				toReturn.Add(_region);
+			}
+			if(_user!=null)
+			{
+				toReturn.Add(_user);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Gets a list of all entity collections stored as member variables in this entity. The contents of the ArrayList is used by the DataAccessAdapter to perform recursive saves. Only 1:n related collections are returned.</summary>
+		/// <returns>Collection with 0 or more IEntityCollection2 objects, referenced by this entity</returns>
+		public override List<IEntityCollection2> GetMemberEntityCollections()
+		{
+			List<IEntityCollection2> toReturn = new List<IEntityCollection2>();
+			return toReturn;
+		}
+
+		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>
+		/// <param name="info"></param>
+		/// <param name="context"></param>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
+			{
+				info.AddValue("_location", (!this.MarkedForDeletion?_location:null));
+				info.AddValue("_permission", (!this.MarkedForDeletion?_permission:null));
+				info.AddValue("_region", (!this.MarkedForDeletion?_region:null));
+				info.AddValue("_user", (!this.MarkedForDeletion?_user:null));
+			}
+			base.GetObjectData(info, context);
+		}
+
+		/// <summary>Returns true if the original value for the field with the fieldIndex passed in, read from the persistent storage was NULL, false otherwise.
+		/// Should not be used for testing if the current value is NULL, use <see cref="TestCurrentFieldValueForNull"/> for that.</summary>
+		/// <param name="fieldIndex">Index of the field to test if that field was NULL in the persistent storage</param>
+		/// <returns>true if the field with the passed in index was NULL in the persistent storage, false otherwise</returns>
+		public bool TestOriginalFieldValueForNull(UserPermissionFieldIndex fieldIndex)
+		{
+			return ((IEntity2)this).Fields[(int)fieldIndex].IsNull;
+		}
+
+		/// <summary>Returns true if the current value for the field with the fieldIndex passed in represents null/not defined, false otherwise.
+		/// Should not be used for testing if the original value (read from the db) is NULL</summary>
+		/// <param name="fieldIndex">Index of the field to test if its currentvalue is null/undefined</param>
+		/// <returns>true if the field's value isn't defined yet, false otherwise</returns>
+		public bool TestCurrentFieldValueForNull(UserPermissionFieldIndex fieldIndex)
+		{
+			return base.CheckIfCurrentFieldValueIsNull((int)fieldIndex);
+		}
+
+		/// <summary>Gets all relations of the UserPermissionEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public override List<IEntityRelation> GetAllRelations()
+		{
+			return new UserPermissionRelations().GetAllRelations();
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entity of type 'LocationEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoLocation()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(LocationFields.ID, null, ComparisonOperator.Equal, this.LocationID));
+			return bucket;
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entity of type 'PermissionEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoPermission()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(PermissionFields.ID, null, ComparisonOperator.Equal, this.PermissionID));
+			return bucket;
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entity of type 'RegionEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoRegion()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(RegionFields.ID, null, ComparisonOperator.Equal, this.RegionID));
+			return bucket;
+		}
+
+		/// <summary>Returns a new IRelationPredicateBucket object which contains the filter for the entity of type 'UserEntity' to be fetched with the fields of this entity</summary>
+		/// <returns>Ready to use IRelationPredicateBucket object</returns>
+		public virtual IRelationPredicateBucket GetRelationInfoUser()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(UserFields.ID, null, ComparisonOperator.Equal, this.UserID));
+			return bucket;
+		}
+
+		/// <summary>Creates the fields for this entity</summary>
+		/// <returns>the fields of this entity</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(SyteVio.G4Client.DAL.EntityType.UserPermissionEntity);
+		}
+
+		/// <summary>Creates a new instance of the factory related to this entity</summary>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return EntityFactoryCache2.GetEntityFactory(typeof(UserPermissionEntityFactory));
+		}
+
+		/// <summary>Creates the ITypeDefaultValue instance used to provide default values for value types which aren't of type nullable(of T)</summary>
+		protected override ITypeDefaultValue CreateTypeDefaultValueProvider()
+		{
+			return new TypeDefaultValue();
+		}
+
+		/// <summary>Adds the member collections to the collections queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void AddToMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.AddToMemberEntityCollectionsQueue(collectionsQueue);
+		}
+
+		/// <summary>Gets the member collections queue from the queue (base first)</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		protected override void GetFromMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue)
+		{
+			base.GetFromMemberEntityCollectionsQueue(collectionsQueue);
+		}
+
+		/// <summary>Determines whether the entity has populated member collections</summary>
+		/// <returns>true if the entity has populated member collections.</returns>
+		protected override bool HasPopulatedMemberEntityCollections()
+		{
+			bool toReturn = false;
+			return toReturn ? true : base.HasPopulatedMemberEntityCollections();
+		}
+
+		/// <summary>Creates the member collections queue.</summary>
+		/// <param name="collectionsQueue">The collections queue.</param>
+		/// <param name="requiredQueue">The required queue.</param>
+		protected override void CreateMemberEntityCollectionsQueue(Queue<IEntityCollection2> collectionsQueue, Queue<bool> requiredQueue)
+		{
+			base.CreateMemberEntityCollectionsQueue(collectionsQueue, requiredQueue);
+		}
+
+		/// <summary>Gets all related data objects, stored by name. The name is the field name mapped onto the relation for that particular data element.</summary>
+		/// <returns>Dictionary with per name the related referenced data element, which can be an entity collection or an entity or null</returns>
+		public override Dictionary<string, object> GetRelatedData()
+		{
+			Dictionary<string, object> toReturn = new Dictionary<string, object>();
+			toReturn.Add("Location", _location);
+			toReturn.Add("Permission", _permission);
+			toReturn.Add("Region", _region);
+			toReturn.Add("User", _user);
+			return toReturn;
+		}
+
+		/// <summary> Adds the internals to the active context. </summary>
+		protected override void AddInternalsToContext()
+		{
+			if(_location!=null)
+			{
+				_location.ActiveContext = this.ActiveContext;
+			}
+			if(_permission!=null)
+			{
+				_permission.ActiveContext = this.ActiveContext;
+			}
+			if(_region!=null)
+			{
+				_region.ActiveContext = this.ActiveContext;
+			}
+			if(_user!=null)
+			{
+				_user.ActiveContext = this.ActiveContext;
+			}
+		}
+
+		/// <summary> Initializes the class members</summary>
+		protected virtual void InitClassMembers()
+		{
+			_location = null;
+			_permission = null;
+			_region = null;
+			_user = null;
+			PerformDependencyInjection();
+			OnInitClassMembersComplete();
+		}
+
+		#region Custom Property Hashtable Setup
+		/// <summary> Initializes the hashtables for the entity type and entity field custom properties. </summary>
+		private static void SetupCustomPropertyHashtables()
+		{
+			_customProperties = new Dictionary<string, string>();
+			_fieldsCustomProperties = new Dictionary<string, Dictionary<string, string>>();
+			Dictionary<string, string> fieldHashtable;
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("UserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("LocationID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RegionID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("PermissionID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("AllowBitMask", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("DenyBitMask", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("CreatedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+		}
+		#endregion
+
+		/// <summary> Removes the sync logic for member _location</summary>
+		/// <param name="signalRelatedEntity">If set to true, it will call the related entity's UnsetRelatedEntity method</param>
+		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
+		private void DesetupSyncLocation(bool signalRelatedEntity, bool resetFKFields)
+		{
+			this.PerformDesetupSyncRelatedEntity( _location, new PropertyChangedEventHandler( OnLocationPropertyChanged ), "Location", UserPermissionEntity.Relations.LocationEntityUsingLocationID, true, signalRelatedEntity, "UserPermission", resetFKFields, new int[] { (int)UserPermissionFieldIndex.LocationID } );
+			_location = null;
+		}
+
+		/// <summary> setups the sync logic for member _location</summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		private void SetupSyncLocation(IEntity2 relatedEntity)
+		{
+			DesetupSyncLocation(true, true);
+			_location = (LocationEntity)relatedEntity;
+			this.PerformSetupSyncRelatedEntity( _location, new PropertyChangedEventHandler( OnLocationPropertyChanged ), "Location", UserPermissionEntity.Relations.LocationEntityUsingLocationID, true, new string[] {  } );
+		}
+
+		/// <summary>Handles property change events of properties in a related entity.</summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnLocationPropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			switch( e.PropertyName )
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary> Removes the sync logic for member _permission</summary>
+		/// <param name="signalRelatedEntity">If set to true, it will call the related entity's UnsetRelatedEntity method</param>
+		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
+		private void DesetupSyncPermission(bool signalRelatedEntity, bool resetFKFields)
+		{
+			this.PerformDesetupSyncRelatedEntity( _permission, new PropertyChangedEventHandler( OnPermissionPropertyChanged ), "Permission", UserPermissionEntity.Relations.PermissionEntityUsingPermissionID, true, signalRelatedEntity, "UserPermission", resetFKFields, new int[] { (int)UserPermissionFieldIndex.PermissionID } );
+			_permission = null;
+		}
+
+		/// <summary> setups the sync logic for member _permission</summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		private void SetupSyncPermission(IEntity2 relatedEntity)
+		{
+			DesetupSyncPermission(true, true);
+			_permission = (PermissionEntity)relatedEntity;
+			this.PerformSetupSyncRelatedEntity( _permission, new PropertyChangedEventHandler( OnPermissionPropertyChanged ), "Permission", UserPermissionEntity.Relations.PermissionEntityUsingPermissionID, true, new string[] {  } );
+		}
+
+		/// <summary>Handles property change events of properties in a related entity.</summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnPermissionPropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			switch( e.PropertyName )
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary> Removes the sync logic for member _region</summary>
+		/// <param name="signalRelatedEntity">If set to true, it will call the related entity's UnsetRelatedEntity method</param>
+		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
+		private void DesetupSyncRegion(bool signalRelatedEntity, bool resetFKFields)
+		{
+			this.PerformDesetupSyncRelatedEntity( _region, new PropertyChangedEventHandler( OnRegionPropertyChanged ), "Region", UserPermissionEntity.Relations.RegionEntityUsingRegionID, true, signalRelatedEntity, "UserPermission", resetFKFields, new int[] { (int)UserPermissionFieldIndex.RegionID } );
+			_region = null;
+		}
+
+		/// <summary> setups the sync logic for member _region</summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		private void SetupSyncRegion(IEntity2 relatedEntity)
+		{
+			DesetupSyncRegion(true, true);
+			_region = (RegionEntity)relatedEntity;
+			this.PerformSetupSyncRelatedEntity( _region, new PropertyChangedEventHandler( OnRegionPropertyChanged ), "Region", UserPermissionEntity.Relations.RegionEntityUsingRegionID, true, new string[] {  } );
+		}
+
+		/// <summary>Handles property change events of properties in a related entity.</summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnRegionPropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			switch( e.PropertyName )
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary> Removes the sync logic for member _user</summary>
+		/// <param name="signalRelatedEntity">If set to true, it will call the related entity's UnsetRelatedEntity method</param>
+		/// <param name="resetFKFields">if set to true it will also reset the FK fields pointing to the related entity</param>
+		private void DesetupSyncUser(bool signalRelatedEntity, bool resetFKFields)
+		{
+			this.PerformDesetupSyncRelatedEntity( _user, new PropertyChangedEventHandler( OnUserPropertyChanged ), "User", UserPermissionEntity.Relations.UserEntityUsingUserID, true, signalRelatedEntity, "UserPermission", resetFKFields, new int[] { (int)UserPermissionFieldIndex.UserID } );
+			_user = null;
+		}
+
+		/// <summary> setups the sync logic for member _user</summary>
+		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
+		private void SetupSyncUser(IEntity2 relatedEntity)
+		{
+			DesetupSyncUser(true, true);
+			_user = (UserEntity)relatedEntity;
+			this.PerformSetupSyncRelatedEntity( _user, new PropertyChangedEventHandler( OnUserPropertyChanged ), "User", UserPermissionEntity.Relations.UserEntityUsingUserID, true, new string[] {  } );
+		}
+
+		/// <summary>Handles property change events of properties in a related entity.</summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnUserPropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			switch( e.PropertyName )
+			{
+				default:
+					break;
+			}
+		}
+
+		/// <summary> Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this UserPermissionEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			InitClassMembers();
+			OnInitialized();
+		}
+
+		#region Class Property Declarations
+		/// <summary> The relations object holding all relations of this entity with other entity classes.</summary>
+		public static UserPermissionRelations Relations
+		{
+			get	{ return new UserPermissionRelations(); }
+		}
+
+		/// <summary> The custom properties for this entity type.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, string> CustomProperties
+		{
+			get { return _customProperties;}
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'LocationEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathLocation
+		{
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(LocationEntityFactory))), UserPermissionEntity.Relations.LocationEntityUsingLocationID, (int)SyteVio.G4Client.DAL.EntityType.UserPermissionEntity, (int)SyteVio.G4Client.DAL.EntityType.LocationEntity, 0, null, null, null, null, "Location", RelationType.ManyToOne); }
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PermissionEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathPermission
+		{
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PermissionEntityFactory))), UserPermissionEntity.Relations.PermissionEntityUsingPermissionID, (int)SyteVio.G4Client.DAL.EntityType.UserPermissionEntity, (int)SyteVio.G4Client.DAL.EntityType.PermissionEntity, 0, null, null, null, null, "Permission", RelationType.ManyToOne); }
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'RegionEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathRegion
+		{
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RegionEntityFactory))), UserPermissionEntity.Relations.RegionEntityUsingRegionID, (int)SyteVio.G4Client.DAL.EntityType.UserPermissionEntity, (int)SyteVio.G4Client.DAL.EntityType.RegionEntity, 0, null, null, null, null, "Region", RelationType.ManyToOne); }
+		}
+
+		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'UserEntity' for this entity.</summary>
+		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
+		public static IPrefetchPathElement2 PrefetchPathUser
+		{
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserEntityFactory))), UserPermissionEntity.Relations.UserEntityUsingUserID, (int)SyteVio.G4Client.DAL.EntityType.UserPermissionEntity, (int)SyteVio.G4Client.DAL.EntityType.UserEntity, 0, null, null, null, null, "User", RelationType.ManyToOne); }
+		}
+
+		/// <summary> The custom properties for the type of this entity instance.</summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, string> CustomPropertiesOfType
+		{
+			get { return CustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of this entity type. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		public  static Dictionary<string, Dictionary<string, string>> FieldsCustomProperties
+		{
+			get { return _fieldsCustomProperties;}
+		}
+
+		/// <summary> The custom properties for the fields of the type of this entity instance. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>
+		/// <remarks>The data returned from this property should be considered read-only: it is not thread safe to alter this data at runtime.</remarks>
+		[Browsable(false), XmlIgnore]
+		public override Dictionary<string, Dictionary<string, string>> FieldsCustomPropertiesOfType
+		{
+			get { return FieldsCustomProperties;}
+		}
+
+		/// <summary> The ID property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Guid ID
+		{
+			get { return (System.Guid)GetValue((int)UserPermissionFieldIndex.ID, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.ID, value); }
+		}
+
+		/// <summary> The UserID property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Guid UserID
+		{
+			get { return (System.Guid)GetValue((int)UserPermissionFieldIndex.UserID, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.UserID, value); }
+		}
+
+		/// <summary> The LocationID property of the Entity UserPermission<br/><br/></summary>
+		public virtual Nullable<System.Guid> LocationID
+		{
+			get { return (Nullable<System.Guid>)GetValue((int)UserPermissionFieldIndex.LocationID, false); }
+			set	{ SetValue((int)UserPermissionFieldIndex.LocationID, value); }
+		}
+
+		/// <summary> The RegionID property of the Entity UserPermission<br/><br/></summary>
+		public virtual Nullable<System.Guid> RegionID
+		{
+			get { return (Nullable<System.Guid>)GetValue((int)UserPermissionFieldIndex.RegionID, false); }
+			set	{ SetValue((int)UserPermissionFieldIndex.RegionID, value); }
+		}
+
+		/// <summary> The PermissionID property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Guid PermissionID
+		{
+			get { return (System.Guid)GetValue((int)UserPermissionFieldIndex.PermissionID, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.PermissionID, value); }
+		}
+
+		/// <summary> The AllowBitMask property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Int32 AllowBitMask
+		{
+			get { return (System.Int32)GetValue((int)UserPermissionFieldIndex.AllowBitMask, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.AllowBitMask, value); }
+		}
+
+		/// <summary> The DenyBitMask property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Int32 DenyBitMask
+		{
+			get { return (System.Int32)GetValue((int)UserPermissionFieldIndex.DenyBitMask, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.DenyBitMask, value); }
+		}
+
+		/// <summary> The CreatedDate property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.DateTime CreatedDate
+		{
+			get { return (System.DateTime)GetValue((int)UserPermissionFieldIndex.CreatedDate, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.CreatedDate, value); }
+		}
+
+		/// <summary> The CreatedByUserID property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Guid CreatedByUserID
+		{
+			get { return (System.Guid)GetValue((int)UserPermissionFieldIndex.CreatedByUserID, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.CreatedByUserID, value); }
+		}
+
+		/// <summary> The ModifiedDate property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.DateTime ModifiedDate
+		{
+			get { return (System.DateTime)GetValue((int)UserPermissionFieldIndex.ModifiedDate, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.ModifiedDate, value); }
+		}
+
+		/// <summary> The ModifiedByUserID property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Guid ModifiedByUserID
+		{
+			get { return (System.Guid)GetValue((int)UserPermissionFieldIndex.ModifiedByUserID, true); }
+			set	{ SetValue((int)UserPermissionFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity UserPermission<br/><br/></summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)UserPermissionFieldIndex.RowVersion, true); }
+		}
+
+		/// <summary> Gets / sets related entity of type 'LocationEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
+		[Browsable(false)]
+		public virtual LocationEntity Location
+		{
+			get	{ return _location; }
+			set
+			{
+				if(this.IsDeserializing)
+				{
+					SetupSyncLocation(value);
+				}
+				else
+				{
+					if(value==null)
+					{
+						if(_location != null)
+						{
+							_location.UnsetRelatedEntity(this, "UserPermission");
+						}
+					}
+					else
+					{
+						((IEntity2)value).SetRelatedEntity(this, "UserPermission");
+					}
+				}
+			}
+		}
+
+		/// <summary> Gets / sets related entity of type 'PermissionEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
+		[Browsable(false)]
+		public virtual PermissionEntity Permission
+		{
+			get	{ return _permission; }
+			set
+			{
+				if(this.IsDeserializing)
+				{
+					SetupSyncPermission(value);
+				}
+				else
+				{
+					if(value==null)
+					{
+						if(_permission != null)
+						{
+							_permission.UnsetRelatedEntity(this, "UserPermission");
+						}
+					}
+					else
+					{
+						((IEntity2)value).SetRelatedEntity(this, "UserPermission");
+					}
+				}
+			}
+		}
+
+		/// <summary> Gets / sets related entity of type 'RegionEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
+		[Browsable(false)]
+		public virtual RegionEntity Region
+		{
+			get	{ return _region; }
+			set
+			{
+				if(this.IsDeserializing)
+				{
+					SetupSyncRegion(value);
+				}
+				else
+				{
+					if(value==null)
+					{
+						if(_region != null)
+						{
+							_region.UnsetRelatedEntity(this, "UserPermission");
+						}
+					}
+					else
+					{
+						((IEntity2)value).SetRelatedEntity(this, "UserPermission");
+					}
+				}
+			}
+		}
+
+		/// <summary> Gets / sets related entity of type 'UserEntity' which has to be set using a fetch action earlier. If no related entity is set for this property, null is returned..<br/><br/></summary>
+		[Browsable(false)]
+		public virtual UserEntity User
+		{
+			get	{ return _user; }
+			set
+			{
+				if(this.IsDeserializing)
+				{
+					SetupSyncUser(value);
+				}
+				else
+				{
+					if(value==null)
+					{
+						if(_user != null)
+						{
+							_user.UnsetRelatedEntity(this, "UserPermission");
+						}
+					}
+					else
+					{
+						((IEntity2)value).SetRelatedEntity(this, "UserPermission");
+					}
+				}
+			}
+		}
+
+		/// <summary> Gets the type of the hierarchy this entity is in. </summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary> Gets or sets a value indicating whether this entity is a subtype</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Returns the SyteVio.G4Client.DAL.EntityType enum value for this entity.</summary>
+		[Browsable(false), XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)SyteVio.G4Client.DAL.EntityType.UserPermissionEntity; }
+		}
+		#endregion
+	}
+}

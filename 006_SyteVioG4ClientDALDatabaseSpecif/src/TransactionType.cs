@@ -1,0 +1,22 @@
+namespace SyteVio.G4Client.DAL.DatabaseSpecific
+{
+	/// <summary>
+	/// The kind of change a save makes (raised by the adapter's transaction events) and the workflow
+	/// trigger a record is processed for; New/Updated/Deleted are the adapter's names of Insert/Update/Delete.
+	/// </summary>
+	public enum TransactionType
+	{
+		Insert = 0,
+		Update = 1,
+		Delete = 2,
+		CustomButton = 3,
+		WorkFlowProcessor = 4,
+		WorkflowSynchronous = 5,
+		Routine = 6,
+		All = 7,
+		New = Insert,
+		Updated = Update,
+		Deleted = Delete,
+		U = Update
+	}
+}
