@@ -360,6 +360,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		public virtual System.Int32 ID
 		{
 			get { return (System.Int32)GetValue((int)DataChangeFieldIndex.ID, true); }
+			set	{ SetValue((int)DataChangeFieldIndex.ID, value); }
 		}
 
 		/// <summary> The Object_ID property of the Entity DataChange<br/><br/></summary>

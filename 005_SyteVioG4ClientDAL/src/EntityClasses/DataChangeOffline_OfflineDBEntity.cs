@@ -518,7 +518,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 				IEntityFactory2 f = EntityFactoryCache2.GetEntityFactory(typeof(DataChangeOfflineEntityFactory));
 				// The entity collection is built here only to carry the factory that creates the
 				// fetched DataChangeOffline entities.
-				return new PrefetchPathElement2(new EntityCollection(f), DataChangeOffline_OfflineDBEntity.Relations.DataChangeOfflineEntityUsingDataChangeOfflineID, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOffline_OfflineDBEntity, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOffline, 0, null, null, null, null, "DataChangeOffline", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); 
+				return new PrefetchPathElement2(new EntityCollection(f), DataChangeOffline_OfflineDBEntity.Relations.DataChangeOfflineEntityUsingDataChangeOfflineID, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOffline_OfflineDBEntity, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOfflineEntity, 0, null, null, null, null, "DataChangeOffline", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); 
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			get	
 			{
 				IEntityFactory2 f = EntityFactoryCache2.GetEntityFactory(typeof(OfflineDBEntityFactory));
-				return new PrefetchPathElement2(new EntityCollection(f), DataChangeOffline_OfflineDBEntity.Relations.OfflineDBEntityUsingOfflineDBID, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOffline_OfflineDBEntity, (int)SyteVio.G4Client.DAL.EntityType.OfflineDB, 0, null, null, null, null, "OfflineDB", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); 
+				return new PrefetchPathElement2(new EntityCollection(f), DataChangeOffline_OfflineDBEntity.Relations.OfflineDBEntityUsingOfflineDBID, (int)SyteVio.G4Client.DAL.EntityType.DataChangeOffline_OfflineDBEntity, (int)SyteVio.G4Client.DAL.EntityType.OfflineDBEntity, 0, null, null, null, null, "OfflineDB", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); 
 			}
 		}
 

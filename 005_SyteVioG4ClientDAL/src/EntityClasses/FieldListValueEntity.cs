@@ -531,7 +531,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Relation type OneToMany, keyed on ControlFieldListValueID; this fetches the
 			// dependency rows that reference this list value.
-			get{ return new PrefetchPathElement2(new EntityCollection<FieldDependencyValuesEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FieldDependencyValuesEntityFactory))), (IEntityRelation)FieldListValueEntity.Relations.FieldDependencyValuesEntityUsingControlFieldListValueID, (int)SyteVio.G4Client.Enums.G4Enums.EntityType.FieldListValueEntity, (int)SyteVio.G4Client.Enums.G4Enums.EntityType.FieldDependencyValuesEntity, 0, null, null, null, null, "FieldDependencyValues", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get{ return new PrefetchPathElement2(new EntityCollection<FieldDependencyValuesEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FieldDependencyValuesEntityFactory))), (IEntityRelation)FieldListValueEntity.Relations.FieldDependencyValuesEntityUsingControlFieldListValueID, (int)SyteVio.G4Client.DAL.EntityType.FieldListValueEntity, (int)SyteVio.G4Client.DAL.EntityType.FieldDependencyValuesEntity, 0, null, null, null, null, "FieldDependencyValues", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object to prefetch the related entity of type 'Field'.</summary>
@@ -539,7 +539,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Relation type ManyToOne through FieldID; at most one Field is fetched for each list
 			// value.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FieldEntityFactory))), (IEntityRelation)FieldListValueEntity.Relations.FieldEntityUsingFieldID, (int)SyteVio.G4Client.Enums.G4Enums.EntityType.FieldListValueEntity, (int)SyteVio.G4Client.Enums.G4Enums.EntityType.FieldEntity, 0, null, null, null, null, "Field", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);	}
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FieldEntityFactory))), (IEntityRelation)FieldListValueEntity.Relations.FieldEntityUsingFieldID, (int)SyteVio.G4Client.DAL.EntityType.FieldListValueEntity, (int)SyteVio.G4Client.DAL.EntityType.FieldEntity, 0, null, null, null, null, "Field", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);	}
 		}
 
 
@@ -723,12 +723,15 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		public override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return (int)SyteVio.G4Client.Enums.G4Enums.EntityType.FieldListValueEntity; }
+			get { return (int)SyteVio.G4Client.DAL.EntityType.FieldListValueEntity; }
 		}
 
 		/// <summary> Indicates if the field is checked.  </summary>
 		/// <value>bool</value>
 		public bool IsChecked { get { return _isChecked; } set { _isChecked = value; } }
+
+		/// <summary> The name IFieldListValue and LightFieldListValue use for IsChecked.</summary>
+		public bool _isChecked_ { get { return IsChecked; } set { IsChecked = value; } }
 
 
 		/// <summary> Indicates if the field is Image is original or modified.  </summary>

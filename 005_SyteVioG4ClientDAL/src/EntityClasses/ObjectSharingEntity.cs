@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -12,7 +13,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'ObjectSharing'.<br/><br/></summary>
 	[Serializable]
-	public class ObjectSharingEntity : CommonEntityBase, ISerializable
+	public class ObjectSharingEntity : CommonEntityBase, ISerializable, IObjectSharing
 	{
 		#region Class Member Declarations
 		private EntityCollection<ObjectEntity>		_object;
@@ -575,6 +576,16 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		public override int LLBLGenProEntityTypeValue
 		{
 			get { return (int)SyteVio.G4Client.DAL.EntityType.ObjectSharingEntity; }
+		}
+		#endregion
+
+		#region Custom Entity code
+
+		/// <summary>The sharing rules of this object sharing, as IObjectSharing hands them on.</summary>
+		public IList<ISharingRule> SharingRules
+		{
+			get { return this.SharingRule.Cast<ISharingRule>().ToList(); }
+			set { throw new NotSupportedException(); }
 		}
 		#endregion
 	}

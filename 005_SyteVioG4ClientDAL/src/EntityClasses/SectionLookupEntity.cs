@@ -624,20 +624,20 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// The element loads MultiLookup entities over the ManyToOne relation on MultiLookupID,
 			// under the member name "MultiLookup".
-			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.MultiLookupEntityFactory))), Relations.MultiLookupEntityUsingMultiLookupID, (int)Sytevio.G4Client.Common.EntityType.SectionLookupEntity, (int)Sytevio.G4Client.Common.EntityType.MultiLookupEntity, 0, null, null, null, null, "MultiLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
+			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.MultiLookupEntityFactory))), Relations.MultiLookupEntityUsingMultiLookupID, (int)SyteVio.G4Client.DAL.EntityType.SectionLookupEntity, (int)SyteVio.G4Client.DAL.EntityType.MultiLookupEntity, 0, null, null, null, null, "MultiLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
 
 		/// <summary> Returns prefetch path element which can be used by a again related entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathSection
 		{
 			// The element loads SectionEntity rows over SectionID, under the member name
 			// "Section".
-			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.SectionEntityFactory))), Relations.SectionEntityUsingSectionID, (int)Sytevio.G4Client.Common.EntityType.SectionLookupEntity, (int)Sytevio.G4Client.Common.EntityType.SectionEntity, 0, null, null, null, null, "Section", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
+			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.SectionEntityFactory))), Relations.SectionEntityUsingSectionID, (int)SyteVio.G4Client.DAL.EntityType.SectionLookupEntity, (int)SyteVio.G4Client.DAL.EntityType.SectionEntity, 0, null, null, null, null, "Section", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
 
 		/// <summary> Returns prefetch path element which can be used by a again related entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathView
 		{
 			// The element loads ViewEntity rows over JoinViewID, under the member name "View".
-			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.ViewEntityFactory))), Relations.ViewEntityUsingJoinViewID, (int)Sytevio.G4Client.Common.EntityType.SectionLookupEntity, (int)Sytevio.G4Client.Common.EntityType.ViewEntity, 0, null, null, null, null, "View", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
+			get { return new PrefetchPathElement2(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(SyteVio.G4Client.DAL.FactoryClasses.ViewEntityFactory))), Relations.ViewEntityUsingJoinViewID, (int)SyteVio.G4Client.DAL.EntityType.SectionLookupEntity, (int)SyteVio.G4Client.DAL.EntityType.ViewEntity, 0, null, null, null, null, "View", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>
 		/// <remarks>The CustomPropertiesOfType Property is only useful in inheritance hierarchies, as it
@@ -875,7 +875,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <summary> The name of this entity</summary>
 		[global::System.Xml.Serialization.XmlIgnore]
 		[global::System.ComponentModel.Browsable(false)]
-		public override int LLBLGenProEntityTypeValue { get { return (int)Sytevio.G4Client.Common.EntityType.SectionLookupEntity; } }
+		public override int LLBLGenProEntityTypeValue { get { return (int)SyteVio.G4Client.DAL.EntityType.SectionLookupEntity; } }
 
 		/// <summary>Names of the related entity members of this entity.</summary>
 		public static class MemberNames

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Linq.Expressions;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FetchPerformanceProfiles;
 
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
