@@ -11,7 +11,6 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 	using SyteVio.G4Client.DAL.EntityClasses;
 	using SyteVio.G4Client.DAL.FactoryClasses;
 	using SyteVio.G4Client.DAL.RelationClasses;
-	using SyteVio.G4Client.DAL.DaoClasses;
 	using SyteVio.G4Client.G4SharedBL;
 	using SD.LLBLGen.Pro.ORMSupportClasses;
 	using SyteVio.G4Client.G4Shared;
