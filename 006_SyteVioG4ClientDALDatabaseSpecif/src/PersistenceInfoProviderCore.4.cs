@@ -8,9 +8,6 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 	/// <summary>Persistence Info Provider for the Core database: its construction and the mappings of the entities not mapped in the other parts.</summary>
 	internal partial class PersistenceInfoProviderCore : PersistenceInfoProviderBase
 	{
-		/// <summary>The element mappings of this provider (the base class's store), kept so that dynamic object mappings can be removed and looked up.</summary>
-		private IDictionary _mappings;
-
 		/// <summary>CTor. Without a shared provider all entity mappings are built; with one, its mappings are taken over so that mappings added to this provider stay its own.</summary>
 		/// <param name="sharedInfo">The provider whose mappings were already built, or null.</param>
 		internal PersistenceInfoProviderCore(PersistenceInfoProviderCore sharedInfo)
@@ -22,10 +19,10 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 			else
 			{
 				InitClass(137);
-				_mappings = (IDictionary)_fieldInfo.GetValue(this);
+				IDictionary mappings = (IDictionary)_fieldInfo.GetValue(this);
 				foreach(DictionaryEntry toAdd in (IDictionary)_fieldInfo.GetValue(sharedInfo))
 				{
-					_mappings.Add(toAdd.Key, toAdd.Value);
+					mappings.Add(toAdd.Key, toAdd.Value);
 				}
 			}
 		}
@@ -34,7 +31,6 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 		private void Init()
 		{
 			InitClass(137);
-			_mappings = (IDictionary)_fieldInfo.GetValue(this);
 			InitAccessLogEntityMappings();
 			InitAccountEntityMappings();
 			InitActionEntityMappings();
