@@ -23,6 +23,10 @@ namespace SyteVio.G4Client.DAL
 		/// <summary>
 		/// Change Type was a Delete
 		/// </summary>
-		Delete = 4
+		Delete = 4,
+		/// <summary>
+		/// Change Type was an Edit (the name the cache refresh manager uses)
+		/// </summary>
+		Change = Edit
 	}
 }

@@ -937,6 +937,10 @@ namespace SyteVio.G4Client.DAL
 		WorkflowErrorOccuranceEntity = 135,
 		/// <summary>EntityType.WorkFlowHistoryEntity</summary>
 		WorkFlowHistoryEntity = 136,
+		/// <summary>EntityType.s__BuildScriptEntity</summary>
+		s__BuildScriptEntity = 137,
+		/// <summary>EntityType.ecSetupEntity</summary>
+		ecSetupEntity = 138,
 	}
 
 	/// <summary>Enumeration definition for EventResourceSetupFieldIndex. </summary>

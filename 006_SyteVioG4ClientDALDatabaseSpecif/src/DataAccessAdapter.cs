@@ -271,7 +271,7 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 			var entityName = entityFactory.ForEntityName.Replace("Entity", "");
 			IObjectEntity objectEntity = this.FindObjectEntity(entityName);
 
-			if (objectEntity == null || objectEntity.SchemaName != DDLObjectSchema.Custom.ToString())
+			if (objectEntity == null || objectEntity.SchemaName != DatabaseG4.AzureHelper.SchemaKind.Custom.ToString())
 				return;
 
 			// Stored in a field because CheckLocation reads it. It is rebuilt on every call, so it

@@ -4,7 +4,6 @@ using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Server.G4ServiceInterface;
 using System.Transactions;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DAL.FactoryClasses;

@@ -47,5 +47,15 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// Indicates the user is allowed to assign the permission to those within its scope.
 		/// </summary>
 		Assign = 128,
+
+		/// <summary>
+		/// Bit that represents read permission (the view bit).
+		/// </summary>
+		Read = View,
+
+		/// <summary>
+		/// The sharing permission of an object whose records are private to their owner (add, edit, delete and allow).
+		/// </summary>
+		OwnerBits = Add | Edit | Delete | Allow,
 	}
 }

@@ -1,0 +1,27 @@
+namespace SyteVio.G4Client.DAL.HelperClasses
+{
+	/// <summary>
+	/// Kinds of field (FieldType.ID) that the adapter treats specially. A kind that
+	/// SyteVio.G4Client.G4Shared.CustFieldType also names keeps that value; the others take ids
+	/// that no other kind uses.
+	/// </summary>
+	public enum FieldTypes
+	{
+		/// <summary>A multi lookup (CustFieldType.MultiReferenceFieldType).</summary>
+		MultiLookup = 13,
+		/// <summary>A lookup (CustFieldType.LookUp).</summary>
+		Lookup = 19,
+		/// <summary>Text without a length limit.</summary>
+		LongText = 24,
+		/// <summary>A number the adapter draws from the field's sequence on insert.</summary>
+		AutoNumber = 25,
+		/// <summary>A password kept as text; the audit masks it.</summary>
+		Password = 26,
+		/// <summary>A password hash; the audit leaves it out.</summary>
+		PasswordHash = 28,
+		/// <summary>A security question; the audit masks it.</summary>
+		Question = 29,
+		/// <summary>Binary data; the audit records its length.</summary>
+		ByteArray = 30,
+	}
+}
