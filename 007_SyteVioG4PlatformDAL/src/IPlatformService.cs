@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using SyteVio.G4Platform.DAL.PlatformInterface;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using System.Data;

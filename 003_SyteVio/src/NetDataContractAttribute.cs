@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Xml;
+
+namespace SyteVio
+{
+    /// <summary>
+    /// Marks a service operation whose messages are written with the NetDataContractSerializer
+    /// instead of the DataContractSerializer, so that the CLR types of the values (entities,
+    /// entity collections, predicate buckets) travel with them and come back as the same types.
+    /// Used by both the client data service contract (IDBService) and the platform contract
+    /// (IPlatformService), on the service and on the client side of the channel.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class NetDataContractAttribute : Attribute, IOperationBehavior
+    {
+        public void AddBindingParameters(OperationDescription description, BindingParameterCollection parameters)
+        {
+        }
+
+        public void ApplyClientBehavior(OperationDescription description, ClientOperation proxy)
+        {
+            ReplaceDataContractSerializerOperationBehavior(description);
+        }
+
+        public void ApplyDispatchBehavior(OperationDescription description, DispatchOperation dispatch)
+        {
+            ReplaceDataContractSerializerOperationBehavior(description);
+        }
+
+        public void Validate(OperationDescription description)
+        {
+        }
+
+        private static void ReplaceDataContractSerializerOperationBehavior(OperationDescription description)
+        {
+            DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>();
+            if (dataContractBehavior != null && !(dataContractBehavior is NetDataContractSerializerOperationBehavior))
+            {
+                description.Behaviors.Remove(dataContractBehavior);
+                description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
+            }
+        }
+
+        /// <summary>The operation behavior that hands out a NetDataContractSerializer for every message part.</summary>
+        public class NetDataContractSerializerOperationBehavior : DataContractSerializerOperationBehavior
+        {
+            public NetDataContractSerializerOperationBehavior(OperationDescription operation) : base(operation)
+            {
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+            {
+                return new NetDataContractSerializer(name, ns);
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
+            {
+                return new NetDataContractSerializer(name, ns);
+            }
+        }
+    }
+}
