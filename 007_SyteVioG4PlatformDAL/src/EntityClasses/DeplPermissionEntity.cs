@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using SyteVio.G4Platform.DAL;
-using SyteVio.G4Platform.DAL.CollectionClasses;
 using SyteVio.G4Platform.DAL.FactoryClasses;
 using SyteVio.G4Platform.DAL.RelationClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;

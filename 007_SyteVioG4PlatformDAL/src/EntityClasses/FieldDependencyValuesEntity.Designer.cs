@@ -16,7 +16,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Platform.DAL;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using SyteVio.G4Platform.DAL.FactoryClasses;
-using SyteVio.G4Platform.DAL.CollectionClasses;
 using SyteVio.G4Platform.DAL.RelationClasses;
 
 namespace SyteVio.G4Platform.DAL.EntityClasses

@@ -33,7 +33,7 @@ namespace SyteVio.G4Platform.DAL.RelationClasses
 			{
 				// Built fresh on each call, so a caller can change the returned relation without
 				// affecting other callers.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ButtonFunctionValue", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "ButtonFunction", false);
 				// Pairs the primary key field of ButtonFunction with the foreign key field of
 				// ButtonFunctionValue. The PK side always comes first.
 				relation.AddEntityFieldPair(ButtonFunctionFields.ID, ButtonFunctionValueFields.ButtonFunctionId);
