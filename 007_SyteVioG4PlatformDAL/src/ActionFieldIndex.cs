@@ -30,6 +30,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserID</summary>
 		ModifiedByUserID,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary>FunctionId</summary>
 		FunctionId,
 		/// <summary></summary>

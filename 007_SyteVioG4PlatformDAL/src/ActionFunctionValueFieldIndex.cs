@@ -16,6 +16,8 @@ namespace SyteVio.G4Platform.DAL
 		Value,
 		/// <summary>ValueOrder</summary>
 		ValueOrder,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary></summary>
 		AmountOfFields
 	}

@@ -28,6 +28,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserId</summary>
 		ModifiedByUserId,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary>IsolateAppDomain</summary>
 		IsolateAppDomain,
 		/// <summary>DeploymentId</summary>

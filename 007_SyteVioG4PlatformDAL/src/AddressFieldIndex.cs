@@ -36,6 +36,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserID</summary>
 		ModifiedByUserID,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary>Field_ID</summary>
 		Field_ID,
 		/// <summary></summary>

@@ -24,6 +24,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserID</summary>
 		ModifiedByUserID,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary>ApplicationType</summary>
 		ApplicationType,
 		/// <summary></summary>

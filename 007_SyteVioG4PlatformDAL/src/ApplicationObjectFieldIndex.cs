@@ -26,6 +26,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserID</summary>
 		ModifiedByUserID,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary></summary>
 		AmountOfFields
 	}

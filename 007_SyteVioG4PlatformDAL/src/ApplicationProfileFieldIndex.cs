@@ -26,6 +26,8 @@ namespace SyteVio.G4Platform.DAL
 		ModifiedDate,
 		/// <summary>ModifiedByUserId</summary>
 		ModifiedByUserId,
+		/// <summary>RowVersion</summary>
+		RowVersion,
 		/// <summary></summary>
 		AmountOfFields
 	}

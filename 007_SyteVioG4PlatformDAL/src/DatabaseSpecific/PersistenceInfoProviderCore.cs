@@ -94,7 +94,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ActionEntity's mappings</summary>
 		private void InitActionEntityMappings()
 		{
-			base.AddElementMapping("ActionEntity", @"G4Platform", @"Framework", @"Action", 12);
+			base.AddElementMapping("ActionEntity", @"G4Platform", @"Framework", @"Action", 13);
 			base.AddElementFieldMapping("ActionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ActionEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ActionEntity", "TemplateId", "TemplateId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -106,23 +106,25 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ActionEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
 			base.AddElementFieldMapping("ActionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 9);
 			base.AddElementFieldMapping("ActionEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
+			base.AddElementFieldMapping("ActionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 			base.AddElementFieldMapping("ActionEntity", "FunctionId", "FunctionId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 		}
 
 		/// <summary>Inits ActionFunctionValueEntity's mappings</summary>
 		private void InitActionFunctionValueEntityMappings()
 		{
-			base.AddElementMapping("ActionFunctionValueEntity", @"G4Platform", @"Framework", @"ActionFunctionValue", 4);
+			base.AddElementMapping("ActionFunctionValueEntity", @"G4Platform", @"Framework", @"ActionFunctionValue", 5);
 			base.AddElementFieldMapping("ActionFunctionValueEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ActionFunctionValueEntity", "ActionID", "ActionID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ActionFunctionValueEntity", "Value", "Value", false, 12, 1000, 0, 0, false, "", null, typeof(System.String), 2);
 			base.AddElementFieldMapping("ActionFunctionValueEntity", "ValueOrder", "ValueOrder", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 3);
+			base.AddElementFieldMapping("ActionFunctionValueEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 4);
 		}
 
 		/// <summary>Inits AddInEntity's mappings</summary>
 		private void InitAddInEntityMappings()
 		{
-			base.AddElementMapping("AddInEntity", @"G4Platform", @"Framework", @"AddIn", 13);
+			base.AddElementMapping("AddInEntity", @"G4Platform", @"Framework", @"AddIn", 14);
 			base.AddElementFieldMapping("AddInEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("AddInEntity", "Name", "Name", false, 12, 255, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("AddInEntity", "Version", "Version", false, 12, 255, 0, 0, false, "", null, typeof(System.String), 2);
@@ -133,6 +135,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("AddInEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("AddInEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("AddInEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("AddInEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 			base.AddElementFieldMapping("AddInEntity", "IsolateAppDomain", "IsolateAppDomain", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 11);
 			base.AddElementFieldMapping("AddInEntity", "DeploymentId", "DeploymentId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 			base.AddElementFieldMapping("AddInEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
@@ -141,7 +144,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits AddressEntity's mappings</summary>
 		private void InitAddressEntityMappings()
 		{
-			base.AddElementMapping("AddressEntity", @"G4Platform", @"Custom", @"Address", 15);
+			base.AddElementMapping("AddressEntity", @"G4Platform", @"Custom", @"Address", 16);
 			base.AddElementFieldMapping("AddressEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("AddressEntity", "ParentID", "ParentID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("AddressEntity", "Object_ID", "Object_ID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -156,13 +159,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("AddressEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
 			base.AddElementFieldMapping("AddressEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 12);
 			base.AddElementFieldMapping("AddressEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
+			base.AddElementFieldMapping("AddressEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 14);
 			base.AddElementFieldMapping("AddressEntity", "Field_ID", "Field_ID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 15);
 		}
 
 		/// <summary>Inits ApplicationEntity's mappings</summary>
 		private void InitApplicationEntityMappings()
 		{
-			base.AddElementMapping("ApplicationEntity", @"G4Platform", @"Framework", @"Application", 9);
+			base.AddElementMapping("ApplicationEntity", @"G4Platform", @"Framework", @"Application", 10);
 			base.AddElementFieldMapping("ApplicationEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ApplicationEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ApplicationEntity", "Name", "Name", false, 22, 50, 0, 0, false, "", null, typeof(System.String), 2);
@@ -171,13 +175,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ApplicationEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("ApplicationEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("ApplicationEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
+			base.AddElementFieldMapping("ApplicationEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 			base.AddElementFieldMapping("ApplicationEntity", "ApplicationType", "ApplicationType", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 9);
 		}
 
 		/// <summary>Inits ApplicationObjectEntity's mappings</summary>
 		private void InitApplicationObjectEntityMappings()
 		{
-			base.AddElementMapping("ApplicationObjectEntity", @"G4Platform", @"Framework", @"ApplicationObject", 9);
+			base.AddElementMapping("ApplicationObjectEntity", @"G4Platform", @"Framework", @"ApplicationObject", 10);
 			base.AddElementFieldMapping("ApplicationObjectEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ApplicationObjectEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ApplicationObjectEntity", "ApplicationID", "ApplicationID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -187,12 +192,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ApplicationObjectEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("ApplicationObjectEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("ApplicationObjectEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("ApplicationObjectEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits ApplicationProfileEntity's mappings</summary>
 		private void InitApplicationProfileEntityMappings()
 		{
-			base.AddElementMapping("ApplicationProfileEntity", @"G4Platform", @"Framework", @"ApplicationProfile", 9);
+			base.AddElementMapping("ApplicationProfileEntity", @"G4Platform", @"Framework", @"ApplicationProfile", 10);
 			base.AddElementFieldMapping("ApplicationProfileEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ApplicationProfileEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ApplicationProfileEntity", "ApplicationId", "ApplicationId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -202,12 +208,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ApplicationProfileEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("ApplicationProfileEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("ApplicationProfileEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("ApplicationProfileEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits ButtonEntity's mappings</summary>
 		private void InitButtonEntityMappings()
 		{
-			base.AddElementMapping("ButtonEntity", @"G4Platform", @"Framework", @"Button", 13);
+			base.AddElementMapping("ButtonEntity", @"G4Platform", @"Framework", @"Button", 14);
 			base.AddElementFieldMapping("ButtonEntity", "ID", "Id", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ButtonEntity", "ClientID", "ClientId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ButtonEntity", "Name", "Name", false, 12, 200, 0, 0, false, "", null, typeof(System.String), 2);
@@ -219,6 +226,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ButtonEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
 			base.AddElementFieldMapping("ButtonEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 9);
 			base.AddElementFieldMapping("ButtonEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
+			base.AddElementFieldMapping("ButtonEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 			base.AddElementFieldMapping("ButtonEntity", "IsTriggerFunction", "IsTriggerFunction", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 12);
 			base.AddElementFieldMapping("ButtonEntity", "Type", "Type", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 13);
 		}
@@ -226,7 +234,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ButtonFunctionEntity's mappings</summary>
 		private void InitButtonFunctionEntityMappings()
 		{
-			base.AddElementMapping("ButtonFunctionEntity", @"G4Platform", @"Framework", @"ButtonFunction", 9);
+			base.AddElementMapping("ButtonFunctionEntity", @"G4Platform", @"Framework", @"ButtonFunction", 10);
 			base.AddElementFieldMapping("ButtonFunctionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ButtonFunctionEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ButtonFunctionEntity", "CustomButtonId", "CustomButtonId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -236,17 +244,19 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ButtonFunctionEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("ButtonFunctionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("ButtonFunctionEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("ButtonFunctionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits ButtonFunctionValueEntity's mappings</summary>
 		private void InitButtonFunctionValueEntityMappings()
 		{
-			base.AddElementMapping("ButtonFunctionValueEntity", @"G4Platform", @"Framework", @"ButtonFunctionValue", 5);
+			base.AddElementMapping("ButtonFunctionValueEntity", @"G4Platform", @"Framework", @"ButtonFunctionValue", 6);
 			base.AddElementFieldMapping("ButtonFunctionValueEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ButtonFunctionValueEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ButtonFunctionValueEntity", "ButtonFunctionId", "ButtonFunctionId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("ButtonFunctionValueEntity", "Value", "Value", false, 12, 2147483647, 0, 0, false, "", null, typeof(System.String), 3);
 			base.AddElementFieldMapping("ButtonFunctionValueEntity", "ValueOrder", "ValueOrder", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 4);
+			base.AddElementFieldMapping("ButtonFunctionValueEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 5);
 		}
 
 		/// <summary>Inits CategoryEntity's mappings</summary>
@@ -264,7 +274,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ChartEntity's mappings</summary>
 		private void InitChartEntityMappings()
 		{
-			base.AddElementMapping("ChartEntity", @"G4Platform", @"Report", @"Chart", 29);
+			base.AddElementMapping("ChartEntity", @"G4Platform", @"Report", @"Chart", 30);
 			base.AddElementFieldMapping("ChartEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ChartEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ChartEntity", "Title", "Title", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -293,13 +303,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ChartEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 25);
 			base.AddElementFieldMapping("ChartEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 26);
 			base.AddElementFieldMapping("ChartEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 27);
+			base.AddElementFieldMapping("ChartEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 28);
 			base.AddElementFieldMapping("ChartEntity", "IsChart3d", "IsChart3d", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 29);
 		}
 
 		/// <summary>Inits DashboardEntity's mappings</summary>
 		private void InitDashboardEntityMappings()
 		{
-			base.AddElementMapping("DashboardEntity", @"G4Platform", @"Report", @"Dashboard", 15);
+			base.AddElementMapping("DashboardEntity", @"G4Platform", @"Report", @"Dashboard", 16);
 			base.AddElementFieldMapping("DashboardEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("DashboardEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("DashboardEntity", "Title", "Title", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -315,12 +326,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("DashboardEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 			base.AddElementFieldMapping("DashboardEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 13);
 			base.AddElementFieldMapping("DashboardEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 14);
+			base.AddElementFieldMapping("DashboardEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 15);
 		}
 
 		/// <summary>Inits DashboardChartEntity's mappings</summary>
 		private void InitDashboardChartEntityMappings()
 		{
-			base.AddElementMapping("DashboardChartEntity", @"G4Platform", @"Report", @"DashboardChart", 10);
+			base.AddElementMapping("DashboardChartEntity", @"G4Platform", @"Report", @"DashboardChart", 11);
 			base.AddElementFieldMapping("DashboardChartEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("DashboardChartEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("DashboardChartEntity", "ChartId", "ChartId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -331,6 +343,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("DashboardChartEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("DashboardChartEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("DashboardChartEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("DashboardChartEntity", "RowVersion", "RowVersion", false, 1, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits DataChange_ServiceEntity's mappings</summary>
@@ -358,7 +371,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits DeploymentEntity's mappings</summary>
 		private void InitDeploymentEntityMappings()
 		{
-			base.AddElementMapping("DeploymentEntity", @"G4Platform", @"Framework", @"Deployment", 20);
+			base.AddElementMapping("DeploymentEntity", @"G4Platform", @"Framework", @"Deployment", 21);
 			base.AddElementFieldMapping("DeploymentEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("DeploymentEntity", "ServiceId", "ServiceId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("DeploymentEntity", "DevDatabase", "DevDatabase", true, 12, 50, 0, 0, false, "", null, typeof(System.String), 2);
@@ -374,6 +387,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("DeploymentEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 			base.AddElementFieldMapping("DeploymentEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 13);
 			base.AddElementFieldMapping("DeploymentEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 14);
+			base.AddElementFieldMapping("DeploymentEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 15);
 			base.AddElementFieldMapping("DeploymentEntity", "SqlUpdate", "SqlUpdate", true, 12, 2147483647, 0, 0, false, "", null, typeof(System.String), 16);
 			base.AddElementFieldMapping("DeploymentEntity", "SqlUninstall", "SqlUninstall", true, 12, 2147483647, 0, 0, false, "", null, typeof(System.String), 17);
 			base.AddElementFieldMapping("DeploymentEntity", "SqlPreUninstall", "SqlPreUninstall", true, 12, 2147483647, 0, 0, false, "", null, typeof(System.String), 18);
@@ -384,7 +398,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits DeploymentRequirementEntity's mappings</summary>
 		private void InitDeploymentRequirementEntityMappings()
 		{
-			base.AddElementMapping("DeploymentRequirementEntity", @"G4Platform", @"Framework", @"DeploymentRequirement", 10);
+			base.AddElementMapping("DeploymentRequirementEntity", @"G4Platform", @"Framework", @"DeploymentRequirement", 11);
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "DeploymentId", "DeploymentId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "EntityId", "EntityId", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 2);
@@ -395,12 +409,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("DeploymentRequirementEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("DeploymentRequirementEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits DeplPermissionEntity's mappings</summary>
 		private void InitDeplPermissionEntityMappings()
 		{
-			base.AddElementMapping("DeplPermissionEntity", @"G4Platform", @"Framework", @"DeplPermission", 9);
+			base.AddElementMapping("DeplPermissionEntity", @"G4Platform", @"Framework", @"DeplPermission", 10);
 			base.AddElementFieldMapping("DeplPermissionEntity", "Id", "Id", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("DeplPermissionEntity", "PermissionTypeId", "PermissionTypeId", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 1);
 			base.AddElementFieldMapping("DeplPermissionEntity", "DeploymentId", "DeploymentId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -410,12 +425,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("DeplPermissionEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("DeplPermissionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("DeplPermissionEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("DeplPermissionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits FieldEntity's mappings</summary>
 		private void InitFieldEntityMappings()
 		{
-			base.AddElementMapping("FieldEntity", @"G4Platform", @"Framework", @"Field", 36);
+			base.AddElementMapping("FieldEntity", @"G4Platform", @"Framework", @"Field", 37);
 			base.AddElementFieldMapping("FieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldEntity", "FieldTypeID", "FieldTypeID", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 2);
@@ -450,6 +466,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldEntity", "IsFieldMap", "IsFieldMap", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 31);
 			base.AddElementFieldMapping("FieldEntity", "AddressHideCountry", "AddressHideCountry", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 32);
 			base.AddElementFieldMapping("FieldEntity", "SyncType", "SyncType", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 33);
+			base.AddElementFieldMapping("FieldEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 34);
 			base.AddElementFieldMapping("FieldEntity", "PicklistType", "PicklistType", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 35);
 			base.AddElementFieldMapping("FieldEntity", "IsRequiredForPageLayout", "IsRequiredForPageLayout", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 36);
 		}
@@ -467,7 +484,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FieldDependencyEntity's mappings</summary>
 		private void InitFieldDependencyEntityMappings()
 		{
-			base.AddElementMapping("FieldDependencyEntity", @"G4Platform", @"Framework", @"FieldDependency", 9);
+			base.AddElementMapping("FieldDependencyEntity", @"G4Platform", @"Framework", @"FieldDependency", 10);
 			base.AddElementFieldMapping("FieldDependencyEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldDependencyEntity", "ControlFieldID", "ControlFieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldDependencyEntity", "DependentFieldID", "DependentFieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -476,23 +493,26 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldDependencyEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("FieldDependencyEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("FieldDependencyEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
+			base.AddElementFieldMapping("FieldDependencyEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 			base.AddElementFieldMapping("FieldDependencyEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 		}
 
 		/// <summary>Inits FieldDependencyValuesEntity's mappings</summary>
 		private void InitFieldDependencyValuesEntityMappings()
 		{
-			base.AddElementMapping("FieldDependencyValuesEntity", @"G4Platform", @"Framework", @"FieldDependencyValues", 4);
+			base.AddElementMapping("FieldDependencyValuesEntity", @"G4Platform", @"Framework", @"FieldDependencyValues", 6);
 			base.AddElementFieldMapping("FieldDependencyValuesEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldDependencyValuesEntity", "FieldDependencyID", "FieldDependencyID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldDependencyValuesEntity", "ControlFieldListValueID", "ControlFieldListValueID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
+			base.AddElementFieldMapping("FieldDependencyValuesEntity", "DependentFieldListValues", "DependentFieldListValues", false, 21, 7500, 0, 0, false, "", null, typeof(System.Byte[]), 3);
+			base.AddElementFieldMapping("FieldDependencyValuesEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 4);
 			base.AddElementFieldMapping("FieldDependencyValuesEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 		}
 
 		/// <summary>Inits FieldListValueEntity's mappings</summary>
 		private void InitFieldListValueEntityMappings()
 		{
-			base.AddElementMapping("FieldListValueEntity", @"G4Platform", @"Framework", @"FieldListValue", 11);
+			base.AddElementMapping("FieldListValueEntity", @"G4Platform", @"Framework", @"FieldListValue", 12);
 			base.AddElementFieldMapping("FieldListValueEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldListValueEntity", "FieldID", "FieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldListValueEntity", "ListValue", "ListValue", false, 12, 25, 0, 0, false, "", null, typeof(System.String), 2);
@@ -501,6 +521,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldListValueEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("FieldListValueEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("FieldListValueEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
+			base.AddElementFieldMapping("FieldListValueEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 			base.AddElementFieldMapping("FieldListValueEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 			base.AddElementFieldMapping("FieldListValueEntity", "IconNumber", "IconNumber", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 10);
 			base.AddElementFieldMapping("FieldListValueEntity", "IsSystem", "IsSystem", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 11);
@@ -509,18 +530,19 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FieldMappingEntity's mappings</summary>
 		private void InitFieldMappingEntityMappings()
 		{
-			base.AddElementMapping("FieldMappingEntity", @"G4Platform", @"Framework", @"FieldMapping", 5);
+			base.AddElementMapping("FieldMappingEntity", @"G4Platform", @"Framework", @"FieldMapping", 6);
 			base.AddElementFieldMapping("FieldMappingEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldMappingEntity", "ServiceFieldId", "ServiceFieldId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldMappingEntity", "CustomFieldId", "CustomFieldId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("FieldMappingEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 3);
+			base.AddElementFieldMapping("FieldMappingEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 4);
 			base.AddElementFieldMapping("FieldMappingEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 		}
 
 		/// <summary>Inits FieldParentInfoEntity's mappings</summary>
 		private void InitFieldParentInfoEntityMappings()
 		{
-			base.AddElementMapping("FieldParentInfoEntity", @"G4Platform", @"Framework", @"FieldParentInfo", 7);
+			base.AddElementMapping("FieldParentInfoEntity", @"G4Platform", @"Framework", @"FieldParentInfo", 8);
 			base.AddElementFieldMapping("FieldParentInfoEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldParentInfoEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldParentInfoEntity", "StepsToParent", "StepsToParent", false, 16, 0, 0, 5, false, "", null, typeof(System.Int16), 2);
@@ -528,12 +550,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldParentInfoEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 4);
 			base.AddElementFieldMapping("FieldParentInfoEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 5);
 			base.AddElementFieldMapping("FieldParentInfoEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
+			base.AddElementFieldMapping("FieldParentInfoEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 7);
 		}
 
 		/// <summary>Inits FieldParentPathEntity's mappings</summary>
 		private void InitFieldParentPathEntityMappings()
 		{
-			base.AddElementMapping("FieldParentPathEntity", @"G4Platform", @"Framework", @"FieldParentPath", 7);
+			base.AddElementMapping("FieldParentPathEntity", @"G4Platform", @"Framework", @"FieldParentPath", 8);
 			base.AddElementFieldMapping("FieldParentPathEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldParentPathEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldParentPathEntity", "FieldParentID", "FieldParentID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -541,12 +564,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldParentPathEntity", "Object_ID", "Object_ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 4);
 			base.AddElementFieldMapping("FieldParentPathEntity", "ParentObjectID", "ParentObjectID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("FieldParentPathEntity", "StepNumber", "StepNumber", false, 16, 0, 0, 5, false, "", null, typeof(System.Int16), 6);
+			base.AddElementFieldMapping("FieldParentPathEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 7);
 		}
 
 		/// <summary>Inits FieldProfilePermissionEntity's mappings</summary>
 		private void InitFieldProfilePermissionEntityMappings()
 		{
-			base.AddElementMapping("FieldProfilePermissionEntity", @"G4Platform", @"Framework", @"FieldProfilePermission", 9);
+			base.AddElementMapping("FieldProfilePermissionEntity", @"G4Platform", @"Framework", @"FieldProfilePermission", 10);
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "FieldID", "FieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "ProfileID", "ProfileID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -556,12 +580,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("FieldProfilePermissionEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("FieldProfilePermissionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits FilterEntity's mappings</summary>
 		private void InitFilterEntityMappings()
 		{
-			base.AddElementMapping("FilterEntity", @"G4Platform", @"Framework", @"Filter", 16);
+			base.AddElementMapping("FilterEntity", @"G4Platform", @"Framework", @"Filter", 17);
 			base.AddElementFieldMapping("FilterEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FilterEntity", "ClientID", "ClientID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FilterEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -575,6 +600,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FilterEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 10);
 			base.AddElementFieldMapping("FilterEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
 			base.AddElementFieldMapping("FilterEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 12);
+			base.AddElementFieldMapping("FilterEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 13);
 			base.AddElementFieldMapping("FilterEntity", "AdvancedJoin", "AdvancedJoin", true, 12, 1000, 0, 0, false, "", null, typeof(System.String), 14);
 			base.AddElementFieldMapping("FilterEntity", "AdvancedWhere", "AdvancedWhere", true, 12, 1000, 0, 0, false, "", null, typeof(System.String), 15);
 			base.AddElementFieldMapping("FilterEntity", "TimeZone", "TimeZone", true, 12, 50, 0, 0, false, "", null, typeof(System.String), 16);
@@ -583,7 +609,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FilterFieldEntity's mappings</summary>
 		private void InitFilterFieldEntityMappings()
 		{
-			base.AddElementMapping("FilterFieldEntity", @"G4Platform", @"Framework", @"FilterField", 15);
+			base.AddElementMapping("FilterFieldEntity", @"G4Platform", @"Framework", @"FilterField", 16);
 			base.AddElementFieldMapping("FilterFieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FilterFieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FilterFieldEntity", "FilterID", "FilterID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -596,6 +622,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FilterFieldEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 			base.AddElementFieldMapping("FilterFieldEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 10);
 			base.AddElementFieldMapping("FilterFieldEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
+			base.AddElementFieldMapping("FilterFieldEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 12);
 			base.AddElementFieldMapping("FilterFieldEntity", "RelatedFieldId", "RelatedFieldId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
 			base.AddElementFieldMapping("FilterFieldEntity", "RelationName", "RelationName", true, 12, 100, 0, 0, false, "", null, typeof(System.String), 14);
 			base.AddElementFieldMapping("FilterFieldEntity", "FieldParentInfoId", "FieldParentInfoId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 15);
@@ -604,18 +631,19 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FilterProfileEntity's mappings</summary>
 		private void InitFilterProfileEntityMappings()
 		{
-			base.AddElementMapping("FilterProfileEntity", @"G4Platform", @"Framework", @"FilterProfile", 5);
+			base.AddElementMapping("FilterProfileEntity", @"G4Platform", @"Framework", @"FilterProfile", 6);
 			base.AddElementFieldMapping("FilterProfileEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FilterProfileEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FilterProfileEntity", "FilterID", "FilterID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("FilterProfileEntity", "ProfileID", "ProfileID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 3);
 			base.AddElementFieldMapping("FilterProfileEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 4);
+			base.AddElementFieldMapping("FilterProfileEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 5);
 		}
 
 		/// <summary>Inits FolderEntity's mappings</summary>
 		private void InitFolderEntityMappings()
 		{
-			base.AddElementMapping("FolderEntity", @"G4Platform", @"Framework", @"Folder", 10);
+			base.AddElementMapping("FolderEntity", @"G4Platform", @"Framework", @"Folder", 11);
 			base.AddElementFieldMapping("FolderEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FolderEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FolderEntity", "RecordName", "RecordName", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -626,12 +654,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FolderEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("FolderEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("FolderEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("FolderEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits FolderProfilePermissionEntity's mappings</summary>
 		private void InitFolderProfilePermissionEntityMappings()
 		{
-			base.AddElementMapping("FolderProfilePermissionEntity", @"G4Platform", @"Framework", @"FolderProfilePermission", 10);
+			base.AddElementMapping("FolderProfilePermissionEntity", @"G4Platform", @"Framework", @"FolderProfilePermission", 11);
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "FolderID", "FolderID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -642,12 +671,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("FolderProfilePermissionEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("FolderProfilePermissionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits FormEntity's mappings</summary>
 		private void InitFormEntityMappings()
 		{
-			base.AddElementMapping("FormEntity", @"G4Platform", @"Framework", @"Form", 11);
+			base.AddElementMapping("FormEntity", @"G4Platform", @"Framework", @"Form", 12);
 			base.AddElementFieldMapping("FormEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FormEntity", "ClientID", "ClientID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FormEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -657,6 +687,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FormEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("FormEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 3, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("FormEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("FormEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 			base.AddElementFieldMapping("FormEntity", "ShowTabsInline", "ShowTabsInline", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 10);
 			base.AddElementFieldMapping("FormEntity", "IsMemberDefault", "IsMemberDefault", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 11);
 		}
@@ -664,7 +695,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FormButtonEntity's mappings</summary>
 		private void InitFormButtonEntityMappings()
 		{
-			base.AddElementMapping("FormButtonEntity", @"G4Platform", @"Framework", @"FormButton", 9);
+			base.AddElementMapping("FormButtonEntity", @"G4Platform", @"Framework", @"FormButton", 10);
 			base.AddElementFieldMapping("FormButtonEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FormButtonEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FormButtonEntity", "FormId", "FormId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -674,12 +705,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FormButtonEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("FormButtonEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 7, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("FormButtonEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("FormButtonEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits FormObjectTabEntity's mappings</summary>
 		private void InitFormObjectTabEntityMappings()
 		{
-			base.AddElementMapping("FormObjectTabEntity", @"G4Platform", @"Framework", @"FormObjectTab", 9);
+			base.AddElementMapping("FormObjectTabEntity", @"G4Platform", @"Framework", @"FormObjectTab", 10);
 			base.AddElementFieldMapping("FormObjectTabEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FormObjectTabEntity", "FormID", "FormID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FormObjectTabEntity", "RelatedObject_ID", "RelatedObject_ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -687,6 +719,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FormObjectTabEntity", "SortOrder", "SortOrder", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 4);
 			base.AddElementFieldMapping("FormObjectTabEntity", "IncludeInSummary", "IncludeInSummary", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 5);
 			base.AddElementFieldMapping("FormObjectTabEntity", "CanCollapsed", "CanCollapsed", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 6);
+			base.AddElementFieldMapping("FormObjectTabEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 7);
 			base.AddElementFieldMapping("FormObjectTabEntity", "RelatedFieldId", "RelatedFieldId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
 			base.AddElementFieldMapping("FormObjectTabEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 		}
@@ -694,7 +727,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FormTabFieldEntity's mappings</summary>
 		private void InitFormTabFieldEntityMappings()
 		{
-			base.AddElementMapping("FormTabFieldEntity", @"G4Platform", @"Framework", @"FormTabField", 9);
+			base.AddElementMapping("FormTabFieldEntity", @"G4Platform", @"Framework", @"FormTabField", 10);
 			base.AddElementFieldMapping("FormTabFieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FormTabFieldEntity", "FormObjectTabID", "FormObjectTabID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FormTabFieldEntity", "FieldID", "FieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -703,6 +736,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("FormTabFieldEntity", "SortOrder", "SortOrder", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 5);
 			base.AddElementFieldMapping("FormTabFieldEntity", "SortDirection", "SortDirection", true, 12, 1, 0, 0, false, "", null, typeof(System.String), 6);
 			base.AddElementFieldMapping("FormTabFieldEntity", "IncludeInSummary", "IncludeInSummary", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 7);
+			base.AddElementFieldMapping("FormTabFieldEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 			base.AddElementFieldMapping("FormTabFieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 		}
 
@@ -729,11 +763,12 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits FunctionObjectEntity's mappings</summary>
 		private void InitFunctionObjectEntityMappings()
 		{
-			base.AddElementMapping("FunctionObjectEntity", @"G4Platform", @"Framework", @"FunctionObject", 5);
+			base.AddElementMapping("FunctionObjectEntity", @"G4Platform", @"Framework", @"FunctionObject", 6);
 			base.AddElementFieldMapping("FunctionObjectEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("FunctionObjectEntity", "FunctionID", "FunctionID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("FunctionObjectEntity", "Object_ID", "Object_ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("FunctionObjectEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 3);
+			base.AddElementFieldMapping("FunctionObjectEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 4);
 			base.AddElementFieldMapping("FunctionObjectEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 		}
 
@@ -752,7 +787,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits LocationEntity's mappings</summary>
 		private void InitLocationEntityMappings()
 		{
-			base.AddElementMapping("LocationEntity", @"G4Platform", @"Custom", @"Location", 25);
+			base.AddElementMapping("LocationEntity", @"G4Platform", @"Custom", @"Location", 26);
 			base.AddElementFieldMapping("LocationEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("LocationEntity", "Number", "Number", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 1);
 			base.AddElementFieldMapping("LocationEntity", "ParentID", "ParentID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -771,6 +806,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("LocationEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 15);
 			base.AddElementFieldMapping("LocationEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 16);
 			base.AddElementFieldMapping("LocationEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 17);
+			base.AddElementFieldMapping("LocationEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 18);
 			base.AddElementFieldMapping("LocationEntity", "Active", "Active", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 19);
 			base.AddElementFieldMapping("LocationEntity", "Address", "Address", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 20);
 			base.AddElementFieldMapping("LocationEntity", "PrimaryCurrency", "PrimaryCurrency", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 21);
@@ -783,7 +819,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits MenuEntity's mappings</summary>
 		private void InitMenuEntityMappings()
 		{
-			base.AddElementMapping("MenuEntity", @"G4Platform", @"Framework", @"Menu", 10);
+			base.AddElementMapping("MenuEntity", @"G4Platform", @"Framework", @"Menu", 11);
 			base.AddElementFieldMapping("MenuEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("MenuEntity", "DisplayName", "DisplayName", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("MenuEntity", "SortOrder", "SortOrder", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 2);
@@ -792,6 +828,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("MenuEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("MenuEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("MenuEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
+			base.AddElementFieldMapping("MenuEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 			base.AddElementFieldMapping("MenuEntity", "IsSystem", "IsSystem", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 9);
 			base.AddElementFieldMapping("MenuEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
 		}
@@ -799,13 +836,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits MenuActionEntity's mappings</summary>
 		private void InitMenuActionEntityMappings()
 		{
-			base.AddElementMapping("MenuActionEntity", @"G4Platform", @"Framework", @"MenuAction", 11);
+			base.AddElementMapping("MenuActionEntity", @"G4Platform", @"Framework", @"MenuAction", 12);
 			base.AddElementFieldMapping("MenuActionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("MenuActionEntity", "DisplayName", "DisplayName", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("MenuActionEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 2);
 			base.AddElementFieldMapping("MenuActionEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 3);
 			base.AddElementFieldMapping("MenuActionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 4);
 			base.AddElementFieldMapping("MenuActionEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
+			base.AddElementFieldMapping("MenuActionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 6);
 			base.AddElementFieldMapping("MenuActionEntity", "MenuID", "MenuID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("MenuActionEntity", "RunOrder", "RunOrder", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 8);
 			base.AddElementFieldMapping("MenuActionEntity", "FunctionID", "FunctionID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
@@ -816,7 +854,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits MultiLookupEntity's mappings</summary>
 		private void InitMultiLookupEntityMappings()
 		{
-			base.AddElementMapping("MultiLookupEntity", @"G4Platform", @"Framework", @"MultiLookup", 11);
+			base.AddElementMapping("MultiLookupEntity", @"G4Platform", @"Framework", @"MultiLookup", 12);
 			base.AddElementFieldMapping("MultiLookupEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("MultiLookupEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("MultiLookupEntity", "BaseObjectID", "BaseObjectID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -828,12 +866,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("MultiLookupEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
 			base.AddElementFieldMapping("MultiLookupEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 9);
 			base.AddElementFieldMapping("MultiLookupEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
+			base.AddElementFieldMapping("MultiLookupEntity", "RowVersion", "Rowversion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 		}
 
 		/// <summary>Inits ObjectEntity's mappings</summary>
 		private void InitObjectEntityMappings()
 		{
-			base.AddElementMapping("ObjectEntity", @"G4Platform", @"Framework", @"Object", 31);
+			base.AddElementMapping("ObjectEntity", @"G4Platform", @"Framework", @"Object", 32);
 			base.AddElementFieldMapping("ObjectEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ObjectEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ObjectEntity", "Name", "Name", false, 12, 255, 0, 0, false, "", null, typeof(System.String), 2);
@@ -861,6 +900,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ObjectEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 24);
 			base.AddElementFieldMapping("ObjectEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 25);
 			base.AddElementFieldMapping("ObjectEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 26);
+			base.AddElementFieldMapping("ObjectEntity", "RowVersion", "RowVersion", false, 1, 8, 0, 0, false, "", null, typeof(System.Byte[]), 27);
 			base.AddElementFieldMapping("ObjectEntity", "AllowOnlyOneRecord", "AllowOnlyOneRecord", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 28);
 			base.AddElementFieldMapping("ObjectEntity", "ClientTableName", "ClientTableName", true, 12, 200, 0, 0, false, "", null, typeof(System.String), 29);
 			base.AddElementFieldMapping("ObjectEntity", "EnableSocialSharing", "EnableSocialSharing", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 30);
@@ -870,7 +910,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ObjectSharingEntity's mappings</summary>
 		private void InitObjectSharingEntityMappings()
 		{
-			base.AddElementMapping("ObjectSharingEntity", @"G4Platform", @"Framework", @"ObjectSharing", 11);
+			base.AddElementMapping("ObjectSharingEntity", @"G4Platform", @"Framework", @"ObjectSharing", 12);
 			base.AddElementFieldMapping("ObjectSharingEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ObjectSharingEntity", "SharingPermission", "SharingPermission", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 1);
 			base.AddElementFieldMapping("ObjectSharingEntity", "CrossLocationSharing", "CrossLocationSharing", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 2);
@@ -880,6 +920,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ObjectSharingEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("ObjectSharingEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("ObjectSharingEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("ObjectSharingEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 			base.AddElementFieldMapping("ObjectSharingEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
 			base.AddElementFieldMapping("ObjectSharingEntity", "ChangingOwnership", "ChangingOwnership", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 11);
 		}
@@ -887,7 +928,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits OrganizationEntity's mappings</summary>
 		private void InitOrganizationEntityMappings()
 		{
-			base.AddElementMapping("OrganizationEntity", @"G4Platform", @"dbo", @"Organization", 42);
+			base.AddElementMapping("OrganizationEntity", @"G4Platform", @"dbo", @"Organization", 43);
 			base.AddElementFieldMapping("OrganizationEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("OrganizationEntity", "OrganizationType", "OrganizationType", true, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("OrganizationEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -911,6 +952,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("OrganizationEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 20);
 			base.AddElementFieldMapping("OrganizationEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 21);
 			base.AddElementFieldMapping("OrganizationEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 22);
+			base.AddElementFieldMapping("OrganizationEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 23);
 			base.AddElementFieldMapping("OrganizationEntity", "LocaleId", "LocaleId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 24);
 			base.AddElementFieldMapping("OrganizationEntity", "IsActive", "IsActive", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 25);
 			base.AddElementFieldMapping("OrganizationEntity", "LastSyncDateTime", "LastSyncDateTime", true, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 26);
@@ -935,7 +977,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits PermissionEntity's mappings</summary>
 		private void InitPermissionEntityMappings()
 		{
-			base.AddElementMapping("PermissionEntity", @"G4Platform", @"User", @"Permission", 11);
+			base.AddElementMapping("PermissionEntity", @"G4Platform", @"User", @"Permission", 12);
 			base.AddElementFieldMapping("PermissionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("PermissionEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("PermissionEntity", "PermissionTypeID", "PermissionTypeID", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 2);
@@ -946,13 +988,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("PermissionEntity", "CreatedByUserID", "CreatedByUserID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("PermissionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("PermissionEntity", "ModifiedByUserID", "ModifiedByUserID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("PermissionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 			base.AddElementFieldMapping("PermissionEntity", "ApplyToOwnerOrAdmin", "ApplyToOwnerOrAdmin", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 11);
 		}
 
 		/// <summary>Inits PluginEntity's mappings</summary>
 		private void InitPluginEntityMappings()
 		{
-			base.AddElementMapping("PluginEntity", @"G4Platform", @"dbo", @"Plugin", 10);
+			base.AddElementMapping("PluginEntity", @"G4Platform", @"dbo", @"Plugin", 11);
 			base.AddElementFieldMapping("PluginEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("PluginEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("PluginEntity", "DeploymentId", "DeploymentId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -963,12 +1006,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("PluginEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("PluginEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("PluginEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("PluginEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits ProfileEntity's mappings</summary>
 		private void InitProfileEntityMappings()
 		{
-			base.AddElementMapping("ProfileEntity", @"G4Platform", @"User", @"Profile", 12);
+			base.AddElementMapping("ProfileEntity", @"G4Platform", @"User", @"Profile", 13);
 			base.AddElementFieldMapping("ProfileEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ProfileEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ProfileEntity", "Name", "Name", false, 12, 128, 0, 0, false, "", null, typeof(System.String), 2);
@@ -979,6 +1023,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ProfileEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("ProfileEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("ProfileEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("ProfileEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 			base.AddElementFieldMapping("ProfileEntity", "OwnerRegionID", "OwnerRegionID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
 			base.AddElementFieldMapping("ProfileEntity", "OwnerLocationID", "OwnerLocationID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 		}
@@ -986,7 +1031,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ProfileFormEntity's mappings</summary>
 		private void InitProfileFormEntityMappings()
 		{
-			base.AddElementMapping("ProfileFormEntity", @"G4Platform", @"Framework", @"ProfileForm", 8);
+			base.AddElementMapping("ProfileFormEntity", @"G4Platform", @"Framework", @"ProfileForm", 9);
 			base.AddElementFieldMapping("ProfileFormEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ProfileFormEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ProfileFormEntity", "ProfileID", "ProfileID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -995,12 +1040,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ProfileFormEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("ProfileFormEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("ProfileFormEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
+			base.AddElementFieldMapping("ProfileFormEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 		}
 
 		/// <summary>Inits ProfilePermissionEntity's mappings</summary>
 		private void InitProfilePermissionEntityMappings()
 		{
-			base.AddElementMapping("ProfilePermissionEntity", @"G4Platform", @"User", @"ProfilePermission", 9);
+			base.AddElementMapping("ProfilePermissionEntity", @"G4Platform", @"User", @"ProfilePermission", 10);
 			base.AddElementFieldMapping("ProfilePermissionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ProfilePermissionEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ProfilePermissionEntity", "ProfileID", "ProfileID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1010,12 +1056,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ProfilePermissionEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("ProfilePermissionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
 			base.AddElementFieldMapping("ProfilePermissionEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
+			base.AddElementFieldMapping("ProfilePermissionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits ReportEntity's mappings</summary>
 		private void InitReportEntityMappings()
 		{
-			base.AddElementMapping("ReportEntity", @"G4Platform", @"Report", @"Report", 16);
+			base.AddElementMapping("ReportEntity", @"G4Platform", @"Report", @"Report", 17);
 			base.AddElementFieldMapping("ReportEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ReportEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ReportEntity", "RecordName", "RecordName", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1031,13 +1078,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ReportEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 			base.AddElementFieldMapping("ReportEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 13);
 			base.AddElementFieldMapping("ReportEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 14);
+			base.AddElementFieldMapping("ReportEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 15);
 			base.AddElementFieldMapping("ReportEntity", "PlugInName", "PlugInName", true, 12, 200, 0, 0, false, "", null, typeof(System.String), 16);
 		}
 
 		/// <summary>Inits ReportFieldEntity's mappings</summary>
 		private void InitReportFieldEntityMappings()
 		{
-			base.AddElementMapping("ReportFieldEntity", @"G4Platform", @"Report", @"ReportField", 16);
+			base.AddElementMapping("ReportFieldEntity", @"G4Platform", @"Report", @"ReportField", 17);
 			base.AddElementFieldMapping("ReportFieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ReportFieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ReportFieldEntity", "ReportID", "ReportID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1052,6 +1100,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ReportFieldEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
 			base.AddElementFieldMapping("ReportFieldEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 12);
 			base.AddElementFieldMapping("ReportFieldEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
+			base.AddElementFieldMapping("ReportFieldEntity", "RowVersion", "RowVersion", true, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 14);
 			base.AddElementFieldMapping("ReportFieldEntity", "RelatedFieldId", "RelatedFieldId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 15);
 			base.AddElementFieldMapping("ReportFieldEntity", "FieldParentInfoId", "FieldParentInfoId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 16);
 		}
@@ -1059,7 +1108,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits RuleEntity's mappings</summary>
 		private void InitRuleEntityMappings()
 		{
-			base.AddElementMapping("RuleEntity", @"G4Platform", @"Framework", @"Rule", 10);
+			base.AddElementMapping("RuleEntity", @"G4Platform", @"Framework", @"Rule", 11);
 			base.AddElementFieldMapping("RuleEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("RuleEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("RuleEntity", "WorkFlowID", "WorkFlowID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1070,12 +1119,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("RuleEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("RuleEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("RuleEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("RuleEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits SectionEntity's mappings</summary>
 		private void InitSectionEntityMappings()
 		{
-			base.AddElementMapping("SectionEntity", @"G4Platform", @"Framework", @"Section", 17);
+			base.AddElementMapping("SectionEntity", @"G4Platform", @"Framework", @"Section", 18);
 			base.AddElementFieldMapping("SectionEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("SectionEntity", "ClientID", "ClientID", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("SectionEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1092,13 +1142,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("SectionEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
 			base.AddElementFieldMapping("SectionEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 14);
 			base.AddElementFieldMapping("SectionEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 15);
+			base.AddElementFieldMapping("SectionEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 16);
 			base.AddElementFieldMapping("SectionEntity", "ExpandedByDefault", "ExpandedByDefault", true, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 17);
 		}
 
 		/// <summary>Inits SectionChartEntity's mappings</summary>
 		private void InitSectionChartEntityMappings()
 		{
-			base.AddElementMapping("SectionChartEntity", @"G4Platform", @"Report", @"SectionChart", 10);
+			base.AddElementMapping("SectionChartEntity", @"G4Platform", @"Report", @"SectionChart", 11);
 			base.AddElementFieldMapping("SectionChartEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("SectionChartEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("SectionChartEntity", "SectionId", "SectionId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1109,12 +1160,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("SectionChartEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("SectionChartEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("SectionChartEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
+			base.AddElementFieldMapping("SectionChartEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 10);
 		}
 
 		/// <summary>Inits SectionFieldEntity's mappings</summary>
 		private void InitSectionFieldEntityMappings()
 		{
-			base.AddElementMapping("SectionFieldEntity", @"G4Platform", @"Framework", @"SectionField", 14);
+			base.AddElementMapping("SectionFieldEntity", @"G4Platform", @"Framework", @"SectionField", 15);
 			base.AddElementFieldMapping("SectionFieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("SectionFieldEntity", "SectionID", "SectionID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("SectionFieldEntity", "FieldID", "FieldID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1127,6 +1179,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("SectionFieldEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 			base.AddElementFieldMapping("SectionFieldEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 10);
 			base.AddElementFieldMapping("SectionFieldEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 11);
+			base.AddElementFieldMapping("SectionFieldEntity", "RowVersion", "RowVersion", false, 1, 0, 0, 0, false, "", null, typeof(System.Byte[]), 12);
 			base.AddElementFieldMapping("SectionFieldEntity", "RelatedFieldId", "RelatedFieldId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 13);
 			base.AddElementFieldMapping("SectionFieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 14);
 		}
@@ -1134,7 +1187,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits SectionLookupEntity's mappings</summary>
 		private void InitSectionLookupEntityMappings()
 		{
-			base.AddElementMapping("SectionLookupEntity", @"G4Platform", @"Framework", @"SectionLookup", 13);
+			base.AddElementMapping("SectionLookupEntity", @"G4Platform", @"Framework", @"SectionLookup", 14);
 			base.AddElementFieldMapping("SectionLookupEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("SectionLookupEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("SectionLookupEntity", "SectionID", "SectionID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1148,12 +1201,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("SectionLookupEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
 			base.AddElementFieldMapping("SectionLookupEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 11);
 			base.AddElementFieldMapping("SectionLookupEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
+			base.AddElementFieldMapping("SectionLookupEntity", "RowVersion", "RowVersion", false, 1, 8, 0, 0, false, "", null, typeof(System.Byte[]), 13);
 		}
 
 		/// <summary>Inits ServiceEntity's mappings</summary>
 		private void InitServiceEntityMappings()
 		{
-			base.AddElementMapping("ServiceEntity", @"G4Platform", @"dbo", @"Service", 18);
+			base.AddElementMapping("ServiceEntity", @"G4Platform", @"dbo", @"Service", 19);
 			base.AddElementFieldMapping("ServiceEntity", "Id", "Id", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ServiceEntity", "CodeName", "CodeName", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("ServiceEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1165,6 +1219,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ServiceEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 8);
 			base.AddElementFieldMapping("ServiceEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 9);
 			base.AddElementFieldMapping("ServiceEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 10);
+			base.AddElementFieldMapping("ServiceEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 			base.AddElementFieldMapping("ServiceEntity", "HelpID", "HelpID", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 12);
 			base.AddElementFieldMapping("ServiceEntity", "URL", "URL", true, 12, 2000, 0, 0, false, "", null, typeof(System.String), 13);
 			base.AddElementFieldMapping("ServiceEntity", "Email", "Email", true, 12, 250, 0, 0, false, "", null, typeof(System.String), 14);
@@ -1227,7 +1282,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits TemplateEntity's mappings</summary>
 		private void InitTemplateEntityMappings()
 		{
-			base.AddElementMapping("TemplateEntity", @"G4Platform", @"Framework", @"Template", 11);
+			base.AddElementMapping("TemplateEntity", @"G4Platform", @"Framework", @"Template", 12);
 			base.AddElementFieldMapping("TemplateEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("TemplateEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("TemplateEntity", "Name", "Name", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1239,12 +1294,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("TemplateEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("TemplateEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 			base.AddElementFieldMapping("TemplateEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 10);
+			base.AddElementFieldMapping("TemplateEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 		}
 
 		/// <summary>Inits TemplateProfileEntity's mappings</summary>
 		private void InitTemplateProfileEntityMappings()
 		{
-			base.AddElementMapping("TemplateProfileEntity", @"G4Platform", @"Framework", @"TemplateProfile", 8);
+			base.AddElementMapping("TemplateProfileEntity", @"G4Platform", @"Framework", @"TemplateProfile", 9);
 			base.AddElementFieldMapping("TemplateProfileEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("TemplateProfileEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("TemplateProfileEntity", "TemplateId", "TemplateId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1253,26 +1309,29 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("TemplateProfileEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 5);
 			base.AddElementFieldMapping("TemplateProfileEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 6);
 			base.AddElementFieldMapping("TemplateProfileEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 7);
+			base.AddElementFieldMapping("TemplateProfileEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 8);
 		}
 
 		/// <summary>Inits TemplateValueEntity's mappings</summary>
 		private void InitTemplateValueEntityMappings()
 		{
-			base.AddElementMapping("TemplateValueEntity", @"G4Platform", @"Framework", @"TemplateValue", 8);
+			base.AddElementMapping("TemplateValueEntity", @"G4Platform", @"Framework", @"TemplateValue", 10);
 			base.AddElementFieldMapping("TemplateValueEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("TemplateValueEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("TemplateValueEntity", "TemplateId", "TemplateId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("TemplateValueEntity", "FieldId", "FieldId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 3);
+			base.AddElementFieldMapping("TemplateValueEntity", "Value", "Value", true, 21, 2147483647, 0, 0, false, "", null, typeof(System.Byte[]), 4);
 			base.AddElementFieldMapping("TemplateValueEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 5);
 			base.AddElementFieldMapping("TemplateValueEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("TemplateValueEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("TemplateValueEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
+			base.AddElementFieldMapping("TemplateValueEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits TemplateValueTagEntity's mappings</summary>
 		private void InitTemplateValueTagEntityMappings()
 		{
-			base.AddElementMapping("TemplateValueTagEntity", @"G4Platform", @"Framework", @"TemplateValueTag", 9);
+			base.AddElementMapping("TemplateValueTagEntity", @"G4Platform", @"Framework", @"TemplateValueTag", 10);
 			base.AddElementFieldMapping("TemplateValueTagEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("TemplateValueTagEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("TemplateValueTagEntity", "TemplateValueId", "TemplateValueID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1282,12 +1341,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("TemplateValueTagEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("TemplateValueTagEntity", "ModifiedByUserId", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("TemplateValueTagEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
+			base.AddElementFieldMapping("TemplateValueTagEntity", "RowVersion", "RowVersion", false, 1, 10, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits TemplateValueTagParameterEntity's mappings</summary>
 		private void InitTemplateValueTagParameterEntityMappings()
 		{
-			base.AddElementMapping("TemplateValueTagParameterEntity", @"G4Platform", @"Framework", @"TemplateValueTagParameter", 9);
+			base.AddElementMapping("TemplateValueTagParameterEntity", @"G4Platform", @"Framework", @"TemplateValueTagParameter", 10);
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "TemplateValueTagId", "TemplateValueTagId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1297,12 +1357,13 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "ModifiedByUserId", "ModifiedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
+			base.AddElementFieldMapping("TemplateValueTagParameterEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 		}
 
 		/// <summary>Inits UserEntity's mappings</summary>
 		private void InitUserEntityMappings()
 		{
-			base.AddElementMapping("UserEntity", @"G4Platform", @"User", @"User", 53);
+			base.AddElementMapping("UserEntity", @"G4Platform", @"User", @"User", 54);
 			base.AddElementFieldMapping("UserEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("UserEntity", "Username", "Username", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 1);
 			base.AddElementFieldMapping("UserEntity", "Password", "Password", false, 12, 100, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1327,6 +1388,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("UserEntity", "CreatedByUserID", "CreatedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 21);
 			base.AddElementFieldMapping("UserEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 22);
 			base.AddElementFieldMapping("UserEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 23);
+			base.AddElementFieldMapping("UserEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 24);
 			base.AddElementFieldMapping("UserEntity", "BackgroundImage", "BackgroundImage", true, 12, 2147483647, 0, 0, false, "", null, typeof(System.String), 25);
 			base.AddElementFieldMapping("UserEntity", "BackgroundImageName", "BackgroundImageName", true, 12, 255, 0, 0, false, "", null, typeof(System.String), 26);
 			base.AddElementFieldMapping("UserEntity", "BackgroundImageTransparency", "BackgroundImageTransparency", true, 5, 0, 2, 18, false, "", null, typeof(System.Decimal), 27);
@@ -1361,7 +1423,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ViewEntity's mappings</summary>
 		private void InitViewEntityMappings()
 		{
-			base.AddElementMapping("ViewEntity", @"G4Platform", @"Framework", @"View", 10);
+			base.AddElementMapping("ViewEntity", @"G4Platform", @"Framework", @"View", 11);
 			base.AddElementFieldMapping("ViewEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ViewEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ViewEntity", "Name", "Name", false, 12, 200, 0, 0, false, "", null, typeof(System.String), 2);
@@ -1371,13 +1433,14 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ViewEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 6);
 			base.AddElementFieldMapping("ViewEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 7);
 			base.AddElementFieldMapping("ViewEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
+			base.AddElementFieldMapping("ViewEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 9);
 			base.AddElementFieldMapping("ViewEntity", "ViewType", "ViewType", false, 20, 0, 0, 10, false, "", null, typeof(System.Int32), 10);
 		}
 
 		/// <summary>Inits ViewFieldEntity's mappings</summary>
 		private void InitViewFieldEntityMappings()
 		{
-			base.AddElementMapping("ViewFieldEntity", @"G4Platform", @"Framework", @"ViewField", 14);
+			base.AddElementMapping("ViewFieldEntity", @"G4Platform", @"Framework", @"ViewField", 15);
 			base.AddElementFieldMapping("ViewFieldEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ViewFieldEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ViewFieldEntity", "ViewID", "ViewID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1389,6 +1452,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("ViewFieldEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 8);
 			base.AddElementFieldMapping("ViewFieldEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 9);
 			base.AddElementFieldMapping("ViewFieldEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 10);
+			base.AddElementFieldMapping("ViewFieldEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 11);
 			base.AddElementFieldMapping("ViewFieldEntity", "RelatedFieldId", "RelatedFieldId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 12);
 			base.AddElementFieldMapping("ViewFieldEntity", "Width", "Width", true, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 13);
 			base.AddElementFieldMapping("ViewFieldEntity", "FieldParentInfoId", "FieldParentInfoId", true, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 14);
@@ -1397,18 +1461,19 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 		/// <summary>Inits ViewProfileEntity's mappings</summary>
 		private void InitViewProfileEntityMappings()
 		{
-			base.AddElementMapping("ViewProfileEntity", @"G4Platform", @"Framework", @"ViewProfile", 5);
+			base.AddElementMapping("ViewProfileEntity", @"G4Platform", @"Framework", @"ViewProfile", 6);
 			base.AddElementFieldMapping("ViewProfileEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("ViewProfileEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("ViewProfileEntity", "ViewID", "ViewID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
 			base.AddElementFieldMapping("ViewProfileEntity", "ProfileID", "ProfileID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 3);
 			base.AddElementFieldMapping("ViewProfileEntity", "CreatedDate", "CreatedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 4);
+			base.AddElementFieldMapping("ViewProfileEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 5);
 		}
 
 		/// <summary>Inits WorkFlowEntity's mappings</summary>
 		private void InitWorkFlowEntityMappings()
 		{
-			base.AddElementMapping("WorkFlowEntity", @"G4Platform", @"Framework", @"WorkFlow", 22);
+			base.AddElementMapping("WorkFlowEntity", @"G4Platform", @"Framework", @"WorkFlow", 23);
 			base.AddElementFieldMapping("WorkFlowEntity", "ID", "ID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 0);
 			base.AddElementFieldMapping("WorkFlowEntity", "ClientID", "ClientID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 1);
 			base.AddElementFieldMapping("WorkFlowEntity", "Object_Id", "Object_Id", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 2);
@@ -1428,6 +1493,7 @@ namespace SyteVio.G4Platform.DAL.DatabaseSpecific
 			base.AddElementFieldMapping("WorkFlowEntity", "CreatedByUserId", "CreatedByUserId", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 16);
 			base.AddElementFieldMapping("WorkFlowEntity", "ModifiedDate", "ModifiedDate", false, 4, 0, 0, 0, false, "", null, typeof(System.DateTime), 17);
 			base.AddElementFieldMapping("WorkFlowEntity", "ModifiedByUserID", "ModifiedByUserID", false, 14, 0, 0, 0, false, "", null, typeof(System.Guid), 18);
+			base.AddElementFieldMapping("WorkFlowEntity", "RowVersion", "RowVersion", false, 19, 0, 0, 0, false, "", null, typeof(System.Byte[]), 19);
 			base.AddElementFieldMapping("WorkFlowEntity", "OnTime", "OnTime", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 20);
 			base.AddElementFieldMapping("WorkFlowEntity", "Frequency2", "Frequency2", false, 8, 0, 0, 10, false, "", null, typeof(System.Int32), 21);
 			base.AddElementFieldMapping("WorkFlowEntity", "IsSynchronous", "IsSynchronous", false, 2, 0, 0, 0, false, "", null, typeof(System.Boolean), 22);

@@ -46,6 +46,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			_fieldsCustomProperties.Add("Value", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ValueOrder", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
 		}
 
 		/// <summary> CTor</summary>
@@ -414,6 +416,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Int32)GetValue((int)ActionFunctionValueFieldIndex.ValueOrder, true); }
 			set	{ SetValue((int)ActionFunctionValueFieldIndex.ValueOrder, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity ActionFunctionValue</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)ActionFunctionValueFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'ActionEntity' which has to be set using a fetch action earlier.</summary>

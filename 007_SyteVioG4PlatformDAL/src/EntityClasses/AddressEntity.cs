@@ -68,6 +68,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("Field_ID", fieldHashtable);
 		}
 
@@ -541,6 +543,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)AddressFieldIndex.ModifiedByUserID, true); }
 			set	{ SetValue((int)AddressFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity Address</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)AddressFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> The Field_ID property of the Entity Address</summary>

@@ -77,7 +77,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		public DataChange_ServiceEntity(System.Int32 iD) : base("DataChange_ServiceEntity")
 		{
 			InitClassEmpty(null, CreateFields());
-			this.ID = iD;
+			this.Fields[(int)DataChange_ServiceFieldIndex.ID].ForcedCurrentValueWrite(iD);
 		}
 
 		/// <summary> CTor</summary>
@@ -86,7 +86,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		public DataChange_ServiceEntity(System.Int32 iD, IValidator validator) : base("DataChange_ServiceEntity")
 		{
 			InitClassEmpty(validator, CreateFields());
-			this.ID = iD;
+			this.Fields[(int)DataChange_ServiceFieldIndex.ID].ForcedCurrentValueWrite(iD);
 		}
 
 		/// <summary>Private CTor, for (de)serialization</summary>

@@ -72,7 +72,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		public FieldAutoNumberEntity(System.Int32 iD) : base("FieldAutoNumberEntity")
 		{
 			InitClassEmpty(null, CreateFields());
-			this.ID = iD;
+			this.Fields[(int)FieldAutoNumberFieldIndex.ID].ForcedCurrentValueWrite(iD);
 		}
 
 		/// <summary> CTor</summary>
@@ -81,7 +81,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		public FieldAutoNumberEntity(System.Int32 iD, IValidator validator) : base("FieldAutoNumberEntity")
 		{
 			InitClassEmpty(validator, CreateFields());
-			this.ID = iD;
+			this.Fields[(int)FieldAutoNumberFieldIndex.ID].ForcedCurrentValueWrite(iD);
 		}
 
 		/// <summary>Private CTor, for (de)serialization</summary>

@@ -55,6 +55,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
 		}
 
 		/// <summary> CTor</summary>
@@ -570,6 +572,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)FieldParentInfoFieldIndex.ModifiedByUserID, true); }
 			set	{ SetValue((int)FieldParentInfoFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity FieldParentInfo</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)FieldParentInfoFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'FieldParentPathEntity' which has to be set using a fetch action earlier.</summary>

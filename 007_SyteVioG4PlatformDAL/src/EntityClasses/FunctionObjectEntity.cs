@@ -47,6 +47,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("CreatedDate", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ClientID", fieldHashtable);
 		}
 
@@ -416,6 +418,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.DateTime)GetValue((int)FunctionObjectFieldIndex.CreatedDate, true); }
 			set	{ SetValue((int)FunctionObjectFieldIndex.CreatedDate, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity FunctionObject</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)FunctionObjectFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> The ClientID property of the Entity FunctionObject</summary>

@@ -57,6 +57,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("IsSystem", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ClientID", fieldHashtable);
@@ -536,6 +538,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)MenuFieldIndex.ModifiedByUserID, true); }
 			set	{ SetValue((int)MenuFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity Menu</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)MenuFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> The IsSystem property of the Entity Menu</summary>

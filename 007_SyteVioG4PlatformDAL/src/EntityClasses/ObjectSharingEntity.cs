@@ -57,6 +57,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserId", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ClientID", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ChangingOwnership", fieldHashtable);
@@ -457,6 +459,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)ObjectSharingFieldIndex.ModifiedByUserId, true); }
 			set	{ SetValue((int)ObjectSharingFieldIndex.ModifiedByUserId, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity ObjectSharing</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)ObjectSharingFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> The ClientID property of the Entity ObjectSharing</summary>

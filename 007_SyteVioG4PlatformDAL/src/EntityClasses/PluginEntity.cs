@@ -58,6 +58,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserId", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
 		}
 
 		/// <summary> CTor</summary>
@@ -468,6 +470,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)PluginFieldIndex.ModifiedByUserId, true); }
 			set	{ SetValue((int)PluginFieldIndex.ModifiedByUserId, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity Plugin</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)PluginFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'DeploymentEntity' which has to be set using a fetch action earlier.</summary>

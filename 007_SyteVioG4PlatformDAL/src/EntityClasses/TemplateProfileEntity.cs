@@ -55,6 +55,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			_fieldsCustomProperties.Add("ModifiedByUserId", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
 		}
 
 		/// <summary> CTor</summary>
@@ -497,6 +499,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.DateTime)GetValue((int)TemplateProfileFieldIndex.ModifiedDate, true); }
 			set	{ SetValue((int)TemplateProfileFieldIndex.ModifiedDate, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity TemplateProfile</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)TemplateProfileFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'ProfileEntity' which has to be set using a fetch action earlier.</summary>

@@ -87,6 +87,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("BackgroundImage", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("BackgroundImageName", fieldHashtable);
@@ -652,6 +654,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			get { return (System.Guid)GetValue((int)UserFieldIndex.ModifiedByUserID, true); }
 			set	{ SetValue((int)UserFieldIndex.ModifiedByUserID, value); }
+		}
+
+		/// <summary> The RowVersion property of the Entity User</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)UserFieldIndex.RowVersion, true); }
 		}
 
 		/// <summary> The BackgroundImage property of the Entity User</summary>

@@ -33,6 +33,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(ActionFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new ActionEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(ActionFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new ActionEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ActionFieldIndex.RowVersion); }}
 		/// <summary>Creates a new ActionEntity.FunctionId field instance</summary>
 		public static EntityField2 FunctionId { get { return (EntityField2)EntityFieldFactory.Create(ActionFieldIndex.FunctionId); }}
 	}

@@ -19,5 +19,7 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 Value { get { return (EntityField2)EntityFieldFactory.Create(ActionFunctionValueFieldIndex.Value); }}
 		/// <summary>Creates a new ActionFunctionValueEntity.ValueOrder field instance</summary>
 		public static EntityField2 ValueOrder { get { return (EntityField2)EntityFieldFactory.Create(ActionFunctionValueFieldIndex.ValueOrder); }}
+		/// <summary>Creates a new ActionFunctionValueEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ActionFunctionValueFieldIndex.RowVersion); }}
 	}
 }

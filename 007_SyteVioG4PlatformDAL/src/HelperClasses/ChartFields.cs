@@ -67,6 +67,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(ChartFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new ChartEntity.ModifiedByUserId field instance</summary>
 		public static EntityField2 ModifiedByUserId { get { return (EntityField2)EntityFieldFactory.Create(ChartFieldIndex.ModifiedByUserId); }}
+		/// <summary>Creates a new ChartEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ChartFieldIndex.RowVersion); }}
 		/// <summary>Creates a new ChartEntity.IsChart3d field instance</summary>
 		public static EntityField2 IsChart3d { get { return (EntityField2)EntityFieldFactory.Create(ChartFieldIndex.IsChart3d); }}
 	}

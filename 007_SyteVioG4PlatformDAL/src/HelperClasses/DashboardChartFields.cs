@@ -31,5 +31,7 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(DashboardChartFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new DashboardChartEntity.ModifiedByUserId field instance</summary>
 		public static EntityField2 ModifiedByUserId { get { return (EntityField2)EntityFieldFactory.Create(DashboardChartFieldIndex.ModifiedByUserId); }}
+		/// <summary>Creates a new DashboardChartEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(DashboardChartFieldIndex.RowVersion); }}
 	}
 }

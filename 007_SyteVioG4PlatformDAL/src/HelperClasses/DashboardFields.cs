@@ -41,5 +41,7 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(DashboardFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new DashboardEntity.ModifiedByUserId field instance</summary>
 		public static EntityField2 ModifiedByUserId { get { return (EntityField2)EntityFieldFactory.Create(DashboardFieldIndex.ModifiedByUserId); }}
+		/// <summary>Creates a new DashboardEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(DashboardFieldIndex.RowVersion); }}
 	}
 }

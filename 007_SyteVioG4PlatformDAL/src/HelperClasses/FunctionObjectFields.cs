@@ -19,6 +19,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 Object_ID { get { return (EntityField2)EntityFieldFactory.Create(FunctionObjectFieldIndex.Object_ID); }}
 		/// <summary>Creates a new FunctionObjectEntity.CreatedDate field instance</summary>
 		public static EntityField2 CreatedDate { get { return (EntityField2)EntityFieldFactory.Create(FunctionObjectFieldIndex.CreatedDate); }}
+		/// <summary>Creates a new FunctionObjectEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(FunctionObjectFieldIndex.RowVersion); }}
 		/// <summary>Creates a new FunctionObjectEntity.ClientID field instance</summary>
 		public static EntityField2 ClientID { get { return (EntityField2)EntityFieldFactory.Create(FunctionObjectFieldIndex.ClientID); }}
 	}

@@ -47,6 +47,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(LocationFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new LocationEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(LocationFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new LocationEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(LocationFieldIndex.RowVersion); }}
 		/// <summary>Creates a new LocationEntity.Active field instance</summary>
 		public static EntityField2 Active { get { return (EntityField2)EntityFieldFactory.Create(LocationFieldIndex.Active); }}
 		/// <summary>Creates a new LocationEntity.Address field instance</summary>

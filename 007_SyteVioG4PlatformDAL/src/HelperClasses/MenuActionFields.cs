@@ -23,6 +23,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(MenuActionFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new MenuActionEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(MenuActionFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new MenuActionEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(MenuActionFieldIndex.RowVersion); }}
 		/// <summary>Creates a new MenuActionEntity.MenuID field instance</summary>
 		public static EntityField2 MenuID { get { return (EntityField2)EntityFieldFactory.Create(MenuActionFieldIndex.MenuID); }}
 		/// <summary>Creates a new MenuActionEntity.RunOrder field instance</summary>

@@ -27,6 +27,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(MenuFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new MenuEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(MenuFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new MenuEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(MenuFieldIndex.RowVersion); }}
 		/// <summary>Creates a new MenuEntity.IsSystem field instance</summary>
 		public static EntityField2 IsSystem { get { return (EntityField2)EntityFieldFactory.Create(MenuFieldIndex.IsSystem); }}
 		/// <summary>Creates a new MenuEntity.ClientID field instance</summary>

@@ -33,5 +33,7 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(MultiLookupFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new MultiLookupEntity.ModifiedByUserId field instance</summary>
 		public static EntityField2 ModifiedByUserId { get { return (EntityField2)EntityFieldFactory.Create(MultiLookupFieldIndex.ModifiedByUserId); }}
+		/// <summary>Creates a new MultiLookupEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(MultiLookupFieldIndex.RowVersion); }}
 	}
 }

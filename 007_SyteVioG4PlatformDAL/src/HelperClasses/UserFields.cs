@@ -59,6 +59,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(UserFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new UserEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(UserFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new UserEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(UserFieldIndex.RowVersion); }}
 		/// <summary>Creates a new UserEntity.BackgroundImage field instance</summary>
 		public static EntityField2 BackgroundImage { get { return (EntityField2)EntityFieldFactory.Create(UserFieldIndex.BackgroundImage); }}
 		/// <summary>Creates a new UserEntity.BackgroundImageName field instance</summary>

@@ -33,6 +33,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldFieldIndex.ModifiedByUserID); }}
 		/// <summary>Creates a new ViewFieldEntity.ModifiedDate field instance</summary>
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldFieldIndex.ModifiedDate); }}
+		/// <summary>Creates a new ViewFieldEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldFieldIndex.RowVersion); }}
 		/// <summary>Creates a new ViewFieldEntity.RelatedFieldId field instance</summary>
 		public static EntityField2 RelatedFieldId { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldFieldIndex.RelatedFieldId); }}
 		/// <summary>Creates a new ViewFieldEntity.Width field instance</summary>

@@ -29,6 +29,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldIndex.ModifiedByUserID); }}
 		/// <summary>Creates a new ViewEntity.ModifiedDate field instance</summary>
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldIndex.ModifiedDate); }}
+		/// <summary>Creates a new ViewEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldIndex.RowVersion); }}
 		/// <summary>Creates a new ViewEntity.ViewType field instance</summary>
 		public static EntityField2 ViewType { get { return (EntityField2)EntityFieldFactory.Create(ViewFieldIndex.ViewType); }}
 	}

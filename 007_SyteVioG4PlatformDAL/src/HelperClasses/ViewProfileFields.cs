@@ -21,5 +21,7 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ProfileID { get { return (EntityField2)EntityFieldFactory.Create(ViewProfileFieldIndex.ProfileID); }}
 		/// <summary>Creates a new ViewProfileEntity.CreatedDate field instance</summary>
 		public static EntityField2 CreatedDate { get { return (EntityField2)EntityFieldFactory.Create(ViewProfileFieldIndex.CreatedDate); }}
+		/// <summary>Creates a new ViewProfileEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(ViewProfileFieldIndex.RowVersion); }}
 	}
 }

@@ -49,6 +49,8 @@ namespace SyteVio.G4Platform.DAL.HelperClasses
 		public static EntityField2 ModifiedDate { get { return (EntityField2)EntityFieldFactory.Create(WorkFlowFieldIndex.ModifiedDate); }}
 		/// <summary>Creates a new WorkFlowEntity.ModifiedByUserID field instance</summary>
 		public static EntityField2 ModifiedByUserID { get { return (EntityField2)EntityFieldFactory.Create(WorkFlowFieldIndex.ModifiedByUserID); }}
+		/// <summary>Creates a new WorkFlowEntity.RowVersion field instance</summary>
+		public static EntityField2 RowVersion { get { return (EntityField2)EntityFieldFactory.Create(WorkFlowFieldIndex.RowVersion); }}
 		/// <summary>Creates a new WorkFlowEntity.OnTime field instance</summary>
 		public static EntityField2 OnTime { get { return (EntityField2)EntityFieldFactory.Create(WorkFlowFieldIndex.OnTime); }}
 		/// <summary>Creates a new WorkFlowEntity.Frequency2 field instance</summary>
