@@ -39,11 +39,17 @@ namespace SyteVio
         private static void ReplaceDataContractSerializerOperationBehavior(OperationDescription description)
         {
             DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>();
-            if (dataContractBehavior != null && !(dataContractBehavior is NetDataContractSerializerOperationBehavior))
+            if (dataContractBehavior is NetDataContractSerializerOperationBehavior)
+            {
+                return;
+            }
+            // Mono's contract description holds no DataContractSerializerOperationBehavior, so the
+            // behavior is added even when there is none to replace.
+            if (dataContractBehavior != null)
             {
                 description.Behaviors.Remove(dataContractBehavior);
-                description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
             }
+            description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
         }
 
         /// <summary>The operation behavior that hands out a NetDataContractSerializer for every message part.</summary>
