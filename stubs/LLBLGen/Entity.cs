@@ -14,9 +14,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		bool IsNew { get; set; }
 		bool IsDirty { get; set; }
 		bool MarkedForDeletion { get; set; }
-		bool IsDeserializing { get; }
-		Guid ObjectID { get; }
+		bool IsDeserializing { get; set; }
+		Guid ObjectID { get; set; }
 		IValidator Validator { get; set; }
+		IConcurrencyPredicateFactory ConcurrencyPredicateFactoryToUse { get; set; }
 		bool SetNewFieldValue(int fieldIndex, object value);
 		bool SetNewFieldValue(string fieldName, object value);
 		object GetCurrentFieldValue(int fieldIndex);
@@ -33,7 +34,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFields2 Fields { get; set; }
 		List<IEntityField2> PrimaryKeyFields { get; }
 		IEntityFactory2 GetEntityFactory();
-		IConcurrencyPredicateFactory ConcurrencyPredicateFactoryToUse { get; set; }
 		Context ActiveContext { get; set; }
 		void SetRelatedEntity(IEntity2 relatedEntity, string fieldName);
 		void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName);
@@ -221,10 +221,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					_validator = (IValidator)info.GetValue("_validator", typeof(IValidator));
 					_concurrencyPredicateFactory = (IConcurrencyPredicateFactory)info.GetValue("_concurrencyPredicateFactory", typeof(IConcurrencyPredicateFactory));
 					_fields = CreateEntityFactory().CreateFields();
-					object[] values = (object[])info.GetValue("_fieldValues", typeof(object[]));
-					object[] dbValues = (object[])info.GetValue("_fieldDbValues", typeof(object[]));
 					bool[] changed = (bool[])info.GetValue("_fieldChanged", typeof(bool[]));
 					bool[] nulls = (bool[])info.GetValue("_fieldNull", typeof(bool[]));
+					object[] values = new object[changed.Length];
+					object[] dbValues = new object[changed.Length];
+					for(int i = 0; i < changed.Length; i++)
+					{
+						values[i] = info.GetValue("_v" + i, typeof(object));
+						dbValues[i] = info.GetValue("_d" + i, typeof(object));
+					}
 					RestoreFieldValues(values, dbValues, changed, nulls, info.GetBoolean("_isDirty"), (EntityState)info.GetInt32("_state"));
 				}
 			}
@@ -252,8 +257,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			info.AddValue("_concurrencyPredicateFactory", _concurrencyPredicateFactory, typeof(IConcurrencyPredicateFactory));
 			object[] values; object[] dbValues; bool[] changed; bool[] nulls;
 			GetFieldValues(out values, out dbValues, out changed, out nulls);
-			info.AddValue("_fieldValues", values);
-			info.AddValue("_fieldDbValues", dbValues);
+			for(int i = 0; i < values.Length; i++)
+			{
+				// one entry a value: the serializers keep each value's type
+				info.AddValue("_v" + i, values[i], typeof(object));
+				info.AddValue("_d" + i, dbValues[i], typeof(object));
+			}
 			info.AddValue("_fieldChanged", changed);
 			info.AddValue("_fieldNull", nulls);
 			info.AddValue("_isDirty", IsDirty);
@@ -363,8 +372,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			set { _markedForDeletion = value; }
 		}
 
-		public bool IsDeserializing { get { return _isDeserializing; } }
-		public Guid ObjectID { get { return _objectID; } }
+		public bool IsDeserializing { get { return _isDeserializing; } set { _isDeserializing = value; } }
+		public Guid ObjectID { get { return _objectID; } set { _objectID = value; } }
 
 		public IValidator Validator
 		{
@@ -529,13 +538,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				return true;
 			}
 			field.CurrentValue = value;
-			_fields.IsDirty = true;
 			if(performDesyncForFKFields && field.IsForeignKey && !_isSyncing && !_isDeserializing)
 			{
 				PerformDesyncSetupFKFieldChange(fieldIndex);
 			}
 			OnFieldValueChanged(originalValue, field);
-			OnPropertyChanged(field.Name);
+			PostFieldValueSetAction(true, field.Name);
 			return true;
 		}
 
@@ -551,6 +559,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				return true;
 			}
 			return a.Equals(b);
+		}
+
+		/// <summary>After a value changed: the entity is dirty and PropertyChanged is raised for the name.</summary>
+		protected void PostFieldValueSetAction(bool fieldValueChanged, string fieldName)
+		{
+			if(!fieldValueChanged) { return; }
+			_fields.IsDirty = true;
+			OnPropertyChanged(fieldName);
+		}
+
+		/// <summary>Sets the entity name (LLBLGenProEntityName) of an entity whose type serves several entities.</summary>
+		protected void SetName(string name)
+		{
+			_name = name;
 		}
 
 		protected virtual void OnPropertyChanged(string propertyName)
@@ -610,9 +632,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
+		protected void PerformSetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
+			IEntityRelation relation, bool thisIsFkSide)
+		{
+			PerformSetupSyncRelatedEntity(relatedEntity, handler, fieldName, relation, thisIsFkSide, null);
+		}
+
 		/// <summary>Removes the sync with a related entity, optionally telling it and resetting this entity's FK fields.</summary>
 		protected void PerformDesetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
-			IEntityRelation relation, bool thisIsFkSide, bool signalRelatedEntity, string relatedEntityFieldName, bool resetFKFields, int[] fkFieldIndexes)
+			IEntityRelation relation, bool thisIsFkSide, bool signalRelatedEntity, string relatedEntityFieldName, bool resetFKFields, params int[] fkFieldIndexes)
 		{
 			_syncInfos.Remove(fieldName);
 			if(relatedEntity == null) { return; }
