@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using SyteVio.G4Client.G4Shared;
 
 namespace SyteVio.G4Client.G4SharedBL.Recurrence
 {
@@ -115,10 +116,9 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
         /// </summary>
         public DateTime ConvertToOwnerDateTime(DateTime utcDateTime)
         {
-            TimeZoneInfo zone = GetOwnerTimeZone();
-            if (zone == null)
+            if (string.IsNullOrEmpty(ownerTimeZone))
                 return utcDateTime;
-            return TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(utcDateTime, DateTimeKind.Unspecified), zone);
+            return DateTimeHelper.ConvertToTimeZoneDate(utcDateTime, ownerTimeZone);
         }
 
         /// <summary>
@@ -127,17 +127,9 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
         [Obsolete]
         public DateTime ConvertToUTC(DateTime ownerDateTime)
         {
-            TimeZoneInfo zone = GetOwnerTimeZone();
-            if (zone == null)
-                return ownerDateTime;
-            return TimeZoneInfo.ConvertTimeToUtc(DateTime.SpecifyKind(ownerDateTime, DateTimeKind.Unspecified), zone);
-        }
-
-        private TimeZoneInfo GetOwnerTimeZone()
-        {
             if (string.IsNullOrEmpty(ownerTimeZone))
-                return null;
-            return TimeZoneInfo.FindSystemTimeZoneById(ownerTimeZone);
+                return ownerDateTime;
+            return DateTimeHelper.ConvertToUTC(ownerDateTime, ownerTimeZone);
         }
 
         public abstract DateTime GetActualStartDate();

@@ -7,7 +7,7 @@ namespace SyteVio.G4Client.G4Shared.DataDefinition
     /// <summary>
     /// How a sign-up turns submitted field values into records (IDBService.SignUp).
     /// </summary>
-    [DataContract]
+    [Serializable, DataContract]
     public class SignupOptions
     {
         [DataMember]
