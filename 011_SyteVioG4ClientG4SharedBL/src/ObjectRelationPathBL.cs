@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.QueryClasses;
-using SyteVio.G4Client.DAL.TypedListClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace SyteVio.G4Client.G4SharedBL

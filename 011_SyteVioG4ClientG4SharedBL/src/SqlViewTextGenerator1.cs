@@ -13,12 +13,10 @@ using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.DaoClasses;
 
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.FilterAndView;
-using SyteVio.G4Client.G4SharedDAO;
 using SyteVio.G4Client.G4SharedBL.View;
 
 namespace SyteVio.G4Client.G4SharedBL

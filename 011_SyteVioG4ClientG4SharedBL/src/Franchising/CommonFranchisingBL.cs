@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.LinqSupportClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 
