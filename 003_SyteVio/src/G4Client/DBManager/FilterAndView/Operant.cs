@@ -97,6 +97,11 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         }
 
 
+        public string GetExpression(string fieldName, object value1)
+        {
+            return GetExpression(fieldName, value1, null);
+        }
+
         public string GetExpression(string fieldName, object value1, object value2)
         {
             if (value1 == null)
