@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DBManager.FilterAndView;
-using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
 
 namespace SyteVio.G4Client.G4SharedBL.View
 {
