@@ -34,6 +34,7 @@ namespace SyteVio.G4Client.G4Shared
         PredefinedUserName = 35,
         SubTypeField = 39,
         OtherLookUp = SubTypeField,
+        Relation = SubTypeField,
         FloatingLookupField = 40,
         OtherMasterDetail = FloatingLookupField,
         Image = 47

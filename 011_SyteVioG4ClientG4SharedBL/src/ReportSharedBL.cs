@@ -8,6 +8,7 @@ using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.G4Shared;
+using Types = SyteVio.G4Client.G4Shared.CustFieldType;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -251,6 +251,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			return bucket;
 		}
 
+		/// <summary>Sets the value of the field at the given index, as a value entered for the record.</summary>
+		public void SetBindFieldValue(int fieldIndex, object value)
+		{
+			SetNewFieldValue(fieldIndex, value);
+		}
+
 		/// <summary>Creates the fields for this entity</summary>
 		/// <returns>the fields of this entity</returns>
 		protected virtual IEntityFields2 CreateFields()

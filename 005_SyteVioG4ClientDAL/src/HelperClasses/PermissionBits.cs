@@ -57,5 +57,15 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// The sharing permission of an object whose records are private to their owner (add, edit, delete and allow).
 		/// </summary>
 		OwnerBits = Add | Edit | Delete | Allow,
+
+		/// <summary>
+		/// Read permission, as the relation tree asks for it (the view bit).
+		/// </summary>
+		AllowRead = View,
+
+		/// <summary>
+		/// Any of view, add, edit and delete.
+		/// </summary>
+		Full = View | Add | Edit | Delete,
 	}
 }

@@ -36,6 +36,12 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         isNull,
         notNull,
 
+        // The names the view SQL generator (G4SharedBL SqlViewTextGenerator1) reads the same operators under.
+        NullOption = isNull,
+        NotNullOption = notNull,
+        Equals = EqualTo,
+        NotEquals = NotEqualTo,
+        Contains_String = Contains,
     }
 
     public enum AggregationType
@@ -46,6 +52,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         Sum,
         Avg,
         Count,
+        GroupConcat,
     }
 
     public enum DateRangeType
@@ -56,11 +63,22 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         Year
     }
 
+    /// <summary>
+    /// The server builds relations under the *Relation names and the relation tree (G4ClientBL
+    /// ObjectRelationNode) reads them under the Source* names: a sub-type field leads to the parent
+    /// record's object, and the predefined user and location fields lead to the owner's objects.
+    /// </summary>
     public enum ObjectRelationType
     {
         Regular,
         Floating,
         ParentRecord,
-        Owner
+        Owner,
+        NormalRelation = Regular,
+        FloatingRelation = Floating,
+        SubTypeRelation = ParentRecord,
+        PreDefinedRelation = Owner,
+        SourceIS = SubTypeRelation,
+        SourceWILL = PreDefinedRelation
     }
 }

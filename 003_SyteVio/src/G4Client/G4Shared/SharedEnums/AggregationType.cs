@@ -12,5 +12,6 @@ namespace SyteVio.G4Client.G4Shared.SharedEnums
         Sum,
         Avg,
         Count,
+        GroupConcat,
     }
 }
