@@ -22,6 +22,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		object GetCurrentFieldValue(int fieldIndex);
 	}
 
+	/// <summary>The self-servicing entity contract (no entity of this project implements it).</summary>
+	public interface IEntity : IEntityCore
+	{
+		IEntityFields2 Fields { get; }
+	}
+
 	public interface IEntity2 : IEntityCore
 	{
 		IEntityFields2 Fields { get; set; }
@@ -335,7 +341,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected abstract InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get; }
 		protected abstract bool LLBLGenProIsSubType { get; }
 
-		public bool IsNew
+		public virtual bool IsNew
 		{
 			get { return _isNew; }
 			set
@@ -427,6 +433,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected virtual void OnRelatedEntitySet(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnRelatedEntityUnset(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnFieldValueChanged(object originalValue, IEntityField2 field) { }
+		/// <summary>Hooks of the XML serialization for properties it cannot write itself; the stand-in has no XML serialization that calls them.</summary>
+		protected virtual void PerformCustomXmlSerialization(PropertyDescriptor descriptor, object propertyValue, System.Xml.XmlWriter writer, XmlFormatAspect aspects) { }
+		protected virtual void PerformCustomXmlDeserialization(PropertyDescriptor descriptor, System.Xml.XmlReader reader) { }
 		#endregion
 
 		#region field values
