@@ -15,7 +15,7 @@ namespace SyteVio
     /// Used by both the client data service contract (IDBService) and the platform contract
     /// (IPlatformService), on the service and on the client side of the channel.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Method)]
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
     public class NetDataContractAttribute : Attribute, IOperationBehavior
     {
         public void AddBindingParameters(OperationDescription description, BindingParameterCollection parameters)
