@@ -10,8 +10,6 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DBManager.Azure;
-using SyteVio.G4Client.IServices.DTOs;
-using SyteVio.G4Client.Services.DTOs;
 using SyteVio.G4Server.G4ServiceInterface;
 using System.ServiceModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -1,10 +1,8 @@
 using SyteVio.G4Client.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Client.L10N;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 
 namespace SyteVio.G4Client.DBManager
 {

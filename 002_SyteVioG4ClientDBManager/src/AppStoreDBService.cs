@@ -4,7 +4,6 @@ using System.Linq;
 using System.ServiceModel;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.EntityInterfaces;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;

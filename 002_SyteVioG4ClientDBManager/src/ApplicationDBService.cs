@@ -6,14 +6,11 @@ using System.Transactions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DBManager;
 using SD.LLBLGen.Pro.QuerySpec;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SD.LLBLGen.Pro.QuerySpec.SelfServicing;
-using IDAL.OLEDB.Classes;
 using System.IO;
 using System.Data;
 

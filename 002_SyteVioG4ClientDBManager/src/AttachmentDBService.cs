@@ -6,7 +6,6 @@ using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DAL.RelationClasses;
 using SyteVio.G4Client.DBManager.Azure;
 using SyteVio.G4Client.DAL.EntityClasses;
-using G4ClientDBSpecific;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Smo;
 

@@ -9,8 +9,6 @@ namespace SyteVio.G4Client.DBManager
     using SD.LLBLGen.Pro.ORMSupportClasses;
 
     using SyteVio.G4Client.DAL;
-    using SyteVio.G4Client.DAL.CollectionClasses;
-    using SyteVio.G4Client.DBManager.AutomateDataSetTableAdapters;
     using System.Collections.ObjectModel;
     using SyteVio.G4Client.DAL.RelationClasses;
     using SyteVio.G4Client.DAL.FactoryClasses;
@@ -20,12 +18,9 @@ namespace SyteVio.G4Client.DBManager
     using System.Configuration;
     using System.IO;
     using SyteVio.G4Client.G4Shared;
-    using G4PlatformInterface;
-    using G4PlatformInterface.Database;
     using SyteVio.G4Client.DBManager.PlatformService;
     using System.Xml.XPath;
     using System.Text;
-    using SyteVio.G4Client.DBManager.AddInService;
     using System.Transactions;
      
     using HostViews;

@@ -4,18 +4,14 @@ using System.ServiceModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.EntityInterfaces;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.DAL.TypedViewClasses;
-using SyteVio.G4Client.DBManager.Mapping;
 using SyteVio.G4Client.DAL.RelationClasses;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DBManager.Workflow;
 using SyteVio.G4Client.DBManager.PlatformService;
-using SD.Tools.BCLExtensions.SystemRelated;
 
 namespace SyteVio.G4Client.DBManager
 {

@@ -9,12 +9,9 @@ using System.Collections.ObjectModel;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using System.Data;
 using SyteVio.G4Client.G4SharedBL.CommonUtil;
-using SyteVio.G4Client.G4SharedBL.FormulaField;
 using System.Globalization;
 using System.Linq;
-using SyteVio.G4Client.DAL.DatabaseSpecific.FetchCriteria;
 using SyteVio.G4Client.DBManager.PlatformService;
-using SyteVio.G4Client.G4PlatformInterface.QueryFilters;
 using SyteVio.G4Client.DBManager.Workflow;
 
 namespace SyteVio.G4Client.DBManager

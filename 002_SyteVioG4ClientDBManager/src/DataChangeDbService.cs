@@ -12,7 +12,6 @@ using SyteVio.G4Client.DAL.DatabaseGeneric;
 using SyteVio.G4Client.DBManager.Billing;
 using SyteVio.G4Client.G4Shared;
 using System.Threading;
-using SyteVio.G4Client.DAL.CollectionClasses;
 
 namespace SyteVio.G4Client.DBManager
 {

@@ -5,7 +5,6 @@ namespace SyteVio.G4Client.DBManager
     using SD.LLBLGen.Pro.ORMSupportClasses;
 
     using SyteVio.G4Client.DAL;
-    using SyteVio.G4Client.DAL.CollectionClasses;
     using SyteVio.G4Client.DAL.DatabaseSpecific;
     using SyteVio.G4Client.DAL.EntityClasses;
     using SyteVio.G4Client.DAL.FactoryClasses;

@@ -11,7 +11,6 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
 using SyteVio.G4Client.DBManager.FilterAndView;
-using SyteVio.G4Client.G4PlatformInterface.Service;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.UserServiceAndFranchising;
 using System.Text.RegularExpressions;

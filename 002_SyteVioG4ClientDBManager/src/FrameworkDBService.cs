@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Web;
 using SyteVio.G4Client.DAL;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;

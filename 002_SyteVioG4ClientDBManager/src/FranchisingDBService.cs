@@ -10,11 +10,7 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
-using SyteVio.G4Shared.Utilities;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Shared.BusinessLayer;
-using SyteVio.G4Shared.Property;
-using SyteVio.G4Client.Core;
 
 namespace SyteVio.G4Client.DBManager
 {

@@ -8,7 +8,6 @@ namespace SyteVio.G4Client.DBManager
 
     using SyteVio.G4Client.DAL.EntityClasses;
     using SyteVio.G4Client.DAL.HelperClasses;
-    using SyteVio.G4Client.BL;
 
     using Microsoft.SqlServer.Management.Smo;
     using Microsoft.SqlServer.Management.Common;

@@ -9,19 +9,15 @@ using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using System.Data.SqlClient;
 
-using SyteVio.G4Client.DBLibrary.G4SPs;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
-using SyteVio.G4Client.DBManager.Security;
 using SyteVio.G4Client.DBManager.Workflow;
 using SyteVio.G4Client.G4SharedBL;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
-using SyteVio.G4Client.BusinessLogic;
 
 namespace SyteVio.G4Client.DBManager
 {

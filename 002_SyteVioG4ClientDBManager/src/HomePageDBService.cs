@@ -4,7 +4,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Shared;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DBManager.PlatformService;
 

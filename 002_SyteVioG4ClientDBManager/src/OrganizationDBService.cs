@@ -3,15 +3,12 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Transactions;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using SyteVio.G4Client.DBManager.Workflow;
-using G4Shared;
 using System.Security.Cryptography;
 
 

@@ -7,7 +7,6 @@ using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Data;
 using System.Text;
-using SharedService;
 
 namespace SyteVio.G4Client.DBManager
 {

@@ -8,7 +8,6 @@ namespace SyteVio.G4Client.DBManager
     using SyteVio.G4Client.DAL.HelperClasses;
     using SyteVio.G4Client.DAL.FactoryClasses;
     using SyteVio.G4Client.DAL.EntityClasses;
-    using SyteVio.G4Client.DAL.CollectionClasses;
     using SyteVio.G4Client.DAL.DatabaseSpecific;
 using System.Collections.Generic;
 

@@ -4,25 +4,11 @@ using System.ServiceModel;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using System.Transactions;
 using SD.LLBLGen.Pro.QuerySpec;
-using SD.LLBLGen.Pro.QuerySpec.Adapter;
-using G4.Shared.Utility;
-using G4Shared.ORMCollectionClasses;
-using G4Shared.ORMEntityClasses;
 using MsSql = Microsoft.SqlServer;
-using G4Shared.Common;
 using System.Web;
-using SyteVio.G4Client.USBS.WCF.Clients.AgentServiceReference;
-using SyteVio.G4Client.USBS.WCF.Clients.USBSServiceReference;
-using SyteVio.G4Client.BL.SB;
-using ExceptionLogCommunicationLayer;
-using SyteVio.G4Client.BL.SB.HML;
-using SyteVio.G4Client.BL.SB.GG;
-using SyteVio.G4Client.BL.SB.PG;
-using GFenlatixService;
 using SyteVio.G4Client.DBManager.DataDefinition;
 
 namespace SyteVio.G4Client.DBManager

@@ -6,16 +6,8 @@ using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.HostViews.CustomObject;
-using SyteVio.G4Client.G4Shared.UI;
-using SyteVio.G4Client.HostViews.CollaborationProcesses;
-using SyteVio.G4Client.BL.CustomObject;
-using SyteVio.G4Client.G4Shared.Workflow;
-using SyteVio.G4Client.BL;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.Workflow;
-using SyteVio.G4Client.G4Shared.Server;
-using SyteVio.G4Client.HostViews.MasterData;
 using System.IO;
 namespace SyteVio.G4Client.DBManager {
     public class TemplateServiceHelper {

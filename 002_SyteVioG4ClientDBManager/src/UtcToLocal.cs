@@ -3,7 +3,6 @@ using SyteVio.G4Client.G4SharedBL;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.G4SharedBL.CommonUtil;
-using G4SharedBL.Common;
 
 namespace SyteVio.G4Client.DBManager
 {

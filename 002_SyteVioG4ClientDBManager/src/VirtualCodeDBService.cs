@@ -4,7 +4,6 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SyteVio.G4Client.DBManager.DataAccess;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.AddInFramework;

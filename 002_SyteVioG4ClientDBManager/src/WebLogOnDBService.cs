@@ -4,10 +4,8 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DBManager.Report;
-using SyteVio.G4SharedBL.Util;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DBManager.FilterAndView;
 

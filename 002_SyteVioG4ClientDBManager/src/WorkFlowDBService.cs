@@ -8,8 +8,6 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.DQE.SqlServer;
-using G4ServiceInterface;
-using HostViews;
 using System.Data;
 using SyteVio.G4Client.DBManager.Workflow;
 

@@ -8,7 +8,6 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.G4Shared.ReadOnlyEntity;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using G4SharedBL;
 
 namespace SyteVio.G4Client.DBManager.Common
 {

@@ -6,7 +6,6 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.PlatformService;
-using SyteVio.Shared.StructuralTransfer;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace SyteVio.G4Client.DBManager.OnlineDBManager

@@ -7,9 +7,7 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.InterfaceClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.Extension;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 
