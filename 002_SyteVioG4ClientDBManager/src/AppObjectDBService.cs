@@ -981,7 +981,7 @@ namespace SyteVio.G4Client.DBManager
                 }
             }
         }
-        private static void SaveDataToDatabase(Collection<DataToSave> dataChange, G4DataAdapter adapter)
+        internal static void SaveDataToDatabase(Collection<DataToSave> dataChange, G4DataAdapter adapter)
         {
             foreach (DataToSave dataToSave in dataChange)
             {
@@ -1015,7 +1015,7 @@ namespace SyteVio.G4Client.DBManager
                 {
 		            switch (dataToSave.Action)
 		            {
-			            case DataSaveAction.AzureSaveImage:
+			            case DataSaveAction.SaveAzureImage:
 				            KeyValuePair<string, byte[]> kvp = (KeyValuePair<string, byte[]>)dataToSave.Data;
 
 				            string contentType = "image/jpeg";
@@ -1032,17 +1032,17 @@ namespace SyteVio.G4Client.DBManager
 				            AzureStorage.PutBlob(kvp.Key, kvp.Value, contentType);
 				            break;
 
-			            case DataSaveAction.AzureSaveBlob:
+			            case DataSaveAction.SaveAzureBlob:
 				            KeyValuePair<string, byte[]> kvp2 = (KeyValuePair<string, byte[]>)dataToSave.Data;
 
 				            AzureStorage.PutBlob(kvp2.Key, kvp2.Value);
 				            break;
 
-			            case DataSaveAction.AzureDeleteBlob:
+			            case DataSaveAction.DeleteAzureBlob:
 				            AzureStorage.DeleteBlob(dataToSave.Data as string);
 				            break;
 
-			            case DataSaveAction.AzureDeleteContainer:
+			            case DataSaveAction.DeleteAzureContainer:
 				            AzureStorage.DeleteContainer(dataToSave.Data as string);
 				            break;
 		            }

@@ -1,4 +1,5 @@
 using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;

@@ -29,7 +29,7 @@ namespace SyteVio.G4Client.DBManager
         /// </summary>
         internal static bool AddCustomField(string tableName, FieldEntity field, bool refreshMapping, ObjectEntity relatedObject)
         {
-            IObjectEntity obj = field.Object ?? FindObject(field.Object_ID);
+            ObjectEntity obj = field.Object ?? FindObject(field.Object_ID);
             bool result;
             using (MyTransactionScope scope = new MyTransactionScope())
             {
@@ -37,7 +37,7 @@ namespace SyteVio.G4Client.DBManager
                 {
                     if (field.ColumnNumber == null)
                     {
-                        field.ColumnNumber = GetNextColumnNumber(field.Object_ID, adapter);
+                        field.SetNewFieldValue((int)FieldFieldIndex.ColumnNumber, GetNextColumnNumber(field.Object_ID, adapter));
                     }
 
                     result = G4ClientDBSMO.AddColumn(obj.SchemaName, tableName, field);
@@ -237,7 +237,7 @@ namespace SyteVio.G4Client.DBManager
         /// <summary>
         /// Starts the sequence of an auto-number field at its start number (the object's, else 1).
         /// </summary>
-        internal static bool SaveAutoNumber(G4DataAdapter adapter, FieldEntity field, IObjectEntity obj)
+        internal static bool SaveAutoNumber(G4DataAdapter adapter, FieldEntity field, ObjectEntity obj)
         {
             var autoNumber = new FieldAutoNumberEntity();
             autoNumber.FieldId = field.ID;
@@ -304,7 +304,7 @@ namespace SyteVio.G4Client.DBManager
             return fields.Count == 0 ? 0 : fields.Max(f => f.ColumnNumber ?? 0) + 1;
         }
 
-        private static IObjectEntity FindObject(Guid objectId)
+        private static ObjectEntity FindObject(Guid objectId)
         {
             var obj = new ObjectEntity(objectId);
             using (G4DataAdapter adapter = new G4DataAdapter())

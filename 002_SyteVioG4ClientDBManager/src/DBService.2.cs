@@ -389,7 +389,7 @@ namespace SyteVio.G4Client.DBManager
             excludeFields.Add(G4Platform.DAL.HelperClasses.UserFields.BackgroundImage);
             // BackgroundImage is excluded so that loading a user does not pull that image over the
             // wire.
-            collection = DBManager.PlatformService.PlatformManager.Instance.FetchEntityCollection(collection, filter, null, null, 0, excludeFields) as G4Platform.DAL.HelperClasses.EntityCollection<G4Platform.DAL.EntityClasses.UserEntity>;
+            collection = PlatformService.PlatformManager.Instance.FetchEntityCollection(collection, filter, null, null, 0, excludeFields) as G4Platform.DAL.HelperClasses.EntityCollection<G4Platform.DAL.EntityClasses.UserEntity>;
             //if found
             if (collection.Count == 1)
             {

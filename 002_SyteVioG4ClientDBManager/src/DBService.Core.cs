@@ -178,7 +178,9 @@ namespace SyteVio.G4Client.DBManager
         }
 
         /// <summary>
-        /// Saves and deletes the given entities and collections in one transaction, in order.
+        /// Saves and deletes the given entities and collections in one transaction, in order, as
+        /// AppObjectDBService does for a record's extra data; the blob storage changes follow the
+        /// commit.
         /// </summary>
         public void SaveDataToDatabase(Collection<DataToSave> data)
         {
@@ -188,24 +190,7 @@ namespace SyteVio.G4Client.DBManager
                 adapter.StartTransaction(System.Data.IsolationLevel.ReadCommitted, "SaveDataToDatabase");
                 try
                 {
-                    foreach (DataToSave item in data)
-                    {
-                        switch (item.Action)
-                        {
-                            case DataSaveAction.Save:
-                                if (item.DataType == ActualDataType.Entity)
-                                    adapter.SaveEntity((IEntity2)item.Data, true);
-                                else if (item.DataType == ActualDataType.EntityCollection)
-                                    adapter.SaveEntityCollection((IEntityCollection2)item.Data, true, true);
-                                break;
-                            case DataSaveAction.Delete:
-                                if (item.DataType == ActualDataType.Entity)
-                                    adapter.DeleteEntity((IEntity2)item.Data);
-                                else if (item.DataType == ActualDataType.EntityCollection)
-                                    adapter.DeleteEntityCollection((IEntityCollection2)item.Data);
-                                break;
-                        }
-                    }
+                    AppObjectDBService.SaveDataToDatabase(data, adapter);
                     adapter.Commit();
                 }
                 catch
@@ -214,6 +199,7 @@ namespace SyteVio.G4Client.DBManager
                     throw;
                 }
             }
+            AppObjectDBService.SaveAzureChanges(data);
         }
 
         /// <summary>

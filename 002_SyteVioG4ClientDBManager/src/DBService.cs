@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using System.Collections.ObjectModel;

@@ -321,7 +321,7 @@ namespace SyteVio.G4Client.DBManager
 
         public SyteVio.G4Platform.DAL.HelperClasses.EntityCollection<SyteVio.G4Platform.DAL.EntityClasses.ServiceEntity> FetchAvailableServices()
         {
-            if (_isOffline)
+            if (OrganizationData.IsOffline)
             {
                 return new SyteVio.G4Platform.DAL.HelperClasses.EntityCollection<SyteVio.G4Platform.DAL.EntityClasses.ServiceEntity>();
             }

@@ -112,7 +112,7 @@ namespace SyteVio.G4Client.DBManager {
                 // Source is overwritten so the handler logs which profile failed. The original
                 // source is lost.
                 ErrMsg.Source = "ProfileId: " + profileId.ToString();
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(ErrMsg);
                 // The caller gets null rather than a partly filled cache.
                 cachedData = null;
@@ -353,7 +353,7 @@ namespace SyteVio.G4Client.DBManager {
                 // The worker swallows the error after logging it; GetObjectData goes on with
                 // whatever was collected.
                 Err.Source = "FieldCacheWorker: ";
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally
@@ -379,12 +379,12 @@ namespace SyteVio.G4Client.DBManager {
                 var sessionInfo = SessionInfo.Current;
 
                 // fetch log on user's views and shared views
-                DBManager.FilterAndView.ViewDBService.FetchLogOnUserViewsAndSharedViews(collViews, objectIds);
+                FilterAndView.ViewDBService.FetchLogOnUserViewsAndSharedViews(collViews, objectIds);
             }
             catch (Exception Err)
             {
                 Err.Source = "ViewCacheWorker: ";
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally
@@ -430,7 +430,7 @@ namespace SyteVio.G4Client.DBManager {
             catch (Exception Err)
             {
                 Err.Source = "TemplateCacheWorker: ";
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally
@@ -485,7 +485,7 @@ namespace SyteVio.G4Client.DBManager {
             {
                 // Collection<Guid>.ToString gives the type name, not the IDs.
                 Err.Source = "ButtonCacheWorker - objectIds: " + objectIds.ToString();
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
         }
@@ -572,7 +572,7 @@ namespace SyteVio.G4Client.DBManager {
             catch (Exception Err)
             {
                 Err.Source = "GetFieldsCacheDataWorker - ObjId: " + objId.ToString();
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally
@@ -611,17 +611,17 @@ namespace SyteVio.G4Client.DBManager {
                 // database.
                 if (fetchAllViews)
                 {
-                    DBManager.FilterAndView.ViewDBService.FetchAllViews(views, objId, dbName);
+                    FilterAndView.ViewDBService.FetchAllViews(views, objId, dbName);
                 }
                 else
                 {
-                    DBManager.FilterAndView.ViewDBService.FetchLogOnUserViewsAndSharedViews(views, objId);
+                    FilterAndView.ViewDBService.FetchLogOnUserViewsAndSharedViews(views, objId);
                 }
             }
             catch (Exception Err)
             {
                 Err.Source = "GetViewsWorker objId: " + objId.ToString();
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally
@@ -656,7 +656,7 @@ namespace SyteVio.G4Client.DBManager {
             catch (Exception Err)
             {
                 Err.Source = "GetTemplatesWorker-objId: " + objId.ToString();
-                DBManager.ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
+                ServiceErrorHandler objErrorHandler = new ServiceErrorHandler();
                 objErrorHandler.HandleError(Err);
             }
             finally

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -217,9 +217,10 @@ namespace SyteVio.G4Client.DBManager
             foreach (AccessLogEntity log in logs)
             {
                 DateTime last;
-                if (!result.TryGetValue(log.AccessLog_UserID, out last) || log.AccessLog_Date > last)
+                Guid userId = (Guid)log.AccessLog_UserID;
+                if (!result.TryGetValue(userId, out last) || log.AccessLog_Date > last)
                 {
-                    result[log.AccessLog_UserID] = log.AccessLog_Date;
+                    result[userId] = log.AccessLog_Date;
                 }
             }
             return result;

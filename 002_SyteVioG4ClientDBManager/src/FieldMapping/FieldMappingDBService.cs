@@ -1,6 +1,7 @@
 #region
 using System;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.Workflow;
