@@ -10,13 +10,13 @@ namespace SyteVio.G4Client.G4Shared
     public static class DateTimeHelper
     {
         /// <summary>Converts a UTC date to the same instant in the given time zone.</summary>
-        public static DateTime ConvertToTimeZoneDate(DateTime utcDate, string timeZone)
+        public static DateTime ConvertToTimeZoneDate(this DateTime utcDate, string timeZone)
         {
             return TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(utcDate, DateTimeKind.Utc), TimeZoneInfo.FindSystemTimeZoneById(timeZone));
         }
 
         /// <summary>Converts a date in the given time zone to UTC.</summary>
-        public static DateTime ConvertToUTC(DateTime date, string timeZone)
+        public static DateTime ConvertToUTC(this DateTime date, string timeZone)
         {
             return ConvertToUTC(date, TimeZoneInfo.FindSystemTimeZoneById(timeZone));
         }

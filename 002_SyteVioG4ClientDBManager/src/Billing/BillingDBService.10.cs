@@ -9,9 +9,7 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.G4SharedBL.CommonUtil;
-using G4SharedBL.Common;
 using System.ServiceModel;
-using SyteVio.G4Client.DBManager.Organization;
 
 namespace SyteVio.G4Client.DBManager.Billing
 { 

@@ -6,11 +6,6 @@ using System.Xml.Serialization;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-using SyteVio.G4Client.ServiceInterface;
-using SyteVio.G4Client.ServiceInterface.ObjectData;
-using SyteVio.G4Client.ServiceInterface.DBProvider;
-using SyteVio.G4Client.ServiceInterface.EmailProvider;
-using SyteVio.G4Client.ServiceInterface.Exceptions;
 
 using SyteVio.G4Client.G4Shared;
 
@@ -19,10 +14,7 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.CollectionClasses;
 
-using SyteVio.G4Client.DBManagerCommon;
-using SyteVio.G4Client.DAL.ApiStoredProcedures;
 using SyteVio.G4Client.G4SharedBL.Recurrence;
 
 

@@ -6,7 +6,6 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DBManager.Recurrence;
 using BillingServiceAPI = SyteVio.G4Server.BillingServiceAPI;
 using G4ServiceInterface = SyteVio.G4Server.G4ServiceInterface;
 

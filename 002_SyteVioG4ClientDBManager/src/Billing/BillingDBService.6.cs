@@ -11,7 +11,7 @@ using SyteVio.G4Server.G4ServiceInterface;
 
 namespace SyteVio.G4Client.DBManager.Billing
 {
-    public static class BillingDBService
+    public static partial class BillingDBService
     {
         internal static StoreTransactionData GetStoreTransactionData(Guid transactionId)
         {
@@ -97,7 +97,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             pb.PredicateExpression.Add(FunctionFields.Name == functionName);
 
             EntityCollection<ButtonFunctionEntity> buttonFunctions = new EntityCollection<ButtonFunctionEntity>();
-            PrefetchPath2 prefetch = new PrefetchPath2(EntityType.ButtonFunctionEntity);
+            PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.ButtonFunctionEntity);
             prefetch.Add(ButtonFunctionEntity.PrefetchPathFunction);
             prefetch.Add(ButtonFunctionEntity.PrefetchPathButtonFunctionValue);
             using (G4DataAdapter adpter = new G4DataAdapter())
@@ -120,7 +120,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             EntityCollection<FieldEntity> fields = new EntityCollection<FieldEntity>();
             Guid objId = adapter.FindObjectByTableName(tableName).ID;
             RelationPredicateBucket pb = new RelationPredicateBucket(FieldFields.RelationObjectID == objId);
-            PrefetchPath2 prefetch = new PrefetchPath2(EntityType.FieldEntity);
+            PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.FieldEntity);
             prefetch.Add(FieldEntity.PrefetchPathObject);
             adapter.FetchEntityCollection(fields, pb, prefetch);
             return fields;

@@ -5,31 +5,17 @@ using System.IO;
 using System.Security;
 using System.ServiceModel.Activation;
 using System.Text;
-using DBManagerInterface;
-using DBManagerInterface.EnumerationDefination;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SyteVio.G4Client.DAL.FinanceSettingClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.TypedViewClasses;
-using SyteVio.G4Client.DBManager.Billing.SubscriptionPlan;
 using SyteVio.G4Client.G4ClientBL;
 using SyteVio.G4Client.G4SharedBL;
-using SyteVio.G4Client.G4SharedBL.Calculate;
-using SyteVio.G4Client.G4SharedBL.Mapping.ModelObject;
 using SyteVio.G4Client.G4SharedBL.Recurrence;
-using SyteVio.G4Client.G4Shared.Resource;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.DBManager.Cache2;
 using SyteVio.G4Server.G4ServiceInterface;
-using SyteVio.G4Server.G4ServiceInterfaceSyteVio;
-using SyteVio.G4Server.G4ServiceInterfaceSyteVio.DataContracts;
-using SyteVio.G4Client.DBManager.Billing.BillingReceiptData;
-using SyteVio.G4Client.DBManager.Billing.EWayPayment;
-using DBManager.SubscriptionEngine;
 
 namespace SyteVio.G4Client.DBManager.Billing
 {

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.EntityClasses.RelationClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DAL.HelperClasses;
@@ -14,14 +13,8 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Server.G4ServiceInterface;
 using SyteVio.G4Server.BillingServiceAPI;
-using SyteVio.G4Client.DAL.FactoryClasses.EntityFactories;
-using SyteVio.G4Client.DAL.FactoryClasses.QueryFactories;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using SD.LLBLGen.Pro.QuerySpec;
 using System.ServiceModel;
-using SD.LLBLGen.Pro.QuerySpec.Adapter;
-using SyteVio.G4Client.DBManager.Custom;
-using Organization = SyteVio.G4Client.DAL.EntityClasses.Organization;
 
 #endregion
 
@@ -146,7 +139,7 @@ namespace SyteVio.G4Client.DBManager.Billing
                         int currentTransactionStatus = (int)tranData.Transaction.Fields[TransactionFields.Status].CurrentValue;
                         if (currentTransactionStatus == (int)TransactionStatus.Completed)
                         {
-                            IEntity2 fulfillment = FindContractForTransaction((Guid)tranData.Transaction.Fields[TransactionFields.ID].CurrentValue, dataAdapter);
+                            IEntity2 fulfillment = FindContractForTransaction((Guid)tranData.Transaction.Fields[TransactionFields.Id].CurrentValue, dataAdapter);
                             if (fulfillment != null)
                                 FullFillContract(fulfillment, dataAdapter);
                         }
@@ -345,7 +338,7 @@ namespace SyteVio.G4Client.DBManager.Billing
 
             using (G4DataAdapter dataAdapter = new G4DataAdapter())
             {
-                IEntity2 fulfillment = FindContractForTransaction((Guid)t.Fields[TransactionFields.ID].CurrentValue, dataAdapter);
+                IEntity2 fulfillment = FindContractForTransaction((Guid)t.Fields[TransactionFields.Id].CurrentValue, dataAdapter);
                 if (fulfillment != null)
                     FullFillContract(fulfillment, dataAdapter);
             }
@@ -383,7 +376,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             var invoiceStatus = (InvoiceStatus)invoice.Fields[InvoiceFields.Status].CurrentValue ;
             var paymentAmount = remainingBalance;
 
-            var paymentCollection = GetPaymentsForInvoice((Guid)invoice.Fields[InvoiceFields.ID.Name].CurrentValue);
+            var paymentCollection = GetPaymentsForInvoice((Guid)invoice.Fields[InvoiceFields.Id].CurrentValue);
             decimal paymentExceptFailedPaymentAmount = 0;
             foreach (var p in paymentCollection)
             {
@@ -465,13 +458,13 @@ namespace SyteVio.G4Client.DBManager.Billing
             payment.SetNewFieldValue(PaymentFields.Invoice, invoice.Fields["ID"].CurrentValue);
             if (processNowInfo.Processor == BillingProcessor.Billingservices)
             {
-                payment.SetNewFieldValue(PaymentFields.FinanceInfoID, processNowInfo.FinanceInfoForBilling.Fields[FinanceInfoFields.ID.Name].CurrentValue);
+                payment.SetNewFieldValue(PaymentFields.FinanceInfoID, processNowInfo.FinanceInfoForBilling.Fields[FinanceInfoFields.Id].CurrentValue);
             }
             else if (processNowInfo.PaymentMethod == PaymentMethod.CreditCard)
             {
                 if (processNowInfo.FinanceInfoForInHouse != null)
                 {
-                    payment.SetNewFieldValue(PaymentFields.FinanceInfoID, processNowInfo.FinanceInfoForInHouse.Fields[FinanceInfoFields.ID.Name].CurrentValue);
+                    payment.SetNewFieldValue(PaymentFields.FinanceInfoID, processNowInfo.FinanceInfoForInHouse.Fields[FinanceInfoFields.Id].CurrentValue);
                 }
             }
             else if (processNowInfo.PaymentMethod == PaymentMethod.Check)

@@ -15,8 +15,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.UserServiceAndFranchising;
 using SyteVio.G4Client.DBManager.FilterAndView;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.Localization;
-using SyteVio.G4Client.G4Shared.G4ServiceInterface;
 
 namespace SyteVio.G4Client.DBManager.Report
 {

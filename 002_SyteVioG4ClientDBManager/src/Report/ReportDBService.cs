@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using SyteVio.G4Client.DAL.DatabaseGeneric;
 using SyteVio.G4Client.DAL.DatabaseGeneric.HelperClasses;
 using SyteVio.G4Client.G4Shared;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using System.Data;
 using System.ServiceModel;
 

@@ -17,11 +17,9 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.FilterAndView;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.SystemView;
 using SyteVio.G4Client.G4SharedBL;
 using SyteVio.G4Client.G4SharedBL.View;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Client.G4Shared.Exceptions;
 
 #endregion
 
@@ -197,7 +195,7 @@ namespace SyteVio.G4Client.DBManager.Report
                     viewField.RelatedFieldId = newFkId;
                 }
 
-                if (viewField.FieldUsage == ReportFieldUsage.Prompt)
+                if (viewField.FieldUsage == (int)ReportFieldUsage.Prompt)
                 {
                     // For prompt field only,
                     // find the first foreign key field and remember it.
@@ -2105,7 +2103,7 @@ namespace SyteVio.G4Client.DBManager.Report
             {
                 if (stringBuilder.Length > 0)
                 {
-                    var parentObject = fpp.Field.Object;
+                    IObjectEntity parentObject = fpp.Field.Object;
                     if (parentObject == null)
                     {
                         parentObject = FindObjectByID(_orgData.Objects, fpp.Object_ID);
@@ -2139,7 +2137,7 @@ namespace SyteVio.G4Client.DBManager.Report
         {
             foreach (var vField in _clonedReportFields)
             {
-                if (vField.FieldUsage == ReportFieldUsage.Summary)
+                if (vField.FieldUsage == (int)ReportFieldUsage.Summary)
                 {
                     var reportFields = ReportDBService.GetReportFields(_clonedReportFields, ReportFieldUsage.Column);
                     var groupRptField = reportFields.FirstOrDefault(f => f.FieldID == vField.FieldID);
@@ -3164,7 +3162,7 @@ namespace SyteVio.G4Client.DBManager.Report
 
             if (_promptRecordId != Guid.Empty)
             {
-                var promptField = _clonedReportFields.First(f => f.FieldUsage == ReportFieldUsage.Prompt);
+                var promptField = _clonedReportFields.First(f => f.FieldUsage == (int)ReportFieldUsage.Prompt);
                 var tableAlias = GetTableAlias(promptField);
                 _sqlCacheInfo.PromptTableAliasName = tableAlias;
                 SqlViewTextGenerator.FindForeignKeyFieldEntity(_primaryObjectEntity, promptObjContainer.ID);
@@ -3349,7 +3347,7 @@ namespace SyteVio.G4Client.DBManager.Report
             {
                 var field = reportField.Field;
 
-                if (reportField.FieldUsage == ReportFieldUsage.Prompt && _promptRecordId == Guid.Empty)
+                if (reportField.FieldUsage == (int)ReportFieldUsage.Prompt && _promptRecordId == Guid.Empty)
                 {
                     continue;
                 }

@@ -36,7 +36,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             {
                 adapter.FetchEntity(parentField);
 
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.ObjectEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.ObjectEntity);
                 prefetch.Add(ObjectEntity.PrefetchPathField);
                 adapter.FetchEntity(childObject, prefetch);
 

@@ -7,24 +7,17 @@ using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using SyteVio.G4Client.DBManager;
-using SyteVio.G4Client.DBManager.Investor;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using DAL.DatabaseSpecific;
-using SyteVio.G4Client.DBManager.Organization;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.G4SharedBL;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.DW.HelperClasses;
 using System.Activities;
 using System.Runtime.DurableInstancing;
-using SyteVio.G4Client.G4SharedBL.Activities;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
-using G4SharedBL.Common;
 
 namespace SyteVio.G4Client.DBManager.Workflow
 {

@@ -8,13 +8,10 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.Interfaces;
 using System.Transactions;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.G4SharedBL.Recurrence;
-using SyteVio.G4Client.G4Shared.Validator;
 
 namespace SyteVio.G4Client.DBManager.Workflow
 {

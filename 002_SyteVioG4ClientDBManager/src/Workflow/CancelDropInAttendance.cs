@@ -6,7 +6,6 @@ using System.Transactions;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-using G4Utilities;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
@@ -14,10 +13,7 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.RelationClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SyteVio.G4Client.DBManager.Database;
 
-using SyteVio.G4Client.DBInterface.DataDefinition;
-using SyteVio.FitnessClubDBManager.Database;
 
 
 namespace SyteVio.G4Client.DBManager.Workflow

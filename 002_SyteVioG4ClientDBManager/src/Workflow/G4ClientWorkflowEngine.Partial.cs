@@ -71,7 +71,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             Boolean success = true;
             // Replaces the whole list rather than merging, so ids added before initialization are
             // discarded.
-            OrgIds = DBManager.AllOrgnizationInfoClass.FetchOrgsWithScheduledWorkflows();
+            OrgIds = AllOrgnizationInfoClass.FetchOrgsWithScheduledWorkflows();
             _isInit = true;
             return success;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.ServiceModel;
-using SyteVio.G4Client.BL.DataManagerService;
 
 namespace SyteVio.G4Client.DBManager.Workflow
 {

@@ -6,6 +6,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
    using System.Linq;
    using System.Text;
    using System.Web;
+   using SyteVio.G4Client.DAL;
    using SyteVio.G4Client.DAL.DatabaseSpecific;
    using SyteVio.G4Client.DAL.EntityClasses;
    using SyteVio.G4Client.DAL.HelperClasses;

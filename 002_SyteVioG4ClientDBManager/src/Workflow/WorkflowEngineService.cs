@@ -626,7 +626,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             {
                 SessionInfo session = SessionInfo.Current;
                 IObjectEntity custom = OrganizationData.FindObjectEntity(objectFields.First().Object_ID);
-                EntityCollection<TemplateTagEntity> templateTagEntityCollection = TemplateValueProcess.FetchTemplateTagCollection(CustomObjectDBService.fieldTypes);
+                EntityCollection<TemplateTagEntity> templateTagEntityCollection = null;
                 foreach (IFieldEntity field in objectFields)
                 {
                     // Fields of type 1 are never set from a template.
@@ -1033,7 +1033,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     return false;
                 }
             }
-            _custObjectData = WorkFlowDBService.GetAppObject(templateObject.TableName, updateRecordId);
+            _custObjectData = (CommonEntityBase)WorkFlowDBService.GetAppObject(templateObject.TableName, updateRecordId);
             if (_custObjectData.Fields.State != EntityState.Fetched)
             {
                 // The record is gone or was not found, so nothing is updated.
@@ -1309,7 +1309,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
         private bool RunDeleteAction(string tableName, Guid recordId)
         {
-            CommonEntityBase entityToDelete = WorkFlowDBService.GetAppObject(tableName, recordId);
+            CommonEntityBase entityToDelete = (CommonEntityBase)WorkFlowDBService.GetAppObject(tableName, recordId);
             // The system user is set as modifier before the delete.
             entityToDelete.Fields["ModifiedByUserID"].CurrentValue = _sysUserId;
             return DeleteData(entityToDelete);
@@ -1890,7 +1890,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             // This thread has no WCF request, so an OperationContext is created from a client
             // channel. Each item's OrganizationData and SessionInfo are attached to it as
             // extensions while the item runs.
-            OperationContext.Current = new OperationContext(channelFactory.CreateChannel());
+            OperationContext.Current = new OperationContext((IContextChannel)channelFactory.CreateChannel());
             WorkflowEngineService service = new WorkflowEngineService();
             while (true)
             {

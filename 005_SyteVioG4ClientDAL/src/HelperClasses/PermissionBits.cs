@@ -47,5 +47,11 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// Indicates the user is allowed to assign the permission to those within its scope.
 		/// </summary>
 		Assign = 128,
+
+		/// <summary>
+		/// The view bit of the named permissions ViewCartItem and ViewSentEmailRecipient.
+		/// </summary>
+		VIEWCARTITEM = View,
+		VIEWSENTEMAILRECIPIENT = View,
 	}
 }

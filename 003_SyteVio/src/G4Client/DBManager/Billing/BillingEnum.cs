@@ -13,6 +13,14 @@ namespace SyteVio.G4Client.DBManager.Billing
         Invoice_Report = 4,
         Invoice_Authorize = 5,
         Invoice_Forfeit = 6,
+        ProcessNow = Invoice_Charge,
+        Void = Invoice_Void,
+        Refund = Invoice_Refund,
+        Forfeit = Invoice_Forfeit,
+        Return = 7,
+        External = 8,
+        SkipFirstPayment = 9,
+        ACHPayment = 10,
     }
 
     public enum PaymentType
@@ -22,6 +30,12 @@ namespace SyteVio.G4Client.DBManager.Billing
         Void,
         Return,
         Chargeback,
+        Normal,
+        Cash,
+        Adjustment,
+        Approve,
+        Forfeit,
+        ChargeBack = Chargeback,
     }
 
     public enum InvoiceStatus
@@ -34,6 +48,20 @@ namespace SyteVio.G4Client.DBManager.Billing
         Forfeited,
         Completed,
         Pending,
+        Paid,
+        Finished,
+        Uncollectible,
+        ISUncommitted,
+        ISTerminated,
+        Active,
+        Collections,
+        InProcess,
+        ONHOLD,
+        PENDINGCHALLENGE,
+        PENDINGINITIALPARTY,
+        Canceled = Cancelled,
+        FORFEITED = Forfeited,
+        PENDING = Pending,
     }
 
     public enum PaymentProcessMode
@@ -51,6 +79,16 @@ namespace SyteVio.G4Client.DBManager.Billing
         Failed,
         Void,
         Returned,
+        Pending,
+        InProcess,
+        CompletedSuccessfully,
+        PSUncommitted,
+        PSPending,
+        PSCommitted,
+        PSSettled,
+        PSFailed,
+        PSRefunded,
+        Voided = Void,
     }
 
     /// <summary>
@@ -64,6 +102,9 @@ namespace SyteVio.G4Client.DBManager.Billing
         EFT,
         Check,
         Debit,
+        Credit,
+        GiftCertificate,
+        BillPayment,
     }
 
     public enum TransactionStatus
@@ -77,6 +118,17 @@ namespace SyteVio.G4Client.DBManager.Billing
         Completed,
         Refunded,
         PartiallyRefunded,
+        Active,
+        InActive,
+        Closed,
+        Void,
+        ZeroPayment,
+        TSTerminated,
+        ONTIME,
+        PartiallyPaid,
+        CompletedPaid,
+        Forfeited = Forfeit,
+        COMPLETED = Completed,
     }
 
     public enum FinanceInfoStatus
@@ -100,6 +152,12 @@ namespace SyteVio.G4Client.DBManager.Billing
         GatewayProcessFailed,
         InvalidFinanceInfo,
         BillingAccountNotSetup,
+        PaymentFailed,
+        PaymentFailure,
+        CallToBillingServiceFailed,
+        GWFailure,
+        NormalError,
+        OrganizationSettingIsMissed,
     }
 
     /// <summary>
@@ -116,6 +174,9 @@ namespace SyteVio.G4Client.DBManager.Billing
     {
         CreditCard,
         EFT,
+        PMTccard = CreditCard,
+        PMTach = EFT,
+        PMTacc,
     }
 
     public enum BillingServiceStatus
@@ -124,6 +185,10 @@ namespace SyteVio.G4Client.DBManager.Billing
         APIServiceNotAvailable,
         APIServiceLoginFailed,
         OrganizationNotRegistered,
+        UnableToFindOrganization,
+        On = Ready,
+        UnableToConnect = APIServiceNotAvailable,
+        UnregisteredBillingService = OrganizationNotRegistered,
     }
 
     /// <summary>

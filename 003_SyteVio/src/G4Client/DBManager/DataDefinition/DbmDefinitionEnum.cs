@@ -12,10 +12,17 @@ namespace SyteVio.G4Client.DBManager.DataDefinition
 		Save, Delete, SaveAzureImage, SaveAzureBlob, DeleteAzureBlob, DeleteAzureContainer
 	}
 
+    /// <summary>
+    /// Who was checked in. The workflow functions also name Student and Lead in lower case.
+    /// </summary>
     public enum AttendeeObject
     {
         Student,
         Lead,
         Attendance,
+        Contact,
+        StaffOrDeviceAssignment,
+        student = Student,
+        lead = Lead,
     }
 }
