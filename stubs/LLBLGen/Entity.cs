@@ -22,6 +22,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		object GetCurrentFieldValue(int fieldIndex);
 	}
 
+	/// <summary>The self-servicing entity contract (no entity of this project implements it).</summary>
+	public interface IEntity : IEntityCore
+	{
+		IEntityFields2 Fields { get; }
+	}
+
 	public interface IEntity2 : IEntityCore
 	{
 		IEntityFields2 Fields { get; set; }
@@ -215,10 +221,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					_validator = (IValidator)info.GetValue("_validator", typeof(IValidator));
 					_concurrencyPredicateFactory = (IConcurrencyPredicateFactory)info.GetValue("_concurrencyPredicateFactory", typeof(IConcurrencyPredicateFactory));
 					_fields = CreateEntityFactory().CreateFields();
-					object[] values = (object[])info.GetValue("_fieldValues", typeof(object[]));
-					object[] dbValues = (object[])info.GetValue("_fieldDbValues", typeof(object[]));
 					bool[] changed = (bool[])info.GetValue("_fieldChanged", typeof(bool[]));
 					bool[] nulls = (bool[])info.GetValue("_fieldNull", typeof(bool[]));
+					object[] values = new object[changed.Length];
+					object[] dbValues = new object[changed.Length];
+					for(int i = 0; i < changed.Length; i++)
+					{
+						values[i] = info.GetValue("_v" + i, typeof(object));
+						dbValues[i] = info.GetValue("_d" + i, typeof(object));
+					}
 					RestoreFieldValues(values, dbValues, changed, nulls, info.GetBoolean("_isDirty"), (EntityState)info.GetInt32("_state"));
 				}
 			}
@@ -246,8 +257,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			info.AddValue("_concurrencyPredicateFactory", _concurrencyPredicateFactory, typeof(IConcurrencyPredicateFactory));
 			object[] values; object[] dbValues; bool[] changed; bool[] nulls;
 			GetFieldValues(out values, out dbValues, out changed, out nulls);
-			info.AddValue("_fieldValues", values);
-			info.AddValue("_fieldDbValues", dbValues);
+			for(int i = 0; i < values.Length; i++)
+			{
+				// one entry a value: the serializers keep each value's type
+				info.AddValue("_v" + i, values[i], typeof(object));
+				info.AddValue("_d" + i, dbValues[i], typeof(object));
+			}
 			info.AddValue("_fieldChanged", changed);
 			info.AddValue("_fieldNull", nulls);
 			info.AddValue("_isDirty", IsDirty);
@@ -335,7 +350,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected abstract InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get; }
 		protected abstract bool LLBLGenProIsSubType { get; }
 
-		public bool IsNew
+		public virtual bool IsNew
 		{
 			get { return _isNew; }
 			set
@@ -427,6 +442,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected virtual void OnRelatedEntitySet(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnRelatedEntityUnset(IEntity2 relatedEntity, string fieldName) { }
 		protected virtual void OnFieldValueChanged(object originalValue, IEntityField2 field) { }
+		/// <summary>Hooks of the XML serialization for properties it cannot write itself; the stand-in has no XML serialization that calls them.</summary>
+		protected virtual void PerformCustomXmlSerialization(PropertyDescriptor descriptor, object propertyValue, System.Xml.XmlWriter writer, XmlFormatAspect aspects) { }
+		protected virtual void PerformCustomXmlDeserialization(PropertyDescriptor descriptor, System.Xml.XmlReader reader) { }
 		#endregion
 
 		#region field values
@@ -599,6 +617,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				relatedEntity.SyncFKFields();
 			}
+		}
+
+		protected void PerformSetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
+			IEntityRelation relation, bool thisIsFkSide)
+		{
+			PerformSetupSyncRelatedEntity(relatedEntity, handler, fieldName, relation, thisIsFkSide, null);
 		}
 
 		/// <summary>Removes the sync with a related entity, optionally telling it and resetting this entity's FK fields.</summary>

@@ -10,6 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IEntityRelation
 	{
 		RelationType TypeOfRelation { get; set; }
+		RelationType ReferenceType { get; }
 		string MappedFieldName { get; set; }
 		bool StartEntityIsPkSide { get; set; }
 		int AmountFields { get; }
@@ -18,6 +19,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
 		void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
+		void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore;
+		string AliasStartEntity { get; }
+		string AliasEndEntity { get; }
+		void SetAliases(string aliasStartEntity, string aliasEndEntity);
 		IEntityFieldCore GetPKEntityFieldCore(int index);
 		IEntityFieldCore GetFKEntityFieldCore(int index);
 		List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects();
@@ -56,6 +61,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public RelationType TypeOfRelation { get; set; }
+		/// <summary>The kind of relation seen from the start entity (same as TypeOfRelation).</summary>
+		public RelationType ReferenceType { get { return TypeOfRelation; } }
 		public string MappedFieldName { get; set; }
 		public bool StartEntityIsPkSide { get; set; }
 		public JoinHint HintForJoins { get; set; }
@@ -70,6 +77,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_fkFields.Add(foreignKeyField);
 			_pkInfos.Add(null);
 			_fkInfos.Add(null);
+		}
+
+		public void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore
+		{
+			AddEntityFieldPair((IEntityFieldCore)primaryKeyField, (IEntityFieldCore)foreignKeyField);
+		}
+
+		/// <summary>Aliases used for the two sides when the relation is added to a relation collection without aliases.</summary>
+		public string AliasStartEntity { get; private set; }
+		public string AliasEndEntity { get; private set; }
+
+		public void SetAliases(string aliasStartEntity, string aliasEndEntity)
+		{
+			AliasStartEntity = aliasStartEntity;
+			AliasEndEntity = aliasEndEntity;
 		}
 
 		public IEntityFieldCore GetPKEntityFieldCore(int index) { return _pkFields[index]; }
@@ -123,8 +145,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string GetStartAlias(int index) { return _startAliases[index]; }
 		public string GetEndAlias(int index) { return _endAliases[index]; }
 
-		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, null, null, relationToAdd.HintForJoins); }
-		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, null, null, hint); }
+		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, relationToAdd.HintForJoins); }
+		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, hint); }
 		public int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity, JoinHint hint) { return Add(relationToAdd, null, aliasRelationEndEntity, hint); }
 
 		public int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint)
