@@ -49,6 +49,16 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		Assign = 128,
 
 		/// <summary>
+		/// Bit that represents read permission (the view bit).
+		/// </summary>
+		Read = View,
+
+		/// <summary>
+		/// The sharing permission of an object whose records are private to their owner (add, edit, delete and allow).
+		/// </summary>
+		OwnerBits = Add | Edit | Delete | Allow,
+
+		/// <summary>
 		/// The view bit of the named permissions ViewCartItem and ViewSentEmailRecipient.
 		/// </summary>
 		VIEWCARTITEM = View,
