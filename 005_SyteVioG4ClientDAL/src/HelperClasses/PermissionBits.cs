@@ -59,6 +59,16 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		OwnerBits = Add | Edit | Delete | Allow,
 
 		/// <summary>
+		/// Read permission, as the relation tree asks for it (the view bit).
+		/// </summary>
+		AllowRead = View,
+
+		/// <summary>
+		/// Any of view, add, edit and delete.
+		/// </summary>
+		Full = View | Add | Edit | Delete,
+
+		/// <summary>
 		/// The view bit of the named permissions ViewCartItem and ViewSentEmailRecipient.
 		/// </summary>
 		VIEWCARTITEM = View,
