@@ -41,6 +41,12 @@ namespace SyteVio.G4Client.DBManager.Billing
         COURTPENDINGINITIALPARTY = 100
     }
 
+    /// <summary>Transaction.Status of a wallet payment; Succeeded is a completed one.</summary>
+    public enum TransactionStatusWallet
+    {
+        Succeeded = TransactionStatus.Completed
+    }
+
     /// <summary>Payment.Type: what the payment is in the payment journal.</summary>
     public enum PaymentType2
     {

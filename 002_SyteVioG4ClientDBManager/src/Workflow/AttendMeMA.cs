@@ -507,6 +507,31 @@ namespace SyteVio.G4Client.DBManager.Workflow
             }
 
         }
+        /// <summary>
+        /// The Class records of the location that can be checked in to now: a one-off class whose
+        /// start is within the window, or a recurring one whose occurrence today is.
+        /// </summary>
+        public static EntityCollection<CommonEntityBase> GetClassesInRange(Guid locationId, int minutesBefore, int minutesAfter)
+        {
+            var result = new EntityCollection<CommonEntityBase>(CustomObjectEntityFactory.GetEntityFactory("Class"));
+            var records = AppObjectDBService.GetObjectRecords("Class", locationId, "LocationId");
+            IObjectEntity eventObject = OrganizationData.FindObjectEntity("Class");
+            if (records == null || eventObject == null) return result;
+            var eventfieldMappingInfo = GetAllServiceObjectMappedFields(eventObject.ID);
+            string startTimeFldName = GetObjectStartTimeFieldName(eventObject.ID, eventfieldMappingInfo);
+            foreach (CommonEntityBase record in records)
+            {
+                object recurrenceId = record.Fields["RecurrenceId"] == null ? null : record.Fields["RecurrenceId"].CurrentValue;
+                RecurrenceEntity recurrence = recurrenceId is Guid ? GetRecurrece((Guid)recurrenceId) : null;
+                bool inRange = recurrence != null
+                    ? IsOccurence(recurrence, record, eventObject.ID, eventfieldMappingInfo, minutesBefore, minutesAfter)
+                    : IsNowValid((DateTime)record.Fields[startTimeFldName].CurrentValue, record, eventObject.ID, eventfieldMappingInfo, minutesBefore, minutesAfter);
+                if (inRange)
+                    result.Add(record);
+            }
+            return result;
+        }
+
         public static Dictionary<ServiceFieldKey, FieldEntity> GetEventFieldMappingInfo()
         {
             return GetAllServiceObjectMappedFields(EventObjectId);

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace SyteVio.G4Client.DBManager.Report
+namespace SyteVio.G4Client.DBManager
 {
     /// <summary>
     /// Queues work items on the thread pool and waits until every one queued through it has
