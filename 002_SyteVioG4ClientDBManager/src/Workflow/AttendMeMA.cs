@@ -8,13 +8,10 @@ using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SD.LLBLGen.Pro.LinqSupportClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.G4Shared.Interfaces;
 using System.Transactions;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.G4SharedBL.Recurrence;
-using SyteVio.G4Client.G4Shared.Validator;
 
 namespace SyteVio.G4Client.DBManager.Workflow
 {
@@ -510,6 +507,31 @@ namespace SyteVio.G4Client.DBManager.Workflow
             }
 
         }
+        /// <summary>
+        /// The Class records of the location that can be checked in to now: a one-off class whose
+        /// start is within the window, or a recurring one whose occurrence today is.
+        /// </summary>
+        public static EntityCollection<CommonEntityBase> GetClassesInRange(Guid locationId, int minutesBefore, int minutesAfter)
+        {
+            var result = new EntityCollection<CommonEntityBase>(CustomObjectEntityFactory.GetEntityFactory("Class"));
+            var records = AppObjectDBService.GetObjectRecords("Class", locationId, "LocationId");
+            IObjectEntity eventObject = OrganizationData.FindObjectEntity("Class");
+            if (records == null || eventObject == null) return result;
+            var eventfieldMappingInfo = GetAllServiceObjectMappedFields(eventObject.ID);
+            string startTimeFldName = GetObjectStartTimeFieldName(eventObject.ID, eventfieldMappingInfo);
+            foreach (CommonEntityBase record in records)
+            {
+                object recurrenceId = record.Fields["RecurrenceId"] == null ? null : record.Fields["RecurrenceId"].CurrentValue;
+                RecurrenceEntity recurrence = recurrenceId is Guid ? GetRecurrece((Guid)recurrenceId) : null;
+                bool inRange = recurrence != null
+                    ? IsOccurence(recurrence, record, eventObject.ID, eventfieldMappingInfo, minutesBefore, minutesAfter)
+                    : IsNowValid((DateTime)record.Fields[startTimeFldName].CurrentValue, record, eventObject.ID, eventfieldMappingInfo, minutesBefore, minutesAfter);
+                if (inRange)
+                    result.Add(record);
+            }
+            return result;
+        }
+
         public static Dictionary<ServiceFieldKey, FieldEntity> GetEventFieldMappingInfo()
         {
             return GetAllServiceObjectMappedFields(EventObjectId);
