@@ -601,7 +601,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			int index = 0;
 			for(int i = 0; i < fields.Count; i++)
 			{
-				if(!skip[i]) { selection[index++] = fields[i]; }
+				if(skip[i]) { continue; }
+				// an entity fetch reads the columns; expressions set for saving do not apply
+				IEntityField2 column = fields[i].Clone();
+				column.ExpressionToApply = null;
+				column.AggregateFunctionToApply = AggregateFunction.None;
+				selection[index++] = column;
 			}
 			return selection;
 		}

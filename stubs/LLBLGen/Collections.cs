@@ -235,6 +235,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
+		/// <summary>Whether an entity of the collection is new or changed.</summary>
+		public bool ContainsDirtyContents { get { return IsDirty; } }
+
 		public bool IsDirty
 		{
 			get

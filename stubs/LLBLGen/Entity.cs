@@ -286,7 +286,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		internal void RestoreFieldValues(object[] values, object[] dbValues, bool[] changed, bool[] nulls, bool isDirty, EntityState state)
 		{
-			if(_fields == null) { _fields = CreateEntityFactory().CreateFields(); }
+			// a type that serves several entities (a custom object) may hold the fields of another one
+			if(_fields == null || _fields.Count != values.Length || (_fields.Count > 0 && _fields[0] != null && _fields[0].ContainingObjectName != LLBLGenProEntityName))
+			{
+				_fields = CreateEntityFactory().CreateFields();
+			}
 			for(int i = 0; i < values.Length && i < _fields.Count; i++)
 			{
 				EntityField2 field = _fields[i] as EntityField2;
