@@ -388,7 +388,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class ExcludeIncludeFieldsList : List<IEntityFieldCore>
 	{
-		public ExcludeIncludeFieldsList() { }
+		public ExcludeIncludeFieldsList() { ExcludeContainedFields = true; }
 		public ExcludeIncludeFieldsList(bool excludeContainedFields) { ExcludeContainedFields = excludeContainedFields; }
 		public bool ExcludeContainedFields { get; set; }
 
