@@ -140,16 +140,33 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 			return command;
 		}
 
-		/// <summary>A stored procedure name after the per-call overwrites (none are kept for procedures here).</summary>
+		/// <summary>A stored procedure name after the per-call catalog and schema overwrites.</summary>
 		public string GetNewPerCallStoredProcedureName(string currentName)
 		{
-			return currentName;
+			return RenameProcedure(currentName, PerCallCatalogNameOverwrites, PerCallSchemaNameOverwrites);
 		}
 
-		/// <summary>A stored procedure name after the global overwrites: the catalog part follows the catalog overwrites.</summary>
+		/// <summary>A stored procedure name after the process-wide catalog and schema overwrites.</summary>
 		public static string GetNewStoredProcedureName(string currentName)
 		{
-			return currentName;
+			return RenameProcedure(currentName, CatalogNameOverwrites, SchemaNameOverwrites);
+		}
+
+		/// <summary>[catalog].[schema].[name] or [schema].[name] with the overwritten catalog and schema.</summary>
+		private static string RenameProcedure(string name, CatalogNameOverwriteHashtable catalogs, SchemaNameOverwriteHashtable schemas)
+		{
+			if(string.IsNullOrEmpty(name) || (catalogs == null && schemas == null)) { return name; }
+			string[] parts = name.Split('.');
+			if(parts.Length < 2) { return name; }
+			string toUse;
+			int schemaIndex = parts.Length - 2;
+			if(schemas != null && schemas.TryGetValue(parts[schemaIndex].Trim('[', ']'), out toUse)) { parts[schemaIndex] = "[" + toUse + "]"; }
+			if(parts.Length > 2 && catalogs != null && catalogs.TryGetValue(parts[0].Trim('[', ']'), out toUse))
+			{
+				parts[0] = string.IsNullOrEmpty(toUse) ? string.Empty : "[" + toUse + "]";
+				if(parts[0].Length == 0) { return string.Join(".", parts, 1, parts.Length - 1); }
+			}
+			return string.Join(".", parts);
 		}
 
 		private static bool IsBlob(IFieldPersistenceInfo info)
@@ -324,7 +341,8 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 				sql.Append(string.Join(", ", columns.ToArray())).Append(fromWhere);
 				if(orderBy != null) { sql.Append(" ORDER BY ").Append(orderBy); }
 			}
-			return new RetrievalQuery(CreateCommand(connectionToUse), sql.ToString(), parameters);
+			string text = ArithAbortOn ? "SET ARITHABORT ON;" + sql + ";SET ARITHABORT OFF;" : sql.ToString();
+			return new RetrievalQuery(CreateCommand(connectionToUse), text, parameters);
 		}
 
 		public override IRetrievalQuery CreateRowCountDQ(IEntityFields2 fieldsToFetch, IFieldPersistenceInfo[] persistenceInfos, IDbConnection connectionToUse,
