@@ -363,7 +363,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public int Count { get { return _fields.Length; } }
-		public bool IsDirty { get; set; }
+		private bool _isDirty;
+
+		/// <summary>Set when a value changes through the entity; a field whose value was written directly (IsChanged) counts too.</summary>
+		public bool IsDirty
+		{
+			get
+			{
+				if(_isDirty) { return true; }
+				foreach(IEntityField2 field in _fields)
+				{
+					if(field != null && field.IsChanged) { return true; }
+				}
+				return false;
+			}
+			set { _isDirty = value; }
+		}
 		public EntityState State { get; set; }
 
 		public List<IEntityField2> PrimaryKeyFields
