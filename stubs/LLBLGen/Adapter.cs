@@ -688,7 +688,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			List<IEntity2> fetched = FetchEntities(factory, filterBucket == null ? null : filterBucket.PredicateExpression, filterBucket == null ? null : filterBucket.Relations,
 				maxNumberOfItemsToReturn, sortClauses, excludedIncludedFields, pageNumber, pageSize, collectionToFill.ActiveContext);
-			bool doNotAddIfPresent = collectionToFill.DoNotPerformAddIfPresent;
 			foreach(IEntity2 entity in fetched)
 			{
 				collectionToFill.Add(entity);
