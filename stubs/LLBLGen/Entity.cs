@@ -162,13 +162,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	}
 
 	/// <summary>Sync information for one related entity: who it is, over which relation, and which side holds the FK.</summary>
-	[Serializable]
 	internal class RelatedEntitySyncInfo
 	{
 		internal IEntity2 Entity;
 		internal IEntityRelation Relation;
 		internal bool ThisIsFkSide;
-		[NonSerialized] internal PropertyChangedEventHandler Handler;
+		internal PropertyChangedEventHandler Handler;
 	}
 
 	/// <summary>Base class of the generated (adapter) entities: field values, state, change tracking, related entity sync and serialization.</summary>
@@ -187,7 +186,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private Context _activeContext;
 		private Guid _objectID = Guid.NewGuid();
 		private string _name;
-		private Dictionary<string, RelatedEntitySyncInfo> _syncInfos = new Dictionary<string, RelatedEntitySyncInfo>();
+		[NonSerialized] private Dictionary<string, RelatedEntitySyncInfo> _syncInfosStore;
 
 		[field: NonSerialized] public event EventHandler AfterSave;
 		[field: NonSerialized] public event PropertyChangedEventHandler PropertyChanged;
@@ -612,6 +611,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 
 		#region related entity sync
+		private Dictionary<string, RelatedEntitySyncInfo> _syncInfos
+		{
+			get { return _syncInfosStore ?? (_syncInfosStore = new Dictionary<string, RelatedEntitySyncInfo>()); }
+		}
+
 		/// <summary>Sets up the sync with a related entity: FK fields follow the PK of the entity on the PK side.</summary>
 		protected void PerformSetupSyncRelatedEntity(IEntity2 relatedEntity, PropertyChangedEventHandler handler, string fieldName,
 			IEntityRelation relation, bool thisIsFkSide, string[] forwardedFKFields)
