@@ -74,6 +74,28 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public abstract class FieldInfoProviderBase : IFieldInfoProvider
 	{
 		private Dictionary<string, ElementFieldInfos> _elementFieldInfos = new Dictionary<string, ElementFieldInfos>();
+		private static readonly List<WeakReference> _providers = new List<WeakReference>();
+
+		protected FieldInfoProviderBase()
+		{
+			lock(_providers) { _providers.Add(new WeakReference(this)); }
+		}
+
+		/// <summary>The field infos of an element from any live provider (the adapter needs them where it only has an entity name).</summary>
+		internal static IFieldInfo[] FindFieldInfos(string elementName)
+		{
+			lock(_providers)
+			{
+				for(int i = _providers.Count - 1; i >= 0; i--)
+				{
+					FieldInfoProviderBase provider = _providers[i].Target as FieldInfoProviderBase;
+					if(provider == null) { _providers.RemoveAt(i); continue; }
+					IFieldInfo[] infos = provider.GetFieldInfos(elementName);
+					if(infos != null) { return infos; }
+				}
+			}
+			return null;
+		}
 
 		protected void InitClass(int amountOfElements)
 		{
@@ -227,6 +249,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IFieldPersistenceInfo GetFieldPersistenceInfo(string elementName, string fieldName);
 		IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName);
+		IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName);
 	}
 
 	/// <summary>Holds the table/column mappings; the generated PersistenceInfoProviderCore fills it.</summary>
@@ -285,6 +308,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				throw new ORMGeneralOperationException("No persistence info for " + elementName + "." + fieldName);
 			}
 			return mapping.Fields[index];
+		}
+
+		/// <summary>The field's mapping, or null when the element or the field is not mapped.</summary>
+		public IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName)
+		{
+			ElementMapping mapping = (ElementMapping)_mappings[elementName];
+			int index;
+			return mapping != null && mapping.FieldIndexes.TryGetValue(fieldName, out index) ? mapping.Fields[index] : null;
 		}
 
 		public IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName)
