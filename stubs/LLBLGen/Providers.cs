@@ -9,6 +9,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IFieldInfoProvider
 	{
 		IFieldInfo GetFieldInfo(string elementName, int fieldIndex);
+		IFieldInfo GetFieldInfo(string elementName, string elementFieldName);
 		IFieldInfo[] GetFieldInfos(string elementName);
 		Dictionary<string, int> GetFieldIndexes(string elementName);
 		IEntityFields2 GetEntityFields(IInheritanceInfoProvider inheritanceInfoProvider, string elementName);
@@ -73,6 +74,28 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public abstract class FieldInfoProviderBase : IFieldInfoProvider
 	{
 		private Dictionary<string, ElementFieldInfos> _elementFieldInfos = new Dictionary<string, ElementFieldInfos>();
+		private static readonly List<WeakReference> _providers = new List<WeakReference>();
+
+		protected FieldInfoProviderBase()
+		{
+			lock(_providers) { _providers.Add(new WeakReference(this)); }
+		}
+
+		/// <summary>The field infos of an element from any live provider (the adapter needs them where it only has an entity name).</summary>
+		internal static IFieldInfo[] FindFieldInfos(string elementName)
+		{
+			lock(_providers)
+			{
+				for(int i = _providers.Count - 1; i >= 0; i--)
+				{
+					FieldInfoProviderBase provider = _providers[i].Target as FieldInfoProviderBase;
+					if(provider == null) { _providers.RemoveAt(i); continue; }
+					IFieldInfo[] infos = provider.GetFieldInfos(elementName);
+					if(infos != null) { return infos; }
+				}
+			}
+			return null;
+		}
 
 		protected void InitClass(int amountOfElements)
 		{
@@ -128,6 +151,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			throw new ORMGeneralOperationException("No field info for " + elementName + " index " + fieldIndex);
 		}
 
+		public IFieldInfo GetFieldInfo(string elementName, string elementFieldName)
+		{
+			Dictionary<string, int> indexes = GetFieldIndexes(elementName);
+			int index;
+			if(indexes == null || !indexes.TryGetValue(elementFieldName, out index))
+			{
+				throw new ORMGeneralOperationException("No field info for " + elementName + "." + elementFieldName);
+			}
+			return GetFieldInfo(elementName, index);
+		}
+
 		public IFieldInfo[] GetFieldInfos(string elementName)
 		{
 			ElementFieldInfos infos = GetElementFieldInfos(elementName);
@@ -173,6 +207,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IInheritanceInfo GetInheritanceInfo(string entityName, bool includeEntityFields);
 		IEntityFieldCore[] GetEntityFields(string entityName);
+		IRelationCollection GetHierarchyRelations(string entityName);
+		object GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
+		IPredicateExpression GetEntityTypeFilter(string entityName, bool negate);
 	}
 
 	/// <summary>Inheritance info: the generated code has no hierarchies, so every entity stands alone.</summary>
@@ -188,6 +225,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public abstract IEntityFieldCore[] GetEntityFields(string entityName);
+
+		/// <summary>No hierarchies: no relations to super or sub types.</summary>
+		public virtual IRelationCollection GetHierarchyRelations(string entityName) { return new RelationCollection(); }
+		/// <summary>No hierarchies: no subtype factory is chosen (the caller keeps its own).</summary>
+		public virtual object GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity) { return null; }
+		/// <summary>No hierarchies: no type filter is needed.</summary>
+		public virtual IPredicateExpression GetEntityTypeFilter(string entityName, bool negate) { return null; }
 	}
 
 	/// <summary>Where an entity and its fields live in the database.</summary>
@@ -205,6 +249,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IFieldPersistenceInfo GetFieldPersistenceInfo(string elementName, string fieldName);
 		IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName);
+		IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName);
 	}
 
 	/// <summary>Holds the table/column mappings; the generated PersistenceInfoProviderCore fills it.</summary>
@@ -263,6 +308,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				throw new ORMGeneralOperationException("No persistence info for " + elementName + "." + fieldName);
 			}
 			return mapping.Fields[index];
+		}
+
+		/// <summary>The field's mapping, or null when the element or the field is not mapped.</summary>
+		public IFieldPersistenceInfo TryGetFieldPersistenceInfo(string elementName, string fieldName)
+		{
+			ElementMapping mapping = (ElementMapping)_mappings[elementName];
+			int index;
+			return mapping != null && mapping.FieldIndexes.TryGetValue(fieldName, out index) ? mapping.Fields[index] : null;
 		}
 
 		public IFieldPersistenceInfo[] GetAllFieldPersistenceInfos(string elementName)
