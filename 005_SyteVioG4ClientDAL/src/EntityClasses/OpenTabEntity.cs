@@ -270,8 +270,8 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 				// so they come back null when it is read.
 				info.AddValue("_object", (!this.MarkedForDeletion?_object:null));
 				info.AddValue("_user", (!this.MarkedForDeletion?_user:null));
-				base.GetObjectData(info, context);
 			}
+			base.GetObjectData(info, context);
 		}
 
 		/// <summary>Tests the original field value for null value or DBNull values. This method can be used to determine if a specific field contains propertly an initial value</summary>
