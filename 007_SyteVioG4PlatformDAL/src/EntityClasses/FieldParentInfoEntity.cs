@@ -188,18 +188,26 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			switch(fieldName)
 			{
 				case "FieldParentPath":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncFieldParentPath(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "FilterField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncFilterField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "ReportField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncReportField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "ViewField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncViewField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
@@ -598,11 +606,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_fieldParentPath != null)
 						{
 							_fieldParentPath.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncFieldParentPath(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "FieldParentPath");
 					}
 				}
 			}
@@ -626,11 +635,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_filterField != null)
 						{
 							_filterField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncFilterField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "FilterField");
 					}
 				}
 			}
@@ -654,11 +664,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_reportField != null)
 						{
 							_reportField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncReportField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "ReportField");
 					}
 				}
 			}
@@ -682,11 +693,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_viewField != null)
 						{
 							_viewField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncViewField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "ViewField");
 					}
 				}
 			}
