@@ -12,40 +12,22 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DBManager.CacheManager;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DBManager.FilterAndView;
-using SyteVio.G4Client.DBManager.FranchisingService;
 using SyteVio.G4Client.DBManager.PlatformService;
-using SyteVio.G4Client.DBManager.PortalService;
-using SyteVio.G4Client.DBManager.ScheduledService;
 using SyteVio.G4Client.DBManager.UserServiceAndFranchising;
 using SyteVio.G4Client.DBManager.Workflow;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.G4Shared.DataDefinition;
-using SyteVio.G4Client.G4PlatformInterface;
-using SyteVio.G4Client.DBManagerInterface;
 using SyteVio.G4Client.G4SharedBL;
-using SyteVio.G4Client.G4SharedBL.BillingService;
-using SyteVio.G4Client.G4SharedBL.ReportService;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using DataAccessAdapter = SyteVio.G4Client.DAL.DatabaseSpecific.G4DataAdapter;
-using EntityCollection = SD.LLBLGen.Pro.ORMSupportClasses.EntityCollection;
 using ServiceEntity = SyteVio.G4Client.DAL.EntityClasses.ServiceEntity;
-using SessionInfoAttribute = SyteVio.G4Client.DAL.HelperClasses.SessionInfoAttribute;
 using AddEditFilterData = SyteVio.G4Client.DBManager.FilterAndView.AddEditFilterData;
 using System.ServiceModel.Channels;
-using SyteVio.G4Client.G4ServiceInterface.DataServiceAndBilling;
 using System.Web;
-using SyteVio.G4Client.G4ServiceInterface.Phone;
-using SyteVio.G4Client.DBManager.DataService;
-using PortalSiteData = SyteVio.G4Client.DBManager.PortalService.PortalSiteData;
 using System.Transactions;
-using SyteVio.G4Client.DBManager.Billings;
-using SyteVio.G4Client.DBManager.ImportExport;
 using System.Data.SqlTypes;
-using DeploymentEntity = SyteVio.G4Client.DAL.EntityClasses.DeploymentEntity;
-using StorageClient = Microsoft.WindowsAzure.StorageClient;
 using System.Xml.Linq;
 using System.Collections.ObjectModel;
 namespace SyteVio.G4Client.DBManager
@@ -339,7 +321,7 @@ namespace SyteVio.G4Client.DBManager
 
         public SyteVio.G4Platform.DAL.HelperClasses.EntityCollection<SyteVio.G4Platform.DAL.EntityClasses.ServiceEntity> FetchAvailableServices()
         {
-            if (_isOffline)
+            if (OrganizationData.IsOffline)
             {
                 return new SyteVio.G4Platform.DAL.HelperClasses.EntityCollection<SyteVio.G4Platform.DAL.EntityClasses.ServiceEntity>();
             }
