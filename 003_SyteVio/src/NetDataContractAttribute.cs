@@ -16,7 +16,7 @@ namespace SyteVio
     /// (IPlatformService), on the service and on the client side of the channel.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
-    public class NetDataContractAttribute : Attribute, IOperationBehavior
+    public class NetDataContractAttribute : Attribute, IOperationBehavior, IContractBehavior
     {
         public void AddBindingParameters(OperationDescription description, BindingParameterCollection parameters)
         {
@@ -33,6 +33,31 @@ namespace SyteVio
         }
 
         public void Validate(OperationDescription description)
+        {
+        }
+
+        // On the contract interface the attribute stands for every operation of the contract.
+        public void AddBindingParameters(ContractDescription contractDescription, ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+        {
+        }
+
+        public void ApplyClientBehavior(ContractDescription contractDescription, ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+        {
+            foreach (OperationDescription description in contractDescription.Operations)
+            {
+                ReplaceDataContractSerializerOperationBehavior(description);
+            }
+        }
+
+        public void ApplyDispatchBehavior(ContractDescription contractDescription, ServiceEndpoint endpoint, DispatchRuntime dispatchRuntime)
+        {
+            foreach (OperationDescription description in contractDescription.Operations)
+            {
+                ReplaceDataContractSerializerOperationBehavior(description);
+            }
+        }
+
+        public void Validate(ContractDescription contractDescription, ServiceEndpoint endpoint)
         {
         }
 
