@@ -12,6 +12,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IDataAccessAdapter : IDisposable
 	{
 		bool IsTransactionInProgress { get; }
+		string TransactionName { get; }
+		bool FetchEntityUsingUniqueConstraint(IEntity2 entityToFetch, IPredicateExpression uniqueConstraintFilter);
 		void StartTransaction(IsolationLevel isolationLevelToUse, string name);
 		void Commit();
 		void Rollback();
@@ -227,13 +229,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return _persistenceInfoProvider.GetFieldPersistenceInfo(field.ContainingObjectName, field.Name);
 		}
 
+		/// <summary>The persistence infos of the fields, by index; null for a field that is not mapped (it is neither read nor written).</summary>
 		public IFieldPersistenceInfo[] GetFieldPersistenceInfos(IEntityFields2 fields)
 		{
 			IFieldPersistenceInfo[] toReturn = new IFieldPersistenceInfo[fields.Count];
 			for(int i = 0; i < fields.Count; i++)
 			{
 				IEntityField2 field = fields[i];
-				toReturn[i] = GetFieldPersistenceInfo(field);
+				if(field == null || string.IsNullOrEmpty(field.ContainingObjectName)) { continue; }
+				toReturn[i] = _persistenceInfoProvider.TryGetFieldPersistenceInfo(field.ContainingObjectName, field.Name);
 			}
 			return toReturn;
 		}
@@ -597,7 +601,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			int index = 0;
 			for(int i = 0; i < fields.Count; i++)
 			{
-				if(!skip[i]) { selection[index++] = fields[i]; }
+				if(skip[i]) { continue; }
+				// an entity fetch reads the columns; expressions set for saving do not apply
+				IEntityField2 column = fields[i].Clone();
+				column.ExpressionToApply = null;
+				column.AggregateFunctionToApply = AggregateFunction.None;
+				selection[index++] = column;
 			}
 			return selection;
 		}
