@@ -15,8 +15,8 @@ namespace SyteVio
     /// Used by both the client data service contract (IDBService) and the platform contract
     /// (IPlatformService), on the service and on the client side of the channel.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Method)]
-    public class NetDataContractAttribute : Attribute, IOperationBehavior
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
+    public class NetDataContractAttribute : Attribute, IOperationBehavior, IContractBehavior
     {
         public void AddBindingParameters(OperationDescription description, BindingParameterCollection parameters)
         {
@@ -36,14 +36,45 @@ namespace SyteVio
         {
         }
 
+        // On the contract interface the attribute stands for every operation of the contract.
+        public void AddBindingParameters(ContractDescription contractDescription, ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+        {
+        }
+
+        public void ApplyClientBehavior(ContractDescription contractDescription, ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+        {
+            foreach (OperationDescription description in contractDescription.Operations)
+            {
+                ReplaceDataContractSerializerOperationBehavior(description);
+            }
+        }
+
+        public void ApplyDispatchBehavior(ContractDescription contractDescription, ServiceEndpoint endpoint, DispatchRuntime dispatchRuntime)
+        {
+            foreach (OperationDescription description in contractDescription.Operations)
+            {
+                ReplaceDataContractSerializerOperationBehavior(description);
+            }
+        }
+
+        public void Validate(ContractDescription contractDescription, ServiceEndpoint endpoint)
+        {
+        }
+
         private static void ReplaceDataContractSerializerOperationBehavior(OperationDescription description)
         {
             DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>();
-            if (dataContractBehavior != null && !(dataContractBehavior is NetDataContractSerializerOperationBehavior))
+            if (dataContractBehavior is NetDataContractSerializerOperationBehavior)
+            {
+                return;
+            }
+            // Mono's contract description holds no DataContractSerializerOperationBehavior, so the
+            // behavior is added even when there is none to replace.
+            if (dataContractBehavior != null)
             {
                 description.Behaviors.Remove(dataContractBehavior);
-                description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
             }
+            description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
         }
 
         /// <summary>The operation behavior that hands out a NetDataContractSerializer for every message part.</summary>

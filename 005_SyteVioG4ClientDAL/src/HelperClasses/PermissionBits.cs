@@ -67,5 +67,11 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// Any of view, add, edit and delete.
 		/// </summary>
 		Full = View | Add | Edit | Delete,
+
+		/// <summary>
+		/// The view bit of the named permissions ViewCartItem and ViewSentEmailRecipient.
+		/// </summary>
+		VIEWCARTITEM = View,
+		VIEWSENTEMAILRECIPIENT = View,
 	}
 }

@@ -55,6 +55,8 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			_fieldsCustomProperties.Add("ModifiedDate", fieldHashtable);
 			fieldHashtable = new Dictionary<string, string>();
 			_fieldsCustomProperties.Add("ModifiedByUserID", fieldHashtable);
+			fieldHashtable = new Dictionary<string, string>();
+			_fieldsCustomProperties.Add("RowVersion", fieldHashtable);
 		}
 
 		/// <summary> CTor</summary>
@@ -186,18 +188,26 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			switch(fieldName)
 			{
 				case "FieldParentPath":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncFieldParentPath(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "FilterField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncFilterField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "ReportField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncReportField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
 				case "ViewField":
+					// 1:1 from the PK side: the FK side takes over this entity's PK first.
+					relatedEntity.SetRelatedEntity(this, "FieldParentInfo");
 					SetupSyncViewField(relatedEntity);
 					OnRelatedEntitySet(relatedEntity, fieldName);
 					break;
@@ -572,6 +582,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			set	{ SetValue((int)FieldParentInfoFieldIndex.ModifiedByUserID, value); }
 		}
 
+		/// <summary> The RowVersion property of the Entity FieldParentInfo</summary>
+		public virtual System.Byte[] RowVersion
+		{
+			get { return (System.Byte[])GetValue((int)FieldParentInfoFieldIndex.RowVersion, true); }
+		}
+
 		/// <summary> Gets / sets related entity of type 'FieldParentPathEntity' which has to be set using a fetch action earlier.</summary>
 		[Browsable(false)]
 		public virtual FieldParentPathEntity FieldParentPath
@@ -590,11 +606,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_fieldParentPath != null)
 						{
 							_fieldParentPath.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncFieldParentPath(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "FieldParentPath");
 					}
 				}
 			}
@@ -618,11 +635,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_filterField != null)
 						{
 							_filterField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncFilterField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "FilterField");
 					}
 				}
 			}
@@ -646,11 +664,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_reportField != null)
 						{
 							_reportField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncReportField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "ReportField");
 					}
 				}
 			}
@@ -674,11 +693,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 						if(_viewField != null)
 						{
 							_viewField.UnsetRelatedEntity(this, "FieldParentInfo");
+							DesetupSyncViewField(false, false);
 						}
 					}
 					else
 					{
-						((IEntity2)value).SetRelatedEntity(this, "FieldParentInfo");
+						SetRelatedEntity(value, "ViewField");
 					}
 				}
 			}
