@@ -1,7 +1,10 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Globalization;
 using System.ServiceModel.Channels;
 using System.Text;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.FilterAndView;
 using Xunit;
 
 namespace SyteVio.Tests
@@ -18,6 +21,75 @@ namespace SyteVio.Tests
         private static Message BodyMessage(MessageEncoder encoder, string text)
         {
             return Message.CreateMessage(encoder.MessageVersion, "http://localhost:8080/DBManager/IDBService/Dummy", text);
+        }
+
+        private static string Day(DateTime date)
+        {
+            return date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        // A date-only field (type 2) as a view runs it: the range is resolved for today in the user's zone.
+        private static string Running(string value)
+        {
+            var equalTo = new Operants().GetOperant(OperantType.EqualTo, "System.DateTime");
+            return new FilterDateValue { Value = value }.GetExpressionForRunning("[Birthdate]", 2, equalTo, "UTC");
+        }
+
+        [Fact]
+        public void FilterDateValueResolvesNamedRangesForToday()
+        {
+            DateTime today = DateTime.UtcNow.Date;
+            DateTime monday = today.AddDays(1 - (today.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)today.DayOfWeek));
+            DateTime nextMonth = new DateTime(today.Year, today.Month, 1).AddMonths(1);
+            const string field = "dbo.DateOnly([Birthdate])";
+
+            Assert.Equal(field + " BETWEEN '" + Day(monday) + "' AND DATEADD(second,-1,'" + Day(monday.AddDays(7)) + "')", Running("this  week"));
+            Assert.Equal(field + " BETWEEN '" + Day(today.AddDays(-5)) + "' AND DATEADD(second,-1,'" + Day(today.AddDays(1)) + "')", Running("LAST 5 DAYS"));
+            Assert.Equal(field + " BETWEEN '" + Day(nextMonth) + "' AND DATEADD(second,-1,'" + Day(nextMonth.AddMonths(1)) + "')", Running("Next Month"));
+            Assert.Equal(field + " BETWEEN '" + Day(today.AddDays(-3)) + "' AND DATEADD(second,-1,'" + Day(today.AddDays(-2)) + "')", Running("3 DAYS AGO"));
+            Assert.Null(Running("LAST 0 DAYS"));
+            Assert.Null(Running("some day"));
+        }
+
+        [Fact]
+        public void FilterDateValueOfAFixedDateCoversThatDayInTheUsersZone()
+        {
+            var equalTo = new Operants().GetOperant(OperantType.EqualTo, "System.DateTime");
+            var value = new FilterDateValue { Value = "03/15/2024" };
+
+            string stored = value.ToString();
+            Assert.StartsWith("//DateValue//", stored);
+            Assert.Equal("[Created] BETWEEN '03/15/2024 00:00:00' AND DATEADD(second,-1,'03/16/2024 00:00:00')",
+                equalTo.GetDateExpression("[Created]", 1, stored, "UTC", true));
+            Assert.Equal("dbo.DateOnly([Birthdate])='03/15/2024'", equalTo.GetDateExpression("[Birthdate]", 2, stored, "UTC", true));
+        }
+
+        [Fact]
+        public void FilterDateValueKeepsANamedRangeForTheServerToResolve()
+        {
+            var lessThan = new Operants().GetOperant(OperantType.LessThan, "System.DateTime");
+            var value = new FilterDateValue { Value = "NEXT 2 WEEKS" };
+
+            Assert.Equal(" _DRBegin__Today_,Week,2,[Created],LessThan,False,<%FieldName%><{1},UTC,False_DREnd_ ",
+                lessThan.GetDateExpression("[Created]", 1, value.ToString(), "UTC", false));
+        }
+
+        [Fact]
+        public void CustomValueRoundTripsThroughItsStringIntoTheOperantsSql()
+        {
+            var region = Guid.NewGuid();
+            var equalTo = new Operants().GetOperant(OperantType.EqualTo, "System.Guid");
+            string stored = new CustomValue(region, "North", true, null).ToString();
+
+            Assert.StartsWith("//CustomValue//", stored);
+            Assert.Equal("[dbo].[Contact].[LocationId] IN (Select ID from dbo.GetRegionLocationIDs('" + region + "'))",
+                equalTo.GetCustomExpression("[LocationId]", stored, "[dbo].[Contact]", new Collection<Guid>(), null, null));
+
+            var greaterThan = new Operants().GetOperant(OperantType.GreaterThan, "System.Int32");
+            var link = new TableLink { PrimarySchemaName = "dbo", PrimaryTableName = "Contact", PrimaryKeyFieldName = "ID", ForeignKeyFieldName = "ContactID" };
+            Assert.Equal("(select Count(*) from [dbo].[Invoice] where [dbo].[Contact].[ID]=[ContactID])>3",
+                greaterThan.GetCustomExpression("[Amount]", new CustomValue(AggregationType.Count, 3).ToString(), "[dbo].[Invoice]", null, link, null));
+            Assert.Equal(string.Empty, equalTo.GetCustomExpression("[LocationId]", "North", "[dbo].[Contact]", null, null, null));
         }
 
         [Fact]
