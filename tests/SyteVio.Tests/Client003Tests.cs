@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.ServiceModel.Channels;
@@ -90,6 +91,43 @@ namespace SyteVio.Tests
             Assert.Equal("(select Count(*) from [dbo].[Invoice] where [dbo].[Contact].[ID]=[ContactID])>3",
                 greaterThan.GetCustomExpression("[Amount]", new CustomValue(AggregationType.Count, 3).ToString(), "[dbo].[Invoice]", null, link, null));
             Assert.Equal(string.Empty, equalTo.GetCustomExpression("[LocationId]", "North", "[dbo].[Contact]", null, null, null));
+        }
+
+        [Fact]
+        public void ContextPusherStampsTheSessionAndRaisesTheServersFlags()
+        {
+            const string ns = "http://localhost:8080/DBManager";
+            var location = Guid.NewGuid();
+            var raised = new List<string>();
+            EventHandler<EventArgs> logout = (sender, e) => raised.Add((string)sender);
+            EventHandler<EventArgs> refresh = (sender, e) => raised.Add("RefreshCache");
+            ContextPusher.LogoutRequired += logout;
+            ContextPusher.RefreshCacheRequired += refresh;
+            try
+            {
+                ContextPusher.SessionId = "session-1";
+                DataManager.SelectedLocations = new List<Guid> { location };
+                var pusher = new ContextPusher();
+                var request = Message.CreateMessage(MessageVersion.Soap12WSAddressing10, ns + "/IDBService/FetchAddressById");
+
+                pusher.BeforeSendRequest(ref request, null);
+
+                Assert.Equal("session-1", request.Headers.GetHeader<string>("SessionId", ns));
+                Assert.Equal(new[] { location }, request.Headers.GetHeader<List<Guid>>("SelectedLocations", ns));
+                var reply = Message.CreateMessage(MessageVersion.Soap12WSAddressing10, ns + "/IDBService/FetchAddressByIdResponse");
+                reply.Headers.Add(MessageHeader.CreateHeader("RefreshCacheFlag", ns, true));
+                reply.Headers.Add(MessageHeader.CreateHeader("InactiveFlag", ns, true));
+                pusher.AfterReceiveReply(ref reply, null);
+                Assert.Equal(new[] { "RefreshCache", "InactiveFlag" }, raised);
+            }
+            finally
+            {
+                ContextPusher.IsTimerEnabled = false;
+                ContextPusher.SessionId = null;
+                DataManager.SelectedLocations = null;
+                ContextPusher.LogoutRequired -= logout;
+                ContextPusher.RefreshCacheRequired -= refresh;
+            }
         }
 
         [Fact]
