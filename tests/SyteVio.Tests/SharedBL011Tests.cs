@@ -1,10 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using System.Linq;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.G4SharedBL;
+using SyteVio.G4Client.G4SharedBL.Franchising;
+using SyteVio.G4Client.G4SharedBL.Ownership;
+using SyteVio.G4Client.G4SharedBL.Recurrence;
 using Xunit;
 
 namespace SyteVio.Tests
 {
     public class SharedBL011Tests
     {
+        #region Recurrence: RecurrenceSharedBL over the pattern XML stored in RecurrenceEntity.Properties
+
+        static List<DateTime> Occurrences(RecurrencePattern kind, PatternBase pattern, DateTime from, DateTime to)
+        {
+            var recurrence = new RecurrenceEntity
+            {
+                PatternTypeId = (int)kind,
+                StartDate = pattern.StartDate,
+                EndDate = pattern.EndDate,
+                Properties = RecurrencePatternFactory.GetPatternData(kind, pattern)
+            };
+            return RecurrenceSharedBL.GetOccurenceList(recurrence, from, to);
+        }
+
+        static DateTime At9(int year, int month, int day)
+        {
+            return new DateTime(year, month, day, 9, 0, 0);
+        }
+
+        [Fact]
+        public void DailyEveryThreeDaysStopsAtTheEndDate()
+        {
+            var pattern = new PatternDaily(At9(2024, 1, 1), At9(2024, 1, 10)) { RegenEveryXDays = 3 };
+
+            var dates = Occurrences(RecurrencePattern.Daily, pattern, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+
+            Assert.Equal(new[] { At9(2024, 1, 1), At9(2024, 1, 4), At9(2024, 1, 7), At9(2024, 1, 10) }, dates);
+        }
+
+        [Fact]
+        public void WeeklyEveryOtherWeekOnWednesdayAndFridayStopsAfterTheCount()
+        {
+            var pattern = new PatternWeekly(At9(2024, 1, 3), 4) { RegenEveryXWeeks = 2, IsFriday = true };
+
+            var dates = Occurrences(RecurrencePattern.Weekly, pattern, new DateTime(2024, 1, 1), new DateTime(2024, 3, 31));
+
+            Assert.Equal(new[] { At9(2024, 1, 3), At9(2024, 1, 5), At9(2024, 1, 17), At9(2024, 1, 19) }, dates);
+        }
+
+        [Fact]
+        public void MonthlyOnTheLastFridayUntilTheEndDate()
+        {
+            var pattern = new PatternMonthly(At9(2024, 1, 26), new DateTime(2024, 4, 30))
+            {
+                RegenType = MonthlyType.OnCustomDateFormat,
+                SpecificDatePartOne = MonthlySpecificDatePartOne.Last,
+                SpecificDatePartTwo = MonthlySpecificDatePartTwo.Friday
+            };
+
+            var dates = Occurrences(RecurrencePattern.Monthly, pattern, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+
+            Assert.Equal(new[] { At9(2024, 1, 26), At9(2024, 2, 23), At9(2024, 3, 29), At9(2024, 4, 26) }, dates);
+        }
+
+        [Fact]
+        public void YearlyOnTheLeapDayFallsBackToTheTwentyEighth()
+        {
+            var pattern = new PatternYearly(At9(2024, 2, 29))
+            {
+                RegenType = YearlyType.OnSpecificDayOfYear,
+                RegenerateOnSpecificDateMonthValue = 2,
+                RegenerateOnSpecificDateDayValue = 29
+            };
+
+            var dates = Occurrences(RecurrencePattern.Yearly, pattern, new DateTime(2024, 1, 1), new DateTime(2028, 12, 31));
+
+            Assert.Equal(new[] { At9(2024, 2, 29), At9(2025, 2, 28), At9(2026, 2, 28), At9(2027, 2, 28), At9(2028, 2, 29) }, dates);
+        }
+
+        #endregion
+
+        #region Reports
+
+        static readonly Guid OrderObjectId = Guid.NewGuid();
+
+        static ReportFieldEntity ReportField(string codeName, ReportFieldUsage usage, int order, ReportGroupType? group = null, ReportSummaryType? summary = null)
+        {
+            var field = new FieldEntity { ID = Guid.NewGuid(), CodeName = codeName, DisplayName = codeName, FieldTypeID = 1, Object_ID = OrderObjectId };
+            return new ReportFieldEntity
+            {
+                ID = Guid.NewGuid(),
+                FieldID = field.ID,
+                Field = field,
+                FieldUsage = (int)usage,
+                FieldOrder = (short)order,
+                GroupOrder = (int?)group,
+                SummaryBitMask = (int?)summary
+            };
+        }
+
+        [Fact]
+        public void GroupByFieldsAreTheGroupLevelFieldsOfOneAxisInFieldOrder()
+        {
+            var report = new ReportEntity();
+            report.ReportField.Add(ReportField("Year", ReportFieldUsage.GroupLevel, 0, ReportGroupType.ByColumnGroup));
+            report.ReportField.Add(ReportField("City", ReportFieldUsage.GroupLevel, 2, ReportGroupType.ByRowGroup));
+            report.ReportField.Add(ReportField("Region", ReportFieldUsage.GroupLevel, 1, ReportGroupType.ByRowGroup));
+            report.ReportField.Add(ReportField("Amount", ReportFieldUsage.List, 0, ReportGroupType.ByRowGroup));
+
+            var rows = ReportSharedBL.GetGroupByFields(report, ReportGroupType.ByRowGroup);
+
+            Assert.Equal(new[] { "Region", "City" }, rows.Select(f => f.Field.CodeName));
+        }
+
+        #endregion
+
+
+        #region Permissions, ownership and franchising
+
+        static readonly Guid Here = Guid.NewGuid();
+        static readonly Guid Elsewhere = Guid.NewGuid();
+
+        static UserEntity User(string userName, int profileType, Guid? locationId, Guid? regionId = null)
+        {
+            var user = new UserEntity { ID = Guid.NewGuid(), Username = userName, LocationID = locationId ?? Elsewhere, Active = true };
+            user.UserProfile.Add(new UserProfileEntity { ID = Guid.NewGuid(), LocationID = locationId, RegionID = regionId, Profile = new ProfileEntity { ID = Guid.NewGuid(), ProfileTypeID = profileType } });
+            return user;
+        }
+
+        [Fact]
+        public void StaffGetTheirSitesPermissionBitsWhileOwnersGetEverything()
+        {
+            var permissions = new List<PermissionEntity>
+            {
+                new PermissionEntity { ID = Guid.NewGuid(), CodeName = "Contact", Permission_LocationID = Here, Permission_EffectiveBitMask = (int)(PermissionBits.View | PermissionBits.Edit) }
+            };
+
+            var staff = new PermissionBL(User("staff", 10, Here), permissions, null);
+            Assert.False(staff.IsOwner());
+            Assert.True(staff.CheckPermission("contact", PermissionBits.Edit, Here));
+            Assert.False(staff.CheckPermission("contact", PermissionBits.Delete, Here));
+            Assert.False(staff.CheckPermission("contact", PermissionBits.View, Elsewhere));
+
+            var owner = new PermissionBL(User("owner", 60, Here), permissions, null);
+            Assert.True(owner.IsOwner());
+            Assert.True(owner.CheckPermission("Contact", PermissionBits.Delete, Elsewhere));
+        }
+
+        static EntityCollection<RegionEntity> Regions(out RegionEntity parent, out RegionEntity child)
+        {
+            parent = new RegionEntity { ID = Guid.NewGuid(), RecordName = "North" };
+            parent.Location.Add(new LocationEntity { ID = Here });
+            child = new RegionEntity { ID = Guid.NewGuid(), RecordName = "North East", ParentID = parent.ID };
+            child.Location.Add(new LocationEntity { ID = Guid.NewGuid() });
+            child.Location.Add(new LocationEntity { ID = Guid.NewGuid() });
+            var other = new RegionEntity { ID = Guid.NewGuid(), RecordName = "South" };
+            other.Location.Add(new LocationEntity { ID = Elsewhere });
+            return new EntityCollection<RegionEntity> { parent, child, other };
+        }
+
+        [Fact]
+        public void RegionLocationsAreFoundDirectlyAndThroughSubRegions()
+        {
+            RegionEntity parent, child;
+            var regions = Regions(out parent, out child);
+
+            Assert.Same(child.Location, CommonFranchisingBL.FindRegionLocations(child.ID, regions));
+            Assert.Null(CommonFranchisingBL.FindRegionLocations(Guid.NewGuid(), regions));
+            Assert.Equal(new[] { Here }.Concat(child.Location.Select(l => l.ID)), CommonFranchisingBL.GetRegionLocationIds(parent.ID, regions));
+        }
+
+        [Fact]
+        public void StaffListKeepsActiveUsersOfTheAdminsSitesAndRegionsButNotSystemUsers()
+        {
+            RegionEntity parent, child;
+            var regions = Regions(out parent, out child);
+            var admin = new LogOnUserInfo { User = User("admin", 50, Here) };
+            var sameSite = User("anna", 10, Here);
+            var otherSite = User("bob", 10, Elsewhere);
+            var regional = User("ann-marie", 40, null, parent.ID);
+            var inactive = User("annette", 10, Here);
+            inactive.Active = false;
+            var publicUser = User("public", 10, Here);
+            publicUser.ID = SharedBLConstants.PublicUserId;
+            var users = new List<IUser> { sameSite, otherSite, regional, inactive, publicUser };
+
+            var visible = CommonOwnershipBL.FilterToOwner(true, null, users, admin, null, regions);
+            Assert.Equal(new[] { "anna", "ann-marie" }, visible.Select(u => u.Username));
+
+            var filtered = CommonOwnershipBL.FilterToOwner(true, "MARIE", users, admin, null, regions);
+            Assert.Equal(new[] { "ann-marie" }, filtered.Select(u => u.Username));
+        }
+
+        #endregion
+
         [Fact]
         public void EmailDomainCheckerRejectsThrowawayDomainsAndAddressesWithoutOne()
         {

@@ -12,7 +12,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'UserProfile'.<br/><br/></summary>
 	[Serializable]
-	public class UserProfileEntity : CommonEntityBase, ISerializable
+	public class UserProfileEntity : CommonEntityBase, ISerializable, IUserProfile
 	{
 		#region Class Member Declarations
 		private LocationEntity _location;
@@ -887,6 +887,16 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		public override int LLBLGenProEntityTypeValue
 		{
 			get { return (int)SyteVio.G4Client.DAL.EntityType.UserProfileEntity; }
+		}
+		#endregion
+
+		#region Custom Entity code
+
+		/// <summary>The profile of this user profile, as IUserProfile hands it on.</summary>
+		public IProfile MyProfile
+		{
+			get { return this.Profile; }
+			set { this.Profile = (ProfileEntity)value; }
 		}
 		#endregion
 	}
