@@ -13,5 +13,6 @@ namespace SyteVio.G4Client.G4Shared.SharedEnums
         Avg,
         Count,
         GroupConcat,
+        GroupConcat,
     }
 }
