@@ -13,6 +13,5 @@ namespace SyteVio.G4Client.G4Shared.SharedEnums
         Avg,
         Count,
         GroupConcat,
-        GroupConcat,
     }
 }
