@@ -421,7 +421,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				toReturn = (EntityCollectionBase2<TEntity>)Activator.CreateInstance(_collection.GetType(), new object[] { _collection.EntityFactoryToUse });
 			}
-			catch(MissingMethodException)
+			catch(Exception ex) when (ex is MissingMethodException || ex is System.Reflection.AmbiguousMatchException)
 			{
 				toReturn = (EntityCollectionBase2<TEntity>)Activator.CreateInstance(_collection.GetType());
 				toReturn.EntityFactoryToUse = _collection.EntityFactoryToUse;

@@ -121,8 +121,91 @@ namespace SyteVio.Tests
             Assert.Equal(new[] { "Region", "City" }, rows.Select(f => f.Field.CodeName));
         }
 
+        static DataTable Table(string name, string key, params object[][] rows)
+        {
+            var table = new DataTable(name);
+            if (key != null)
+                table.Columns.Add(key, rows.Length > 0 && rows[0][0] is int ? typeof(int) : typeof(string));
+            table.Columns.Add("Sum__FilterResult__Amount", typeof(double));
+            table.Columns.Add("Avg__FilterResult__Amount", typeof(double));
+            foreach (var row in rows)
+                table.Rows.Add(row);
+            return table;
+        }
+
+        [Fact]
+        public void MatrixTableCrossesRowAndColumnGroupsWithTotalsAndAverages()
+        {
+            var report = new ReportEntity();
+            var amount = ReportField("Amount", ReportFieldUsage.List, 0);
+            report.ReportField.Add(amount);
+            var summary = ReportField("Amount", ReportFieldUsage.Summary, 0, null, ReportSummaryType.Total | ReportSummaryType.Average);
+            summary.Field = amount.Field;
+            report.ReportField.Add(summary);
+            report.ReportField.Add(ReportField("Region", ReportFieldUsage.GroupLevel, 1, ReportGroupType.ByRowGroup));
+            report.ReportField.Add(ReportField("Year", ReportFieldUsage.GroupLevel, 2, ReportGroupType.ByColumnGroup));
+
+            var data = new DataSet();
+            data.Tables.Add(Table("GroupSummary0", "Region", new object[] { "East", 300.0, 150.0 }, new object[] { "West", 50.0, 50.0 }));
+            data.Tables.Add(Table("ColumnGroupSummary0", "Year", new object[] { 2023, 150.0, 75.0 }, new object[] { 2024, 200.0, 100.0 }));
+            data.Tables.Add(Table("MatrixSummary00_0", "Year", new object[] { 2023, 100.0, 100.0 }, new object[] { 2024, 200.0, 200.0 }));
+            data.Tables.Add(Table("MatrixSummary00_1", "Year", new object[] { 2023, 50.0, 50.0 }));
+            data.Tables.Add(Table("ReportSummary", null, new object[] { 350.0, 87.5 }));
+
+            var expert = new MatrixReportDataExpert(new EntityCollection<LocationEntity>(), new List<IUser>(), new Dictionary<Guid, string>());
+            using (var generator = new MatrixReportDataTableGeneratorBL(report, data, id => null, (o, f, c) => null, expert))
+            {
+                DataTable matrix = generator.MatrixDataTable;
+
+                Assert.Equal(new[] { "RowGroupLevel1", "SummaryDescription", "Level1Row0", "Level1Row1", "GrandTotal" },
+                    matrix.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "2023", "2024" }, new[] { matrix.Columns["Level1Row0"].Caption, matrix.Columns["Level1Row1"].Caption });
+                var rows = matrix.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList();
+                Assert.Equal(new[]
+                {
+                    "East|Sum of Amount|100|200|300",
+                    "|Average Amount|100|200|150",
+                    "West|Sum of Amount|50||50",
+                    "|Average Amount|50||50",
+                    "Grand Total|Sum of Amount|150|200|350",
+                    "|Average Amount|75|100|87.5"
+                }, rows);
+            }
+        }
+
         #endregion
 
+        #region Templating
+
+        static TemplateTagEntity Tag(string tag, string function, params string[] paramTypes)
+        {
+            var entity = new TemplateTagEntity { ID = Guid.NewGuid(), Tag = tag, TagFunction = function };
+            for (int i = 0; i < paramTypes.Length; i++)
+                entity.TemplateTagParam.Add(new TemplateTagParamEntity { ID = Guid.NewGuid(), ParamName = "p" + i, ParamType = paramTypes[i] });
+            return entity;
+        }
+
+        [Fact]
+        public void TemplateTagsAreValidatedAgainstTheirDefinitionsAndParsedToValues()
+        {
+            var tags = new EntityCollection<TemplateTagEntity>
+            {
+                Tag("AddDays(n)", "AddDays", "System.Decimal"),
+                Tag("Len(str)", "Len", "System.String")
+            };
+
+            Assert.False(TemplatingSharedBL.ValidateTag("Unknown(1)", tags));
+            Assert.False(TemplatingSharedBL.ValidateTag("Len()", tags));
+
+            Assert.True(TemplatingSharedBL.ValidateTag("Len(\"abcd\")", tags));
+            Assert.Equal("4", TemplatingSharedBL.ParseTags("Len(\"abcd\")", TemplatingSharedBL.ParamValue, tags, null));
+
+            Assert.True(TemplatingSharedBL.ValidateTag("AddDays(5)", tags));
+            Assert.Equal("DateAdd(day,5,[dbo].[DateOnly](getdate()))",
+                TemplatingSharedBL.ParseTags("AddDays(5)", TemplatingSharedBL.ParamValue, tags, 2, true));
+        }
+
+        #endregion
 
         #region Permissions, ownership and franchising
 
