@@ -40,11 +40,38 @@ namespace SyteVio.Tests
         [Fact]
         public void ApiClientLogsInQueriesAndLogsOut()
         {
-            var gateway = new FakeGateway();
-            var host = new ServiceHost(gateway, new Uri("http://127.0.0.1:18931/G4ServiceGateway"));
-            host.AddServiceEndpoint(typeof(IG4ServiceGatewaySyteVio), new BasicHttpBinding(), "");
-            host.Open();
-            try
+            // Mono's WCF leaves an ambient transaction on the thread that opens and calls: the test runs on a
+            // thread of its own, so that later tests see none.
+            OnOwnThread(() =>
+            {
+                var gateway = new FakeGateway();
+                var host = new ServiceHost(gateway, new Uri("http://127.0.0.1:18931/G4ServiceGateway"));
+                host.AddServiceEndpoint(typeof(IG4ServiceGatewaySyteVio), new BasicHttpBinding(), "");
+                host.Open();
+                MonoWebConfiguration.KeepAppConfig();
+                try
+                {
+                    Calls(gateway);
+                }
+                finally
+                {
+                    host.Close();
+                }
+            });
+        }
+
+        static void OnOwnThread(Action action)
+        {
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() => { try { action(); } catch (Exception e) { failure = e; } });
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        static void Calls(FakeGateway gateway)
+        {
             {
                 var client = new APIClientSyteVio("u", "p", true);
                 IG4ServiceGatewaySyteVio proxy = client.Login();
@@ -54,10 +81,6 @@ namespace SyteVio.Tests
                 Assert.Equal("S-1", client.LoginResult.SessionID);
                 client.Logout();
                 Assert.Equal(LoginState.ErrorOccurred, client.LoginState);
-            }
-            finally
-            {
-                host.Close();
             }
         }
     }
