@@ -203,7 +203,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public IEntityFactory2 EntityFactoryToUse
 		{
-			get { return _entityFactoryToUse; }
+			get { return _entityFactoryToUse ?? (_entityFactoryToUse = typeof(TEntity).IsAbstract ? null : ((IEntity2)Activator.CreateInstance(typeof(TEntity))).GetEntityFactory()); }
 			set { _entityFactoryToUse = value; }
 		}
 

@@ -1,0 +1,192 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL;
+using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Server.G4ServiceInterface;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>
+    /// The DAL as DBService uses it, against the SQL Server stand-in that .ci/run starts (App.config's
+    /// Main.ConnectionString): a logged-on user's session on the operation context, and 006's G4DataAdapter,
+    /// which loads the organization's cached metadata from the database and saves through the change monitor.
+    /// </summary>
+    public class EndToEndSqlServerTests
+    {
+        static EndToEndSqlServerTests()
+        {
+            MonoWebConfiguration.KeepAppConfig();
+        }
+
+        /// <summary>
+        /// As DBService's background threads do (ScheduledWorkFlowManager, WorkflowEngineService): an operation context on a
+        /// client channel that is never called (under Mono, the [NetDataContract] operations of IDBService break the building
+        /// of a client runtime: the gateway contract stands in), carrying the session of a user of a new organization, so every test loads
+        /// its own organization cache.
+        /// </summary>
+        private sealed class ServerSession : IDisposable
+        {
+            private readonly ChannelFactory<IG4ServiceGatewaySyteVio> _factory;
+            public readonly SessionInfo Session;
+
+            public ServerSession()
+            {
+                _factory = new ChannelFactory<IG4ServiceGatewaySyteVio>(new BasicHttpBinding(), new EndpointAddress("http://localhost/DBManager"));
+                OperationContext.Current = new OperationContext((IContextChannel)_factory.CreateChannel());
+                var user = new UserEntity(Guid.NewGuid()) { Username = "ann" };
+                Session = SessionInfo.GetSession(Guid.NewGuid().ToString());
+                Session.OrganizationId = Guid.NewGuid();
+                Session.DBName = "G4Template";
+                Session.User = user;
+                Session.UserId = user.ID;
+                Session.IsOwner = true;
+                Session.PrimaryLocationId = Guid.NewGuid();
+                SessionInfo.AddToOperationContext(Session);
+            }
+
+            public void Dispose()
+            {
+                OperationContext.Current = null;
+                SessionInfo.RemoveSession(Session.SessionId);
+                OrganizationData.RemoveOrganizationData(Session.OrganizationId);
+                _factory.Abort();
+            }
+        }
+
+        private static AccountEntity NewAccount(string name, Guid locationId, params string[] opportunities)
+        {
+            var account = new AccountEntity { Name = name, RecordName = name, LocationId = locationId, AnnualRevenue = 1250000.50m };
+            foreach (string opportunity in opportunities)
+            {
+                account.Opportunity.Add(new OpportunityEntity { Name = opportunity, RecordName = opportunity, LocationId = locationId, EstimatedValue = 99.95m });
+            }
+            return account;
+        }
+
+        [Fact]
+        public void AnAccountWithItsOpportunitiesIsSavedFetchedAndDeleted()
+        {
+            using (var server = new ServerSession())
+            {
+                AccountEntity account = NewAccount("Acme " + Guid.NewGuid(), Guid.NewGuid(), "Renewal", "Upsell");
+                using (var adapter = new G4DataAdapter())
+                {
+                    Assert.True(adapter.SaveEntity(account, true, true));
+                }
+
+                var fetched = new AccountEntity(account.ID);
+                using (var adapter = new G4DataAdapter())
+                {
+                    Assert.True(adapter.FetchEntity(fetched, new PrefetchPath2((int)EntityType.AccountEntity) { AccountEntity.PrefetchPathOpportunity }));
+                }
+                Assert.Equal(account.Name, fetched.Name);
+                Assert.Equal(1250000.50m, fetched.AnnualRevenue);
+                Assert.Equal(server.Session.UserId, fetched.CreatedByUserID);
+                Assert.Equal(server.Session.UserId, fetched.ModifiedByUserID);
+                Assert.True(Math.Abs((fetched.CreatedDate - DateTime.UtcNow).TotalMinutes) < 5);
+                Assert.NotNull(fetched.RowVersion);
+                Assert.Equal(new[] { "Renewal", "Upsell" }, fetched.Opportunity.Select(o => o.Name).OrderBy(n => n));
+                Assert.All(fetched.Opportunity, o => Assert.Equal(account.ID, o.AccountId));
+
+                fetched.Name = "Acme renamed";
+                using (var adapter = new G4DataAdapter())
+                {
+                    Assert.True(adapter.SaveEntity(fetched, true, false));
+                    var reread = new AccountEntity(account.ID);
+                    Assert.True(adapter.FetchEntity(reread));
+                    Assert.Equal("Acme renamed", reread.Name);
+
+                    foreach (OpportunityEntity opportunity in fetched.Opportunity.ToList())
+                    {
+                        Assert.True(adapter.DeleteEntity(opportunity));
+                    }
+                    Assert.True(adapter.DeleteEntity(fetched));
+                    Assert.False(adapter.FetchEntity(new AccountEntity(account.ID)));
+                    var left = new EntityCollection<OpportunityEntity>();
+                    adapter.FetchEntityCollection(left, new RelationPredicateBucket(OpportunityFields.AccountId == account.ID));
+                    Assert.Empty(left);
+                }
+            }
+        }
+
+        [Fact]
+        public void OpportunitiesAreFetchedThroughTheAccountRelationByAPredicateOnTheAccount()
+        {
+            using (new ServerSession())
+            {
+                Guid locationId = Guid.NewGuid();
+                AccountEntity wanted = NewAccount("Globex " + Guid.NewGuid(), locationId, "Alpha", "Beta");
+                AccountEntity other = NewAccount("Initech " + Guid.NewGuid(), locationId, "Gamma");
+                using (var adapter = new G4DataAdapter())
+                {
+                    adapter.SaveEntity(wanted, false, true);
+                    adapter.SaveEntity(other, false, true);
+
+                    var bucket = new RelationPredicateBucket(AccountFields.Name == wanted.Name & OpportunityFields.LocationId == locationId);
+                    bucket.Relations.Add(OpportunityEntity.Relations.AccountEntityUsingAccountId);
+                    var opportunities = new EntityCollection<OpportunityEntity>();
+                    adapter.FetchEntityCollection(opportunities, bucket, 0, new SortExpression(OpportunityFields.Name | SortOperator.Descending),
+                        new PrefetchPath2((int)EntityType.OpportunityEntity) { OpportunityEntity.PrefetchPathAccount });
+
+                    Assert.Equal(new[] { "Beta", "Alpha" }, opportunities.Select(o => o.Name));
+                    Assert.All(opportunities, o => Assert.Equal(wanted.Name, o.Account.Name));
+                }
+            }
+        }
+
+        [Fact]
+        public void SavingARecordWritesItsOfflineChangeRowsAndDeletingItBeforeTheSyncRemovesThem()
+        {
+            var offlineDb = new OfflineDBEntity(Guid.NewGuid()) { LastSync = DateTime.UtcNow.AddDays(-1) };
+            var accountObject = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = "Account", PluralName = "Accounts", SchemaName = "Custom", TableName = "Account",
+                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
+                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
+                EnableSocialSharing = false, IsPage = false
+            };
+            using (new ServerSession())
+            using (var adapter = new G4DataAdapter())
+            {
+                adapter.SaveEntity(offlineDb);
+                adapter.SaveEntity(accountObject);
+            }
+
+            // A new organization session loads the objects and offline databases that now exist.
+            using (new ServerSession())
+            using (var adapter = new G4DataAdapter())
+            {
+                AccountEntity account = NewAccount("Offline " + Guid.NewGuid(), Guid.NewGuid());
+                adapter.SaveEntity(account);
+
+                var changes = new EntityCollection<DataChangeOfflineEntity>();
+                adapter.FetchEntityCollection(changes, new RelationPredicateBucket(DataChangeOfflineFields.RecordID == account.ID));
+                DataChangeOfflineEntity change = Assert.Single(changes);
+                Assert.Equal("Account", change.TableName);
+                Assert.Equal((int)cObjectState.Created, change.Status);
+                var links = new EntityCollection<DataChangeOffline_OfflineDBEntity>();
+                adapter.FetchEntityCollection(links, new RelationPredicateBucket(
+                    DataChangeOffline_OfflineDBFields.DataChangeOfflineID == change.ID & DataChangeOffline_OfflineDBFields.OfflineDBID == offlineDb.ID));
+                Assert.Equal((int)cObjectState.Created, Assert.Single(links).Status);
+
+                // By key, as a client asks: the adapter fetches the row first.
+                adapter.DeleteEntity(new AccountEntity(account.ID));
+
+                changes.Clear();
+                adapter.FetchEntityCollection(changes, new RelationPredicateBucket(DataChangeOfflineFields.RecordID == account.ID));
+                Assert.Empty(changes);
+                links.Clear();
+                adapter.FetchEntityCollection(links, new RelationPredicateBucket(DataChangeOffline_OfflineDBFields.DataChangeOfflineID == change.ID));
+                Assert.Empty(links);
+
+                adapter.DeleteEntity(accountObject);
+                adapter.DeleteEntity(offlineDb);
+            }
+        }
+    }
+}
