@@ -1,0 +1,28 @@
+using System;
+using System.ServiceModel;
+using System.Threading;
+using SyteVio.G4Client.DBManager;
+
+namespace SyteVio.G4Client.DBServiceHost
+{
+    /// <summary>
+    /// Does the part of the web host: opens DBService on the endpoints of App.config and keeps it open until
+    /// the process is stopped.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            var stopped = new ManualResetEvent(false);
+            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stopped.Set(); };
+            using (var host = new ServiceHost(typeof(DBService)))
+            {
+                host.Open();
+                foreach (var endpoint in host.Description.Endpoints)
+                    Console.WriteLine("DBService listening on " + endpoint.Address);
+                stopped.WaitOne();
+                host.Close();
+            }
+        }
+    }
+}
