@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -13,7 +12,8 @@ namespace SyteVio
     /// instead of the DataContractSerializer, so that the CLR types of the values (entities,
     /// entity collections, predicate buckets) travel with them and come back as the same types.
     /// Used by both the client data service contract (IDBService) and the platform contract
-    /// (IPlatformService), on the service and on the client side of the channel.
+    /// (IPlatformService), on the service and on the client side of the channel. The operation's
+    /// formatter is replaced, which both .NET and Mono use.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
     public class NetDataContractAttribute : Attribute, IOperationBehavior, IContractBehavior
@@ -24,12 +24,16 @@ namespace SyteVio
 
         public void ApplyClientBehavior(OperationDescription description, ClientOperation proxy)
         {
-            ReplaceDataContractSerializerOperationBehavior(description);
+            proxy.SerializeRequest = true;
+            proxy.DeserializeReply = true;
+            proxy.Formatter = new NetDataContractFormatter(description);
         }
 
         public void ApplyDispatchBehavior(OperationDescription description, DispatchOperation dispatch)
         {
-            ReplaceDataContractSerializerOperationBehavior(description);
+            dispatch.DeserializeRequest = true;
+            dispatch.SerializeReply = true;
+            dispatch.Formatter = new NetDataContractFormatter(description);
         }
 
         public void Validate(OperationDescription description)
@@ -45,7 +49,11 @@ namespace SyteVio
         {
             foreach (OperationDescription description in contractDescription.Operations)
             {
-                ReplaceDataContractSerializerOperationBehavior(description);
+                foreach (ClientOperation operation in clientRuntime.Operations)
+                {
+                    if (operation.Name == description.Name)
+                        ApplyClientBehavior(description, operation);
+                }
             }
         }
 
@@ -53,7 +61,11 @@ namespace SyteVio
         {
             foreach (OperationDescription description in contractDescription.Operations)
             {
-                ReplaceDataContractSerializerOperationBehavior(description);
+                foreach (DispatchOperation operation in dispatchRuntime.Operations)
+                {
+                    if (operation.Name == description.Name)
+                        ApplyDispatchBehavior(description, operation);
+                }
             }
         }
 
@@ -61,37 +73,113 @@ namespace SyteVio
         {
         }
 
-        private static void ReplaceDataContractSerializerOperationBehavior(OperationDescription description)
+        /// <summary>
+        /// Writes the body of a request as an element named after the operation holding each input
+        /// part, and a reply as the operation's response element holding the return value and the
+        /// out parts, every part through a NetDataContractSerializer.
+        /// </summary>
+        private class NetDataContractFormatter : IClientMessageFormatter, IDispatchMessageFormatter
         {
-            DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>();
-            if (dataContractBehavior is NetDataContractSerializerOperationBehavior)
-            {
-                return;
-            }
-            // Mono's contract description holds no DataContractSerializerOperationBehavior, so the
-            // behavior is added even when there is none to replace.
-            if (dataContractBehavior != null)
-            {
-                description.Behaviors.Remove(dataContractBehavior);
-            }
-            description.Behaviors.Add(new NetDataContractSerializerOperationBehavior(description));
-        }
+            private readonly OperationDescription _operation;
 
-        /// <summary>The operation behavior that hands out a NetDataContractSerializer for every message part.</summary>
-        public class NetDataContractSerializerOperationBehavior : DataContractSerializerOperationBehavior
-        {
-            public NetDataContractSerializerOperationBehavior(OperationDescription operation) : base(operation)
+            public NetDataContractFormatter(OperationDescription operation)
             {
+                _operation = operation;
             }
 
-            public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+            private MessageDescription Request { get { return _operation.Messages[0]; } }
+
+            private MessageDescription Reply { get { return _operation.Messages.Count > 1 ? _operation.Messages[1] : null; } }
+
+            public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
             {
-                return new NetDataContractSerializer(name, ns);
+                return Message.CreateMessage(messageVersion, Request.Action, new PartsWriter(this, Request, null, parameters, false));
             }
 
-            public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
+            public object DeserializeReply(Message message, object[] parameters)
             {
-                return new NetDataContractSerializer(name, ns);
+                return ReadParts(message, Reply, parameters, true);
+            }
+
+            public void DeserializeRequest(Message message, object[] parameters)
+            {
+                ReadParts(message, Request, parameters, false);
+            }
+
+            public Message SerializeReply(MessageVersion messageVersion, object[] parameters, object result)
+            {
+                return Message.CreateMessage(messageVersion, Reply.Action, new PartsWriter(this, Reply, result, parameters, true));
+            }
+
+            // .NET hands the formatter the inputs or the outputs alone; Mono's client hands it every
+            // parameter of the method, where a part stands at its parameter's position.
+            private int Position(object[] parameters, MessagePartDescription part, bool output)
+            {
+                var parameterInfos = _operation.SyncMethod == null ? null : _operation.SyncMethod.GetParameters();
+                if (parameterInfos == null || parameters.Length != parameterInfos.Length)
+                    return part.Index;
+                int partIndex = -1;
+                for (int i = 0; i < parameterInfos.Length; i++)
+                {
+                    bool counts = output ? parameterInfos[i].ParameterType.IsByRef : !parameterInfos[i].IsOut;
+                    if (counts && ++partIndex == part.Index)
+                        return i;
+                }
+                return part.Index;
+            }
+
+            private object ReadParts(Message message, MessageDescription description, object[] parameters, bool output)
+            {
+                object result = null;
+                if (message.IsEmpty || description == null)
+                    return null;
+                XmlDictionaryReader reader = message.GetReaderAtBodyContents();
+                reader.ReadStartElement(description.Body.WrapperName, description.Body.WrapperNamespace);
+                if (description.Body.ReturnValue != null)
+                    result = ReadPart(reader, description.Body.ReturnValue);
+                foreach (MessagePartDescription part in description.Body.Parts)
+                    parameters[Position(parameters, part, output)] = ReadPart(reader, part);
+                return result;
+            }
+
+            private static object ReadPart(XmlDictionaryReader reader, MessagePartDescription part)
+            {
+                reader.MoveToContent();
+                return new NetDataContractSerializer(part.Name, part.Namespace).ReadObject(reader, false);
+            }
+
+            private class PartsWriter : BodyWriter
+            {
+                private readonly NetDataContractFormatter _formatter;
+                private readonly MessageDescription _description;
+                private readonly object _result;
+                private readonly object[] _parameters;
+                private readonly bool _output;
+
+                public PartsWriter(NetDataContractFormatter formatter, MessageDescription description, object result, object[] parameters, bool output)
+                    : base(true)
+                {
+                    _formatter = formatter;
+                    _description = description;
+                    _result = result;
+                    _parameters = parameters;
+                    _output = output;
+                }
+
+                protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
+                {
+                    writer.WriteStartElement(_description.Body.WrapperName, _description.Body.WrapperNamespace);
+                    if (_description.Body.ReturnValue != null)
+                        WritePart(writer, _description.Body.ReturnValue, _result);
+                    foreach (MessagePartDescription part in _description.Body.Parts)
+                        WritePart(writer, part, _parameters[_formatter.Position(_parameters, part, _output)]);
+                    writer.WriteEndElement();
+                }
+
+                private static void WritePart(XmlDictionaryWriter writer, MessagePartDescription part, object value)
+                {
+                    new NetDataContractSerializer(part.Name, part.Namespace).WriteObject(writer, value);
+                }
             }
         }
     }

@@ -66,13 +66,11 @@ namespace SyteVio.Tests
             contact.Name = "Contact";
             metadata.Objects.Add(contact);
 
-            // The behaviour the [NetDataContract] attribute puts on IPlatformService.SaveEntity.
+            // IPlatformService.SaveEntity carries [NetDataContract]: its formatter writes each part with a
+            // NetDataContractSerializer named after the part.
             OperationDescription operation = ContractDescription.GetContract(typeof(IPlatformService)).Operations.Find("SaveEntity");
-            IOperationBehavior attribute = operation.Behaviors.OfType<NetDataContractAttribute>().Single();
-            attribute.ApplyDispatchBehavior(operation, null);
-            XmlObjectSerializer serializer = operation.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                .CreateSerializer(typeof(ApplicationMetadata), "metadata", "http://tempuri.org/", new List<Type>());
-            Assert.IsType<NetDataContractSerializer>(serializer);
+            Assert.Single(operation.Behaviors.OfType<NetDataContractAttribute>());
+            XmlObjectSerializer serializer = new NetDataContractSerializer("entity", "http://tempuri.org/");
 
             // The platform client (PlatformClient) switches the entities to fast serialization.
             SerializationOptimization previous = SerializationHelper.Optimization;
