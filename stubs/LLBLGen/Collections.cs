@@ -346,6 +346,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			});
 		}
 
+		/// <summary>Sorts the contents on a property of the entities, with the comparer given or the values' own order.</summary>
+		public void Sort(string propertyName, ListSortDirection direction, IComparer comparer)
+		{
+			PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(TEntity))[propertyName];
+			Contents.Sort(delegate(TEntity a, TEntity b)
+			{
+				object x = property.GetValue(a), y = property.GetValue(b);
+				int result = comparer != null ? comparer.Compare(x, y) : SortClause.CompareValues(x, y);
+				return direction == ListSortDirection.Ascending ? result : -result;
+			});
+		}
+
 		/// <summary>Sorts the contents with a sort expression.</summary>
 		public void Sort(ISortExpression sorter)
 		{

@@ -225,7 +225,7 @@ namespace SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL
 
 
             // Link rows are prefetched so each entry's statuses can be read without another fetch.
-            PrefetchPath2 prefetch = new PrefetchPath2(EntityType.DataChangeOfflineEntity);
+            PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.DataChangeOfflineEntity);
             prefetch.Add(DataChangeOfflineEntity.PrefetchPathDataChangeOffline_OfflineDB);
             
             changes = (EntityCollection<DataChangeOfflineEntity>) sourceDbService.FetchEntityCollection(
