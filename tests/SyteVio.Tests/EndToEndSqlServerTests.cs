@@ -6,7 +6,7 @@ using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Server.G4ServiceInterface;
+using SyteVio.G4Client.DBManager;
 using Xunit;
 
 namespace SyteVio.Tests
@@ -25,18 +25,17 @@ namespace SyteVio.Tests
 
         /// <summary>
         /// As DBService's background threads do (ScheduledWorkFlowManager, WorkflowEngineService): an operation context on a
-        /// client channel that is never called (under Mono, the [NetDataContract] operations of IDBService break the building
-        /// of a client runtime: the gateway contract stands in), carrying the session of a user of a new organization, so every test loads
+        /// client channel that is never called, carrying the session of a user of a new organization, so every test loads
         /// its own organization cache.
         /// </summary>
         private sealed class ServerSession : IDisposable
         {
-            private readonly ChannelFactory<IG4ServiceGatewaySyteVio> _factory;
+            private readonly ChannelFactory<IDBService> _factory;
             public readonly SessionInfo Session;
 
             public ServerSession()
             {
-                _factory = new ChannelFactory<IG4ServiceGatewaySyteVio>(new BasicHttpBinding(), new EndpointAddress("http://localhost/DBManager"));
+                _factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress("http://localhost/DBManager"));
                 OperationContext.Current = new OperationContext((IContextChannel)_factory.CreateChannel());
                 var user = new UserEntity(Guid.NewGuid()) { Username = "ann" };
                 Session = SessionInfo.GetSession(Guid.NewGuid().ToString());
