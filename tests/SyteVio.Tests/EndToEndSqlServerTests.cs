@@ -138,8 +138,15 @@ namespace SyteVio.Tests
             }
         }
 
+        private static DataChangeOfflineEntity FindOfflineChange(G4DataAdapter adapter, Guid recordId)
+        {
+            var changes = new EntityCollection<DataChangeOfflineEntity>();
+            adapter.FetchEntityCollection(changes, new RelationPredicateBucket(DataChangeOfflineFields.RecordID == recordId));
+            return changes.SingleOrDefault();
+        }
+
         [Fact]
-        public void SavingARecordWritesItsOfflineChangeRowsAndDeletingItBeforeTheSyncRemovesThem()
+        public void OfflineChangeRowsAreWrittenOnSaveAndSettledOnDelete()
         {
             var offlineDb = new OfflineDBEntity(Guid.NewGuid()) { LastSync = DateTime.UtcNow.AddDays(-1) };
             var accountObject = new ObjectEntity(Guid.NewGuid())
@@ -149,11 +156,15 @@ namespace SyteVio.Tests
                 EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
                 EnableSocialSharing = false, IsPage = false
             };
+            AccountEntity synced = NewAccount("Synced " + Guid.NewGuid(), Guid.NewGuid());
             using (new ServerSession())
             using (var adapter = new G4DataAdapter())
             {
                 adapter.SaveEntity(offlineDb);
                 adapter.SaveEntity(accountObject);
+                // This organization's cache was loaded before the object and the offline database existed.
+                adapter.SaveEntity(synced);
+                Assert.Null(FindOfflineChange(adapter, synced.ID));
             }
 
             // A new organization session loads the objects and offline databases that now exist.
@@ -163,25 +174,31 @@ namespace SyteVio.Tests
                 AccountEntity account = NewAccount("Offline " + Guid.NewGuid(), Guid.NewGuid());
                 adapter.SaveEntity(account);
 
-                var changes = new EntityCollection<DataChangeOfflineEntity>();
-                adapter.FetchEntityCollection(changes, new RelationPredicateBucket(DataChangeOfflineFields.RecordID == account.ID));
-                DataChangeOfflineEntity change = Assert.Single(changes);
+                DataChangeOfflineEntity change = FindOfflineChange(adapter, account.ID);
                 Assert.Equal("Account", change.TableName);
+                Assert.Equal(accountObject.ID, change.Object_ID);
                 Assert.Equal((int)cObjectState.Created, change.Status);
                 var links = new EntityCollection<DataChangeOffline_OfflineDBEntity>();
                 adapter.FetchEntityCollection(links, new RelationPredicateBucket(
                     DataChangeOffline_OfflineDBFields.DataChangeOfflineID == change.ID & DataChangeOffline_OfflineDBFields.OfflineDBID == offlineDb.ID));
                 Assert.Equal((int)cObjectState.Created, Assert.Single(links).Status);
 
-                // By key, as a client asks: the adapter fetches the row first.
+                // By key, as a client asks: the adapter fetches the row first. Created and not yet synced: the rows go.
                 adapter.DeleteEntity(new AccountEntity(account.ID));
 
-                changes.Clear();
-                adapter.FetchEntityCollection(changes, new RelationPredicateBucket(DataChangeOfflineFields.RecordID == account.ID));
-                Assert.Empty(changes);
+                Assert.Null(FindOfflineChange(adapter, account.ID));
                 links.Clear();
                 adapter.FetchEntityCollection(links, new RelationPredicateBucket(DataChangeOffline_OfflineDBFields.DataChangeOfflineID == change.ID));
                 Assert.Empty(links);
+
+                // A record the offline databases already hold is marked Changed, then Deleted.
+                var stored = new AccountEntity(synced.ID);
+                adapter.FetchEntity(stored);
+                stored.Name = "Synced renamed";
+                adapter.SaveEntity(stored);
+                Assert.Equal((int)cObjectState.Changed, FindOfflineChange(adapter, synced.ID).Status);
+                adapter.DeleteEntity(new AccountEntity(synced.ID));
+                Assert.Equal((int)cObjectState.Deleted, FindOfflineChange(adapter, synced.ID).Status);
 
                 adapter.DeleteEntity(accountObject);
                 adapter.DeleteEntity(offlineDb);
