@@ -1272,3 +1272,24 @@ CREATE TABLE [G4Platform].[User].[User] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- Tables no entity maps that log-on's organization lookup (LogOnDBService.GetOrganizationInfo) joins, with the
+-- columns it names; the ids of DBManager follow Organization.DBManagerId.
+CREATE TABLE [G4Platform].[dbo].[UserOrganization] (
+	[UserID] uniqueidentifier NOT NULL,
+	[OrganizationId] uniqueidentifier NOT NULL,
+	PRIMARY KEY ([UserID], [OrganizationId])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[DBManager] (
+	[ID] int NOT NULL,
+	[Address] nvarchar(255) NOT NULL,
+	[ServerId] int NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[Server] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(128) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
