@@ -1272,12 +1272,14 @@ CREATE TABLE [G4Platform].[User].[User] (
 	PRIMARY KEY ([ID])
 )
 GO
--- Tables no entity maps that log-on's organization lookup (LogOnDBService.GetOrganizationInfo) joins, with the
--- columns it names; the ids of DBManager follow Organization.DBManagerId.
+-- Tables no entity maps, with the columns that the raw SQL of log-on (LogOnDBService: the organization lookup, the
+-- member credits of a log-on) and of user set-up (UserServiceDBService, Signup) names; the ids of DBManager follow
+-- Organization.DBManagerId, amounts the decimal(9,2) of the credit SQL. Ids and dates those inserts leave out default.
 CREATE TABLE [G4Platform].[dbo].[UserOrganization] (
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
 	[UserID] uniqueidentifier NOT NULL,
 	[OrganizationId] uniqueidentifier NOT NULL,
-	PRIMARY KEY ([UserID], [OrganizationId])
+	PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [G4Platform].[dbo].[DBManager] (
@@ -1290,6 +1292,32 @@ GO
 CREATE TABLE [G4Platform].[dbo].[Server] (
 	[ID] int NOT NULL,
 	[Name] nvarchar(128) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[Credit] (
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
+	[UserID] uniqueidentifier NOT NULL,
+	[OrganizationID] uniqueidentifier NOT NULL,
+	[Amount] decimal(9,2) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[CreditSetup] (
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
+	[OrganizationID] uniqueidentifier NOT NULL,
+	[Type] int NOT NULL,
+	[CreditAmount] decimal(9,2) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[CreditHistory] (
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
+	[UserID] uniqueidentifier NOT NULL,
+	[OrganizationID] uniqueidentifier NOT NULL,
+	[Amount] decimal(9,2) NOT NULL,
+	[CreditSetupID] uniqueidentifier NOT NULL,
+	[TransactionDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	PRIMARY KEY ([ID])
 )
 GO
