@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.Linq;
-using System.Reflection;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.EntityClasses;
@@ -13,17 +11,9 @@ namespace SyteVio.Tests
     /// <summary>Part 005: the client DAL's own rules, without a database.</summary>
     public class Dal005Tests
     {
-        // Under Mono the first use of System.Web.HttpRuntime (SessionInfo's cache, reached by every entity) makes
-        // System.Web's configuration system the process-wide one; in the test host, which has no entry assembly,
-        // that system no longer finds the test assembly's config, and later WCF client lookups in other tests fail.
-        // HttpRuntime is started once here and the client configuration system put back.
         static Dal005Tests()
         {
-            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object saved = configSystem == null ? null : configSystem.GetValue(null);
-            GC.KeepAlive(System.Web.HttpRuntime.Cache);
-            if (configSystem != null)
-                configSystem.SetValue(null, saved);
+            MonoWebConfiguration.KeepAppConfig();
         }
 
         public Dal005Tests()
