@@ -201,9 +201,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 		void IEntityCollectionInternals.SetContainingEntityFromStream(IEntity2 containingEntity) { _containingEntity = containingEntity; }
 
+		/// <summary>The factory given to the collection, or else the one of its concrete entity type.</summary>
 		public IEntityFactory2 EntityFactoryToUse
 		{
-			get { return _entityFactoryToUse; }
+			get
+			{
+				if(_entityFactoryToUse == null && !typeof(TEntity).IsAbstract && typeof(TEntity).GetConstructor(Type.EmptyTypes) != null)
+				{
+					_entityFactoryToUse = ((IEntity2)Activator.CreateInstance(typeof(TEntity))).GetEntityFactory();
+				}
+				return _entityFactoryToUse;
+			}
 			set { _entityFactoryToUse = value; }
 		}
 
