@@ -9,7 +9,6 @@ using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DBManager;
-using SD.LLBLGen.Pro.QuerySpec;
 using SyteVio.G4Client.DAL.HelperClasses;
 using System.IO;
 using System.Data;

@@ -11,7 +11,6 @@ using System.Web.Security;
 using System.Transactions;
 using System.Security;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.QuerySpec;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;

@@ -7,7 +7,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using System.Transactions;
-using SD.LLBLGen.Pro.QuerySpec;
 using MsSql = Microsoft.SqlServer;
 using System.Web;
 using SyteVio.G4Client.DBManager.DataDefinition;

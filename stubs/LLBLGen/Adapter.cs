@@ -639,6 +639,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			FetchEntityCollection(collectionToFill, filterBucket, 0, null, null, null, 0, 0);
 		}
 
+		public void FetchEntityCollection(IEntityCollection2 collectionToFill, ExcludeIncludeFieldsList excludedIncludedFields, IRelationPredicateBucket filterBucket)
+		{
+			FetchEntityCollection(collectionToFill, filterBucket, 0, null, null, excludedIncludedFields, 0, 0);
+		}
+
 		public void FetchEntityCollection(IEntityCollection2 collectionToFill, IRelationPredicateBucket filterBucket, IPrefetchPath2 prefetchPath)
 		{
 			FetchEntityCollection(collectionToFill, filterBucket, 0, null, prefetchPath, null, 0, 0);

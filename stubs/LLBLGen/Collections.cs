@@ -53,6 +53,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private List<T> _contents = new List<T>();
 
 		protected List<T> Contents { get { return _contents; } }
+
+		/// <summary>Indexes of the entities that match the filter, evaluated in memory.</summary>
+		public List<int> FindMatches(IPredicate filter)
+		{
+			List<int> toReturn = new List<int>();
+			for(int i = 0; i < Contents.Count; i++)
+			{
+				if(filter == null || filter.Interpret((IEntityCore)Contents[i])) { toReturn.Add(i); }
+			}
+			return toReturn;
+		}
 		public int Count { get { return _contents.Count; } }
 		public bool IsReadOnly { get; set; }
 		public bool IsFixedSize { get { return false; } }
@@ -320,16 +331,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		int IEntityCollection2.IndexOf(IEntity2 entity) { return IndexOf(entity as TEntity); }
 		IEntity2 IEntityCollection2.this[int index] { get { return this[index]; } }
 
-		/// <summary>Indexes of the entities that match the filter, evaluated in memory.</summary>
-		public List<int> FindMatches(IPredicate filter)
-		{
-			List<int> toReturn = new List<int>();
-			for(int i = 0; i < Contents.Count; i++)
-			{
-				if(filter == null || filter.Interpret(Contents[i])) { toReturn.Add(i); }
-			}
-			return toReturn;
-		}
 
 		/// <summary>The view on this collection (filter and sort without copying).</summary>
 		public EntityView2<TEntity> DefaultView

@@ -225,10 +225,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
-		public IEntityField2 SetObjectAlias(string objectAlias)
+		public EntityField2 SetObjectAlias(string objectAlias)
 		{
 			ObjectAlias = objectAlias;
 			return this;
+		}
+
+		IEntityField2 IEntityField2.SetObjectAlias(string objectAlias) { return SetObjectAlias(objectAlias); }
+
+		/// <summary>field.In(values): IN predicate on this field.</summary>
+		public Predicate In<T>(IEnumerable<T> values)
+		{
+			ArrayList list = new ArrayList();
+			foreach(T value in values) { list.Add(value); }
+			return new FieldCompareRangePredicate(this, null, false, list.ToArray());
 		}
 
 		public IEntityField2 Clone()

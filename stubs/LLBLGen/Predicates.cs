@@ -858,19 +858,3 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public IEnumerator GetEnumerator() { return _fields.GetEnumerator(); }
 	}
 }
-
-namespace SD.LLBLGen.Pro.QuerySpec
-{
-	using SD.LLBLGen.Pro.ORMSupportClasses;
-
-	/// <summary>field.In(values): IN predicate on a field.</summary>
-	public static class FieldExtensionMethods
-	{
-		public static Predicate In<T>(this EntityField2 field, IEnumerable<T> values)
-		{
-			ArrayList list = new ArrayList();
-			foreach(T value in values) { list.Add(value); }
-			return new FieldCompareRangePredicate(field, null, false, list.ToArray());
-		}
-	}
-}

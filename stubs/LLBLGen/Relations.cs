@@ -116,8 +116,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityRelation this[int index] { get; }
 		int Add(IEntityRelation relationToAdd);
 		int Add(IEntityRelation relationToAdd, JoinHint hint);
+		int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity);
 		int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity, JoinHint hint);
 		int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint);
+		void Remove(IEntityRelation relationToRemove);
 		string GetStartAlias(int index);
 		string GetEndAlias(int index);
 		void Clear();
@@ -147,6 +149,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, relationToAdd.HintForJoins); }
 		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, hint); }
+		public int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity) { return Add(relationToAdd, null, aliasRelationEndEntity, relationToAdd.HintForJoins); }
 		public int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity, JoinHint hint) { return Add(relationToAdd, null, aliasRelationEndEntity, hint); }
 
 		public int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint)
@@ -161,6 +164,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public void Clear()
 		{
 			_relations.Clear(); _startAliases.Clear(); _endAliases.Clear(); _hints.Clear();
+		}
+
+		/// <summary>Removes the relation and the aliases and hint it was added with.</summary>
+		public void Remove(IEntityRelation relationToRemove)
+		{
+			int index = _relations.IndexOf(relationToRemove);
+			if(index < 0) { return; }
+			_relations.RemoveAt(index); _startAliases.RemoveAt(index); _endAliases.RemoveAt(index); _hints.RemoveAt(index);
 		}
 
 		public IEnumerator GetEnumerator() { return _relations.GetEnumerator(); }

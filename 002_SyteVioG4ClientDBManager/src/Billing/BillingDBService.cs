@@ -13,7 +13,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Server.G4ServiceInterface;
 using SyteVio.G4Server.BillingServiceAPI;
-using SD.LLBLGen.Pro.QuerySpec;
 using System.ServiceModel;
 
 #endregion
