@@ -1,0 +1,67 @@
+using System;
+using System.Reflection;
+using System.ServiceModel;
+using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.Workflow;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    public class Workflow002Tests
+    {
+        private static WorkFlowEntity Workflow(Guid objectId, bool active, bool onInsert, bool onUpdate)
+        {
+            return new WorkFlowEntity { ID = Guid.NewGuid(), Object_Id = objectId, Active = active, OnInsert = onInsert, OnUpdate = onUpdate };
+        }
+
+        /// <summary>
+        /// A save of a record queues one work item when an active, asynchronous workflow of the
+        /// record's object fires on that kind of change, and the commit hands it, with the
+        /// organization of the request, to the queue that the background thread drains.
+        /// </summary>
+        [Fact]
+        public void ASaveQueuesWorkOnlyForActiveWorkflowsOfItsObjectAndChangeAndTheCommitHandsItToTheBackgroundQueue()
+        {
+            var objectId = Guid.NewGuid();
+            var orgData = new OrganizationData();
+            orgData.Objects = new IObjectEntity[] { new ObjectEntity { ID = objectId, TableName = "Action" } };
+            orgData.WorkFlows = new EntityCollection<WorkFlowEntity>
+            {
+                Workflow(objectId, true, true, false),
+                Workflow(objectId, false, false, true),
+                Workflow(Guid.NewGuid(), true, false, true),
+            };
+            var queue = (TQueue<WorkItem>)typeof(WorkflowEngineService).GetField("_queue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var channels = new ChannelFactory<IDBService>(new BasicHttpBinding(), "http://127.0.0.1:8731/DBService");
+            var previous = OperationContext.Current;
+            OperationContext.Current = new OperationContext((IContextChannel)channels.CreateChannel());
+            try
+            {
+                OperationContext.Current.Extensions.Add(orgData);
+                var engine = new WorkflowEngineService();
+                var saved = new ActionEntity { ID = Guid.NewGuid() };
+
+                // Only an inactive workflow and another object's workflow fire on updates.
+                engine.G4DataAdapter_SaveEntityCompleted(saved, new TransactionEventArgs(TransactionType.Update));
+                engine.G4DataAdapter_TransactionCommitted(null, EventArgs.Empty);
+                Assert.DoesNotContain(queue, w => w.Entity == saved);
+
+                // Two saves of the record in one transaction make one item.
+                engine.G4DataAdapter_SaveEntityCompleted(saved, new TransactionEventArgs(TransactionType.Insert));
+                engine.G4DataAdapter_SaveEntityCompleted(saved, new TransactionEventArgs(TransactionType.Insert));
+                engine.G4DataAdapter_TransactionCommitted(null, EventArgs.Empty);
+                var item = Assert.Single(queue, w => w.Entity == saved);
+                Assert.Equal(TransactionType.Insert, item.TransactionType);
+                Assert.Equal(1, item.Level);
+                Assert.Same(orgData, item.OrganizationData);
+            }
+            finally
+            {
+                OperationContext.Current = previous;
+            }
+        }
+    }
+}
