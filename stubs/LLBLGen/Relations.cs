@@ -10,6 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IEntityRelation
 	{
 		RelationType TypeOfRelation { get; set; }
+		RelationType ReferenceType { get; }
 		string MappedFieldName { get; set; }
 		bool StartEntityIsPkSide { get; set; }
 		int AmountFields { get; }
@@ -18,6 +19,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
 		void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
+		void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore;
+		string AliasStartEntity { get; }
+		string AliasEndEntity { get; }
+		void SetAliases(string aliasStartEntity, string aliasEndEntity);
 		IEntityFieldCore GetPKEntityFieldCore(int index);
 		IEntityFieldCore GetFKEntityFieldCore(int index);
 		List<IEntityFieldCore> GetAllPKEntityFieldCoreObjects();
@@ -56,6 +61,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public RelationType TypeOfRelation { get; set; }
+		/// <summary>The kind of relation seen from the start entity (same as TypeOfRelation).</summary>
+		public RelationType ReferenceType { get { return TypeOfRelation; } }
 		public string MappedFieldName { get; set; }
 		public bool StartEntityIsPkSide { get; set; }
 		public JoinHint HintForJoins { get; set; }
@@ -70,6 +77,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_fkFields.Add(foreignKeyField);
 			_pkInfos.Add(null);
 			_fkInfos.Add(null);
+		}
+
+		public void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore
+		{
+			AddEntityFieldPair((IEntityFieldCore)primaryKeyField, (IEntityFieldCore)foreignKeyField);
+		}
+
+		/// <summary>Aliases used for the two sides when the relation is added to a relation collection without aliases.</summary>
+		public string AliasStartEntity { get; private set; }
+		public string AliasEndEntity { get; private set; }
+
+		public void SetAliases(string aliasStartEntity, string aliasEndEntity)
+		{
+			AliasStartEntity = aliasStartEntity;
+			AliasEndEntity = aliasEndEntity;
 		}
 
 		public IEntityFieldCore GetPKEntityFieldCore(int index) { return _pkFields[index]; }
@@ -123,8 +145,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string GetStartAlias(int index) { return _startAliases[index]; }
 		public string GetEndAlias(int index) { return _endAliases[index]; }
 
-		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, null, null, relationToAdd.HintForJoins); }
-		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, null, null, hint); }
+		public int Add(IEntityRelation relationToAdd) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, relationToAdd.HintForJoins); }
+		public int Add(IEntityRelation relationToAdd, JoinHint hint) { return Add(relationToAdd, relationToAdd.AliasStartEntity, relationToAdd.AliasEndEntity, hint); }
 		public int Add(IEntityRelation relationToAdd, string aliasRelationEndEntity, JoinHint hint) { return Add(relationToAdd, null, aliasRelationEndEntity, hint); }
 
 		public int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint)
@@ -444,7 +466,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter);
-		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, ExcludeIncludeFieldsList excludedIncludedFields);
+		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse);
+		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse, ExcludeIncludeFieldsList excludedIncludedFields);
 		IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, ExcludeIncludeFieldsList excludedIncludedFields);
 	}
 
@@ -473,32 +496,39 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, null, null, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, null, null, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, null, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, null, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, null, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, null, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter, IRelationCollection additionalFilterRelations, ISortExpression additionalSorter)
 		{
-			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, null);
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, null, null);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, ExcludeIncludeFieldsList excludedIncludedFields)
 		{
-			return Add(elementToAdd, 0, null, null, null, excludedIncludedFields);
+			return Add(elementToAdd, 0, null, null, null, null, excludedIncludedFields);
 		}
 
 		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter,
-			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, ExcludeIncludeFieldsList excludedIncludedFields)
+			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse)
 		{
+			return Add(elementToAdd, maxAmountOfItemsToReturn, additionalFilter, additionalFilterRelations, additionalSorter, entityFactoryToUse, null);
+		}
+
+		public IPrefetchPathElement2 Add(IPrefetchPathElement2 elementToAdd, int maxAmountOfItemsToReturn, IPredicateExpression additionalFilter,
+			IRelationCollection additionalFilterRelations, ISortExpression additionalSorter, IEntityFactory2 entityFactoryToUse, ExcludeIncludeFieldsList excludedIncludedFields)
+		{
+			if(entityFactoryToUse != null) { elementToAdd.EntityFactoryToUse = entityFactoryToUse; }
 			elementToAdd.MaxAmountOfItemsToReturn = maxAmountOfItemsToReturn;
 			if(additionalFilter != null) { elementToAdd.Filter = additionalFilter; }
 			if(additionalFilterRelations != null) { elementToAdd.FilterRelations = additionalFilterRelations; }
