@@ -14,16 +14,18 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
     /// <summary>
     /// The built-in virtual functions (FunctionEntity.Number); any other number is an add-in's.
+    /// AttendMeMA (book event, the class popup) and AttendMeWithoutBooking (perfect attendance,
+    /// the event popup) keep the numbers that DBService's scan lookup returns for them.
     /// </summary>
     public enum FunctionNumber
     {
         AddDeleteChildRecords = 1,
         AttendMe = 2,
-        AttendMeMA = 3,
-        AttendMeMAWithoutCheck = 4,
-        AttendMeWithoutBooking = 5,
-        RecordDropInAttendanceViaStudent = 6,
-        CancelDropInAttendance = 7
+        AttendMeMA = 12,
+        AttendMeMAWithoutCheck = 13,
+        AttendMeWithoutBooking = 110,
+        RecordDropInAttendanceViaStudent = 111,
+        CancelDropInAttendance = 112
     }
 
     /// <summary>
