@@ -235,6 +235,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
+		/// <summary>Whether an entity of the collection is new or changed.</summary>
+		public bool ContainsDirtyContents { get { return IsDirty; } }
+
 		public bool IsDirty
 		{
 			get
@@ -418,7 +421,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				toReturn = (EntityCollectionBase2<TEntity>)Activator.CreateInstance(_collection.GetType(), new object[] { _collection.EntityFactoryToUse });
 			}
-			catch(MissingMethodException)
+			catch(Exception ex) when (ex is MissingMethodException || ex is System.Reflection.AmbiguousMatchException)
 			{
 				toReturn = (EntityCollectionBase2<TEntity>)Activator.CreateInstance(_collection.GetType());
 				toReturn.EntityFactoryToUse = _collection.EntityFactoryToUse;
