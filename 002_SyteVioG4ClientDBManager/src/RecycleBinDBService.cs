@@ -11,6 +11,7 @@ using SyteVio.G4Client.DAL;
 using System.Collections.ObjectModel;
 using System.Xml;
 using System.Collections;
+using SyteVio.G4Client.DAL.HelperClasses.Collections;
 using System.Transactions;
 using SyteVio.G4Client.DBManager.Properties;
 using SD.LLBLGen.Pro.ORMSupportClasses;

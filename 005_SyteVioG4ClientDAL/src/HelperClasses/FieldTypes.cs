@@ -23,5 +23,13 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		Question = 29,
 		/// <summary>Binary data; the audit records its length.</summary>
 		ByteArray = 30,
+		File = 1,
+		Calculated = 20,
+		FileAttachment = 22,
+		Owner = 39,
+		Image = 47,
+		RichText = 48,
+		ObjectAttachment = 49,
+		Encrypted = 50,
 	}
 }

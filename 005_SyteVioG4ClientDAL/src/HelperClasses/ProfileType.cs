@@ -44,5 +44,21 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// Profile for the owner.
 		/// </summary>
 		Owner = 60,
+
+		/// <summary>
+		/// The names the server's log-on, franchising and permission code give the kinds above.
+		/// </summary>
+		Contact = Public,
+		EveryoneProfile = Everyone,
+		Administrator = Admin,
+		AdministratorProfile = Admin,
+		System = Owner,
+
+		/// <summary>
+		/// Franchising: the profile a franchise location gives its users, and the head office profile
+		/// that holds for a whole region (Profile.OwnerRegionID).
+		/// </summary>
+		Franchise = 40,
+		HeadOffice = 55,
 	}
 }
