@@ -9,12 +9,12 @@ using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DBManager.Metadata;
 using SyteVio.G4Client.DBManager.Workflow;
 using SyteVio.G4Client.DBManager.PlatformService;
 using SyteVio.G4Client.DBManager.Billing;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using System.Collections.ObjectModel;
+using FieldType = SyteVio.G4Client.DAL.HelperClasses.Collections.FieldType;
 
 namespace SyteVio.G4Client.DBManager.AddInFramework
 {
@@ -208,7 +208,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
 
         public object GetAllObjects()
         {
-            SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2 coll = OrganizationData.Current.Objects; 
+            IEnumerable<IObjectEntity> coll = OrganizationData.Current.Objects; 
             EntityCollection<ObjectEntity> ret = new EntityCollection<ObjectEntity>(); 
             foreach (IObjectEntity obj in coll)
             {

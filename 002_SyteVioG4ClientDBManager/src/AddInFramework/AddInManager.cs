@@ -12,6 +12,7 @@ using SyteVio.G4Client.DBManager.PlatformService;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using CommonEntityBase = SyteVio.G4Client.DAL.EntityClasses.CommonEntityBase;
+using AddInEntity = SyteVio.G4Platform.DAL.EntityClasses.AddInEntity;
 
 namespace SyteVio.G4Client.DBManager.AddInFramework
 {

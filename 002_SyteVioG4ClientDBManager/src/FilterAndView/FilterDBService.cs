@@ -11,6 +11,7 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.HelperClasses;
+using EntityType = SyteVio.G4Client.DAL.EntityType;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.G4SharedBL;
 using SyteVio.G4Client.G4SharedBL.View;

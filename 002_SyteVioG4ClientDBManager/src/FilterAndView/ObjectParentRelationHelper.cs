@@ -6,8 +6,6 @@ using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.DDManage;
-using SyteVio.G4Client.G4Shared.PredefinedFields;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -4,7 +4,6 @@ using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.G4SharedBL.View;
 using System.ServiceModel;
-using G4_Platform_Library;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.Workflow;
@@ -39,7 +38,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                 EntityCollection<FieldEntity> fields = new EntityCollection<FieldEntity>();
                 foreach (IFieldEntity field in objectEntityFromCache.MyFields)
                 {
-                    fields.Add(field.ConvertToEntity());
+                    fields.Add(LightField.ConvertToEntity(field));
                 }
                 return fields;
             }
@@ -198,7 +197,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                 service = objectEntity.MyFields.FirstOrDefault(f => f.ID == fieldId);
                 if (service != null)
                 {
-                    return service.ConvertToEntity();
+                    return LightField.ConvertToEntity(service);
                 }
                 
             }
@@ -210,7 +209,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         {
             IObjectEntity objectEntity = FindObjectFromOrganizationCache(objectId);
             if (objectEntity != null)
-                return objectEntity.ConvertToObject();
+                return LightObject.ConvertToObject(objectEntity);
             return null;
 
         }
@@ -219,7 +218,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         {
             IObjectEntity objectEntity = FindObjectFromOrganizationCache(objectId);
             if (objectEntity != null)
-                return objectEntity.ConvertToObject();
+                return LightObject.ConvertToObject(objectEntity);
             return null;
            
         }

@@ -9,8 +9,6 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager.Workflow;
 using SyteVio.G4Client.G4SharedBL.View;
 using SyteVio.G4Client.G4Shared;
-using SyteVio.G4Client.DAL.DatabaseSpecific.Helper;
-using SyteVio.G4Client.DAL.Wrapper;
 
 namespace SyteVio.G4Client.DBManager.FilterAndView
 {

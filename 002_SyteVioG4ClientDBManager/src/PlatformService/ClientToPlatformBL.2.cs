@@ -3,7 +3,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using DBManager.DataDefinition;
+    using G4Client.DBManager.DataDefinition;
     using G4Client.DAL.DatabaseSpecific;
     using G4Client.DAL.EntityClasses;
     using G4Client.DAL.HelperClasses;

@@ -5,14 +5,9 @@ using System.Text;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.EntityClasses.UpdateEntities;
-using SyteVio.G4Client.DAL.InterfaceTranslation;
-using SyteVio.G4Client.DAL.TypedListClasses;
-using SyteVio.G4Client.DAL.Validators;
 using SyteVio.G4Platform.DAL;
 using System.Transactions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SyteVio.G4Client.DBManager.Licensing;
 using SyteVio.G4Client.G4Shared;
 
 namespace SyteVio.G4Client.DBManager.PlatformService

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using SyteVio.G4Client.DataSet;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
@@ -15,7 +14,6 @@ using SyteVio.G4Platform.DAL;
 using SyteVio.G4Platform.DAL.DatabaseSpecific;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
-using SyteVio.G4Shared.Support;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {

@@ -9,7 +9,7 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Platform.DAL;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SyteVio.G4Client.BL;
+using EntityType = SyteVio.G4Client.DAL.EntityType;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {

@@ -24,7 +24,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     SyteVio.G4Client.DAL.HelperClasses.EntityCollection<SyteVio.G4Client.DAL.EntityClasses.ApplicationEntity> applications = new DAL.HelperClasses.EntityCollection<DAL.EntityClasses.ApplicationEntity>();
                     // Compares the field against a list of ids, so only the package's selected
                     // applications are fetched.
-                    SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket(DAL.HelperClasses.ApplicationFields.ID == DBManager.DataDefinition.PackageInfo.GetRecordIDs(packageInfo.AppSuites));
+                    SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket(DAL.HelperClasses.ApplicationFields.ID == DataDefinition.PackageInfo.GetRecordIDs(packageInfo.AppSuites));
                     prefetch = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPath2((int)DAL.EntityType.ApplicationEntity);
                     List<Guid> objectIDs = new List<Guid>(packageInfo.ObjectIDs);
                     objectIDs.Add(new Guid("1157b4db-910b-43d8-b40e-7d3d27aff525"));//user
@@ -50,7 +50,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     // MenuAction children are prefetched so the recursive conversion copies them
                     // with each menu.
                     prefetch.Add(DAL.EntityClasses.MenuEntity.PrefetchPathMenuAction);
-                    SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket(DAL.HelperClasses.MenuFields.ID == DBManager.DataDefinition.PackageInfo.GetRecordIDs(packageInfo.GlobalMenu));
+                    SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket bucket = new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket(DAL.HelperClasses.MenuFields.ID == DataDefinition.PackageInfo.GetRecordIDs(packageInfo.GlobalMenu));
                     adapter.FetchEntityCollection(menus, bucket, 0, null, prefetch);
                     if (menus.Count > 0)
                     {
@@ -144,14 +144,14 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                         SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket bucket =
                             new SD.LLBLGen.Pro.ORMSupportClasses.RelationPredicateBucket(SyteVio.G4Platform.DAL.HelperClasses.DeploymentFields.ServiceId == clientService.ID);
                         SD.LLBLGen.Pro.ORMSupportClasses.SortExpression sortDeploy = new SD.LLBLGen.Pro.ORMSupportClasses.SortExpression(SyteVio.G4Platform.DAL.HelperClasses.DeploymentFields.CreatedDate | SD.LLBLGen.Pro.ORMSupportClasses.SortOperator.Descending);
-                        serviceDeployment = PlatformService.PlatformManager.Instance.FetchEntityCollection(serviceDeployment, bucket, sortDeploy, null, 1, null);
+                        serviceDeployment = (SyteVio.G4Platform.DAL.HelperClasses.EntityCollection<SyteVio.G4Platform.DAL.EntityClasses.DeploymentEntity>)PlatformService.PlatformManager.Instance.FetchEntityCollection(serviceDeployment, bucket, sortDeploy, null, 1, null);
                         if (serviceDeployment.Count == 0)
                         {
                             continue;//instead of failing the upgrade because the service cannot be found, just ignore it
                         }
                         platformRequirement.RecordId = serviceDeployment[0].ID;
                     }
-                    platformRequirement.EntityId = (int)DAL.Entities.Service;
+                    platformRequirement.EntityId = (int)G4Platform.DAL.Entities.Service;
                     platformRequirement.IsOptional = false;
                     platformRequirement.IsPrerequisite = true;
                     _metaData.Deployment.DeploymentRequirement.Add(platformRequirement);

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using SyteVio.G4Client.DBManager.Platform;
-using SyteVio.G4Client.DBManager.QueryObject;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Platform.DAL.DatabaseSpecific;
@@ -11,7 +9,6 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using PlatformHelperClasses = SyteVio.G4Platform.DAL.HelperClasses;
-using SyteVio.G4Shared.BusinessLayer;
 using SyteVio.G4Platform.DAL;
 
 namespace SyteVio.G4Client.DBManager.PlatformService

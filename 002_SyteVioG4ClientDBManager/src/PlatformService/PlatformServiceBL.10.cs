@@ -8,10 +8,6 @@ using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Platform;
-using SyteVio.G4Shared.Utils;
-using SyteVio.G4Shared.BLL;
-using SyteVio.G4Shared.DAL;
-using SyteVio.G4Client.BLL;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {
@@ -147,7 +143,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 }
 
                 // fix the order to be sensible
-                app.ApplicationObject.Sort((int)SyteVio.G4Client.DAL.HelperClasses.ApplicationObjectFieldIndex.OrderIndex,
+                app.ApplicationObject.Sort((int)SyteVio.G4Client.DAL.ApplicationObjectFieldIndex.Order,
                     System.ComponentModel.ListSortDirection.Ascending);
                 // After sorting by OrderIndex, Order is rewritten as 0..n-1. For example,
                 // surviving order values 3, 7 and 9 become 0, 1 and 2.

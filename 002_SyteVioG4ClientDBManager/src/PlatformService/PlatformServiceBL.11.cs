@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SyteVio.G4Client.DBManager.G4Platform;
 using System.Transactions;
 using PlatformEntities = SyteVio.G4Platform.DAL.EntityClasses;
 using PlatformHelpers = SyteVio.G4Platform.DAL.HelperClasses;
@@ -14,14 +13,12 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.FactoryClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
-using SyteVio.G4Client.DAL.InterfaceDefinition;
-using SyteVio.G4Client.DBManager.SessionService;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.G4Shared.DataDefinition;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {
-    public class PlatformServiceBL
+    public partial class PlatformServiceBL
     {
         /// <summary>
         /// Uninstal the target service and all the related information.

@@ -6,17 +6,11 @@ using System.Text;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
-using SyteVio.G4Client.BusinessLogic.OrganizationAccess.CollectionClasses;
-using SyteVio.G4Client.BusinessLogic.SystemAccess;
-using SyteVio.G4Client.DAL.CollectionClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.FactoryClasses;
-using SyteVio.G4Shared;
-using SyteVio.G4Platform.BL;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.FactoryClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
-using TableConstraint = SyteVio.G4Platform.BL.TableConstraint;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DBManagerInterface;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.FactoryClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;

@@ -8,38 +8,25 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.RelationClasses;
 using System.Collections;
-using SyteVio.G4Client.BL.PlatformService;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using SyteVio.G4Client.G4Shared;
 using System.Data.SqlClient;
-using SyteVio.G4Client.BL.ReportAndDashboardService;
 using SyteVio.G4Client.DBManager.DataDefinition;
-using SyteVio.G4Client.G4SharedBL.DataDefinition;
 
 using SyteVio.G4Platform.DAL;
 using System.Data;
 
 using System.Security.Principal;
 using System.Security.AccessControl;
-using SyteVio.G4Client.DBManager.OrganizationSetup;
 using SyteVio.G4Client.G4SharedBL;
 using System.Web;
-using SyteVio.G4Client.BL.AddInService;
 
-using SyteVio.G4Client.DAL.GenericTargetPerEntity.Linq;
 using Microsoft.Win32;
-using SyteVio.G4Client.G4Shared.StorageService;
-using SyteVio.G4Client.Office365DataProvider.Exchange;
-using SyteVio.G4Client.BL.CollaborationService;
-using SyteVio.G4Client.G4Shared.PlatformService;
-using SyteVio.G4Client.DAL.HelperClasses.LINQ;
-using Microsoft.WindowsAzure.StorageClient;
 using SyteVio.G4Platform.DAL.EntityClasses;
+using ObjectFields = SyteVio.G4Client.DAL.HelperClasses.ObjectFields;
 using System.Web.Security;
 using System.Transactions;
-using SyteVio.G4Client.DBManager.MultilingualService;
-using SyteVio.G4Client.DBManager.OperationDataService;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {
@@ -223,7 +210,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                                     DateTime dateTimeUTC = uniDateTime.ToUniversalTime();
                                     if (dateTimeUTC.Date != DateTime.MinValue)
                                     {
-                                        TimeZoneInfo timeZone = CommonUtil.TimeZoneHelper.GetEffectiveOrganizationTimeZone(OrganizationDBService.CurrentOrganization);
+                                        TimeZoneInfo timeZone = G4SharedBL.CommonUtil.TimeZoneHelper.GetEffectiveOrganizationTimeZone(OrganizationDBService.CurrentOrganization);
                                         platformField.DefaultValue = DateTimeHelper.ConvertToUTC(dateTimeUTC, timeZone).ToString("MM/dd/yyyy HH:mm:ss tt");
                                     }
                                 }
@@ -413,7 +400,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
 
                             foreach (SyteVio.G4Client.DAL.EntityClasses.ObjectEntity ce in clientObjectEntities)
                             {
-                                if (ce.ObjectType != (int)ClientObjectType.Information && ce.TableName != "Class_Hidden")
+                                if (ce.ObjectType != (int)ObjectType.Information && ce.TableName != "Class_Hidden")
                                     FullTextSearch.CreateAllIndexes(ce);
                             }
 

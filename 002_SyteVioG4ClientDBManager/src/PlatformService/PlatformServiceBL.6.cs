@@ -8,11 +8,9 @@ using SyteVio.G4Platform.DAL;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.FactoryClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
-using SyteVio.G4Shared.Utilities;
 using DAEntityClasses = SyteVio.G4Client.DAL.EntityClasses;
 using DAHelperClasses = SyteVio.G4Client.DAL.HelperClasses;
 using DAFactoryClasses = SyteVio.G4Client.DAL.FactoryClasses;
-using PlatformContracts = SyteVio.G4Platform.Contracts;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {
@@ -134,7 +132,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             EntityCollection<DeploymentRequirementEntity> platformDeploymentReqResult = new EntityCollection<DeploymentRequirementEntity>();
             bucket = new RelationPredicateBucket();
             bucket.PredicateExpression.Add(DeploymentRequirementFields.RecordId == deploymentRecordIDs);
-            bucket.PredicateExpression.Add(DeploymentRequirementFields.EntityId == (int)Platform.EntityIds.ENTITY_ID_APPLICATION);
+            bucket.PredicateExpression.Add(DeploymentRequirementFields.EntityId == (int)Entities.Application);
             bucket.PredicateExpression.Add(DeploymentRequirementFields.DeploymentId == deploymentIDs);
             platformDeploymentReqResult = (EntityCollection<DeploymentRequirementEntity>)PlatformManager.Instance.FetchEntityCollection(platformDeploymentReqResult, bucket, null, null, 1, null);
 
@@ -173,7 +171,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 // Requirements are fetched only when some form already exists on the client, since
                 // only those forms are checked against them.
-                List<DeploymentRequirementEntity> prerequisiteReqs = GetDeploymentRequirements(metadata.Deployment, Platform.EntityIds.ENTITY_ID_FORM);
+                List<DeploymentRequirementEntity> prerequisiteReqs = GetDeploymentRequirements(metadata.Deployment, (int)Entities.Form);
                 EntityCollection<FormEntity> formsToLeaveAlone = new EntityCollection<FormEntity>();
 
                 // Prune out any forms that are equal to other service layouts or are not prerequisites

@@ -23,11 +23,9 @@ using System.Web.Security;
 using SyteVio.G4Client.G4Shared;
 using System.Configuration;
 using System.Net;
-using SyteVio.G4Client.G4Shared.EvneDor;
 using System.Data.Sql;
 using System.Net.Configuration;
 
-using SyteVio.PlatformFramework;
 using System.Security.Cryptography.X509Certificates;
 
 
@@ -77,7 +75,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             }
 
             EntityField2 clientIdField = previousVersion.EntityFactoryToUse.CreateFields()["ClientID"] as EntityField2;
-            if (clientIdField == null)
+            if ((object)clientIdField == null)
             {
                 return;
             }

@@ -6,13 +6,12 @@ using System.Linq;
 using System.Text;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.EntityMapping;
 using SyteVio.G4Client.DAL.HelperClasses;
+using EntityType = SyteVio.G4Client.DAL.EntityType;
 using SyteVio.G4Client.DBManager.Azure;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.G4Shared.DataDefinition;
 using SyteVio.G4Client.G4SharedBL;
-using SyteVio.G4Client.UserService.BL;
 using MemberConversionAddin.Common;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -16,7 +16,24 @@ namespace SyteVio.G4Client.DBManager.DataDefinition
 			UnknowErrors = 2, 
 			DuplicatedTableName = 3, 
 			objectIsNull = 4,
-			ReservedTableName = 5};
+			ReservedTableName = 5,
+			/// <summary>
+			/// The names the services give success, and the failures they tell apart.
+			/// </summary>
+			None = NoErrors,
+			NoError = NoErrors,
+			Error_None = NoErrors,
+			Success = NoErrors,
+			Error_Reserved_Name = ReservedTableName,
+			BLError = 6,
+			UpdateConflict = 7,
+			ServiceHasDependents = 8,
+			NonFatalException = 9,
+			DuplicateInRequireContext = 10,
+			DuplicateName = 11,
+			OtherDB = 12,
+			Error_Save_DataError = 13,
+			Error_Database_Access = 14};
 
 		/// <summary>
 		/// ErrorMessage defaults to NoErrors, so a result that was never filled in reads as a

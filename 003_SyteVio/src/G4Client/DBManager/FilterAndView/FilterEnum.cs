@@ -35,6 +35,9 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         EndsWith,
         isNull,
         notNull,
+        // The date operators the server's view SQL (DBManager SqlViewTextGenerator) takes no value for.
+        SameDate,
+        NotSameDate,
 
         // The names the view SQL generator (G4SharedBL SqlViewTextGenerator1) reads the same operators under.
         NullOption = isNull,
@@ -42,6 +45,9 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         Equals = EqualTo,
         NotEquals = NotEqualTo,
         Contains_String = Contains,
+        // ... and the server's view SQL generator.
+        EqualsTo = EqualTo,
+        DoesNotEqual = NotEqualTo,
     }
 
     public enum AggregationType
@@ -53,6 +59,8 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         Avg,
         Count,
         GroupConcat,
+        // The name the server's view SQL generator reads Count under.
+        AggregationTypeCount = Count,
     }
 
     public enum DateRangeType
