@@ -171,7 +171,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
         public override LogOnUserInfo GetLogOnUserInfo()
         {
-            return SessionInfo.Current.LogOnUserInfo;
+            return (LogOnUserInfo)SessionInfo.Current.LogOnUserInfo;
         }
 
         public override SetupEntity GetSetupEntity(string setupName)
