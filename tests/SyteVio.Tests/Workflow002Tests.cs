@@ -12,6 +12,11 @@ namespace SyteVio.Tests
 {
     public class Workflow002Tests
     {
+        static Workflow002Tests()
+        {
+            MonoWebConfiguration.KeepAppConfig();
+        }
+
         private static WorkFlowEntity Workflow(Guid objectId, bool active, bool onInsert, bool onUpdate)
         {
             return new WorkFlowEntity { ID = Guid.NewGuid(), Object_Id = objectId, Active = active, OnInsert = onInsert, OnUpdate = onUpdate };
