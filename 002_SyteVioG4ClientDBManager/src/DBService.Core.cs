@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
@@ -160,6 +161,20 @@ namespace SyteVio.G4Client.DBManager
                 _workflowQueueThread.Start();
 
                 AuditArchiveWorker.StartAuditArchiveWorker();
+            }
+        }
+
+        /// <summary>
+        /// Readies a host of the service before it opens: Mono's ServiceHost takes only
+        /// [ServiceBehavior] from the service class, so the class's other behaviors
+        /// ([ErrorBehavior], [SessionInfo]) are added here.
+        /// </summary>
+        public static void PrepareHost(ServiceHostBase host)
+        {
+            foreach (IServiceBehavior behavior in typeof(DBService).GetCustomAttributes(typeof(IServiceBehavior), true))
+            {
+                if (!host.Description.Behaviors.Contains(behavior.GetType()))
+                    host.Description.Behaviors.Add(behavior);
             }
         }
 

@@ -24,13 +24,23 @@ namespace SyteVio
 
         public void ApplyClientBehavior(OperationDescription description, ClientOperation proxy)
         {
-            ReplaceDataContractSerializerOperationBehavior(description);
+            if (!(IsMono && proxy != null))
+                ReplaceDataContractSerializerOperationBehavior(description);
         }
 
         public void ApplyDispatchBehavior(OperationDescription description, DispatchOperation dispatch)
         {
-            ReplaceDataContractSerializerOperationBehavior(description);
+            if (!(IsMono && dispatch != null))
+                ReplaceDataContractSerializerOperationBehavior(description);
         }
+
+        /// <summary>
+        /// Mono builds its message formatters without the behavior's serializer, and it enumerates
+        /// an operation's behaviors while it applies them to a channel, so there the swap is left
+        /// out when a channel applies the attribute: changing the behaviors then stops the host or
+        /// the client from opening.
+        /// </summary>
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 
         public void Validate(OperationDescription description)
         {

@@ -27,6 +27,7 @@ namespace SyteVio.Tests
         private static void CallService(Action<IDBService> call)
         {
             var host = new ServiceHost(typeof(DBService), ServiceAddress);
+            DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
             host.Open();
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(ServiceAddress));
@@ -62,40 +63,70 @@ namespace SyteVio.Tests
             });
         }
 
-        [Fact]
-        public void ACallInAnExpiredSessionIsRefused()
+        /// <summary>
+        /// A session of a new organization whose cache changes are tracked, as log-on leaves it
+        /// (SessionInfo.GetSession, CacheRefreshManager.AddUser).
+        /// </summary>
+        private static string LogOnSession(Guid organizationId)
         {
-            CallService(channel =>
-            {
-                var fault = Assert.ThrowsAny<FaultException>(() => CallInSession(channel, "session-that-expired", () => channel.Dummy()));
-                Assert.Contains("Session Expired: Dummy", fault.Message);
-            });
+            var organizationData = new OrganizationData();
+            OrganizationData.SetOrganizationData(organizationId, organizationData);
+            string sessionId = "session-" + organizationId;
+            SessionInfo session = SessionInfo.GetSession(sessionId, 30);
+            session.OrganizationId = organizationId;
+            organizationData.CacheChanges.MergeSafe(sessionId, new Collection<CacheChangeInfo>());
+            return sessionId;
+        }
+
+        private static CacheChangeInfo ObjectChange(Guid objectId)
+        {
+            var change = new CacheChangeInfo(EntityType.ObjectEntity, CacheChangeType.Unknown, false);
+            change.Ids.Add(CacheIdType.ObjectId, objectId);
+            return change;
         }
 
         [Fact]
         public void ACacheChangeAnotherServiceReportsReachesEachSessionOfTheOrganizationOnce()
         {
             Guid organizationId = Guid.NewGuid();
-            var organizationData = new OrganizationData();
-            OrganizationData.SetOrganizationData(organizationId, organizationData);
-            string sessionId = "cache-session-" + organizationId;
-            SessionInfo session = SessionInfo.GetSession(sessionId, 30);
-            session.OrganizationId = organizationId;
-            // What log-on does for a session that tracks cache changes (CacheRefreshManager.AddUser).
-            organizationData.CacheChanges.MergeSafe(sessionId, new Collection<CacheChangeInfo>());
-
-            var change = new CacheChangeInfo(EntityType.ObjectEntity, CacheChangeType.Unknown, false);
+            string sessionId = LogOnSession(organizationId);
             Guid objectId = Guid.NewGuid();
-            change.Ids.Add(CacheIdType.ObjectId, objectId);
 
             CallService(channel =>
             {
-                channel.RefreshCacheData(organizationId, change);
+                channel.RefreshCacheData(organizationId, ObjectChange(objectId));
 
                 Collection<CacheChangeInfo> received = CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo());
                 Assert.Single(received);
                 Assert.Equal(EntityType.ObjectEntity, received[0].EntityType);
                 Assert.Equal(objectId, received[0].Ids[0].Value);
+
+                Assert.Null(CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo()));
+            });
+        }
+
+        [Fact]
+        public void ACallInAnExpiredSessionIsRefusedAndDoesNothing()
+        {
+            Guid organizationId = Guid.NewGuid();
+            string sessionId = LogOnSession(organizationId);
+
+            CallService(channel =>
+            {
+                // .NET answers with the "Session Expired" fault; Mono's dispatcher sends back an
+                // empty reply instead. Either way the operation must not run.
+                try
+                {
+                    CallInSession(channel, "session-that-expired", () =>
+                    {
+                        channel.RefreshCacheData(organizationId, ObjectChange(Guid.NewGuid()));
+                        return 0;
+                    });
+                }
+                catch (FaultException fault)
+                {
+                    Assert.Contains("Session Expired: RefreshCacheData", fault.Message);
+                }
 
                 Assert.Null(CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo()));
             });

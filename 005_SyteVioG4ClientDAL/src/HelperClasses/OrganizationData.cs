@@ -30,7 +30,7 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		private ThreadSafeDictionary<string, UserAccountInfo> _usersAccountInfo = new ThreadSafeDictionary<string, UserAccountInfo>();
 		private ThreadSafeDictionary<Guid, ReportSqlCacheInfo> _reportQueries = new ThreadSafeDictionary<Guid, ReportSqlCacheInfo>();
 
-		private static System.Web.Caching.Cache cache = HttpRuntime.Cache;
+		private static System.Web.Caching.Cache cache = WebCache.Get();
 		/// <summary>
 		/// Idle timeout used when no SessionInfo is present; 31 minutes of no access evicts the
 		/// entry.

@@ -28,7 +28,7 @@ namespace SyteVio.G4Client.DAL.HelperClasses
         private List<Guid> _selectedLocations = new List<Guid>();
         private EntityCollection<PermissionEntity> _effectivePermissions;
         private int _sessionTimeoutInterval = 30;
-        private static Cache cache = System.Web.HttpRuntime.Cache;
+        private static Cache cache = WebCache.Get();
         private static TimeSpan defaultSessionTimeout = new TimeSpan(0, 30, 0);
         private static int _totalSessions = 0;
         private static int _totalPM2Sessions = 0;
