@@ -429,7 +429,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             {
                 foreach (UserProfileEntity up in session.User.UserProfile)
                 {
-                    if (up.Profile.ProfileTypeID >= (int)ProfileTypes.Administrator)
+                    if (up.Profile.ProfileTypeID >= (int)ProfileType.Administrator)
                     {
                         isOwner = true;
                         break;

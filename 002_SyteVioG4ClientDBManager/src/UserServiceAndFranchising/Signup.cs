@@ -338,7 +338,7 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
             ProfileEntity memberProfile = new ProfileEntity(memberProfileID);
             adapter.FetchEntity(memberProfile);
             if (memberProfile.Fields.State != SD.LLBLGen.Pro.ORMSupportClasses.EntityState.Fetched
-                || memberProfile.ProfileTypeID != (int)ProfileTypeEnum.Member)
+                || memberProfile.ProfileTypeID != (int)ProfileType.Member)
             {
                 return new KeyValuePair<ResponseCode, string>(ResponseCode.Unsuccessful, "Unable to create Member Login Account. Profile ID is invalid.");
             }
