@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.ServiceModel;
 using System.Text;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager.Azure;
 using SyteVio.G4Client.DBManager.PlatformService;
 using SyteVio.G4Client.DBManager.UserServiceAndFranchising;
 using SyteVio.G4Client.G4Shared.DataDefinition;
@@ -196,6 +200,38 @@ namespace SyteVio.Tests
             Assert.True(user.Active);
             Assert.Null(user.ThemeId);
             Assert.Equal("", user.FirstName);
+        }
+
+        /// <summary>
+        /// An organization's folder lists every blob below it, nested folders included, by file
+        /// name and by its address on the storage endpoint.
+        /// </summary>
+        [Fact]
+        public void TheOrganizationFolderListsEachBlobBelowItByNameAndAddress()
+        {
+            MonoWebConfiguration.KeepAppConfig();
+            string organization = Guid.NewGuid().ToString("N");
+            string images = Path.Combine(ConfigurationManager.AppSettings["AzureBlobFolder"], organization, "images");
+            Directory.CreateDirectory(Path.Combine(images, "thumb"));
+            File.WriteAllBytes(Path.Combine(images, "front desk.png"), new byte[] { 1 });
+            File.WriteAllBytes(Path.Combine(images, "thumb", "front desk.png"), new byte[] { 2 });
+
+            try
+            {
+                List<KeyValuePair<string, string>> blobs = AzureStorage.GetOrgnizationFolder(organization + "/images");
+
+                Assert.Equal(new[] { "front desk.png", "front desk.png" }, blobs.Select(b => b.Key));
+                Assert.Equal(new[]
+                {
+                    "http://storageaccount.example/" + organization + "/images/front%20desk.png",
+                    "http://storageaccount.example/" + organization + "/images/thumb/front%20desk.png"
+                }, blobs.Select(b => b.Value));
+                Assert.Empty(AzureStorage.GetOrgnizationFolder(Guid.NewGuid().ToString("N") + "/images"));
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(images), true);
+            }
         }
 
         /// <summary>
