@@ -235,6 +235,48 @@ namespace SyteVio.Tests
         }
 
         /// <summary>
+        /// A publish creates each object on the platform after the objects its lookups display and
+        /// its mapped fields point at; objects that need none follow in the order they came.
+        /// </summary>
+        [Fact]
+        public void APublishOrdersObjectsAfterTheObjectsTheirLookupsAndMappedFieldsNeed()
+        {
+            Guid lead = Guid.NewGuid(), note = Guid.NewGuid(), company = Guid.NewGuid(), contact = Guid.NewGuid(), task = Guid.NewGuid();
+            var companyName = new LightField { ID = Guid.NewGuid(), Object_ID = company, CodeName = "Name" };
+            var leadCompany = new LightField { ID = Guid.NewGuid(), Object_ID = lead, CodeName = "CompanyID", RelationObjectID = company, LookupDisplayId = companyName.ID };
+            var contactCustom = new LightField { ID = Guid.NewGuid(), Object_ID = contact, CodeName = "Custom" };
+            var noteService = new LightField { ID = Guid.NewGuid(), Object_ID = note, CodeName = "Service" };
+            Func<Guid, string, IFieldEntity[], LightObject> light = (id, table, fields) => new LightObject { ID = id, SchemaName = "dbo", TableName = table, MyFields = fields };
+            var organizationData = new OrganizationData
+            {
+                Objects = new IObjectEntity[]
+                {
+                    light(lead, "Lead", new IFieldEntity[] { leadCompany }),
+                    light(note, "Note", new IFieldEntity[] { noteService }),
+                    light(company, "Company", new IFieldEntity[] { companyName }),
+                    light(contact, "Contact", new IFieldEntity[] { contactCustom }),
+                    light(task, "Task", new IFieldEntity[0])
+                },
+                FieldMappings = new List<FieldMapData> { new FieldMapData { ServiceFieldId = noteService.ID, CustomFieldId = contactCustom.ID } }
+            };
+            var objects = new EntityCollection<ObjectEntity>();
+            foreach (Guid id in new[] { lead, note, task, company, contact })
+                objects.Add(new ObjectEntity { ID = id });
+            // What ConvertObjectMetadata starts a publish with before it orders the objects.
+            typeof(ClientToPlatformBL).GetField("fieldConversion", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Dictionary<Guid, Guid>());
+
+            InCall(NewSession(), organizationData, () =>
+            {
+                var order = (List<Guid>)CallHidden(typeof(ClientToPlatformBL), "GetTopologicalSortOrder", objects);
+
+                Assert.Equal(5, order.Distinct().Count());
+                Assert.True(order.IndexOf(company) < order.IndexOf(lead));
+                Assert.True(order.IndexOf(contact) < order.IndexOf(note));
+                Assert.Equal(task, order.Last());
+            });
+        }
+
+        /// <summary>
         /// The platform's record ids made from text (folders of a service, logged errors) are the
         /// MD5 of the text as 32 hex digits, which read as a Guid; no text gives no hash.
         /// </summary>
