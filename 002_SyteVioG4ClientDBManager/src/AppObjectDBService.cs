@@ -1364,7 +1364,7 @@ namespace SyteVio.G4Client.DBManager
             EntityCollection<FieldMappingEntity> fieldMappings = new EntityCollection<FieldMappingEntity>();
             IRelationPredicateBucket filter = new RelationPredicateBucket();
             filter.PredicateExpression.Add(FieldMappingFields.CustomFieldId == fieldId);
-            var path = new PrefetchPath2(EntityType.FieldMappingEntity);
+            var path = new PrefetchPath2((int)EntityType.FieldMappingEntity);
             path.Add(FieldMappingEntity.PrefetchPathField_);
             using (G4DataAdapter adapter = new G4DataAdapter())
             {
@@ -1430,7 +1430,7 @@ namespace SyteVio.G4Client.DBManager
 				// When the object is not in the cached organization data, it is loaded with its
 				// fields.
 				ObjectEntity objEntity = new ObjectEntity(objectId);
-                PrefetchPath2 path = new PrefetchPath2(EntityType.ObjectEntity);
+                PrefetchPath2 path = new PrefetchPath2((int)EntityType.ObjectEntity);
                 path.Add(ObjectEntity.PrefetchPathField);
 				using (G4DataAdapter adapter = new G4DataAdapter())
 				{

@@ -138,7 +138,7 @@ namespace SyteVio.G4Client.DBManager
 			{
 				var fieldBucket2 = new RelationPredicateBucket(FieldParentInfoFields.ID == fieldParentInfoIdList);
 
-				var prefetch = new PrefetchPath2(EntityType.FieldParentInfoEntity);
+				var prefetch = new PrefetchPath2((int)EntityType.FieldParentInfoEntity);
 
 				// Path steps are loaded ascending by step number so they can be walked in order.
 				var sortPF = new SortExpression(FieldParentPathFields.StepNumber | SortOperator.Ascending);

@@ -308,7 +308,7 @@ namespace SyteVio.G4Client.DBManager {
         /// </summary>
         private void ProcessNonLookupFields(Dictionary<Guid, Guid> mergeValues) {
             try {
-                FieldTypeCollection fieldTypes = CustomObjectDBService.fieldTypes;
+                EntityCollection<FieldTypeEntity> fieldTypes = CustomObjectDBService.fieldTypes;
                 foreach (var field in ObjectFields) {
                     if (field.FieldTypeID != (int)CustFieldType.PrimaryKey) {
                         //find out the templatevalue
