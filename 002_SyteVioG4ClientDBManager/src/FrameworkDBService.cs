@@ -196,9 +196,9 @@ namespace SyteVio.G4Client.DBManager {
                                 chart.IsInDatabase = true;
                             }
                         }
-                    // Re-sorts the sections with the RowNumber index taken from SectionFieldIndex.
+                    // Re-sorts the sections with the RowNumber index taken from SectionFieldFieldIndex.
                     // That index is applied to SectionEntity rows.
-                    data.UserFormLayout.Section.Sort((int)SectionFieldIndex.RowNumber, ListSortDirection.Ascending);
+                    data.UserFormLayout.Section.Sort((int)SectionFieldFieldIndex.RowNumber, ListSortDirection.Ascending);
                 }
 
                 intMatches = collFields.FindMatches(FieldFields.Object_ID == objectId);
@@ -525,7 +525,7 @@ namespace SyteVio.G4Client.DBManager {
                             chart.IsInDatabase = true;
                         }
                     }
-                    frm.Section.Sort((int)SectionFieldIndex.RowNumber, ListSortDirection.Ascending);
+                    frm.Section.Sort((int)SectionFieldFieldIndex.RowNumber, ListSortDirection.Ascending);
                 }
             }
             // The workers write directly into data's own collections, so data must not be read

@@ -12,7 +12,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'FieldType'.<br/><br/></summary>
 	[Serializable]
-	public class FieldTypeEntity : CommonEntityBase, ISerializable
+	public partial class FieldTypeEntity : CommonEntityBase, ISerializable
 	{
 		#region Class Member Declarations
 		private static Dictionary<string, string> _customProperties;

@@ -27,7 +27,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 {
 	/// <summary>Entity class which represents the entity 'Object'.<br/><br/></summary>
 	[Serializable]
-	public class ObjectEntity : CommonEntityBase, IObjectEntity
+	public partial class ObjectEntity : CommonEntityBase, IObjectEntity
 		, ISerializable
 		
 	{

@@ -68,6 +68,8 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// </summary>
 		Full = View | Add | Edit | Delete,
 
+		Write = Add | Edit,
+
 		/// <summary>
 		/// The view bit of the named permissions ViewCartItem and ViewSentEmailRecipient.
 		/// </summary>

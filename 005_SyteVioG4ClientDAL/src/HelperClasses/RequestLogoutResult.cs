@@ -20,5 +20,7 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// Logout is permitted.
 		/// </summary>
 		LoggedOut = 2,
+
+		CanLogout = 3,
 	}
 }
