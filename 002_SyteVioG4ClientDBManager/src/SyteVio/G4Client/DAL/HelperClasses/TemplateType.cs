@@ -1,8 +1,8 @@
 namespace SyteVio.G4Client.DAL.HelperClasses
 {
 	/// <summary>
-	/// Template.TypeCode: e-mail, wizard and print templates are whole templates; HTML-table,
-	/// list-box and photo templates are parts that name the fields they show.
+	/// Template.TypeCode. A package offers e-mail, wizard and print templates; a published
+	/// HTML-table, list-box or photo template keeps only the values of its own object's fields.
 	/// </summary>
 	public enum TemplateType
 	{
