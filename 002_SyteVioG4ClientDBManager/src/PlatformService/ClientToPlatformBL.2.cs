@@ -33,7 +33,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 var profileIDBucket = new RelationPredicateBucket(ProfileFields.ID == profileIds);
 
                 // fetch from the database.
-                var prefetchPath = new PrefetchPath2(G4Client.DAL.EntityType.ProfileEntity);
+                var prefetchPath = new PrefetchPath2((int)G4Client.DAL.EntityType.ProfileEntity);
                 // Profiles
                 prefetchPath.Add(ProfileEntity.PrefetchPathProfilePermission).SubPath.Add(ProfilePermissionEntity.PrefetchPathPermission);
                 prefetchPath.Add(ProfileEntity.PrefetchPathApplicationProfile);

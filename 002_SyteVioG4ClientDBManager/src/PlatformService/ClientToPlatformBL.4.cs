@@ -172,7 +172,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 // cached instance's related data is not reused.
                 var clientObject = new SyteVio.G4Client.DAL.EntityClasses.ObjectEntity(cachedObject.ID);
 
-                var objectPath = new PrefetchPath2(SyteVio.G4Client.DAL.EntityType.ObjectEntity);
+                var objectPath = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.ObjectEntity);
                 {
                     var objectFieldSort = new SortExpression(SyteVio.G4Client.DAL.HelperClasses.FieldFields.ColumnNumber | SortOperator.Ascending);
                     RelationPredicateBucket filter = null;
@@ -332,7 +332,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     // The filter variable is reused here. Multi-lookups are matched by this object
                     // acting as their join object.
                     filter = new RelationPredicateBucket(SyteVio.G4Client.DAL.HelperClasses.MultiLookupFields.JoinObjectID == clientObject.ID);
-                    var lookupPath = new PrefetchPath2(SyteVio.G4Client.DAL.EntityType.MultiLookupEntity);
+                    var lookupPath = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.MultiLookupEntity);
                     lookupPath.Add(SyteVio.G4Client.DAL.EntityClasses.MultiLookupEntity.PrefetchPathSectionLookup);
                     adapter.FetchEntityCollection(lookups, filter, 0, null, lookupPath);
                     // Only the first multi-lookup found is converted and added. Any others are not

@@ -102,7 +102,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
 
                 // now the reports
                 var reports = new EntityCollection<ReportEntity>();
-                var path = new PrefetchPath2(G4Client.DAL.EntityType.ReportEntity);
+                var path = new PrefetchPath2((int)G4Client.DAL.EntityType.ReportEntity);
 
                 path.Add(ReportEntity.PrefetchPathReportField);
                 path.Add(ReportEntity.PrefetchPathChart);
@@ -155,7 +155,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     {
                         bucket = new RelationPredicateBucket(DashboardFields.ID == dashboardsIDs);
 
-                        path = new PrefetchPath2(G4Client.DAL.EntityType.DashboardEntity);
+                        path = new PrefetchPath2((int)G4Client.DAL.EntityType.DashboardEntity);
 
                         // only prefetch the dashboard charts showing one of the collected charts
                         var cf = new PredicateExpression(DashboardChartFields.ChartId == chartIDs);
@@ -291,7 +291,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
         internal static void ConvertFieldParentInfos(ApplicationMetadata metaData)
         {
             var fpis = new EntityCollection<FieldParentInfoEntity>();
-            var path = new PrefetchPath2(G4Client.DAL.EntityType.FieldParentInfoEntity);
+            var path = new PrefetchPath2((int)G4Client.DAL.EntityType.FieldParentInfoEntity);
 
             path.Add(FieldParentInfoEntity.PrefetchPathFieldParentPath);
 

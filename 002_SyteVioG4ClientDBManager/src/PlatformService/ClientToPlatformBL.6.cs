@@ -61,7 +61,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 EntityCollection<TemplateEntity> templates = new EntityCollection<TemplateEntity>();
                 RelationPredicateBucket filter = new RelationPredicateBucket(TemplateFields.ID == templateIDs);
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.TemplateEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.TemplateEntity);
                 // Loads the full tree of values, their tags and the tag parameters in one fetch,
                 // so the conversion has every child row without lazy loading.
                 prefetch.Add(TemplateEntity.PrefetchPathTemplateValue).SubPath.Add(TemplateValueEntity.PrefetchPathTemplateValueTag).SubPath.Add(TemplateValueTagEntity.PrefetchPathTemplateValueTagParameter);
@@ -115,7 +115,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 EntityCollection<ButtonEntity> buttons = new EntityCollection<ButtonEntity>();
                 RelationPredicateBucket filter = new RelationPredicateBucket(ButtonFields.ID == recordIDs);
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.ButtonEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.ButtonEntity);
                 prefetch.Add(ButtonEntity.PrefetchPathButtonFunction).SubPath.Add(ButtonFunctionEntity.PrefetchPathButtonFunctionValue);
                 using (G4DataAdapter adapter = new G4DataAdapter())
                 {
@@ -138,7 +138,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 EntityCollection<WorkFlowEntity> workflows = new EntityCollection<WorkFlowEntity>();
                 RelationPredicateBucket filter = new RelationPredicateBucket(WorkFlowFields.ID == recordIDs);
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.WorkFlowEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.WorkFlowEntity);
                 prefetch.Add(WorkFlowEntity.PrefetchPathRule).SubPath.Add(RuleEntity.PrefetchPathAction);
 
                 using (G4DataAdapter adapter = new G4DataAdapter())
@@ -163,7 +163,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
 
                 EntityCollection<FormEntity> forms = new EntityCollection<FormEntity>();
                 RelationPredicateBucket filter = new RelationPredicateBucket(FormFields.ID == PackageInfo.GetRecordIDs(packageInfo.Forms));
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.FormEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.FormEntity);
 
                 // only fetch formbuttons that still exists in the destination Configuration (PackageInfo may have been modified by user)
                 if ( packageInfo.Buttons.Count > 0 )
@@ -303,7 +303,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     //
                     EntityCollection<FilterEntity> filters = new EntityCollection<FilterEntity>();
                     filter = new RelationPredicateBucket(FilterFields.ID == filterIDs);
-                    PrefetchPath2 prefetch = new PrefetchPath2(EntityType.FilterEntity);
+                    PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.FilterEntity);
                     prefetch.Add(FilterEntity.PrefetchPathFilterField);
                     // Views prefetched under a filter bring their view fields, so converted
                     // filters carry complete views.

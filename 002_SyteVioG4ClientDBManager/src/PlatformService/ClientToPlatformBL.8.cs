@@ -61,7 +61,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 EntityCollection<FilterEntity> filterCollection = new EntityCollection<FilterEntity>();
                 RelationPredicateBucket bucket = new RelationPredicateBucket();
                 bucket.PredicateExpression.Add(FilterFields.Object_ID == objectIDs);
-                PrefetchPath2 prefetch = new PrefetchPath2(EntityType.FilterEntity);
+                PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.FilterEntity);
                 ExcludeIncludeFieldsList excludes = new ExcludeIncludeFieldsList(false);
                 excludes.Add(FilterFieldFields.FieldID);
                 da.FetchEntityCollection(filterCollection, bucket, 0, null, prefetch);
@@ -105,7 +105,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     bucket.PredicateExpression.Add(ViewFields.FilterID == filterIds);
                     ExcludeIncludeFieldsList viewViewFields = new ExcludeIncludeFieldsList(false);
                     viewViewFields.Add(ViewFieldFields.FieldID);
-                    prefetch = new PrefetchPath2(EntityType.ViewEntity);
+                    prefetch = new PrefetchPath2((int)EntityType.ViewEntity);
                     prefetch.Add(ViewEntity.PrefetchPathViewField, viewViewFields);
                     ExcludeIncludeFieldsList viewFilterFields = new ExcludeIncludeFieldsList(false);
                     viewFilterFields.Add(FilterFields.Object_ID);
@@ -158,7 +158,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     viewFields.Add(ReportFields.RecordName);
                     bucket = new RelationPredicateBucket();
                     bucket.PredicateExpression.Add(ReportFields.FilterID == filterIds);
-                    prefetch = new PrefetchPath2(EntityType.ReportEntity);
+                    prefetch = new PrefetchPath2((int)EntityType.ReportEntity);
                     ExcludeIncludeFieldsList reportReportFields = new ExcludeIncludeFieldsList(false);
                     reportReportFields.Add(ReportFieldFields.FieldID);
                     prefetch.Add(ReportEntity.PrefetchPathReportField, reportReportFields);
@@ -237,7 +237,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 tvExcludes.Add(TemplateValueFields.FieldId);
                 ExcludeIncludeFieldsList fieldExcludes = new ExcludeIncludeFieldsList(false);
                 fieldExcludes.Add(FieldFields.LookupDisplayId);
-                prefetch = new PrefetchPath2(EntityType.TemplateEntity);
+                prefetch = new PrefetchPath2((int)EntityType.TemplateEntity);
                 prefetch.Add(TemplateEntity.PrefetchPathTemplateValue, tvExcludes).SubPath
                     .Add(TemplateValueEntity.PrefetchPathField, fieldExcludes);
                 da.FetchEntityCollection(templateCollection, bucket, 0, null, prefetch, viewFields);
@@ -266,7 +266,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     bucket.Relations.Add(DashboardEntity.Relations.DashboardChartEntityUsingDashboardId);
                     bucket.Relations.Add(DashboardChartEntity.Relations.ChartEntityUsingChartId);
                     bucket.PredicateExpression.Add(ChartFields.ReportId == reportIds);
-                    prefetch = new PrefetchPath2(EntityType.DashboardEntity);
+                    prefetch = new PrefetchPath2((int)EntityType.DashboardEntity);
                     ExcludeIncludeFieldsList chartFields = new ExcludeIncludeFieldsList(false);
                     chartFields.Add(ChartFields.ReportId);
                     prefetch.Add(DashboardEntity.PrefetchPathChartCollectionViaDashboardChart, chartFields);
@@ -343,7 +343,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 viewFields.Add(ButtonFields.Name);
                 bucket = new RelationPredicateBucket();
                 bucket.PredicateExpression.Add(ButtonFields.Object_Id == objectIDs);
-                prefetch = new PrefetchPath2(EntityType.ButtonEntity);
+                prefetch = new PrefetchPath2((int)EntityType.ButtonEntity);
                 IPrefetchPathElement2 bfPath = prefetch.Add(ButtonEntity.PrefetchPathButtonFunction);
                 bfPath.SubPath.Add(ButtonFunctionEntity.PrefetchPathButtonFunctionValue);
                 bfPath.SubPath.Add(ButtonFunctionEntity.PrefetchPathFunction);

@@ -166,7 +166,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
 
                 // Fields are prefetched so the loop below can collect each object's field ids
                 // without another query.
-                PrefetchPath2 prefetchCO = new PrefetchPath2(EntityType.ObjectEntity);
+                PrefetchPath2 prefetchCO = new PrefetchPath2((int)EntityType.ObjectEntity);
                 prefetchCO.Add(ObjectEntity.PrefetchPathField);
                 customObjects = DBService.CurrentInstance.FetchEntityCollection(customObjects, bucketCO,
                                                                                 objectNumberSorter,

@@ -21,7 +21,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             RelationPredicateBucket referenceBucket = new RelationPredicateBucket();
             referenceBucket.PredicateExpression.Add(FieldFields.RelationObjectID == objectId);
 
-            PrefetchPath2 referencePath = new PrefetchPath2(SyteVio.G4Client.DAL.EntityType.FieldEntity);
+            PrefetchPath2 referencePath = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.FieldEntity);
             referencePath.Add(FieldEntity.PrefetchPathObject);
 
             EntityCollection<FieldEntity> results = new EntityCollection<FieldEntity>();

@@ -216,7 +216,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                             {
                                 RelationPredicateBucket bucket = new RelationPredicateBucket(DeploymentFields.ID == selectedDeploymentIds);
                                 {
-                                    PrefetchPath2 prefetch = new PrefetchPath2(EntityType.DeploymentEntity);
+                                    PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.DeploymentEntity);
                                     {
                                         prefetch.Add(DeploymentEntity.PrefetchPathService);
                                         selectedDeployments =
