@@ -132,7 +132,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             EntityCollection<DeploymentRequirementEntity> platformDeploymentReqResult = new EntityCollection<DeploymentRequirementEntity>();
             bucket = new RelationPredicateBucket();
             bucket.PredicateExpression.Add(DeploymentRequirementFields.RecordId == deploymentRecordIDs);
-            bucket.PredicateExpression.Add(DeploymentRequirementFields.EntityId == (int)Entities.Application);
+            bucket.PredicateExpression.Add(DeploymentRequirementFields.EntityId == (int)Entities.Service);
             bucket.PredicateExpression.Add(DeploymentRequirementFields.DeploymentId == deploymentIDs);
             platformDeploymentReqResult = (EntityCollection<DeploymentRequirementEntity>)PlatformManager.Instance.FetchEntityCollection(platformDeploymentReqResult, bucket, null, null, 1, null);
 

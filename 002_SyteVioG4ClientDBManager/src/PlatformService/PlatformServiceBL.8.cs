@@ -292,7 +292,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
 
             foreach (var form in metadata.Forms)
             {
-                form.Section.Sort((int) SyteVio.G4Platform.DAL.SectionFieldIndex.SortOrder, System.ComponentModel.ListSortDirection.Ascending);
+                form.Section.Sort((int) SyteVio.G4Platform.DAL.SectionFieldIndex.DisplayOrder, System.ComponentModel.ListSortDirection.Ascending);
 
                 bool isFormFieldExists = false;
                 foreach (var section in form.Section)
