@@ -3,7 +3,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using DBManager.DataDefinition;
+    using G4Client.DBManager.DataDefinition;
     using G4Client.DAL.DatabaseSpecific;
     using G4Client.DAL.EntityClasses;
     using G4Client.DAL.HelperClasses;
@@ -33,7 +33,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 var profileIDBucket = new RelationPredicateBucket(ProfileFields.ID == profileIds);
 
                 // fetch from the database.
-                var prefetchPath = new PrefetchPath2(G4Client.DAL.EntityType.ProfileEntity);
+                var prefetchPath = new PrefetchPath2((int)G4Client.DAL.EntityType.ProfileEntity);
                 // Profiles
                 prefetchPath.Add(ProfileEntity.PrefetchPathProfilePermission).SubPath.Add(ProfilePermissionEntity.PrefetchPathPermission);
                 prefetchPath.Add(ProfileEntity.PrefetchPathApplicationProfile);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using SyteVio.G4Client.DataSet;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
@@ -15,7 +14,6 @@ using SyteVio.G4Platform.DAL;
 using SyteVio.G4Platform.DAL.DatabaseSpecific;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
-using SyteVio.G4Shared.Support;
 
 namespace SyteVio.G4Client.DBManager.PlatformService
 {
@@ -174,7 +172,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 // cached instance's related data is not reused.
                 var clientObject = new SyteVio.G4Client.DAL.EntityClasses.ObjectEntity(cachedObject.ID);
 
-                var objectPath = new PrefetchPath2(SyteVio.G4Client.DAL.EntityType.ObjectEntity);
+                var objectPath = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.ObjectEntity);
                 {
                     var objectFieldSort = new SortExpression(SyteVio.G4Client.DAL.HelperClasses.FieldFields.ColumnNumber | SortOperator.Ascending);
                     RelationPredicateBucket filter = null;
@@ -334,7 +332,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                     // The filter variable is reused here. Multi-lookups are matched by this object
                     // acting as their join object.
                     filter = new RelationPredicateBucket(SyteVio.G4Client.DAL.HelperClasses.MultiLookupFields.JoinObjectID == clientObject.ID);
-                    var lookupPath = new PrefetchPath2(SyteVio.G4Client.DAL.EntityType.MultiLookupEntity);
+                    var lookupPath = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.MultiLookupEntity);
                     lookupPath.Add(SyteVio.G4Client.DAL.EntityClasses.MultiLookupEntity.PrefetchPathSectionLookup);
                     adapter.FetchEntityCollection(lookups, filter, 0, null, lookupPath);
                     // Only the first multi-lookup found is converted and added. Any others are not
