@@ -1080,6 +1080,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		/// <summary>Saves the new and changed entities of the collection; returns how many were saved.</summary>
 		public int SaveEntityCollection(IEntityCollection2 collectionToSave) { return SaveEntityCollection(collectionToSave, false, true); }
+		public int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave) { return SaveEntityCollection(collectionToSave, refetchSavedEntitiesAfterSave, true); }
 
 		public virtual int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave, bool recurse)
 		{
