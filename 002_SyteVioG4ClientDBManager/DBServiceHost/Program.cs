@@ -17,7 +17,9 @@ namespace SyteVio.G4Client.DBServiceHost
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stopped.Set(); };
             using (var host = new ServiceHost(typeof(DBService)))
             {
+                DBService.PrepareHost(host);
                 host.Open();
+                DBService.StartBackgroundWork();
                 foreach (var endpoint in host.Description.Endpoints)
                     Console.WriteLine("DBService listening on " + endpoint.Address);
                 stopped.WaitOne();
