@@ -42,7 +42,7 @@ namespace SyteVio.Tests
         {
             // Mono's WCF leaves an ambient transaction on the thread that opens and calls: the test runs on a
             // thread of its own, so that later tests see none.
-            OnOwnThread(() =>
+            MonoWebConfiguration.OnOwnThread(() =>
             {
                 var gateway = new FakeGateway();
                 var host = new ServiceHost(gateway, new Uri("http://127.0.0.1:18931/G4ServiceGateway"));
@@ -58,16 +58,6 @@ namespace SyteVio.Tests
                     host.Close();
                 }
             });
-        }
-
-        static void OnOwnThread(Action action)
-        {
-            Exception failure = null;
-            var thread = new System.Threading.Thread(() => { try { action(); } catch (Exception e) { failure = e; } });
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
         }
 
         static void Calls(FakeGateway gateway)
