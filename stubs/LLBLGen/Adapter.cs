@@ -639,6 +639,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			FetchEntityCollection(collectionToFill, filterBucket, 0, null, null, null, 0, 0);
 		}
 
+		public void FetchEntityCollection(IEntityCollection2 collectionToFill, ExcludeIncludeFieldsList excludedIncludedFields, IRelationPredicateBucket filterBucket)
+		{
+			FetchEntityCollection(collectionToFill, filterBucket, 0, null, null, excludedIncludedFields, 0, 0);
+		}
+
 		public void FetchEntityCollection(IEntityCollection2 collectionToFill, IRelationPredicateBucket filterBucket, IPrefetchPath2 prefetchPath)
 		{
 			FetchEntityCollection(collectionToFill, filterBucket, 0, null, prefetchPath, null, 0, 0);
@@ -1075,6 +1080,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		/// <summary>Saves the new and changed entities of the collection; returns how many were saved.</summary>
 		public int SaveEntityCollection(IEntityCollection2 collectionToSave) { return SaveEntityCollection(collectionToSave, false, true); }
+		public int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave) { return SaveEntityCollection(collectionToSave, refetchSavedEntitiesAfterSave, true); }
 
 		public virtual int SaveEntityCollection(IEntityCollection2 collectionToSave, bool refetchSavedEntitiesAfterSave, bool recurse)
 		{

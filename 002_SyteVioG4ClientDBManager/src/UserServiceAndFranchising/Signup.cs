@@ -6,13 +6,12 @@ using System.Linq;
 using System.Text;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.EntityMapping;
 using SyteVio.G4Client.DAL.HelperClasses;
+using EntityType = SyteVio.G4Client.DAL.EntityType;
 using SyteVio.G4Client.DBManager.Azure;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Client.G4Shared.DataDefinition;
 using SyteVio.G4Client.G4SharedBL;
-using SyteVio.G4Client.UserService.BL;
 using MemberConversionAddin.Common;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
@@ -339,7 +338,7 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
             ProfileEntity memberProfile = new ProfileEntity(memberProfileID);
             adapter.FetchEntity(memberProfile);
             if (memberProfile.Fields.State != SD.LLBLGen.Pro.ORMSupportClasses.EntityState.Fetched
-                || memberProfile.ProfileTypeID != (int)ProfileTypeEnum.Member)
+                || memberProfile.ProfileTypeID != (int)ProfileType.Member)
             {
                 return new KeyValuePair<ResponseCode, string>(ResponseCode.Unsuccessful, "Unable to create Member Login Account. Profile ID is invalid.");
             }
