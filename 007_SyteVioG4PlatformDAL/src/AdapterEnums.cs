@@ -455,6 +455,8 @@ namespace SyteVio.G4Platform.DAL
 		FieldMapping = 38,
 		/// <summary>Member of the Entities enum. </summary>
 		Profile = 39,
+		/// <summary>Member of the Entities enum: a service, which a deployment requirement can name.</summary>
+		Service = 40,
 	}
 
 	/// <summary>Enum which contains all entity type values defined in the model</summary>

@@ -31,5 +31,18 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		RichText = 48,
 		ObjectAttachment = 49,
 		Encrypted = 50,
+		/// <summary>A date (CustFieldType.Date).</summary>
+		Date = 2,
+		/// <summary>The names the platform code gives AutoNumber and Lookup.</summary>
+		Automatic = AutoNumber,
+		RecordLookUp = Lookup,
+		/// <summary>Fields whose values come from a list of values.</summary>
+		DropDown = 51,
+		MultiSelection = 52,
+		Radio = 53,
+		/// <summary>Fields that views cannot show as columns.</summary>
+		Grid = 54,
+		LongHtml = 55,
+		LongXml = 56,
 	}
 }

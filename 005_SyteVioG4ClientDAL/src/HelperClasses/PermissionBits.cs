@@ -49,6 +49,12 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		Assign = 128,
 
 		/// <summary>
+		/// The fourth of the extra allow bits above Assign, which single permissions such as
+		/// ViewCartItem and ViewSentEmailRecipient are granted with.
+		/// </summary>
+		Allow4 = 1024,
+
+		/// <summary>
 		/// Bit that represents read permission (the view bit).
 		/// </summary>
 		Read = View,

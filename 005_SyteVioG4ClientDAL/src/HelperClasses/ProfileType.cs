@@ -60,5 +60,19 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 		/// </summary>
 		Franchise = 40,
 		HeadOffice = 55,
+
+		/// <summary>
+		/// A manager at a location: above members and franchise users, below administrators; has
+		/// unrestricted access at that location.
+		/// </summary>
+		Manager = 45,
+
+		/// <summary>The standard user profile that every new app is linked to, with the administrator's.</summary>
+		Standard = User,
+
+		/// <summary>Profiles that do not depend on an app's objects: page classes, actions and map markers.</summary>
+		FromPageClass = 70,
+		Actions = 71,
+		MapMarker = 72,
 	}
 }
