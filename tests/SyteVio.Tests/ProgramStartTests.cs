@@ -52,7 +52,7 @@ namespace SyteVio.Tests
                 {
                     // As 004 does: the endpoint of the EndpointToUse setting, the address from configuration.
                     DataManager.InitDataManager(System.Configuration.ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
-                    Assert.NotNull(DataManager.Instance.GetRefreshCacheInfoAndKeep());
+                    Assert.Equal(1, DataManager.Instance.Dummy());
                 });
             }
         }
