@@ -19,7 +19,7 @@ namespace SyteVio.Tests
 
         private static WorkFlowEntity Workflow(Guid objectId, bool active, bool onInsert, bool onUpdate)
         {
-            return new WorkFlowEntity { ID = Guid.NewGuid(), Object_Id = objectId, Active = active, OnInsert = onInsert, OnUpdate = onUpdate };
+            return new WorkFlowEntity { ID = Guid.NewGuid(), Object_Id = objectId, Active = active, OnInsert = onInsert, OnUpdate = onUpdate, IsSynchronous = false };
         }
 
         /// <summary>
