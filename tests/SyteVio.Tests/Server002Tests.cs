@@ -26,6 +26,11 @@ namespace SyteVio.Tests
 
         private static void CallService(Action<IDBService> call)
         {
+            MonoWebConfiguration.OnOwnThread(() => CallServiceOnThisThread(call));
+        }
+
+        private static void CallServiceOnThisThread(Action<IDBService> call)
+        {
             var host = new ServiceHost(typeof(DBService), ServiceAddress);
             DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
