@@ -53,6 +53,12 @@ namespace SyteVio.Tests
                     // As 004 does: the endpoint of the EndpointToUse setting, the address from configuration.
                     DataManager.InitDataManager(System.Configuration.ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
                     Assert.Equal(1, DataManager.Instance.Dummy());
+
+                    // The server's own client of another DBService (internal to the library), on the same setting.
+                    var onLineDataManager = typeof(DBService).Assembly.GetType("SyteVio.G4Client.DBManager.OnlineDBManager.OnLineDataManager");
+                    onLineDataManager.GetMethod("InitDataManager", new[] { typeof(string) }).Invoke(null, new object[] { String.Empty });
+                    var online = (IDBService)onLineDataManager.GetProperty("Instance").GetValue(null);
+                    Assert.Equal(1, online.Dummy());
                 });
             }
         }
