@@ -94,7 +94,10 @@ namespace SyteVio.Tests
 
             CallService(channel =>
             {
-                channel.RefreshCacheData(organizationId, ObjectChange(objectId));
+                // The other service's call lands on the operation itself: Mono's NetDataContractSerializer,
+                // which RefreshCacheData's messages go through, cannot read the boxed id values back. It runs
+                // on a thread of its own, as an operation does: Mono's host.Open leaves an ambient transaction here.
+                Task.Run(() => new DBService().RefreshCacheData(organizationId, ObjectChange(objectId))).Wait();
 
                 Collection<CacheChangeInfo> received = CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo());
                 Assert.Single(received);
