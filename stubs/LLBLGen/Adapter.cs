@@ -81,10 +81,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public bool IsTransactionInProgress { get; private set; }
 		public IDbTransaction PhysicalTransaction { get { return _physicalTransaction; } }
 
-		/// <summary>Whether a System.Transactions transaction is running.</summary>
+		/// <summary>Whether a System.Transactions transaction is running (also once its scope is completed, before it is disposed).</summary>
 		public bool InSystemTransaction
 		{
-			get { return System.Transactions.Transaction.Current != null; }
+			get { try { return System.Transactions.Transaction.Current != null; } catch(InvalidOperationException) { return true; } }
 		}
 
 		/// <summary>Fills the catalog overwrites from the config section sqlServerCatalogNameOverwrites (original name = name to use).</summary>

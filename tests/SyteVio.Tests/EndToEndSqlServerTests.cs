@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
@@ -202,6 +203,57 @@ namespace SyteVio.Tests
 
                 adapter.DeleteEntity(accountObject);
                 adapter.DeleteEntity(offlineDb);
+            }
+        }
+
+        [Fact]
+        public void AnAccountIsSavedFetchedAndDeletedThroughDBServiceInASession()
+        {
+            // DBService hosted as its host program does, called through a channel in the session of a logged-on user
+            // (log-on itself reads the G4Platform catalog through the PlatformDB_TCP service, which has no stand-in).
+            var address = new Uri("http://127.0.0.1:18944/DBManager");
+            var host = new ServiceHost(typeof(DBService), address);
+            DBService.PrepareHost(host);
+            host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
+            host.Open();
+            var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(address));
+            SessionInfo session = SessionInfo.GetSession(Guid.NewGuid().ToString());
+            session.OrganizationId = Guid.NewGuid();
+            session.DBName = "G4Template";
+            session.UserId = Guid.NewGuid();
+            session.User = new UserEntity(session.UserId) { Username = "ann" };
+            session.IsOwner = true;
+            session.PrimaryLocationId = Guid.NewGuid();
+            try
+            {
+                IDBService channel = factory.CreateChannel();
+                Func<Func<object>, object> inSession = call =>
+                {
+                    using (new OperationContextScope((IContextChannel)channel))
+                    {
+                        OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("SessionId", "http://localhost:8080/DBManager", session.SessionId));
+                        return call();
+                    }
+                };
+                AccountEntity account = NewAccount("Hooli " + Guid.NewGuid(), Guid.NewGuid());
+
+                var saved = (AccountEntity)inSession(() => channel.SaveEntity(account));
+                Assert.NotEqual(Guid.Empty, saved.ID);
+                Assert.Equal(session.UserId, saved.CreatedByUserID);
+
+                var fetched = (AccountEntity)inSession(() => channel.FetchEntity(new AccountEntity(saved.ID), null));
+                Assert.Equal(account.Name, fetched.Name);
+                Assert.Equal(1250000.50m, fetched.AnnualRevenue);
+
+                Assert.True((bool)inSession(() => channel.DeleteEntity(fetched)));
+                Assert.True(((AccountEntity)inSession(() => channel.FetchEntity(new AccountEntity(saved.ID), null))).IsNew);
+            }
+            finally
+            {
+                factory.Abort();
+                host.Abort();
+                SessionInfo.RemoveSession(session.SessionId);
+                OrganizationData.RemoveOrganizationData(session.OrganizationId);
             }
         }
     }
