@@ -215,7 +215,8 @@ namespace SyteVio.Tests
             var host = new ServiceHost(typeof(DBService), address);
             DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
-            host.Open();
+            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it.
+            System.Threading.Tasks.Task.Run(() => host.Open()).Wait();
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(address));
             SessionInfo session = SessionInfo.GetSession(Guid.NewGuid().ToString());
             session.OrganizationId = Guid.NewGuid();

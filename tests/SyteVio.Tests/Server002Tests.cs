@@ -29,7 +29,8 @@ namespace SyteVio.Tests
             var host = new ServiceHost(typeof(DBService), ServiceAddress);
             DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
-            host.Open();
+            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it.
+            Task.Run(() => host.Open()).Wait();
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(ServiceAddress));
             try
             {
@@ -95,9 +96,8 @@ namespace SyteVio.Tests
             CallService(channel =>
             {
                 // The other service's call lands on the operation itself: Mono's NetDataContractSerializer,
-                // which RefreshCacheData's messages go through, cannot read the boxed id values back. It runs
-                // on a thread of its own, as an operation does: Mono's host.Open leaves an ambient transaction here.
-                Task.Run(() => new DBService().RefreshCacheData(organizationId, ObjectChange(objectId))).Wait();
+                // which RefreshCacheData's messages go through, cannot read the boxed id values back.
+                new DBService().RefreshCacheData(organizationId, ObjectChange(objectId));
 
                 Collection<CacheChangeInfo> received = CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo());
                 Assert.Single(received);
