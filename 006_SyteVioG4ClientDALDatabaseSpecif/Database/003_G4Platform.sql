@@ -210,6 +210,16 @@ CREATE TABLE [G4Platform].[dbo].[Subscriber] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- The field types, which CustomObjectDBService reads from the platform catalog when online.
+CREATE TABLE [G4Platform].[Framework].[FieldType] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(50) NOT NULL,
+	[ActualType] nvarchar(50) NOT NULL,
+	[DatabaseType] nvarchar(50) NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	PRIMARY KEY ([ID])
+)
+GO
 CREATE TABLE [G4Platform].[Framework].[Action] (
 	[ID] uniqueidentifier NOT NULL,
 	[ClientID] uniqueidentifier NOT NULL,

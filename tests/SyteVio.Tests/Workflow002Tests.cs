@@ -7,6 +7,9 @@ using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.Workflow;
+using SyteVio.G4Client.DBManager.Report;
+using SyteVio.G4Client.DBManager.FilterAndView;
+using SyteVio.G4Client.G4Shared;
 using BillingDBService = SyteVio.G4Client.DBManager.Billing.BillingDBService;
 using SharedInvoiceStatus = SyteVio.G4Client.Shared.Enums.InvoiceStatus;
 using Xunit;
@@ -120,6 +123,96 @@ namespace SyteVio.Tests
 
             transaction.Fields["Ongoing"].CurrentValue = true;
             Assert.Throws<InvalidOperationException>(() => BillingDBService.CalcNextTransactionPaymentAmount(transaction, invoices));
+        }
+    }
+
+    /// <summary>The SQL that 002's ReportQueryExecutor builds from a report's entities.</summary>
+    public class Report002Tests
+    {
+        static Report002Tests()
+        {
+            MonoWebConfiguration.KeepAppConfig();
+        }
+
+        private static ReportFieldEntity ReportField(FieldEntity field, ReportFieldUsage usage, int order)
+        {
+            return new ReportFieldEntity { ID = Guid.NewGuid(), FieldID = field.ID, Field = field, FieldUsage = (int)usage, FieldOrder = order };
+        }
+
+        /// <summary>
+        /// A summary report of a whole object (its filter has no criteria) selects its columns and its group field
+        /// from the object's table, and its summary counts the records beside the total of the summary field; the
+        /// where clause is left as a placeholder. Runs against the stand-in, where CustomObjectDBService loads
+        /// the field types from the platform catalog.
+        /// </summary>
+        [Fact]
+        public void ASummaryReportGroupsByItsGroupFieldAndTotalsItsSummaryField()
+        {
+            var objectId = Guid.NewGuid();
+            Func<string, int, FieldEntity> field = (name, type) => new FieldEntity { ID = Guid.NewGuid(), Object_ID = objectId, CodeName = name, DisplayName = name, FieldTypeID = type };
+            FieldEntity id = field("ID", (int)CustFieldType.PrimaryKey), city = field("City", (int)CustFieldType.SingleString), seats = field("Seats", (int)CustFieldType.SingleString);
+            var orgData = new OrganizationData
+            {
+                Objects = new IObjectEntity[] { new LightObject { ID = objectId, SchemaName = "dbo", TableName = "Account", MyFields = new IFieldEntity[] { id, city, seats } } },
+            };
+            var report = new ReportEntity { ID = Guid.NewGuid(), Type = ReportType.Summary, Filter = new FilterEntity { ID = Guid.NewGuid(), Name = "_NoCriteria_Account", Object_ID = objectId } };
+            report.ReportField.Add(ReportField(seats, ReportFieldUsage.Column, 0));
+            report.ReportField.Add(ReportField(city, ReportFieldUsage.Group, 0));
+            var total = ReportField(seats, ReportFieldUsage.Summary, 0);
+            total.SummaryBitMask = (int)ReportFieldAggregateFunction.Sum;
+            report.ReportField.Add(total);
+
+            var channels = new ChannelFactory<IDBService>(new BasicHttpBinding(), "http://127.0.0.1:8731/DBService");
+            var previous = OperationContext.Current;
+            OperationContext.Current = new OperationContext((IContextChannel)channels.CreateChannel());
+            try
+            {
+                var session = SessionInfo.GetSession(Guid.NewGuid().ToString());
+                session.OrganizationId = Guid.NewGuid();
+                session.DBName = "G4Template";
+                session.User = new UserEntity(Guid.NewGuid()) { Username = "ann" };
+                session.UserId = session.User.ID;
+                session.IsOwner = true;
+                SessionInfo.AddToOperationContext(session);
+                using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
+                {
+                    // The field types up to PrimaryKey, by ID, as CustomObjectDBService loads them once.
+                    var fieldTypes = new EntityCollection<FieldTypeEntity>();
+                    adapter.FetchEntityCollection(fieldTypes, null);
+                    for (int type = fieldTypes.Count + 1; type <= (int)CustFieldType.PrimaryKey; type++)
+                    {
+                        string actualType = type == (int)CustFieldType.PrimaryKey ? "System.Guid" : "System.String";
+                        adapter.SaveEntity(new FieldTypeEntity { ID = type, Name = ((CustFieldType)type).ToString(), ActualType = actualType });
+                    }
+                }
+                OrganizationData.Current.Objects = orgData.Objects;
+                var executorType = typeof(WorkflowEngineService).Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutor");
+                object recordsOnly = Enum.Parse(executorType.Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutorType"), "ExecuteRecords");
+                object executor = Activator.CreateInstance(executorType, BindingFlags.Instance | BindingFlags.Public, null,
+                    new object[] { report, Guid.Empty, recordsOnly }, null);
+                Func<string, SqlSelect> sql = name => (SqlSelect)executorType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(executor);
+
+                // The records select the key, the column and the group field, the summary counts and totals.
+                string records = sql("_sqlStatement").SelectStatement, summary = sql("_reportSummarySqlStatement").SelectStatement;
+                Assert.StartsWith("SELECT [dbo].[Account].[ID], ", records);
+                Assert.Contains("[Seats] AS ", records);
+                Assert.Contains("[City] AS ", records);
+                Assert.StartsWith("SELECT Count(*) AS _RecordCount_,Sum(", summary);
+                Assert.Contains("[Seats]) AS [Sum_", summary);
+                Assert.DoesNotContain("City", summary);
+                foreach (string statement in new[] { records, summary })
+                {
+                    Assert.Contains(" FROM [dbo].[Account] ", statement);
+                    Assert.EndsWith(" _WHERECLAUSE_ ", statement);
+                }
+                SessionInfo.RemoveSession(session.SessionId);
+                OrganizationData.RemoveOrganizationData(session.OrganizationId);
+            }
+            finally
+            {
+                OperationContext.Current = previous;
+                channels.Abort();
+            }
         }
     }
 }
