@@ -209,14 +209,21 @@ namespace SyteVio.Tests
         [Fact]
         public void AnAccountIsSavedFetchedAndDeletedThroughDBServiceInASession()
         {
+            // The calls run on a thread of their own: Mono's WCF client leaves an ambient transaction on the caller.
+            MonoWebConfiguration.OnOwnThread(SaveFetchAndDeleteThroughDBService);
+        }
+
+        private static void SaveFetchAndDeleteThroughDBService()
+        {
             // DBService hosted as its host program does, called through a channel in the session of a logged-on user
             // (log-on itself reads the G4Platform catalog through the PlatformDB_TCP service, which has no stand-in).
             var address = new Uri("http://127.0.0.1:18944/DBManager");
             var host = new ServiceHost(typeof(DBService), address);
             DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
-            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it.
-            System.Threading.Tasks.Task.Run(() => host.Open()).Wait();
+            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it: a thread of its own,
+            // not a pool thread that WCF would then dispatch a call on.
+            MonoWebConfiguration.OnOwnThread(host.Open);
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(address));
             SessionInfo session = SessionInfo.GetSession(Guid.NewGuid().ToString());
             session.OrganizationId = Guid.NewGuid();

@@ -34,8 +34,9 @@ namespace SyteVio.Tests
             var host = new ServiceHost(typeof(DBService), ServiceAddress);
             DBService.PrepareHost(host);
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
-            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it.
-            Task.Run(() => host.Open()).Wait();
+            // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it: a thread of its own,
+            // not a pool thread that WCF would then dispatch a call on.
+            MonoWebConfiguration.OnOwnThread(host.Open);
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(ServiceAddress));
             try
             {
