@@ -13,7 +13,6 @@ namespace SyteVio.Tests
     {
         static Dal005Tests()
         {
-            MonoWebConfiguration.KeepAppConfig();
         }
 
         public Dal005Tests()

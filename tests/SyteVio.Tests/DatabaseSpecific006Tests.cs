@@ -10,7 +10,6 @@ namespace SyteVio.Tests
     {
         static DatabaseSpecific006Tests()
         {
-            MonoWebConfiguration.KeepAppConfig();
         }
 
         private static string UtcText(DateTime localDate, TimeZoneInfo zone)

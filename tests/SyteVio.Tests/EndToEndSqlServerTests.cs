@@ -21,7 +21,6 @@ namespace SyteVio.Tests
     {
         static EndToEndSqlServerTests()
         {
-            MonoWebConfiguration.KeepAppConfig();
         }
 
         /// <summary>

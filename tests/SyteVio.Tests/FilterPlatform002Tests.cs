@@ -66,7 +66,6 @@ namespace SyteVio.Tests
 
         private static SessionInfo NewSession()
         {
-            MonoWebConfiguration.KeepAppConfig();
             return SessionInfo.GetSession("filter-platform-" + Guid.NewGuid(), 30);
         }
 
@@ -209,7 +208,6 @@ namespace SyteVio.Tests
         [Fact]
         public void TheOrganizationFolderListsEachBlobBelowItByNameAndAddress()
         {
-            MonoWebConfiguration.KeepAppConfig();
             string organization = Guid.NewGuid().ToString("N");
             string images = Path.Combine(ConfigurationManager.AppSettings["AzureBlobFolder"], organization, "images");
             Directory.CreateDirectory(Path.Combine(images, "thumb"));

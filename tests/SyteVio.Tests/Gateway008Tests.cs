@@ -48,7 +48,6 @@ namespace SyteVio.Tests
                 var host = new ServiceHost(gateway, new Uri("http://127.0.0.1:18931/G4ServiceGateway"));
                 host.AddServiceEndpoint(typeof(IG4ServiceGatewaySyteVio), new BasicHttpBinding(), "");
                 host.Open();
-                MonoWebConfiguration.KeepAppConfig();
                 try
                 {
                     Calls(gateway);

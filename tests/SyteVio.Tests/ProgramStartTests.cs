@@ -47,7 +47,6 @@ namespace SyteVio.Tests
         {
             using (new RunningProgram("002_SyteVioG4ClientDBManager/DBServiceHost/bin/Debug/net48/DBServiceHost.exe", "DBService listening on"))
             {
-                MonoWebConfiguration.KeepAppConfig();
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
                     // As 004 does: the endpoint of the EndpointToUse setting, the address from configuration.

@@ -20,7 +20,6 @@ namespace SyteVio.Tests
     {
         static Workflow002Tests()
         {
-            MonoWebConfiguration.KeepAppConfig();
         }
 
         private static WorkFlowEntity Workflow(Guid objectId, bool active, bool onInsert, bool onUpdate)
@@ -131,7 +130,6 @@ namespace SyteVio.Tests
     {
         static Report002Tests()
         {
-            MonoWebConfiguration.KeepAppConfig();
         }
 
         private static ReportFieldEntity ReportField(FieldEntity field, ReportFieldUsage usage, int order)
