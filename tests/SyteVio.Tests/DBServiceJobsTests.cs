@@ -1,0 +1,295 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL.DatabaseSpecific;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.FilterAndView;
+using SyteVio.G4Client.DBManager.Report;
+using SyteVio.G4Client.G4Shared;
+using SyteVio.G4Client.G4SharedBL;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>
+    /// DBService's view, report and workflow jobs, hosted as DBServiceHost does and called through a channel in the session
+    /// of a logged-on user, against the SQL Server stand-in. Each test inserts the metadata (object, fields, filter, view,
+    /// report, workflow) and records it needs through the DAL, then calls the service in a new organization session, which
+    /// loads that metadata into its cache.
+    /// </summary>
+    public class DBServiceJobsTests
+    {
+        private static readonly Uri Address = new Uri("http://127.0.0.1:18945/DBManager");
+
+        /// <summary>A user's session of a new organization, and an operation context carrying it for the DAL on this thread.</summary>
+        private sealed class Session : IDisposable
+        {
+            private readonly ChannelFactory<IDBService> _factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress("http://localhost/DBManager"));
+            private readonly SessionInfo _session = SessionInfo.GetSession(Guid.NewGuid().ToString());
+
+            public Session()
+            {
+                _session.OrganizationId = Guid.NewGuid();
+                _session.DBName = "G4Template";
+                _session.UserId = Guid.NewGuid();
+                _session.User = new UserEntity(_session.UserId) { Username = "ann" };
+                _session.IsOwner = true;
+                _session.PrimaryLocationId = Guid.NewGuid();
+                _session.LogOnUserInfo = new LogOnUserInfo { User = _session.User, UserPrimaryLocationId = _session.PrimaryLocationId, IsGlobalAdmin = true };
+                OperationContext.Current = new OperationContext((IContextChannel)_factory.CreateChannel());
+                SessionInfo.AddToOperationContext(_session);
+            }
+
+            /// <summary>Calls DBService through the channel with this session's SessionId header.</summary>
+            public T Call<T>(IDBService channel, Func<T> call)
+            {
+                using (new OperationContextScope((IContextChannel)channel))
+                {
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("SessionId", "http://localhost:8080/DBManager", _session.SessionId));
+                    return call();
+                }
+            }
+
+            public void Dispose()
+            {
+                OperationContext.Current = null;
+                SessionInfo.RemoveSession(_session.SessionId);
+                OrganizationData.RemoveOrganizationData(_session.OrganizationId);
+                _factory.Abort();
+            }
+        }
+
+        /// <summary>
+        /// Opens DBService as DBServiceHost does and runs the test with a channel to it, on a thread of its own (Mono's WCF
+        /// leaves an ambient transaction on the thread that opens a host or calls); the metadata rows go at the end.
+        /// </summary>
+        private static void WithDBService(Action<IDBService, Action<IEntity2>> test)
+        {
+            MonoWebConfiguration.OnOwnThread(() =>
+            {
+                var host = new ServiceHost(typeof(DBService), Address);
+                DBService.PrepareHost(host);
+                host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
+                MonoWebConfiguration.OnOwnThread(host.Open);
+                DBService.StartBackgroundWork();
+                var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(Address));
+                var metadata = new EntityCollection<CommonEntityBase>();
+                try
+                {
+                    test(factory.CreateChannel(), entity => metadata.Add((CommonEntityBase)entity));
+                }
+                finally
+                {
+                    factory.Abort();
+                    host.Abort();
+                    using (new Session())
+                    using (var adapter = new G4DataAdapter())
+                    {
+                        foreach (CommonEntityBase entity in metadata)
+                            adapter.DeleteEntity(entity);
+                    }
+                }
+            });
+        }
+
+        /// <summary>The platform's field types up to PrimaryKey, by ID, which CustomObjectDBService loads once.</summary>
+        private static void EnsureFieldTypes()
+        {
+            using (new Session())
+            using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
+            {
+                var fieldTypes = new EntityCollection<FieldTypeEntity>();
+                adapter.FetchEntityCollection(fieldTypes, null);
+                for (int type = fieldTypes.Count + 1; type <= (int)CustFieldType.PrimaryKey; type++)
+                {
+                    string actualType = type == (int)CustFieldType.PrimaryKey ? "System.Guid" : "System.String";
+                    adapter.SaveEntity(new FieldTypeEntity { ID = type, Name = ((CustFieldType)type).ToString(), ActualType = actualType });
+                }
+            }
+        }
+
+        /// <summary>An object of one of the organization tables, with its key and the text fields named.</summary>
+        private static ObjectEntity NewObject(string table, params string[] textFields)
+        {
+            var obj = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table,
+                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
+                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
+                EnableSocialSharing = false, IsPage = false
+            };
+            foreach (string codeName in new[] { "ID" }.Concat(textFields))
+            {
+                var field = new FieldEntity(Guid.NewGuid())
+                {
+                    CodeName = codeName, DisplayName = codeName,
+                    FieldTypeID = (int)(codeName == "ID" ? CustFieldType.PrimaryKey : CustFieldType.SingleString),
+                    IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = codeName != "ID", IsActive = true, CanSearch = true,
+                    IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false
+                };
+                // Read-only on the entity; the cache loads only the fields that have one.
+                field.Fields["ColumnNumber"].CurrentValue = obj.Field.Count;
+                obj.Field.Add(field);
+            }
+            return obj;
+        }
+
+        private static FieldEntity FieldOf(ObjectEntity obj, string codeName)
+        {
+            return obj.Field.Single(f => f.CodeName == codeName);
+        }
+
+        /// <summary>A filter of the object whose one criterion is that the field starts with the prefix.</summary>
+        private static FilterEntity StartsWithFilter(ObjectEntity obj, string codeName, string prefix)
+        {
+            var filter = new FilterEntity(Guid.NewGuid())
+            {
+                Name = "Starts with " + prefix, Object_ID = obj.ID, IsSystemFilter = false, IsShared = true, UseLocationFilter = false, FilterType = 0
+            };
+            filter.FilterField.Add(new FilterFieldEntity(Guid.NewGuid())
+            {
+                FieldID = FieldOf(obj, codeName).ID, OperatorID = (int)OperantType.StartsWith, FilterValue = prefix, FilterOrder = 0
+            });
+            return filter;
+        }
+
+        private static void SaveAccounts(G4DataAdapter adapter, string prefix, params string[] namesAndRatings)
+        {
+            for (int i = 0; i < namesAndRatings.Length; i += 2)
+            {
+                adapter.SaveEntity(new AccountEntity
+                {
+                    Name = prefix + namesAndRatings[i], RecordName = prefix + namesAndRatings[i], Rating = namesAndRatings[i + 1], LocationId = Guid.NewGuid()
+                });
+            }
+        }
+
+        [Fact]
+        public void AViewsPageHoldsTheRecordsOfItsFilterInItsSortOrder()
+        {
+            EnsureFieldTypes();
+            WithDBService((channel, metadata) =>
+            {
+                string prefix = "View " + Guid.NewGuid().ToString("N") + " ";
+                ObjectEntity account = NewObject("Account", "Name", "Rating");
+                var view = new ViewEntity(Guid.NewGuid()) { Name = "By name", IsShared = true, ViewType = 0, Filter = StartsWithFilter(account, "Name", prefix) };
+                view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldOrder = 0, Type = "o" });
+                view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, FieldOrder = 1, Type = "o" });
+                view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldOrder = 0, Type = "s", SortDirection = "D" });
+                using (new Session())
+                using (var adapter = new G4DataAdapter())
+                {
+                    adapter.SaveEntity(account, false, true);
+                    metadata(account);
+                    adapter.SaveEntity(view, false, true);
+                    SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Warm", "Dee", "Hot", "Eve", "Cold");
+                    SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
+                }
+
+                using (new Session())
+                {
+                    // What a client does to show a view: the view's SQL from its metadata, then a page of it from DBService.
+                    SqlSelect sql = new ViewExecuter(account.ID, view.ID).sqlStatement;
+                    // In-process: Mono's NetDataContractSerializer does not read back the page's DataTable from its
+                    // object-typed member (PagingFetcherResult.PageData), so the reply can't cross WCF under Mono.
+                    PagingFetcherResult page = new DBService().GetViewPage(sql, 2, 2);
+
+                    Assert.Equal(5, page.TotalRecords);
+                    Assert.Equal(3, page.TotalPages);
+                    Assert.Equal(2, page.CurrentPage);
+                    Assert.Equal(new[] { "Cy", "Bea" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => ((string)r["_filter__Name"]).Substring(prefix.Length)));
+                    Assert.Equal(new[] { "Warm", "Cold" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => (string)r["_filter__Rating"]));
+                }
+            });
+        }
+
+        [Fact]
+        public void ASavedSummaryReportRunsOverTheRecordsOfItsFilterInItsSortOrderWithItsSummary()
+        {
+            EnsureFieldTypes();
+            WithDBService((channel, metadata) =>
+            {
+                string prefix = "Report " + Guid.NewGuid().ToString("N") + " ";
+                ObjectEntity account = NewObject("Account", "Name", "Rating");
+                var report = new ReportEntity(Guid.NewGuid())
+                {
+                    RecordName = "Accounts by rating", Type = ReportType.Summary, ShowHeader = true, ShowGridLines = true, GrandTotalPosition = 0,
+                    Filter = StartsWithFilter(account, "Name", prefix)
+                };
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Column, FieldOrder = 0 });
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, FieldUsage = (int)ReportFieldUsage.Group, FieldOrder = 0 });
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Sorting, FieldOrder = 0, SortDirection = "D" });
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Summary, FieldOrder = 0, SummaryBitMask = (int)ReportFieldAggregateFunction.Max });
+                using (new Session())
+                using (var adapter = new G4DataAdapter())
+                {
+                    adapter.SaveEntity(account, false, true);
+                    metadata(account);
+                    adapter.SaveEntity(report, false, true);
+                    SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Hot");
+                    SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
+                }
+
+                using (var session = new Session())
+                {
+                    DataSet result = session.Call(channel, () => channel.RunSavedReport(report.ID, Guid.Empty));
+
+                    // The records of the filter with the column and group fields, in the sort order; the summary over them.
+                    DataTable records = result.Tables["Records"], summary = result.Tables["ReportSummary"];
+                    Assert.Equal(new[] { "Cy", "Bea", "Ada" }, records.Rows.Cast<DataRow>().Select(r => ((string)r["_FilterResult__Name"]).Substring(prefix.Length)));
+                    Assert.Equal(new[] { "Hot", "Cold", "Hot" }, records.Rows.Cast<DataRow>().Select(r => (string)r["_FilterResult__Rating"]));
+                    Assert.Equal(3, Convert.ToInt32(summary.Rows[0]["_RecordCount_"]));
+                    Assert.Equal(prefix + "Cy", summary.Rows[0]["Max__FilterResult__Name"]);
+                }
+            });
+        }
+
+        [Fact]
+        public void ASynchronousWorkflowOnInsertUpdatesTheSavedRecordFromItsTemplate()
+        {
+            EnsureFieldTypes();
+            WithDBService((channel, metadata) =>
+            {
+                ObjectEntity contact = NewObject("Contact", "LastName", "Description");
+                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact.ID, TypeCode = 0, IsSystem = false };
+                template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = FieldOf(contact, "Description").ID, Value = BinarySerializer.Serialize("Welcomed") });
+                var workflow = new WorkFlowEntity
+                {
+                    ID = Guid.NewGuid(), Object_Id = contact.ID, Name = "Welcome new contacts", IsSystem = false, OnInsert = true, OnUpdate = false, OnDelete = false,
+                    OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = true
+                };
+                var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
+                rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.UpdateRecord, Template = template });
+                workflow.Rule.Add(rule);
+                using (new Session())
+                using (var adapter = new G4DataAdapter())
+                {
+                    adapter.SaveEntity(contact, false, true);
+                    metadata(contact);
+                    adapter.SaveEntity(workflow, false, true);
+                    metadata(workflow);
+                }
+
+                using (var session = new Session())
+                {
+                    var saved = (ContactEntity)session.Call(channel, () => channel.SaveEntity(new ContactEntity { LastName = "Lovelace", RecordName = "Lovelace", LocationId = Guid.NewGuid() }));
+
+                    var stored = (ContactEntity)session.Call(channel, () => channel.FetchEntity(new ContactEntity(saved.ID), null));
+                    Assert.Equal("Welcomed", stored.Description);
+                    var history = new EntityCollection<WorkFlowHistoryEntity>();
+                    using (var adapter = new G4DataAdapter())
+                    {
+                        adapter.FetchEntityCollection(history, new RelationPredicateBucket(WorkFlowHistoryFields.WorkFlowId == workflow.ID));
+                    }
+                    Assert.Equal(saved.ID, Assert.Single(history).RecordId);
+                    Assert.Equal((int)TransactionType.Insert, history[0].TransactionType);
+                }
+            });
+        }
+    }
+}
