@@ -280,6 +280,15 @@ CREATE TABLE [G4Template].[Custom].[Organization] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- The platform's organizations in the CRM catalog (appSettings "SyteVioCRMDBName"), whose log-on statistics
+-- LogOnDBService.LogTheLogOn updates; no entity maps it.
+CREATE TABLE [G4Template].[Custom].[PlatformOrganization] (
+	[ID] uniqueidentifier NOT NULL,
+	[LastLogin] datetime NULL,
+	[TotalLoginTimes] int NOT NULL DEFAULT 0,
+	PRIMARY KEY ([ID])
+)
+GO
 CREATE TABLE [G4Template].[Custom].[PlannerEmail] (
 	[ID] uniqueidentifier NOT NULL,
 	[EventObjectId] uniqueidentifier NOT NULL,

@@ -79,7 +79,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 // At most two attempts with a one-second pause after a failure; if both fail the
                 // cached service may still be unopened and is returned as is.
-                while ((_platformService == null || ((IServiceChannel)_platformService).State != CommunicationState.Opened) && (attempt < maxAttempts))
+                while ((_platformService == null || ((IClientChannel)_platformService).State != CommunicationState.Opened) && (attempt < maxAttempts))
                 {
                     // We want to retry several times
                     try
