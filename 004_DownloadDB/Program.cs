@@ -1,4 +1,5 @@
 using System;
+using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace DownloadDB
 {
@@ -10,6 +11,8 @@ namespace DownloadDB
         [STAThread]
         public static void Main()
         {
+            // Entities cross WCF in the fast form that DBService and the sync service use.
+            SerializationHelper.Optimization = SerializationOptimization.Fast;
             new App().Run();
         }
     }

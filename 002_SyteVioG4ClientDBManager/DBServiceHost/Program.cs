@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Threading;
+using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 
 namespace SyteVio.G4Client.DBServiceHost
@@ -13,6 +14,9 @@ namespace SyteVio.G4Client.DBServiceHost
     {
         public static void Main()
         {
+            // Entities cross WCF in the fast form, as the service's own clients (OnLineDataManager, PlatformClient) and
+            // the sync service set it: both ends of a channel must agree.
+            SerializationHelper.Optimization = SerializationOptimization.Fast;
             var stopped = new ManualResetEvent(false);
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stopped.Set(); };
             using (var host = new ServiceHost(typeof(DBService)))

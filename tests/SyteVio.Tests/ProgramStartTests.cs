@@ -112,6 +112,7 @@ namespace SyteVio.Tests
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
                     // As 004 does.
+                    SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization = SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast;
                     DataManager.InitDataManager(ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
                     LogOnInfo refused = DataManager.Instance.LogOn(username, "wrong-password", "", 0, false, new Version("9.0"), false);
                     Assert.Equal(LogOnState.UserNameOrPasswordNotValid, refused.State);
