@@ -97,10 +97,18 @@ namespace SyteVio.Tests
             });
         }
 
-        /// <summary>The platform's field types up to PrimaryKey, by ID, which CustomObjectDBService loads once.</summary>
         private static void EnsureFieldTypes()
         {
             using (new Session())
+                SaveMissingFieldTypes();
+        }
+
+        /// <summary>
+        /// The platform's field types up to PrimaryKey, by ID, which CustomObjectDBService loads once; in the session of
+        /// the operation context.
+        /// </summary>
+        internal static void SaveMissingFieldTypes()
+        {
             using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
             {
                 var fieldTypes = new EntityCollection<FieldTypeEntity>();

@@ -172,17 +172,7 @@ namespace SyteVio.Tests
                 session.UserId = session.User.ID;
                 session.IsOwner = true;
                 SessionInfo.AddToOperationContext(session);
-                using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
-                {
-                    // The field types up to PrimaryKey, by ID, as CustomObjectDBService loads them once.
-                    var fieldTypes = new EntityCollection<FieldTypeEntity>();
-                    adapter.FetchEntityCollection(fieldTypes, null);
-                    for (int type = fieldTypes.Count + 1; type <= (int)CustFieldType.PrimaryKey; type++)
-                    {
-                        string actualType = type == (int)CustFieldType.PrimaryKey ? "System.Guid" : "System.String";
-                        adapter.SaveEntity(new FieldTypeEntity { ID = type, Name = ((CustFieldType)type).ToString(), ActualType = actualType });
-                    }
-                }
+                DBServiceJobsTests.SaveMissingFieldTypes();
                 OrganizationData.Current.Objects = orgData.Objects;
                 var executorType = typeof(WorkflowEngineService).Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutor");
                 object recordsOnly = Enum.Parse(executorType.Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutorType"), "ExecuteRecords");
