@@ -1,0 +1,126 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using SyteVio.G4Client.DBManager;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>A program of the solution, run under Mono from its build folder until disposed.</summary>
+    internal sealed class RunningProgram : IDisposable
+    {
+        private readonly Process _process;
+
+        public RunningProgram(string exeFromRepoRoot, string readyLine)
+        {
+            string exe = Path.Combine(RepoRoot, exeFromRepoRoot);
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                WorkingDirectory = Path.GetDirectoryName(exe),
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardInput = true,
+            });
+            var ready = new ManualResetEvent(false);
+            _process.OutputDataReceived += (sender, e) => { if (e.Data != null && e.Data.Contains(readyLine)) ready.Set(); };
+            _process.BeginOutputReadLine();
+            Assert.True(ready.WaitOne(TimeSpan.FromSeconds(90)), exeFromRepoRoot + " did not print \"" + readyLine + "\"");
+        }
+
+        internal static string RepoRoot
+        {
+            get
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "SyteVio.sln")))
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                return root;
+            }
+        }
+
+        /// <summary>DBServiceHost, as the README starts it.</summary>
+        internal static RunningProgram DBServiceHost()
+        {
+            return new RunningProgram("002_SyteVioG4ClientDBManager/DBServiceHost/bin/Debug/net48/DBServiceHost.exe", "DBService listening on");
+        }
+
+        /// <summary>The G4Platform service stand-in, as the README starts it.</summary>
+        internal static RunningProgram PlatformService()
+        {
+            return new RunningProgram("stubs/G4PlatformService/bin/Debug/net48/G4PlatformServiceStandIn.exe", "listening on");
+        }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+                _process.Kill();
+            _process.WaitForExit();
+        }
+    }
+
+    /// <summary>An organization and its user, inserted as the README says a platform keeps them, who log on through DataManager.</summary>
+    internal sealed class OrganizationUser
+    {
+        public Guid OrganizationId = Guid.NewGuid(), UserId = Guid.NewGuid(), LocationId = Guid.NewGuid();
+        public string Username, Password = "stored-password";
+
+        /// <summary>Runs one statement on the SQL Server stand-in of App.config, its values as parameters.</summary>
+        internal static void Execute(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(string.Format(ConfigurationManager.AppSettings["Main.ConnectionString"], "sa")))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The organization, its DBManager (the address DBServiceHost opens) and the user, in the platform catalog and
+        /// in the organization's catalog.
+        /// </summary>
+        internal static OrganizationUser Insert()
+        {
+            var user = new OrganizationUser();
+            user.Username = "ann" + user.UserId.ToString("N");
+            var random = new Random();
+            int serverId = random.Next(), dbManagerId = random.Next();
+            Execute("INSERT INTO [G4Platform].[dbo].[Server] ([ID], [Name]) VALUES (@p0, @p1)", serverId, "127.0.0.1");
+            Execute("INSERT INTO [G4Platform].[dbo].[DBManager] ([ID], [Address], [ServerId]) VALUES (@p0, @p1, @p2)", dbManagerId, "http://127.0.0.1:8080/DBManager", serverId);
+            Execute("INSERT INTO [G4Platform].[dbo].[Organization] ([ID], [Name], [DBManagerId], [DatabaseName], [LanguageId], [CreationType], [CreatedByUserId], [ModifiedByUserId], " +
+                "[LocaleId], [IsActive], [TotalLogins], [EnableSocialSite]) VALUES (@p0, @p1, @p2, @p3, 1, 0, @p4, @p4, @p5, 1, 0, 0)",
+                user.OrganizationId, "Acme", dbManagerId, "G4Template", user.UserId, Guid.NewGuid());
+            foreach (string catalog in new[] { "G4Platform", "G4Template" })
+                Execute("INSERT INTO [" + catalog + "].[User].[User] ([ID], [Username], [Password], [Active], [DisplayReleaseNotes], [LastPasswordChangeDate], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [LocationID], [LastName]) VALUES (@p0, @p1, @p2, 1, 0, @p3, @p0, @p0, @p4, @p5)",
+                    user.UserId, user.Username, user.Password, DateTime.UtcNow, user.LocationId, "Smith");
+            // The organization's own row in its catalog (the catalog holds one).
+            Execute("INSERT INTO [G4Template].[Custom].[Organization] ([ID], [Name], [Number], [CountryId], [LanguageId], [TimeZone], [IsEnabled], [CreatedByUserId], " +
+                "[ModifiedByUserId], [LocaleId], [EnableSocialSite]) SELECT @p0, @p1, 1, 1, 1, 0, 1, @p2, @p2, @p3, 0 WHERE NOT EXISTS (SELECT 1 FROM [G4Template].[Custom].[Organization])",
+                user.OrganizationId, "Acme", user.UserId, Guid.NewGuid());
+            // The Everyone profile of the user's location (ProfileType.Everyone), which sets no log-on restrictions.
+            Execute("INSERT INTO [G4Template].[User].[Profile] ([ID], [Name], [ProfileTypeID], [OwnerLocationID], [InheritPermissions], [CreatedByUserID], [ModifiedByUserID]) " +
+                "VALUES (@p0, @p1, 10, @p2, 0, @p3, @p3)", Guid.NewGuid(), "Everyone", user.LocationId, user.UserId);
+            Execute("UPDATE [G4Platform].[User].[User] SET [OrganizationId] = @p0 WHERE [ID] = @p1", user.OrganizationId, user.UserId);
+            Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] IN ('RequiredClientVersion', 'SessionTimeOut', 'RefreshCacheData')");
+            Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('RequiredClientVersion', @p0), ('SessionTimeOut', @p1), ('RefreshCacheData', @p2)", "9.0", "20", "false");
+            return user;
+        }
+
+        /// <summary>Logs the user on through DataManager as 004 does (fast serialization, the EndpointToUse endpoint) and keeps the session.</summary>
+        internal LogOnInfo LogOn()
+        {
+            SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization = SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast;
+            DataManager.InitDataManager(ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
+            LogOnInfo logOn = DataManager.Instance.LogOn(Username, Password, "", 0, false, new Version("9.0"), false);
+            Assert.Equal(LogOnState.ValidLocalUser, logOn.State);
+            ContextPusher.SessionId = logOn.SessionId;
+            return logOn;
+        }
+    }
+}
