@@ -97,30 +97,6 @@ namespace SyteVio.Tests
             });
         }
 
-        private static void EnsureFieldTypes()
-        {
-            using (new Session())
-                SaveMissingFieldTypes();
-        }
-
-        /// <summary>
-        /// The platform's field types up to PrimaryKey, by ID, which CustomObjectDBService loads once; in the session of
-        /// the operation context.
-        /// </summary>
-        internal static void SaveMissingFieldTypes()
-        {
-            using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
-            {
-                var fieldTypes = new EntityCollection<FieldTypeEntity>();
-                adapter.FetchEntityCollection(fieldTypes, null);
-                for (int type = fieldTypes.Count + 1; type <= (int)CustFieldType.PrimaryKey; type++)
-                {
-                    string actualType = type == (int)CustFieldType.PrimaryKey ? "System.Guid" : "System.String";
-                    adapter.SaveEntity(new FieldTypeEntity { ID = type, Name = ((CustFieldType)type).ToString(), ActualType = actualType });
-                }
-            }
-        }
-
         /// <summary>An object of one of the organization tables, with its key and the text fields named.</summary>
         private static ObjectEntity NewObject(string table, params string[] textFields)
         {
@@ -180,7 +156,6 @@ namespace SyteVio.Tests
         [Fact]
         public void AViewsPageHoldsTheRecordsOfItsFilterInItsSortOrder()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 string prefix = "View " + Guid.NewGuid().ToString("N") + " ";
@@ -219,7 +194,6 @@ namespace SyteVio.Tests
         [Fact]
         public void ASavedSummaryReportRunsOverTheRecordsOfItsFilterInItsSortOrderWithItsSummary()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 string prefix = "Report " + Guid.NewGuid().ToString("N") + " ";
@@ -260,7 +234,6 @@ namespace SyteVio.Tests
         [Fact]
         public void ASynchronousWorkflowOnInsertUpdatesTheSavedRecordFromItsTemplate()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 ObjectEntity contact = NewObject("Contact", "LastName", "Description");

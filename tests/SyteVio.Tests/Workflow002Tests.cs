@@ -172,8 +172,7 @@ namespace SyteVio.Tests
                 session.UserId = session.User.ID;
                 session.IsOwner = true;
                 SessionInfo.AddToOperationContext(session);
-                DBServiceJobsTests.SaveMissingFieldTypes();
-                OrganizationData.Current.Objects = orgData.Objects;
+                OrganizationData.AddToOperationContext(orgData);
                 var executorType = typeof(WorkflowEngineService).Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutor");
                 object recordsOnly = Enum.Parse(executorType.Assembly.GetType("SyteVio.G4Client.DBManager.Report.ReportQueryExecutorType"), "ExecuteRecords");
                 object executor = Activator.CreateInstance(executorType, BindingFlags.Instance | BindingFlags.Public, null,
