@@ -50,10 +50,102 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 
+	/// <summary>
+	/// The open connections that adapters disposed inside one System.Transactions transaction left to it, by connection
+	/// string. Mono's SqlClient fails to commit a transaction whose enlisted connection was closed before the commit,
+	/// and promotes it to a distributed one when another connection opens in it; the connection stays open in the
+	/// transaction instead, for the next adapter in it, and is disposed once the transaction has ended.
+	/// </summary>
+	internal sealed class TransactionConnections
+	{
+		private static readonly Dictionary<string, TransactionConnections> _byTransaction = new Dictionary<string, TransactionConnections>();
+		private readonly string _transactionId;
+		private readonly List<KeyValuePair<string, IDbConnection>> _connections = new List<KeyValuePair<string, IDbConnection>>();
+
+		private TransactionConnections(string transactionId)
+		{
+			_transactionId = transactionId;
+		}
+
+		public bool HasEnded { get; private set; }
+
+		/// <summary>The connections of the running ambient transaction; null when there is none, or its scope is completed.</summary>
+		public static TransactionConnections OfCurrent()
+		{
+			System.Transactions.Transaction transaction;
+			try { transaction = System.Transactions.Transaction.Current; }
+			catch(InvalidOperationException) { return null; }
+			if(transaction == null || transaction.TransactionInformation.Status != System.Transactions.TransactionStatus.Active) { return null; }
+			string id = transaction.TransactionInformation.LocalIdentifier;
+			lock(_byTransaction)
+			{
+				TransactionConnections toReturn;
+				if(!_byTransaction.TryGetValue(id, out toReturn))
+				{
+					toReturn = new TransactionConnections(id);
+					_byTransaction.Add(id, toReturn);
+					transaction.TransactionCompleted += toReturn.OnTransactionCompleted;
+				}
+				return toReturn;
+			}
+		}
+
+		/// <summary>An open connection left on the connection string, taken out of the transaction's keeping; or null.</summary>
+		public IDbConnection Take(string connectionString)
+		{
+			lock(_byTransaction)
+			{
+				int index = _connections.FindIndex(c => c.Key == connectionString);
+				if(index < 0) { return null; }
+				IDbConnection toReturn = _connections[index].Value;
+				_connections.RemoveAt(index);
+				return toReturn;
+			}
+		}
+
+		/// <summary>Keeps the connection for the transaction when it is open and the transaction runs; false otherwise.</summary>
+		public bool Keep(string connectionString, IDbConnection connection)
+		{
+			lock(_byTransaction)
+			{
+				if(HasEnded || connection.State != ConnectionState.Open) { return false; }
+				_connections.Add(new KeyValuePair<string, IDbConnection>(connectionString, connection));
+				return true;
+			}
+		}
+
+		private void OnTransactionCompleted(object sender, System.Transactions.TransactionEventArgs e)
+		{
+			List<KeyValuePair<string, IDbConnection>> connections;
+			lock(_byTransaction)
+			{
+				HasEnded = true;
+				_byTransaction.Remove(_transactionId);
+				connections = new List<KeyValuePair<string, IDbConnection>>(_connections);
+				_connections.Clear();
+			}
+			foreach(KeyValuePair<string, IDbConnection> connection in connections) { Dispose(connection.Value); }
+		}
+
+		/// <summary>
+		/// Disposes the connection outside the ambient transaction: Mono's SqlConnection reads its enlisted transaction when
+		/// it is disposed, which throws while the ambient scope is completed.
+		/// </summary>
+		public static void Dispose(IDbConnection connection)
+		{
+			using(new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
+			{
+				connection.Dispose();
+			}
+		}
+	}
+
 	/// <summary>Fetches, saves and deletes entities; the database specific subclass gives connection, transaction and query engine.</summary>
 	public abstract class DataAccessAdapterBase : IDataAccessAdapter
 	{
 		private IDbConnection _activeConnection;
+		private string _activeConnectionString;
+		private TransactionConnections _systemTransaction;
 		private IDbTransaction _physicalTransaction;
 		private readonly IPersistenceInfoProvider _persistenceInfoProvider;
 		private readonly IComPlusAdapterContext _comPlusContext;
@@ -113,12 +205,23 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 
 		#region connection and transaction
-		/// <summary>The connection of this adapter, created (not opened) when there is none.</summary>
+		/// <summary>
+		/// The connection of this adapter, created (not opened) when there is none. Inside a running System.Transactions
+		/// transaction it is the connection that an adapter disposed earlier in that transaction left, on the same
+		/// connection string, if there is one: as SQL Server's pool hands back the connection enlisted in the transaction,
+		/// so that the transaction stays local.
+		/// </summary>
 		public IDbConnection GetActiveConnection()
 		{
 			if(_activeConnection == null)
 			{
-				_activeConnection = _comPlusContext != null ? _comPlusContext.GetConnection(ConnectionString) : CreateNewPhysicalConnection(ConnectionString);
+				_systemTransaction = TransactionConnections.OfCurrent();
+				_activeConnectionString = ConnectionString;
+				_activeConnection = _systemTransaction != null ? _systemTransaction.Take(ConnectionString) : null;
+				if(_activeConnection == null)
+				{
+					_activeConnection = _comPlusContext != null ? _comPlusContext.GetConnection(ConnectionString) : CreateNewPhysicalConnection(ConnectionString);
+				}
 			}
 			return _activeConnection;
 		}
@@ -133,9 +236,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
+		/// <summary>Closes the connection, unless a transaction runs on it (its own, or the System.Transactions one it is enlisted in).</summary>
 		public virtual void CloseConnection()
 		{
-			if(_activeConnection != null && !IsTransactionInProgress && _activeConnection.State != ConnectionState.Closed)
+			if(_activeConnection != null && !IsTransactionInProgress && _activeConnection.State != ConnectionState.Closed
+				&& (_systemTransaction == null || _systemTransaction.HasEnded))
 			{
 				_activeConnection.Close();
 			}
@@ -215,7 +320,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			if(_activeConnection != null)
 			{
-				_activeConnection.Dispose();
+				if(_systemTransaction == null || !_systemTransaction.Keep(_activeConnectionString, _activeConnection))
+				{
+					TransactionConnections.Dispose(_activeConnection);
+				}
 				_activeConnection = null;
 			}
 			_isDisposed = true;
