@@ -81,7 +81,7 @@ UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND c
             using (var connection = new NpgsqlConnection(pg))
             {
                 connection.Open();
-                using (var cmd = new NpgsqlCommand(Setup, connection)) cmd.ExecuteNonQuery();
+                using (var cmd = new NpgsqlCommand(Setup + SystemTables.Setup, connection)) cmd.ExecuteNonQuery();
             }
             if (schemaFolder != null)
             {
@@ -107,6 +107,7 @@ UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND c
             }
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            Browser.Start(port);
             Console.WriteLine("SqlServerStandIn listening on 127.0.0.1:" + port);
             while (true)
             {

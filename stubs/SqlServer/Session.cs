@@ -14,7 +14,7 @@ namespace SqlServerStandIn
     /// <summary>A failure whose error tokens are already written.</summary>
     public class ReportedException : Exception { }
 
-    public class Session : IDisposable
+    public partial class Session : IDisposable
     {
         private static readonly object SchemaLock = new object();
         private static HashSet<string> _schemas;
@@ -34,6 +34,7 @@ namespace SqlServerStandIn
         public Session(Stream stream, string pgConnectionString)
         {
             _stream = stream;
+            _pgConnectionString = pgConnectionString;
             _pg = new NpgsqlConnection(pgConnectionString);
             _pg.Open();
             if (_schemas == null)
@@ -74,7 +75,7 @@ namespace SqlServerStandIn
                     byte type, status;
                     var message = ReadMessage(out type, out status);
                     if (message == null) return;
-                    if ((status & 0x18) != 0) ResetConnection();
+                    if ((status & 0x18) != 0) ResetConnection((status & 0x10) != 0);
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -182,10 +183,11 @@ namespace SqlServerStandIn
             w.Done(0xFD, 0, 0, 0);
         }
 
-        private void ResetConnection()
+        /// <summary>A reset (status 0x08) rolls back; one that keeps the transaction (0x10) keeps it.</summary>
+        private void ResetConnection(bool keepTransaction)
         {
-            if (_inTransaction) Run("ROLLBACK");
-            _inTransaction = false;
+            if (_inTransaction && !keepTransaction) Run("ROLLBACK");
+            _inTransaction = _inTransaction && keepTransaction;
             _rowLimit = 0;
             Run("DISCARD TEMP");
             if (!string.Equals(_catalog, _loginCatalog, StringComparison.OrdinalIgnoreCase)) ChangeCatalog(_loginCatalog, new TdsWriter(), _catalog);
@@ -445,6 +447,11 @@ namespace SqlServerStandIn
             var s = Significant(tokens);
             string first = s[0].Kind == TokenKind.Word ? s[0].Value.ToUpperInvariant() : "";
             string second = s.Count > 1 && s[1].Kind == TokenKind.Word ? s[1].Value.ToUpperInvariant() : "";
+            if (DatabaseStatement(first, second, s))
+            {
+                w.Done(done, moreFlag, 0, 0);
+                return;
+            }
             if (first == "USE")
             {
                 ChangeCatalog(s[1].Value, w, _catalog);
@@ -637,7 +644,7 @@ namespace SqlServerStandIn
 
         private List<Token> SubstituteGlobals(List<Token> tokens)
         {
-            return tokens.Select(t =>
+            return SystemTables.Substitute(tokens.Select(t =>
             {
                 if (t.Kind != TokenKind.GlobalVariable) return t;
                 switch (t.Value.ToUpperInvariant())
@@ -650,7 +657,7 @@ namespace SqlServerStandIn
                     case "DBTS": return new Token(TokenKind.Symbol, "int8send((SELECT last_value FROM public.standin_rowversion))", null);
                 }
                 return t;
-            }).ToList();
+            }).ToList(), _catalog);
         }
 
         /// <summary>Splits tokens at commas outside parentheses, dropping spaces.</summary>

@@ -310,6 +310,7 @@ namespace SqlServerStandIn
                 CreatedTable = tokens[Next(tokens, table)].Text;
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
+            tokens = SystemTables.DeleteFromSource(tokens);
             // INSERT [INTO], DELETE [FROM]: PostgreSQL needs the second word.
             for (int k = 0; k < tokens.Count; k++)
             {
