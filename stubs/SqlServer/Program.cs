@@ -82,6 +82,7 @@ UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND c
             {
                 connection.Open();
                 using (var cmd = new NpgsqlCommand(Setup, connection)) cmd.ExecuteNonQuery();
+                using (var cmd = new NpgsqlCommand(FullText.Setup + CatalogViews.Setup, connection)) cmd.ExecuteNonQuery();
             }
             if (schemaFolder != null)
             {

@@ -199,6 +199,11 @@ namespace SqlServerStandIn
                 Run("CREATE SCHEMA IF NOT EXISTS " + TSqlLexer.QuoteName(dbo));
                 LoadSchemas();
             }
+            if (!SchemaExists(TSqlRewriter.SchemaName(catalog, "sys")))
+            {
+                Run(CatalogViews.Views(catalog));
+                LoadSchemas();
+            }
             Run("SET search_path TO " + TSqlLexer.QuoteName(dbo) + ", public");
             _catalog = catalog;
             w.EnvChange(1, catalog, old);
@@ -545,6 +550,13 @@ namespace SqlServerStandIn
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
+            if ((first == "CREATE" || first == "ALTER" || first == "DROP") && second == "FULLTEXT")
+            {
+                FullText.Define(_pg, _catalog, s);
+                w.Done(done, moreFlag, 0, 0);
+                return;
+            }
+            tokens = CatalogViews.Ddl(_pg, _catalog, tokens);
             var rewriter = new TSqlRewriter(_catalog, SchemaExists);
             string sql = rewriter.Rewrite(SubstituteGlobals(tokens));
             if (first == "CREATE" || first == "ALTER") KeepSpellings(rewriter);
@@ -796,6 +808,11 @@ namespace SqlServerStandIn
                 cmd.Parameters.AddWithValue("n", key[2]);
                 using (var r = cmd.ExecuteReader())
                     if (r.Read()) { parameters = r.GetString(0); body = r.GetString(1); }
+            }
+            if (body == null && key[2] == "sp_rename" && arguments.Count >= 2)
+            {
+                CatalogViews.Rename(_pg, _catalog, Convert.ToString(arguments[0].Value), Convert.ToString(arguments[1].Value), arguments.Count > 2 ? Convert.ToString(arguments[2].Value) : null);
+                return true;
             }
             if (body == null)
             {

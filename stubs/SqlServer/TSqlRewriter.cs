@@ -234,12 +234,22 @@ namespace SqlServerStandIn
                     if (x.IsWord("CASE")) cases++;
                     else if (x.IsWord("END")) { if (cases > 0) cases--; else break; }
                     else if (x.IsWord("ELSE") && cases == 0) break;
-                    else if (x.Kind == TokenKind.Word && previous != null && StartsStatement(current, x, previous)) break;
+                    else if (x.Kind == TokenKind.Word && previous != null && StartsStatement(current, x, previous) && !InAlterTable(current, tokens, pos)) break;
                 }
                 current.Add(x);
                 if (x.IsSignificant) previous = x;
             }
             return new BatchNode { Statement = current };
+        }
+
+        /// <summary>ALTER TABLE t ALTER COLUMN / DROP COLUMN / DROP CONSTRAINT, ALTER FULLTEXT INDEX ON t DROP (...): one statement.</summary>
+        private static bool InAlterTable(List<Token> current, List<Token> tokens, int pos)
+        {
+            var first = current.FirstOrDefault(t => t.IsSignificant);
+            if (first == null || !first.IsWord("ALTER") || !(tokens[pos].IsWord("ALTER") || tokens[pos].IsWord("DROP"))) return false;
+            int k = pos + 1;
+            while (k < tokens.Count && !tokens[k].IsSignificant) k++;
+            return k < tokens.Count && (tokens[k].IsWord("COLUMN") || tokens[k].IsWord("CONSTRAINT") || tokens[k].IsSymbol("("));
         }
 
         private static bool StartsStatement(List<Token> current, Token token, Token previous)
@@ -304,7 +314,7 @@ namespace SqlServerStandIn
             var tokens = input.Where(t => t.Kind != TokenKind.Comment).ToList();
             foreach (var t in tokens)
                 if (t.IsName && !Spellings.ContainsKey(t.Value.ToLowerInvariant())) Spellings[t.Value.ToLowerInvariant()] = t.Value;
-            tokens = ResolveNames(tokens);
+            tokens = FullText.RewriteContains(ResolveNames(tokens));
             int create = Next(tokens, -1), table = create < 0 ? -1 : Next(tokens, create);
             if (table >= 0 && tokens[create].IsWord("CREATE") && tokens[table].IsWord("TABLE") && Next(tokens, table) >= 0)
                 CreatedTable = tokens[Next(tokens, table)].Text;
