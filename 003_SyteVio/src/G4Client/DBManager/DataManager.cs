@@ -68,7 +68,7 @@ namespace SyteVio.G4Client.DBManager
 					Uri originalAddress = clientSection.Endpoints[i].Address;
 					if (originalAddress != new Uri(endpointAddress))
 					{
-						// Set the new endpoint address, save it and refresh the sections to be used.
+						// Set the new endpoint address and save it; the channel below is given the address itself.
 						clientSection.Endpoints[i].Address = new Uri(endpointAddress);
 						config.Save();
 					}
@@ -77,7 +77,7 @@ namespace SyteVio.G4Client.DBManager
 				}
 			}
 
-			return InitDataManager("ClientDB_Offline", string.Empty);
+			return InitDataManager("ClientDB_Offline", endpointAddress);
 		}
 
 		public static IDBService InitDataManager()
