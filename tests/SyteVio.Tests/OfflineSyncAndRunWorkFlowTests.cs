@@ -1,6 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.G4Shared;
@@ -11,9 +14,17 @@ namespace SyteVio.Tests
     /// <summary>The offline sync service's run and a workflow run on demand, through DataManager against DBServiceHost.</summary>
     public class OfflineSyncAndRunWorkFlowTests
     {
+        /// <summary>The offline install's SQL Server (a second stand-in, on its own PostgreSQL database) and its DBService (DownloadDB's DBManagerAddress).</summary>
+        private const string OfflineServer = "127.0.0.1,14331", OfflineDBManager = "http://localhost:9090/DBManager";
+
         private static object Scalar(string sql, params object[] values)
         {
-            using (var connection = new SqlConnection(string.Format(ConfigurationManager.AppSettings["Main.ConnectionString"], "sa")))
+            return Scalar("127.0.0.1,14330", sql, values);
+        }
+
+        private static object Scalar(string server, string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(string.Format(ConfigurationManager.AppSettings["Main.ConnectionString"], "sa").Replace("127.0.0.1,14330", server)))
             using (var command = new SqlCommand(sql, connection))
             {
                 for (int i = 0; i < values.Length; i++)
@@ -70,6 +81,94 @@ namespace SyteVio.Tests
                     Assert.Null(contact.Description);
                     Assert.True(DataManager.Instance.RunWorkFlow(workflow.ID, contact));
                     Assert.Equal("Called back", ((ContactEntity)DataManager.Instance.FetchEntity(new ContactEntity(contact.ID), null)).Description);
+                });
+            }
+        }
+    
+        /// <summary>The offline install's SQL Server: the stand-in on a new PostgreSQL database of its own.</summary>
+        private static RunningProgram OfflineSqlServer()
+        {
+            using (var createDatabase = Process.Start(new ProcessStartInfo("psql", "-h 127.0.0.1 -U postgres -c \"DROP DATABASE IF EXISTS sytevio_offline WITH (FORCE)\" -c \"CREATE DATABASE sytevio_offline\"")
+                { UseShellExecute = false, EnvironmentVariables = { { "PGPASSWORD", "postgres" } } }))
+                createDatabase.WaitForExit();
+            return new RunningProgram("stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe", "listening",
+                "14331 \"Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=sytevio_offline\"");
+        }
+
+        /// <summary>
+        /// The offline install as DownloadDB leaves it: the online catalog's OfflineDB row and a copy of the catalog (BACKUP on the online
+        /// server, RESTORE on the offline one), the registry values it writes, and DBServiceHost run from a copy of its build folder on the
+        /// offline server and address.
+        /// </summary>
+        private static RunningProgram OfflineInstall(OrganizationUser user, Guid offlineDBID)
+        {
+            OrganizationUser.Execute("INSERT INTO [G4Template].[User].[User] ([ID], [Username], [Password], [Active], [DisplayReleaseNotes], [LastPasswordChangeDate], [CreatedByUserID], " +
+                "[ModifiedByUserID], [LocationID], [LastName]) SELECT @p0, 'SystemUser', '<SYSTEM_USER_PASSWORD>', 1, 0, @p1, @p0, @p0, @p2, 'System' " +
+                "WHERE NOT EXISTS (SELECT 1 FROM [G4Template].[User].[User] WHERE [Username] = 'SystemUser')", Guid.NewGuid(), DateTime.UtcNow, user.LocationId);
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[OfflineDB] ([ID], [LastSync]) VALUES (@p0, @p1)", offlineDBID, DateTime.UtcNow);
+            string backup = Path.Combine(Path.GetTempPath(), offlineDBID + ".zip");
+            // The device is a literal, as the stand-in takes it.
+            OrganizationUser.Execute("BACKUP DATABASE [G4Template] TO DISK = N'" + backup + "'");
+            Scalar(OfflineServer, "RESTORE DATABASE [G4Template] FROM DISK = N'" + backup + "'");
+
+            var registry = new ModifyRegistry();
+            registry.Write("DBName", "G4Template");
+            registry.Write("OrganizationId", user.OrganizationId);
+            registry.Write("OfflineDBID", offlineDBID);
+            registry.Write("OfflineInstallDir", Path.GetTempPath());
+            registry.Write("DBManagerAddress", OfflineDBManager);
+
+            string host = Path.Combine(Path.GetTempPath(), "offline-dbservicehost");
+            string build = Path.Combine(RunningProgram.RepoRoot, "002_SyteVioG4ClientDBManager/DBServiceHost/bin/Debug/net48");
+            Directory.CreateDirectory(host);
+            foreach (string file in Directory.GetFiles(build))
+                File.Copy(file, Path.Combine(host, Path.GetFileName(file)), true);
+            string config = Path.Combine(host, "DBServiceHost.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1,14330", OfflineServer).Replace("127.0.0.1:8080", "127.0.0.1:9090"));
+            return new RunningProgram(Path.Combine(host, "DBServiceHost.exe"), "DBService listening on");
+        }
+
+        private static Guid SaveContact(string name, Guid locationId)
+        {
+            var contact = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = name, RecordName = name, LocationId = locationId });
+            DataManager.Instance.LogOff();
+            ContextPusher.SessionId = null;
+            return contact.ID;
+        }
+
+        [Fact]
+        public void TheSyncServiceMovesAChangedRecordBothWaysAndSettlesTheChangeRows()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            Guid offlineDBID = Guid.NewGuid();
+            using (RunningProgram.PlatformService())
+            using (RunningProgram.DBServiceHost())
+            using (OfflineSqlServer())
+            using (OfflineInstall(user, offlineDBID))
+            {
+                MonoWebConfiguration.OnOwnThread(() =>
+                {
+                    user.LogOn();
+                    Guid online = SaveContact("Online", user.LocationId);
+                    DataManager.InitDataManager("ClientDB_Offline", OfflineDBManager);
+                    ContextPusher.SessionId = DataManager.Instance.OrganizationLogOn(user.Username, user.Password, "", 0, new Version("9.0"), user.OrganizationId, "", true).SessionId;
+                    Guid offline = SaveContact("Offline", user.LocationId);
+                    Assert.Equal(1, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", offline)));
+
+                    // The service started, and its timer's handler run as the five minutes' tick runs it.
+                    Assembly service = Assembly.LoadFrom(Path.Combine(RunningProgram.RepoRoot, "013_SyteVioG4ClientSyncOfflineWindow/bin/Debug/net48/SyncOfflineWindowsService.exe"));
+                    Type serviceType = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncOfflineService");
+                    object syncService = Activator.CreateInstance(serviceType);
+                    serviceType.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, new object[] { new string[0] });
+                    service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL.SyncManager").GetMethod("_monitorTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static)
+                        .Invoke(null, new object[] { null, null });
+                    serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
+
+                    foreach (string server in new[] { "127.0.0.1,14330", OfflineServer })
+                    {
+                        Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
+                        Assert.Equal(0, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
+                    }
                 });
             }
         }

@@ -14,10 +14,10 @@ namespace SyteVio.Tests
     {
         private readonly Process _process;
 
-        public RunningProgram(string exeFromRepoRoot, string readyLine)
+        public RunningProgram(string exeFromRepoRoot, string readyLine, string arguments = "")
         {
             string exe = Path.Combine(RepoRoot, exeFromRepoRoot);
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
             {
                 WorkingDirectory = Path.GetDirectoryName(exe),
                 UseShellExecute = false,
