@@ -12,6 +12,7 @@ using Xunit;
 namespace SyteVio.Tests
 {
     /// <summary>The offline sync service's run and a workflow run on demand, through DataManager against DBServiceHost.</summary>
+    [Collection("RunningPrograms")]
     public class OfflineSyncAndRunWorkFlowTests
     {
         /// <summary>The offline install's SQL Server (a second stand-in, on its own PostgreSQL database) and its DBService (DownloadDB's DBManagerAddress).</summary>
@@ -92,7 +93,7 @@ namespace SyteVio.Tests
                 { UseShellExecute = false, EnvironmentVariables = { { "PGPASSWORD", "postgres" } } }))
                 createDatabase.WaitForExit();
             return new RunningProgram("stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe", "listening",
-                "14331 \"Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=sytevio_offline\"");
+                "14331 \"Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=sytevio_offline\" --schema \"" + Path.Combine(RunningProgram.RepoRoot, "006_SyteVioG4ClientDALDatabaseSpecif/Database") + "\"");
         }
 
         /// <summary>
@@ -141,35 +142,46 @@ namespace SyteVio.Tests
         {
             OrganizationUser user = OrganizationUser.Insert();
             Guid offlineDBID = Guid.NewGuid();
-            using (RunningProgram.PlatformService())
-            using (RunningProgram.DBServiceHost())
-            using (OfflineSqlServer())
-            using (OfflineInstall(user, offlineDBID))
+            try
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                using (RunningProgram.PlatformService())
+                using (RunningProgram.DBServiceHost())
+                using (OfflineSqlServer())
+                using (OfflineInstall(user, offlineDBID))
                 {
-                    user.LogOn();
-                    Guid online = SaveContact("Online", user.LocationId);
-                    DataManager.InitDataManager("ClientDB_Offline", OfflineDBManager);
-                    ContextPusher.SessionId = DataManager.Instance.OrganizationLogOn(user.Username, user.Password, "", 0, new Version("9.0"), user.OrganizationId, "", true).SessionId;
-                    Guid offline = SaveContact("Offline", user.LocationId);
-                    Assert.Equal(1, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", offline)));
-
-                    // The service started, and its timer's handler run as the five minutes' tick runs it.
-                    Assembly service = Assembly.LoadFrom(Path.Combine(RunningProgram.RepoRoot, "013_SyteVioG4ClientSyncOfflineWindow/bin/Debug/net48/SyncOfflineWindowsService.exe"));
-                    Type serviceType = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncOfflineService");
-                    object syncService = Activator.CreateInstance(serviceType);
-                    serviceType.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, new object[] { new string[0] });
-                    service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL.SyncManager").GetMethod("_monitorTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static)
-                        .Invoke(null, new object[] { null, null });
-                    serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
-
-                    foreach (string server in new[] { "127.0.0.1,14330", OfflineServer })
+                    MonoWebConfiguration.OnOwnThread(() =>
                     {
-                        Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
-                        Assert.Equal(0, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
-                    }
-                });
+                        user.LogOn();
+                        Guid online = SaveContact("Online", user.LocationId);
+                        DataManager.InitDataManager("ClientDB_Offline", OfflineDBManager);
+                        ContextPusher.SessionId = DataManager.Instance.OrganizationLogOn(user.Username, user.Password, "", 0, new Version("9.0"), user.OrganizationId, "", true).SessionId;
+                        Guid offline = SaveContact("Offline", user.LocationId);
+                        Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", online)));
+                        Assert.Equal(1, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", offline)));
+
+                        // The service started, and its timer's handler run as the five minutes' tick runs it.
+                        Assembly service = Assembly.LoadFrom(Path.Combine(RunningProgram.RepoRoot, "013_SyteVioG4ClientSyncOfflineWindow/bin/Debug/net48/SyncOfflineWindowsService.exe"));
+                        Type serviceType = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncOfflineService");
+                        object syncService = Activator.CreateInstance(serviceType);
+                        serviceType.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, new object[] { new string[0] });
+                        service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL.SyncManager").GetMethod("_monitorTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static)
+                            .Invoke(null, new object[] { null, null });
+                        serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
+
+                        foreach (string server in new[] { "127.0.0.1,14330", OfflineServer })
+                        {
+                            Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
+                            Assert.Equal(0, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                // Uninstalled as DownloadDB does, so that later saves log no changes for it.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] WHERE [OfflineDBID] = @p0", offlineDBID);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline] WHERE [ID] NOT IN (SELECT [DataChangeOfflineID] FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB])");
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[OfflineDB] WHERE [ID] = @p0", offlineDBID);
             }
         }
     }
