@@ -8,8 +8,8 @@ namespace SyteVio.G4Client.DBManager
 {
     /// <summary>
     /// Images and files of records kept in blob storage: their paths (the layout
-    /// AzureStorage.DeleteBlobs removes), names, MIME types, and the thumbnail and card sizes made
-    /// from an uploaded image.
+    /// AzureStorage.DeleteBlobs removes, in the container named by the organization id's "N"
+    /// form), names, MIME types, and the thumbnail and card sizes made from an uploaded image.
     /// </summary>
     public static class ImageUtil
     {
@@ -18,22 +18,22 @@ namespace SyteVio.G4Client.DBManager
 
         public static string GetImageSavePath(Guid organizationId, int objectNumber, string fileName)
         {
-            return organizationId + "/images/" + objectNumber + "/" + Uri.EscapeDataString(fileName);
+            return organizationId.ToString("N") + "/images/" + objectNumber + "/" + Uri.EscapeDataString(fileName);
         }
 
         public static string GetThumbnailSavePath(Guid organizationId, int objectNumber, string fileName)
         {
-            return organizationId + "/images/" + objectNumber + "/thumb/" + Uri.EscapeDataString(fileName);
+            return organizationId.ToString("N") + "/images/" + objectNumber + "/thumb/" + Uri.EscapeDataString(fileName);
         }
 
         public static string GetCardSavePath(Guid organizationId, int objectNumber, string fileName)
         {
-            return organizationId + "/images/" + objectNumber + "/card/" + Uri.EscapeDataString(fileName);
+            return organizationId.ToString("N") + "/images/" + objectNumber + "/card/" + Uri.EscapeDataString(fileName);
         }
 
         public static string GetBlobSavePath(Guid organizationId, int objectNumber, string fileName)
         {
-            return organizationId + "/attachments/" + objectNumber + "/" + Uri.EscapeDataString(fileName);
+            return organizationId.ToString("N") + "/attachments/" + objectNumber + "/" + Uri.EscapeDataString(fileName);
         }
 
         /// <summary>
