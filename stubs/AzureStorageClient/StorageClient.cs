@@ -1,7 +1,8 @@
 // Stands in for the Windows Azure StorageClient 1.x library (Microsoft.WindowsAzure, Microsoft.WindowsAzure.StorageClient):
 // the account, its credentials, the blob client and a blob directory's listing, as AzureStorage calls them.
-// The blobs are files under the folder named by the appSetting "AzureBlobFolder": its first level holds one
-// folder per container, and a blob's name is its path below that container's folder.
+// The blobs are files under the folder named by the appSetting "AzureBlobFolder", the store that the blob storage
+// stand-in (stubs/BlobStorage) keeps what AzureStorage puts in: its first level holds one folder per container, and a
+// blob's name is its path below that container's folder.
 using System;
 using System.Collections.Generic;
 using System.Configuration;

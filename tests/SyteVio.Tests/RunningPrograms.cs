@@ -53,6 +53,12 @@ namespace SyteVio.Tests
             return new RunningProgram("stubs/G4PlatformService/bin/Debug/net48/G4PlatformServiceStandIn.exe", "listening on");
         }
 
+        /// <summary>The blob storage stand-in, as the README starts it.</summary>
+        internal static RunningProgram BlobStorage()
+        {
+            return new RunningProgram("stubs/BlobStorage/bin/Debug/net48/BlobStorageStandIn.exe", "listening on");
+        }
+
         public void Dispose()
         {
             if (!_process.HasExited)
