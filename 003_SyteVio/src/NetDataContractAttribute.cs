@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -8,12 +12,14 @@ using System.Xml;
 namespace SyteVio
 {
     /// <summary>
-    /// Marks a service operation whose messages are written with the NetDataContractSerializer
-    /// instead of the DataContractSerializer, so that the CLR types of the values (entities,
-    /// entity collections, predicate buckets) travel with them and come back as the same types.
-    /// Used by both the client data service contract (IDBService) and the platform contract
-    /// (IPlatformService), on the service and on the client side of the channel. The operation's
-    /// formatter is replaced, which both .NET and Mono use.
+    /// Marks a service operation whose messages carry the CLR types of their values (entities,
+    /// entity collections, predicate buckets) instead of data contracts, so that they come back as
+    /// the same types. Used by both the client data service contract (IDBService) and the platform
+    /// contract (IPlatformService), on the service and on the client side of the channel. The
+    /// operation's formatter is replaced, which both .NET and Mono use. Each part is the binary
+    /// serialization of its value (BinaryPartSerializer): Mono's NetDataContractSerializer does not
+    /// read back what it writes for values in object-typed members (predicate expressions, boxed ids,
+    /// DataTables, key/value pairs) nor a Dictionary with a comparer, and both ends are this program.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
     public class NetDataContractAttribute : Attribute, IOperationBehavior, IContractBehavior
@@ -76,7 +82,7 @@ namespace SyteVio
         /// <summary>
         /// Writes the body of a request as an element named after the operation holding each input
         /// part, and a reply as the operation's response element holding the return value and the
-        /// out parts, every part through a NetDataContractSerializer.
+        /// out parts, every part through a BinaryPartSerializer.
         /// </summary>
         private class NetDataContractFormatter : IClientMessageFormatter, IDispatchMessageFormatter
         {
@@ -145,7 +151,7 @@ namespace SyteVio
             private static object ReadPart(XmlDictionaryReader reader, MessagePartDescription part)
             {
                 reader.MoveToContent();
-                return new NetDataContractSerializer(part.Name, part.Namespace).ReadObject(reader, false);
+                return new BinaryPartSerializer(part.Name, part.Namespace).ReadObject(reader, false);
             }
 
             private class PartsWriter : BodyWriter
@@ -178,8 +184,100 @@ namespace SyteVio
 
                 private static void WritePart(XmlDictionaryWriter writer, MessagePartDescription part, object value)
                 {
-                    new NetDataContractSerializer(part.Name, part.Namespace).WriteObject(writer, value);
+                    new BinaryPartSerializer(part.Name, part.Namespace).WriteObject(writer, value);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Writes a value as an element of the part's name holding, in base64, what a BinaryFormatter
+        /// writes of it (nothing for null), and reads it back. The values are [Serializable] or
+        /// ISerializable (entities, collections and predicates); the plain result classes that are
+        /// neither (SaveDataResult, SyncData...) go field by field (PlainObjectSurrogate).
+        /// </summary>
+        private class BinaryPartSerializer : XmlObjectSerializer
+        {
+            private readonly string _name;
+            private readonly string _namespace;
+
+            public BinaryPartSerializer(string name, string ns)
+            {
+                _name = name;
+                _namespace = ns;
+            }
+
+            private static BinaryFormatter Formatter()
+            {
+                return new BinaryFormatter { SurrogateSelector = new PlainObjectSurrogate() };
+            }
+
+            public override void WriteStartObject(XmlDictionaryWriter writer, object graph)
+            {
+                writer.WriteStartElement(_name, _namespace);
+            }
+
+            public override void WriteObjectContent(XmlDictionaryWriter writer, object graph)
+            {
+                if (graph == null)
+                    return;
+                using (var buffer = new MemoryStream())
+                {
+                    Formatter().Serialize(buffer, graph);
+                    writer.WriteBase64(buffer.GetBuffer(), 0, (int)buffer.Length);
+                }
+            }
+
+            public override void WriteEndObject(XmlDictionaryWriter writer)
+            {
+                writer.WriteEndElement();
+            }
+
+            public override bool IsStartObject(XmlDictionaryReader reader)
+            {
+                return reader.IsStartElement(_name, _namespace);
+            }
+
+            public override object ReadObject(XmlDictionaryReader reader, bool verifyObjectName)
+            {
+                if (verifyObjectName && !IsStartObject(reader))
+                    throw new SerializationException("Expecting element '" + _name + "' in namespace '" + _namespace + "'.");
+                byte[] data = reader.ReadElementContentAsBase64();
+                if (data.Length == 0)
+                    return null;
+                using (var buffer = new MemoryStream(data))
+                    return Formatter().Deserialize(buffer);
+            }
+        }
+
+        /// <summary>Serializes a class that is neither [Serializable] nor ISerializable by its fields.</summary>
+        private class PlainObjectSurrogate : SurrogateSelector, ISerializationSurrogate
+        {
+            public override ISerializationSurrogate GetSurrogate(Type type, StreamingContext context, out ISurrogateSelector selector)
+            {
+                selector = this;
+                return type.IsSerializable || type.IsInterface || typeof(ISerializable).IsAssignableFrom(type) ? null : this;
+            }
+
+            private static IEnumerable<FieldInfo> Fields(Type type)
+            {
+                for (; type != null && type != typeof(object); type = type.BaseType)
+                {
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        yield return field;
+                }
+            }
+
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
+            {
+                foreach (FieldInfo field in Fields(obj.GetType()))
+                    info.AddValue(field.DeclaringType.Name + "+" + field.Name, field.GetValue(obj), field.FieldType);
+            }
+
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+            {
+                foreach (FieldInfo field in Fields(obj.GetType()))
+                    field.SetValue(obj, info.GetValue(field.DeclaringType.Name + "+" + field.Name, field.FieldType));
+                return obj;
             }
         }
     }

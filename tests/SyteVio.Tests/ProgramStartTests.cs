@@ -6,6 +6,7 @@ using Xunit;
 namespace SyteVio.Tests
 {
     /// <summary>The programs as their starts join them: DBServiceHost's server and the client that 004 and 013 use.</summary>
+    [Collection("RunningPrograms")]
     public class ProgramStartTests
     {
         [Fact]
