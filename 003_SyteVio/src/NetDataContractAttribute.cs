@@ -195,7 +195,7 @@ namespace SyteVio
         /// ISerializable (entities, collections and predicates); the plain result classes that are
         /// neither (SaveDataResult, SyncData...) go field by field (PlainObjectSurrogate).
         /// </summary>
-        private class BinaryPartSerializer : XmlObjectSerializer
+        public class BinaryPartSerializer : XmlObjectSerializer
         {
             private readonly string _name;
             private readonly string _namespace;

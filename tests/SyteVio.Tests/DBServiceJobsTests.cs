@@ -74,10 +74,12 @@ namespace SyteVio.Tests
             {
                 var host = new ServiceHost(typeof(DBService), Address);
                 DBService.PrepareHost(host);
-                host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
+                // The wire of the programs' configurations: their IDBService endpoints name the netDataContract behavior.
+                host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "").Behaviors.Add(new NetDataContractBehaviorElement());
                 MonoWebConfiguration.OnOwnThread(host.Open);
                 DBService.StartBackgroundWork();
                 var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(Address));
+                factory.Endpoint.Behaviors.Add(new NetDataContractBehaviorElement());
                 var metadata = new EntityCollection<CommonEntityBase>();
                 try
                 {
@@ -199,13 +201,11 @@ namespace SyteVio.Tests
                     SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
                 }
 
-                using (new Session())
+                using (var session = new Session())
                 {
                     // What a client does to show a view: the view's SQL from its metadata, then a page of it from DBService.
                     SqlSelect sql = new ViewExecuter(account.ID, view.ID).sqlStatement;
-                    // In-process: Mono's NetDataContractSerializer does not read back the page's DataTable from its
-                    // object-typed member (PagingFetcherResult.PageData), so the reply can't cross WCF under Mono.
-                    PagingFetcherResult page = new DBService().GetViewPage(sql, 2, 2);
+                    PagingFetcherResult page = session.Call(channel, () => channel.GetViewPage(sql, 2, 2));
 
                     Assert.Equal(5, page.TotalRecords);
                     Assert.Equal(3, page.TotalPages);

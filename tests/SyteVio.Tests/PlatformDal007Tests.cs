@@ -46,7 +46,7 @@ namespace SyteVio.Tests
         }
 
         [Fact]
-        public void ApplicationMetadataSurvivesTheNetDataContractSerializerOfThePlatformContract()
+        public void ApplicationMetadataSurvivesTheSerializerOfThePlatformContract()
         {
             var deployment = new DeploymentEntity(Guid.NewGuid());
             deployment.ServiceId = Guid.NewGuid();
@@ -67,10 +67,10 @@ namespace SyteVio.Tests
             metadata.Objects.Add(contact);
 
             // IPlatformService.SaveEntity carries [NetDataContract]: its formatter writes each part with a
-            // NetDataContractSerializer named after the part.
+            // BinaryPartSerializer named after the part.
             OperationDescription operation = ContractDescription.GetContract(typeof(IPlatformService)).Operations.Find("SaveEntity");
             Assert.Single(operation.Behaviors.OfType<NetDataContractAttribute>());
-            XmlObjectSerializer serializer = new NetDataContractSerializer("entity", "http://tempuri.org/");
+            XmlObjectSerializer serializer = new NetDataContractAttribute.BinaryPartSerializer("entity", "http://tempuri.org/");
 
             // The platform client (PlatformClient) switches the entities to fast serialization.
             SerializationOptimization previous = SerializationHelper.Optimization;

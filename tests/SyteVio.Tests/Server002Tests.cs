@@ -33,11 +33,13 @@ namespace SyteVio.Tests
         {
             var host = new ServiceHost(typeof(DBService), ServiceAddress);
             DBService.PrepareHost(host);
-            host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
+            // The wire of the programs' configurations: their IDBService endpoints name the netDataContract behavior.
+            host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "").Behaviors.Add(new NetDataContractBehaviorElement());
             // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it: a thread of its own,
             // not a pool thread that WCF would then dispatch a call on.
             MonoWebConfiguration.OnOwnThread(host.Open);
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(ServiceAddress));
+            factory.Endpoint.Behaviors.Add(new NetDataContractBehaviorElement());
             try
             {
                 call(factory.CreateChannel());
@@ -101,9 +103,12 @@ namespace SyteVio.Tests
 
             CallService(channel =>
             {
-                // The other service's call lands on the operation itself: Mono's NetDataContractSerializer,
-                // which RefreshCacheData's messages go through, cannot read the boxed id values back.
-                new DBService().RefreshCacheData(organizationId, ObjectChange(objectId));
+                // The other service calls in a session of its own.
+                CallInSession(channel, LogOnSession(Guid.NewGuid()), () =>
+                {
+                    channel.RefreshCacheData(organizationId, ObjectChange(objectId));
+                    return 0;
+                });
 
                 Collection<CacheChangeInfo> received = CallInSession(channel, sessionId, () => channel.GetRefreshCacheInfo());
                 Assert.Single(received);
