@@ -12,6 +12,7 @@ namespace SyteVio.Tests
     /// The jobs whose scopes meet Mono's SqlClient (issue 21), as a user runs them: DBServiceHost started, the user
     /// logged on, DataManager's calls through the channel.
     /// </summary>
+    [Collection("RunningPrograms")]
     public class PagingRecycleBinWorkflowTests
     {
         private static void AsLoggedOnUser(Action<OrganizationUser> job)
