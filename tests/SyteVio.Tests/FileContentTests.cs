@@ -11,6 +11,7 @@ using Xunit;
 namespace SyteVio.Tests
 {
     /// <summary>Files of records in blob storage, through DataManager against DBServiceHost and the blob storage stand-in.</summary>
+    [Collection("RunningPrograms")]
     public class FileContentTests
     {
         [Fact]
