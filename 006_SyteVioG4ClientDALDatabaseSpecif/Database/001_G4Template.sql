@@ -2024,3 +2024,101 @@ CREATE TABLE [G4Template].[User].[UserProfile] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- Tables the code names that no 005 entity maps, with the columns their callers use. Lead: the records a sign-up
+-- makes by default (Signup.SetDefaultOptions), with the columns of a Contact that a lead has.
+CREATE TABLE [G4Template].[Custom].[Lead] (
+	[ID] uniqueidentifier NOT NULL,
+	[RecordName] nvarchar(200) NOT NULL,
+	[LocationId] uniqueidentifier NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	[Salutation] nvarchar(255) NULL,
+	[FirstName] nvarchar(40) NULL,
+	[MiddleName] nvarchar(40) NULL,
+	[LastName] nvarchar(80) NOT NULL,
+	[FullName] nvarchar(121) NULL,
+	[JobTitle] nvarchar(100) NULL,
+	[Company] nvarchar(100) NULL,
+	[HomePhone] nvarchar(30) NULL,
+	[WorkPhone] nvarchar(30) NULL,
+	[MobilePhone] nvarchar(30) NULL,
+	[Email] nvarchar(100) NULL,
+	[Website] nvarchar(200) NULL,
+	[Description] nvarchar(max) NULL,
+	[HomePhone_NoSpace] nvarchar(50) NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+-- The users as an object (FindObjectByTableName("UserView")); its foreign keys point at [User].[User] (G4ClientDBSMO).
+CREATE VIEW [G4Template].[User].[UserView] AS SELECT * FROM [G4Template].[User].[User]
+GO
+-- The error log, which ErrorDBService writes as the "Error" object (LogError: ErrorType, Description, ModuleName,
+-- Number; at least 11 fields) with its occurrences (Stacktrace, SystemState), and the solutions (Votes) of SubmitVote.
+CREATE TABLE [G4Template].[KB].[Error] (
+	[ID] uniqueidentifier NOT NULL,
+	[RecordName] nvarchar(200) NULL,
+	[Number] int NOT NULL,
+	[ErrorType] nvarchar(200) NOT NULL,
+	[Description] nvarchar(1000) NOT NULL,
+	[ModuleName] nvarchar(200) NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[ErrorOccurance] (
+	[ID] uniqueidentifier NOT NULL,
+	[Error] uniqueidentifier NOT NULL,
+	[Stacktrace] nvarchar(4000) NULL,
+	[SystemState] nvarchar(500) NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[Solution] (
+	[ID] uniqueidentifier NOT NULL,
+	[Description] nvarchar(4000) NULL,
+	[Votes] decimal(18, 0) NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[ErrorSolution] (
+	[ID] uniqueidentifier NOT NULL,
+	[Error] uniqueidentifier NOT NULL,
+	[Solution] uniqueidentifier NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[SolutionLocale] (
+	[ID] uniqueidentifier NOT NULL,
+	[Solution] uniqueidentifier NOT NULL,
+	[LocaleId] uniqueidentifier NULL,
+	[Description] nvarchar(4000) NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO

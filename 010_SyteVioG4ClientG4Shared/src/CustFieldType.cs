@@ -4,7 +4,8 @@ namespace SyteVio.G4Client.G4Shared
     /// Kinds of custom field, cast from FieldType.ID. The kinds that the code also compares as
     /// plain numbers keep those numbers (18, 19, 39 and 40 are the lookups that workflow and
     /// templating treat alike); names that the callers use for one kind share its value. The other
-    /// kinds take free ids.
+    /// kinds take free ids. Every row of the shipped FieldType table (ids 1..67) has a kind here:
+    /// TemplateValueProcess counts the names to cover each id.
     /// </summary>
     public enum CustFieldType
     {
@@ -21,22 +22,63 @@ namespace SyteVio.G4Client.G4Shared
         IncidentBilledTimeEntryLookup = 11,
         MultiStringMV = 12,
         MultiReferenceFieldType = 13,
+        Integer = 14,
         DateTime = 15,
         Email = 16,
+        Phone = 17,
         MasterDetail = 18,
         LookUp = 19,
         LookupField = LookUp,
         Formula = 20,
         PredefinedLocationName = 21,
+        Attachment = 22,
+        Boolean = 23,
+        LongText = 24,
+        AutoNumber = 25,
+        Password = 26,
         Person = 27,
+        PasswordHash = 28,
+        Question = 29,
+        Binary = 30,
         DateTimeTwelveHour = 31,
+        Decimal = 32,
+        Long = 33,
         Address = 34,
         PredefinedUserName = 35,
+        ValueList = 36,
+        Short = 37,
+        SmallDateTime = 38,
         SubTypeField = 39,
         OtherLookUp = SubTypeField,
         Relation = SubTypeField,
         FloatingLookupField = 40,
         OtherMasterDetail = FloatingLookupField,
-        Image = 47
+        HeaderField = 41,
+        SmallMoney = 42,
+        VarChar = 43,
+        Text = 44,
+        NText = 45,
+        NChar = 46,
+        Image = 47,
+        RichText = 48,
+        ObjectAttachment = 49,
+        Encrypted = 50,
+        DropDown = 51,
+        MultiSelection = 52,
+        Radio = 53,
+        Grid = 54,
+        LongHtml = 55,
+        LongXml = 56,
+        Byte = 57,
+        Double = 58,
+        Single = 59,
+        Money = 60,
+        Char = 61,
+        VarCharMax = 62,
+        VarBinary = 63,
+        FixedBinary = 64,
+        DateOnly = 65,
+        Time = 66,
+        RowVersion = 67
     }
 }

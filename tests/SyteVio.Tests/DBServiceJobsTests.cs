@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using SD.LLBLGen.Pro.ORMSupportClasses;
+using SyteVio.G4Client.DAL;
 using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
@@ -18,9 +19,9 @@ namespace SyteVio.Tests
 {
     /// <summary>
     /// DBService's view, report and workflow jobs, hosted as DBServiceHost does and called through a channel in the session
-    /// of a logged-on user, against the SQL Server stand-in. Each test inserts the metadata (object, fields, filter, view,
-    /// report, workflow) and records it needs through the DAL, then calls the service in a new organization session, which
-    /// loads that metadata into its cache.
+    /// of a logged-on user, against the SQL Server stand-in. Each test inserts the metadata (filter, view, report,
+    /// workflow) over the objects and fields the schema ships, and the records it needs, through the DAL, then calls the
+    /// service in a new organization session, which loads that metadata into its cache.
     /// </summary>
     public class DBServiceJobsTests
     {
@@ -97,30 +98,17 @@ namespace SyteVio.Tests
             });
         }
 
-        /// <summary>An object of one of the organization tables, with its key and the text fields named.</summary>
-        private static ObjectEntity NewObject(string table, params string[] textFields)
+        /// <summary>The object of one of the organization tables, with its fields, as the schema ships it.</summary>
+        private static ObjectEntity ShippedObject(string table)
         {
-            var obj = new ObjectEntity(Guid.NewGuid())
+            var objects = new EntityCollection<ObjectEntity>();
+            using (new Session())
+            using (var adapter = new G4DataAdapter())
             {
-                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table,
-                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
-                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
-                EnableSocialSharing = false, IsPage = false
-            };
-            foreach (string codeName in new[] { "ID" }.Concat(textFields))
-            {
-                var field = new FieldEntity(Guid.NewGuid())
-                {
-                    CodeName = codeName, DisplayName = codeName,
-                    FieldTypeID = (int)(codeName == "ID" ? CustFieldType.PrimaryKey : CustFieldType.SingleString),
-                    IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = codeName != "ID", IsActive = true, CanSearch = true,
-                    IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false
-                };
-                // Read-only on the entity; the cache loads only the fields that have one.
-                field.Fields["ColumnNumber"].CurrentValue = obj.Field.Count;
-                obj.Field.Add(field);
+                adapter.FetchEntityCollection(objects, new RelationPredicateBucket(ObjectFields.TableName == table),
+                    new PrefetchPath2((int)EntityType.ObjectEntity) { ObjectEntity.PrefetchPathField });
             }
-            return obj;
+            return objects.Single();
         }
 
         private static FieldEntity FieldOf(ObjectEntity obj, string codeName)
@@ -159,7 +147,7 @@ namespace SyteVio.Tests
             WithDBService((channel, metadata) =>
             {
                 string prefix = "View " + Guid.NewGuid().ToString("N") + " ";
-                ObjectEntity account = NewObject("Account", "Name", "Rating");
+                ObjectEntity account = ShippedObject("Account");
                 var view = new ViewEntity(Guid.NewGuid()) { Name = "By name", IsShared = true, ViewType = 0, Filter = StartsWithFilter(account, "Name", prefix) };
                 view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldOrder = 0, Type = "o" });
                 view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, FieldOrder = 1, Type = "o" });
@@ -167,8 +155,6 @@ namespace SyteVio.Tests
                 using (new Session())
                 using (var adapter = new G4DataAdapter())
                 {
-                    adapter.SaveEntity(account, false, true);
-                    metadata(account);
                     adapter.SaveEntity(view, false, true);
                     SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Warm", "Dee", "Hot", "Eve", "Cold");
                     SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
@@ -197,7 +183,7 @@ namespace SyteVio.Tests
             WithDBService((channel, metadata) =>
             {
                 string prefix = "Report " + Guid.NewGuid().ToString("N") + " ";
-                ObjectEntity account = NewObject("Account", "Name", "Rating");
+                ObjectEntity account = ShippedObject("Account");
                 var report = new ReportEntity(Guid.NewGuid())
                 {
                     RecordName = "Accounts by rating", Type = ReportType.Summary, ShowHeader = true, ShowGridLines = true, GrandTotalPosition = 0,
@@ -210,8 +196,6 @@ namespace SyteVio.Tests
                 using (new Session())
                 using (var adapter = new G4DataAdapter())
                 {
-                    adapter.SaveEntity(account, false, true);
-                    metadata(account);
                     adapter.SaveEntity(report, false, true);
                     SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Hot");
                     SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
@@ -236,7 +220,7 @@ namespace SyteVio.Tests
         {
             WithDBService((channel, metadata) =>
             {
-                ObjectEntity contact = NewObject("Contact", "LastName", "Description");
+                ObjectEntity contact = ShippedObject("Contact");
                 var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact.ID, TypeCode = 0, IsSystem = false };
                 template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = FieldOf(contact, "Description").ID, Value = BinarySerializer.Serialize("Welcomed") });
                 var workflow = new WorkFlowEntity
@@ -250,8 +234,6 @@ namespace SyteVio.Tests
                 using (new Session())
                 using (var adapter = new G4DataAdapter())
                 {
-                    adapter.SaveEntity(contact, false, true);
-                    metadata(contact);
                     adapter.SaveEntity(workflow, false, true);
                     metadata(workflow);
                 }

@@ -149,25 +149,17 @@ namespace SyteVio.Tests
         public void OfflineChangeRowsAreWrittenOnSaveAndSettledOnDelete()
         {
             var offlineDb = new OfflineDBEntity(Guid.NewGuid()) { LastSync = DateTime.UtcNow.AddDays(-1) };
-            var accountObject = new ObjectEntity(Guid.NewGuid())
-            {
-                Name = "Account", PluralName = "Accounts", SchemaName = "Custom", TableName = "Account",
-                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
-                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
-                EnableSocialSharing = false, IsPage = false
-            };
             AccountEntity synced = NewAccount("Synced " + Guid.NewGuid(), Guid.NewGuid());
             using (new ServerSession())
             using (var adapter = new G4DataAdapter())
             {
                 adapter.SaveEntity(offlineDb);
-                adapter.SaveEntity(accountObject);
-                // This organization's cache was loaded before the object and the offline database existed.
+                // This organization's cache was loaded before the offline database existed.
                 adapter.SaveEntity(synced);
                 Assert.Null(FindOfflineChange(adapter, synced.ID));
             }
 
-            // A new organization session loads the objects and offline databases that now exist.
+            // A new organization session loads the offline databases that now exist.
             using (new ServerSession())
             using (var adapter = new G4DataAdapter())
             {
@@ -176,7 +168,7 @@ namespace SyteVio.Tests
 
                 DataChangeOfflineEntity change = FindOfflineChange(adapter, account.ID);
                 Assert.Equal("Account", change.TableName);
-                Assert.Equal(accountObject.ID, change.Object_ID);
+                Assert.Equal(OrganizationData.Current.Objects.Single(o => o.TableName == "Account").ID, change.Object_ID);
                 Assert.Equal((int)cObjectState.Created, change.Status);
                 var links = new EntityCollection<DataChangeOffline_OfflineDBEntity>();
                 adapter.FetchEntityCollection(links, new RelationPredicateBucket(
@@ -200,7 +192,6 @@ namespace SyteVio.Tests
                 adapter.DeleteEntity(new AccountEntity(synced.ID));
                 Assert.Equal((int)cObjectState.Deleted, FindOfflineChange(adapter, synced.ID).Status);
 
-                adapter.DeleteEntity(accountObject);
                 adapter.DeleteEntity(offlineDb);
             }
         }
