@@ -1,4 +1,5 @@
--- The four stored procedures that RetrievalProcedures calls, in the organization catalog G4Template.
+-- The four stored procedures that RetrievalProcedures calls, and the full-text set-up of a sign-up, in the
+-- organization catalog G4Template.
 USE [G4Template]
 GO
 -- The parents of a profile, nearest first, up the ParentProfileID chain.
@@ -75,5 +76,23 @@ BEGIN
 		pp.[BitMask], 0
 	FROM [User].[ProfilePermission] pp INNER JOIN [User].[Permission] p ON p.[ID] = pp.[PermissionID]
 	WHERE @Profiles IS NOT NULL AND ' ' + @Profiles + ' ' LIKE '% ' + CONVERT(varchar(36), pp.[ProfileID]) + ' %'
+END
+GO
+-- Full-text search over the record tables that FullTextSearch indexes (the Custom tables with a RecordName, in the
+-- catalog FtcClient, keyed by PK_<table>); a sign-up's install enables it with 'ENABLE'.
+CREATE PROCEDURE [dbo].[sp_EnableFullTextIndex]
+	@Action varchar(20)
+AS
+BEGIN
+	SET NOCOUNT ON;
+	IF @Action = 'ENABLE'
+	BEGIN
+		CREATE FULLTEXT CATALOG [FtcClient]
+		CREATE FULLTEXT INDEX ON [Custom].[Account] ([RecordName]) KEY INDEX [PK_Account]
+		CREATE FULLTEXT INDEX ON [Custom].[Contact] ([RecordName]) KEY INDEX [PK_Contact]
+		CREATE FULLTEXT INDEX ON [Custom].[Lead] ([RecordName]) KEY INDEX [PK_Lead]
+		CREATE FULLTEXT INDEX ON [Custom].[Opportunity] ([RecordName]) KEY INDEX [PK_Opportunity]
+		CREATE FULLTEXT INDEX ON [Custom].[g4_Region] ([RecordName]) KEY INDEX [PK_g4_Region]
+	END
 END
 GO

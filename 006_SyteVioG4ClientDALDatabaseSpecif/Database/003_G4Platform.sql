@@ -1331,3 +1331,30 @@ CREATE TABLE [G4Platform].[dbo].[CreditHistory] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- The deployments a sign-up installs (InstallServicesForSignup), and the template databases a sign-up is made from,
+-- with the script run after the install (postInstallServiceForSignup); only the columns those read.
+CREATE TABLE [G4Platform].[dbo].[SignupDeployment] (
+	[SignupID] uniqueidentifier NOT NULL,
+	[DeploymentID] uniqueidentifier NOT NULL,
+	PRIMARY KEY ([SignupID], [DeploymentID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[TemplateDatabase] (
+	[ID] uniqueidentifier NOT NULL,
+	[sqlUpdate] nvarchar(max) NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+-- Removes an application (a service) from the platform: its subscriptions, deployments and categories, then the
+-- service itself (PlatformServiceBL.DeleteService, before it detaches the organization's objects).
+CREATE PROCEDURE [dbo].[DeleteApplication]
+	@ServiceID uniqueidentifier
+AS
+BEGIN
+	SET NOCOUNT ON;
+	DELETE FROM [G4Platform].[dbo].[Subscriber] WHERE [DeploymentId] IN (SELECT [ID] FROM [G4Platform].[Framework].[Deployment] WHERE [ServiceId] = @ServiceID)
+	DELETE FROM [G4Platform].[Framework].[Deployment] WHERE [ServiceId] = @ServiceID
+	DELETE FROM [G4Platform].[dbo].[ServiceCategory] WHERE [ServiceId] = @ServiceID
+	DELETE FROM [G4Platform].[dbo].[Service] WHERE [Id] = @ServiceID
+END
+GO
