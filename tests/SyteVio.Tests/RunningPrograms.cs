@@ -107,8 +107,9 @@ namespace SyteVio.Tests
             Execute("INSERT INTO [G4Template].[User].[Profile] ([ID], [Name], [ProfileTypeID], [OwnerLocationID], [InheritPermissions], [CreatedByUserID], [ModifiedByUserID]) " +
                 "VALUES (@p0, @p1, 10, @p2, 0, @p3, @p3)", Guid.NewGuid(), "Everyone", user.LocationId, user.UserId);
             Execute("UPDATE [G4Platform].[User].[User] SET [OrganizationId] = @p0 WHERE [ID] = @p1", user.OrganizationId, user.UserId);
-            Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] IN ('RequiredClientVersion', 'SessionTimeOut', 'RefreshCacheData')");
-            Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('RequiredClientVersion', @p0), ('SessionTimeOut', @p1), ('RefreshCacheData', @p2)", "9.0", "20", "false");
+            Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] IN ('RequiredClientVersion', 'SessionTimeOut', 'RefreshCacheData', 'PrimaryLocationID')");
+            Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('RequiredClientVersion', @p0), ('SessionTimeOut', @p1), ('RefreshCacheData', @p2), ('PrimaryLocationID', @p3)",
+                "9.0", "20", "false", user.LocationId.ToString());
             return user;
         }
 
