@@ -880,7 +880,7 @@ CREATE TABLE [G4Platform].[Framework].[SectionField] (
 	[RowNumber] int NOT NULL,
 	[IsRequired] bit NOT NULL,
 	[IsReadOnly] bit NOT NULL,
-	[IsInSummary] bit NOT NULL,
+	[IsInSummary] bit NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
