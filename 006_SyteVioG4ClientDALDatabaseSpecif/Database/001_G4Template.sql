@@ -619,7 +619,7 @@ CREATE TABLE [G4Template].[Framework].[Field] (
 	[IsReadOnly] bit NOT NULL,
 	[IsNullable] bit NOT NULL,
 	[IsActive] bit NOT NULL,
-	[CanSearch] bit NOT NULL,
+	[CanSearch] bit NOT NULL DEFAULT 0,
 	[ColumnNumber] int NULL,
 	[IsUnique] bit NULL,
 	[SortPickList] bit NULL,
@@ -632,13 +632,13 @@ CREATE TABLE [G4Template].[Framework].[Field] (
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
-	[IsPlugin] bit NOT NULL,
+	[IsPlugin] bit NOT NULL DEFAULT 0,
 	[LookupDisplayId] uniqueidentifier NULL,
-	[IsFieldMap] bit NOT NULL,
+	[IsFieldMap] bit NOT NULL DEFAULT 0,
 	[AddressHideCountry] bit NULL,
 	[RowVersion] rowversion,
 	[PicklistType] int NULL,
-	[IsRequiredForPageLayout] bit NOT NULL,
+	[IsRequiredForPageLayout] bit NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -677,13 +677,13 @@ CREATE TABLE [G4Template].[Framework].[FieldListValue] (
 	[FieldID] uniqueidentifier NOT NULL,
 	[ListValue] nvarchar(255) NOT NULL,
 	[ListOrder] int NOT NULL,
-	[CreatedDate] smalldatetime NOT NULL,
+	[CreatedDate] smalldatetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
-	[ModifiedDate] smalldatetime NOT NULL,
+	[ModifiedDate] smalldatetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[RowVersion] rowversion,
 	[IconNumber] int NULL,
-	[IsSystem] bit NOT NULL,
+	[IsSystem] bit NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -758,10 +758,10 @@ CREATE TABLE [G4Template].[Framework].[Filter] (
 	[Name] nvarchar(100) NOT NULL,
 	[Object_ID] uniqueidentifier NOT NULL,
 	[AdvanceFilter] nvarchar(1000) NULL,
-	[IsSystemFilter] bit NOT NULL,
-	[IsShared] bit NOT NULL,
-	[UseLocationFilter] bit NOT NULL,
-	[FilterType] int NOT NULL,
+	[IsSystemFilter] bit NOT NULL DEFAULT 0,
+	[IsShared] bit NOT NULL DEFAULT 0,
+	[UseLocationFilter] bit NOT NULL DEFAULT 0,
+	[FilterType] int NOT NULL DEFAULT 0,
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
@@ -811,7 +811,7 @@ CREATE TABLE [G4Template].[Framework].[Form] (
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[RowVersion] rowversion,
-	[ShowTabsInline] bit NOT NULL,
+	[ShowTabsInline] bit NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -834,11 +834,11 @@ CREATE TABLE [G4Template].[Framework].[FormObjectTab] (
 	[RelatedObject_ID] uniqueidentifier NOT NULL,
 	[RelatedFormId] uniqueidentifier NULL,
 	[SortOrder] int NOT NULL,
-	[IncludeInSummary] bit NOT NULL,
+	[IncludeInSummary] bit NOT NULL DEFAULT 0,
 	[CanCollapsed] bit NULL,
 	[RowVersion] rowversion,
 	[RelatedFieldId] uniqueidentifier NULL,
-	[SaveNavigateType] int NOT NULL,
+	[SaveNavigateType] int NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -994,28 +994,28 @@ CREATE TABLE [G4Template].[Framework].[Object] (
 	[Number] int IDENTITY(1,1) NOT NULL,
 	[ServiceId] uniqueidentifier NULL,
 	[ObjectType] int NOT NULL,
-	[AccessLevel] int NOT NULL,
-	[IsDeployed] bit NOT NULL,
+	[AccessLevel] int NOT NULL DEFAULT 0,
+	[IsDeployed] bit NOT NULL DEFAULT 0,
 	[AutoNumFormat] nvarchar(50) NULL,
 	[AutoNumStart] int NULL,
-	[EnableReports] bit NOT NULL,
-	[EnableTrackAct] bit NOT NULL,
+	[EnableReports] bit NOT NULL DEFAULT 0,
+	[EnableTrackAct] bit NOT NULL DEFAULT 0,
 	[AllowCustomFields] bit NOT NULL,
 	[Color] varchar(50) NULL,
 	[ImgResName] varchar(50) NULL,
-	[EnableTemplating] bit NOT NULL,
-	[EnableCloning] bit NOT NULL,
+	[EnableTemplating] bit NOT NULL DEFAULT 0,
+	[EnableCloning] bit NOT NULL DEFAULT 0,
 	[ObjectSharingId] uniqueidentifier NULL,
-	[EnableImportExport] bit NOT NULL,
+	[EnableImportExport] bit NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[RowVersion] rowversion,
-	[AllowOnlyOneRecord] bit NOT NULL,
+	[AllowOnlyOneRecord] bit NOT NULL DEFAULT 0,
 	[ClientTableName] varchar(100) NULL,
-	[EnableSocialSharing] bit NOT NULL,
-	[IsPage] bit NOT NULL,
+	[EnableSocialSharing] bit NOT NULL DEFAULT 0,
+	[IsPage] bit NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -1366,7 +1366,7 @@ CREATE TABLE [G4Template].[Framework].[View] (
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[RowVersion] rowversion,
-	[ViewType] int NOT NULL,
+	[ViewType] int NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -1485,9 +1485,9 @@ CREATE TABLE [G4Template].[Report].[Chart] (
 	[HighColor] nvarchar(9) NULL,
 	[MinimumValue] int NULL,
 	[MaximumValue] int NULL,
-	[CreatedDate] smalldatetime NOT NULL,
+	[CreatedDate] smalldatetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserId] uniqueidentifier NOT NULL,
-	[ModifiedDate] smalldatetime NOT NULL,
+	[ModifiedDate] smalldatetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserId] uniqueidentifier NOT NULL,
 	[RowVersion] rowversion,
 	[IsChart3d] bit NOT NULL,
@@ -1602,11 +1602,11 @@ CREATE TABLE [G4Template].[Report].[Section] (
 	[NumColumns] int NOT NULL,
 	[NumRows] int NULL,
 	[SplitOffset] int NULL,
-	[DisplayNameOnDetail] bit NOT NULL,
-	[DisplayNameOnEdit] bit NOT NULL,
+	[DisplayNameOnDetail] bit NOT NULL DEFAULT 0,
+	[DisplayNameOnEdit] bit NOT NULL DEFAULT 0,
 	[DisplayOrder] int NOT NULL,
 	[Expandable] bit NULL,
-	[SectionType] int NOT NULL,
+	[SectionType] int NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -1638,7 +1638,7 @@ CREATE TABLE [G4Template].[Report].[SectionField] (
 	[RowNumber] int NOT NULL,
 	[IsRequired] bit NOT NULL,
 	[IsReadOnly] bit NOT NULL,
-	[IsInSummary] bit NOT NULL,
+	[IsInSummary] bit NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -2015,7 +2015,105 @@ CREATE TABLE [G4Template].[User].[UserProfile] (
 	[ProfileID] uniqueidentifier NOT NULL,
 	[LocationID] uniqueidentifier NULL,
 	[RegionID] uniqueidentifier NULL,
-	[InheritBySubRegions] bit NOT NULL,
+	[InheritBySubRegions] bit NOT NULL DEFAULT 0,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+-- Tables the code names that no 005 entity maps, with the columns their callers use. Lead: the records a sign-up
+-- makes by default (Signup.SetDefaultOptions), with the columns of a Contact that a lead has.
+CREATE TABLE [G4Template].[Custom].[Lead] (
+	[ID] uniqueidentifier NOT NULL,
+	[RecordName] nvarchar(200) NOT NULL,
+	[LocationId] uniqueidentifier NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	[Salutation] nvarchar(255) NULL,
+	[FirstName] nvarchar(40) NULL,
+	[MiddleName] nvarchar(40) NULL,
+	[LastName] nvarchar(80) NOT NULL,
+	[FullName] nvarchar(121) NULL,
+	[JobTitle] nvarchar(100) NULL,
+	[Company] nvarchar(100) NULL,
+	[HomePhone] nvarchar(30) NULL,
+	[WorkPhone] nvarchar(30) NULL,
+	[MobilePhone] nvarchar(30) NULL,
+	[Email] nvarchar(100) NULL,
+	[Website] nvarchar(200) NULL,
+	[Description] nvarchar(max) NULL,
+	[HomePhone_NoSpace] nvarchar(50) NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+-- The users as an object (FindObjectByTableName("UserView")); its foreign keys point at [User].[User] (G4ClientDBSMO).
+CREATE VIEW [G4Template].[User].[UserView] AS SELECT * FROM [G4Template].[User].[User]
+GO
+-- The error log, which ErrorDBService writes as the "Error" object (LogError: ErrorType, Description, ModuleName,
+-- Number; at least 11 fields) with its occurrences (Stacktrace, SystemState), and the solutions (Votes) of SubmitVote.
+CREATE TABLE [G4Template].[KB].[Error] (
+	[ID] uniqueidentifier NOT NULL,
+	[RecordName] nvarchar(200) NULL,
+	[Number] int NOT NULL,
+	[ErrorType] nvarchar(200) NOT NULL,
+	[Description] nvarchar(1000) NOT NULL,
+	[ModuleName] nvarchar(200) NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[ErrorOccurance] (
+	[ID] uniqueidentifier NOT NULL,
+	[Error] uniqueidentifier NOT NULL,
+	[Stacktrace] nvarchar(4000) NULL,
+	[SystemState] nvarchar(500) NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[Solution] (
+	[ID] uniqueidentifier NOT NULL,
+	[Description] nvarchar(4000) NULL,
+	[Votes] decimal(18, 0) NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[ErrorSolution] (
+	[ID] uniqueidentifier NOT NULL,
+	[Error] uniqueidentifier NOT NULL,
+	[Solution] uniqueidentifier NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[KB].[SolutionLocale] (
+	[ID] uniqueidentifier NOT NULL,
+	[Solution] uniqueidentifier NOT NULL,
+	[LocaleId] uniqueidentifier NULL,
+	[Description] nvarchar(4000) NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
