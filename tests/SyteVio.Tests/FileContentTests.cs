@@ -37,23 +37,33 @@ namespace SyteVio.Tests
             {
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
-                    user.LogOn();
+                    // The sign-up's install, before its user logs on.
+                    SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization = SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast;
+                    DataManager.InitDataManager(ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
                     DataManager.Instance.InstallServiceForSignup(signupId);
                     Assert.True(Directory.Exists(Path.Combine(store, container)));
+                    user.LogOn();
+                    try
+                    {
+                        Assert.True(DataManager.Instance.AddNewFileContent("Contact", contactId, "Website", plan, planName));
+                        Assert.True(DataManager.Instance.AddNewFileContent("Contact", contactId, "Description", notes, notesName));
+                        Assert.False(DataManager.Instance.AddNewFileContent("Contact", contactId, "", notes, "refused.txt"));
 
-                    Assert.True(DataManager.Instance.AddNewFileContent("Contact", contactId, "Website", plan, planName));
-                    Assert.True(DataManager.Instance.AddNewFileContent("Contact", contactId, "Description", notes, notesName));
-                    Assert.False(DataManager.Instance.AddNewFileContent("Contact", contactId, "", notes, "refused.txt"));
+                        var listed = DataManager.Instance.GetImageListFromAzure(container + "/attachments").OrderBy(blob => blob.Key).ToList();
+                        Assert.Equal(new[] { notesName, planName }, listed.Select(blob => blob.Key));
+                        string[] paths = listed.Select(blob => new Uri(blob.Value).AbsolutePath.TrimStart('/')).ToArray();
+                        Assert.Equal(notes, File.ReadAllBytes(Path.Combine(store, Uri.UnescapeDataString(paths[0]))));
+                        Assert.Equal(plan, File.ReadAllBytes(Path.Combine(store, Uri.UnescapeDataString(paths[1]))));
 
-                    var listed = DataManager.Instance.GetImageListFromAzure(container + "/attachments").OrderBy(blob => blob.Key).ToList();
-                    Assert.Equal(new[] { notesName, planName }, listed.Select(blob => blob.Key));
-                    string[] paths = listed.Select(blob => new Uri(blob.Value).AbsolutePath.TrimStart('/')).ToArray();
-                    Assert.Equal(notes, File.ReadAllBytes(Path.Combine(store, Uri.UnescapeDataString(paths[0]))));
-                    Assert.Equal(plan, File.ReadAllBytes(Path.Combine(store, Uri.UnescapeDataString(paths[1]))));
-
-                    DataManager.Instance.UploadImageFileToAzure(new Collection<DataToSave>(paths.Select(path => new DataToSave(path, DataSaveAction.DeleteAzureBlob)).ToList()));
-                    Assert.Empty(DataManager.Instance.GetImageListFromAzure(container + "/attachments"));
-                    Assert.False(File.Exists(Path.Combine(store, Uri.UnescapeDataString(paths[1]))));
+                        DataManager.Instance.UploadImageFileToAzure(new Collection<DataToSave>(paths.Select(path => new DataToSave(path, DataSaveAction.DeleteAzureBlob)).ToList()));
+                        Assert.Empty(DataManager.Instance.GetImageListFromAzure(container + "/attachments"));
+                        Assert.False(File.Exists(Path.Combine(store, Uri.UnescapeDataString(paths[1]))));
+                    }
+                    finally
+                    {
+                        // The next host knows no session of this one.
+                        ContextPusher.SessionId = null;
+                    }
                 });
             }
         }
