@@ -408,8 +408,8 @@ namespace SyteVio.G4Client.DBManager
                 var orgId = SessionInfo.Current.OrganizationId.ToString("N");
                 var objNumber = objEntity.Number.ToString();
 
-                Azure.AzureStorage.DeleteBlobsAsync(orgId, objNumber, serviceUrlEntities, true);
-                Azure.AzureStorage.DeleteBlobsAsync(orgId, objNumber, serviceUrlRecords, false);
+                Azure.AzureStorage.DeleteBlobsAsync(orgId, objNumber, serviceUrlEntities, false);
+                Azure.AzureStorage.DeleteBlobsAsync(orgId, objNumber, serviceUrlRecords, true);
             }
             //{{End}}
 
