@@ -35,36 +35,19 @@ namespace SyteVio.Tests
             }
         }
 
-        /// <summary>The Contact object and its Description field, unless the catalog has them (issue 20 ships them).</summary>
-        private static Guid ContactDescriptionField(OrganizationUser user)
-        {
-            Guid objectId = Guid.NewGuid();
-            OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Object] ([ID], [Name], [PluralName], [SchemaName], [TableName], [ObjectType], [AccessLevel], [IsDeployed], " +
-                "[EnableReports], [EnableTrackAct], [AllowCustomFields], [EnableTemplating], [EnableCloning], [EnableImportExport], [CreatedByUserID], [ModifiedByUserID], " +
-                "[AllowOnlyOneRecord], [EnableSocialSharing], [IsPage]) SELECT @p0, 'Contact', 'Contacts', 'Custom', 'Contact', 1, 1, 1, 1, 0, 0, 0, 0, 0, @p1, @p1, 0, 0, 0 " +
-                "WHERE NOT EXISTS (SELECT 1 FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact')", objectId, user.UserId);
-            int column = 0;
-            foreach (var field in new[] { Tuple.Create("ID", CustFieldType.PrimaryKey), Tuple.Create("Description", CustFieldType.SingleString) })
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Field] ([ID], [FieldTypeID], [Object_ID], [DisplayName], [CodeName], [IsSystemField], [IsReadOnly], " +
-                    "[IsNullable], [IsActive], [CanSearch], [ColumnNumber], [CreatedByUserID], [ModifiedByUserID], [IsPlugin], [IsFieldMap], [IsRequiredForPageLayout]) " +
-                    "SELECT @p0, @p1, @p2, @p3, @p3, 0, 0, 1, 1, 1, @p4, @p5, @p5, 0, 0, 0 WHERE EXISTS (SELECT 1 FROM [G4Template].[Framework].[Object] WHERE [ID] = @p2)",
-                    Guid.NewGuid(), (int)field.Item2, objectId, field.Item1, column++, user.UserId);
-            return (Guid)Scalar("SELECT f.[ID] FROM [G4Template].[Framework].[Field] f JOIN [G4Template].[Framework].[Object] o ON o.[ID] = f.[Object_ID] " +
-                "WHERE o.[TableName] = 'Contact' AND f.[CodeName] = 'Description'");
-        }
-
         [Fact]
         public void RunWorkFlowOfAnOnDemandWorkflowUpdatesTheRecordFromItsTemplate()
         {
             OrganizationUser user = OrganizationUser.Insert();
-            Guid descriptionField = ContactDescriptionField(user);
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
                     user.LogOn();
-                    Guid contactObject = (Guid)Scalar("SELECT [Object_ID] FROM [G4Template].[Framework].[Field] WHERE [ID] = @p0", descriptionField);
+                    // The shipped Contact object and its Description field.
+                    Guid contactObject = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact'");
+                    Guid descriptionField = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0 AND [CodeName] = 'Description'", contactObject);
                     var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Called", ObjectId = contactObject, TypeCode = 0, IsSystem = false };
                     template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = descriptionField, Value = BinarySerializer.Serialize("Called back") });
                     DataManager.Instance.SaveEntity(template);
@@ -85,7 +68,7 @@ namespace SyteVio.Tests
                 });
             }
         }
-    
+
         /// <summary>The offline install's SQL Server: the stand-in on a new PostgreSQL database of its own.</summary>
         private static RunningProgram OfflineSqlServer()
         {
