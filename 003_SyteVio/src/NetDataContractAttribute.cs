@@ -32,14 +32,14 @@ namespace SyteVio
         {
             proxy.SerializeRequest = true;
             proxy.DeserializeReply = true;
-            proxy.Formatter = new NetDataContractFormatter(description);
+            proxy.Formatter = new NetDataContractFormatter(description, proxy.Parent);
         }
 
         public void ApplyDispatchBehavior(OperationDescription description, DispatchOperation dispatch)
         {
             dispatch.DeserializeRequest = true;
             dispatch.SerializeReply = true;
-            dispatch.Formatter = new NetDataContractFormatter(description);
+            dispatch.Formatter = new NetDataContractFormatter(description, null);
         }
 
         public void Validate(OperationDescription description)
@@ -86,11 +86,15 @@ namespace SyteVio
         /// </summary>
         private class NetDataContractFormatter : IClientMessageFormatter, IDispatchMessageFormatter
         {
-            private readonly OperationDescription _operation;
+            private static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
 
-            public NetDataContractFormatter(OperationDescription operation)
+            private readonly OperationDescription _operation;
+            private readonly ClientRuntime _client;
+
+            public NetDataContractFormatter(OperationDescription operation, ClientRuntime client)
             {
                 _operation = operation;
+                _client = client;
             }
 
             private MessageDescription Request { get { return _operation.Messages[0]; } }
@@ -99,7 +103,16 @@ namespace SyteVio
 
             public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
             {
-                return Message.CreateMessage(messageVersion, Request.Action, new PartsWriter(this, Request, null, parameters, false));
+                Message request = Message.CreateMessage(messageVersion, Request.Action, new PartsWriter(this, Request, null, parameters, false));
+                // Mono's client runs the message inspectors (ContextPusher's SessionId header) on two-way
+                // calls only; .NET runs them on one-way calls (LogError) too, after this formatter. No
+                // inspector of the programs reads the channel, which Mono does not hand a formatter.
+                if (OnMono && _client != null && _operation.IsOneWay)
+                {
+                    foreach (IClientMessageInspector inspector in _client.MessageInspectors)
+                        inspector.BeforeSendRequest(ref request, null);
+                }
+                return request;
             }
 
             public object DeserializeReply(Message message, object[] parameters)

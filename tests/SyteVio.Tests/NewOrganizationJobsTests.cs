@@ -85,7 +85,7 @@ namespace SyteVio.Tests
             });
         }
 
-        [Fact(Skip = "Mono's client sends a one-way call (LogError) without running the message inspectors, so ContextPusher adds no SessionId and DBService logs to the event log: the channel's issue")]
+        [Fact]
         public void ALoggedErrorIsStoredWithItsOccurrence()
         {
             AsNewOrganizationUser(user =>
