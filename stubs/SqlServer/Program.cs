@@ -81,8 +81,9 @@ UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND c
             using (var connection = new NpgsqlConnection(pg))
             {
                 connection.Open();
-                using (var cmd = new NpgsqlCommand(Setup + SystemTables.Setup, connection)) cmd.ExecuteNonQuery();
+                using (var cmd = new NpgsqlCommand(Setup, connection)) cmd.ExecuteNonQuery();
             }
+            SystemTables.Create(pg);
             if (schemaFolder != null)
             {
                 using (var session = new Session(null, pg))

@@ -4,6 +4,7 @@
 // size of the catalog's tables and indexes). Also T-SQL's DELETE target FROM source, which PostgreSQL spells USING.
 using System;
 using System.Collections.Generic;
+using Npgsql;
 
 namespace SqlServerStandIn
 {
@@ -19,6 +20,15 @@ CREATE OR REPLACE FUNCTION public.standin_database_files(catalog text) RETURNS T
     FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
     WHERE c.relkind IN ('r', 'm') AND n.nspname LIKE replace(lower($1), '_', '\_') || '\_%'$$;
 ";
+
+        public static void Create(string pgConnectionString)
+        {
+            using (var connection = new NpgsqlConnection(pgConnectionString))
+            {
+                connection.Open();
+                using (var cmd = new NpgsqlCommand(Setup, connection)) cmd.ExecuteNonQuery();
+            }
+        }
 
         /// <summary>Replaces a named system table (a dotted chain of names) by the function that returns its rows.</summary>
         public static List<Token> Substitute(List<Token> tokens, string catalog)
