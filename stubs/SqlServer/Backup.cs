@@ -1,7 +1,8 @@
 // Stand-in for SQL Server (see Program.cs): BACKUP DATABASE ... TO DISK and RESTORE DATABASE ... FROM DISK. A backup
 // file holds a first line naming the catalog, then PostgreSQL's archive (pg_dump's custom format) of the catalog's
 // schemas with their tables and rows; a restore (pg_restore) puts those schemas in place of the catalog's, renamed when
-// it restores under another name. ALTER DATABASE (user access, recovery model and the like) has nothing to change here.
+// it restores under another name. ALTER DATABASE ... WITH ROLLBACK IMMEDIATE (SET SINGLE_USER before a restore) ends the
+// other connections' open transactions on the catalog; user access, recovery model and the like have nothing to change.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -21,7 +22,19 @@ namespace SqlServerStandIn
         private bool DatabaseStatement(string first, string second, List<Token> s)
         {
             if (second != "DATABASE" || !(first == "BACKUP" || first == "RESTORE" || first == "ALTER")) return false;
-            if (first == "ALTER") return true;
+            if (first == "ALTER")
+            {
+                // WITH ROLLBACK IMMEDIATE: the other connections' open transactions on the catalog end, and those connections.
+                if (s.Any(t => t.IsWord("IMMEDIATE")))
+                    using (var cmd = new NpgsqlCommand("SELECT pg_terminate_backend(a.pid) FROM pg_stat_activity a WHERE a.pid <> pg_backend_pid() AND a.state LIKE 'idle in transaction%' " +
+                        "AND EXISTS (SELECT 1 FROM pg_locks l JOIN pg_class c ON c.oid = l.relation JOIN pg_namespace n ON n.oid = c.relnamespace " +
+                        "WHERE l.pid = a.pid AND n.nspname LIKE replace(@c, '_', '\\_') || '\\_%')", _pg))
+                    {
+                        cmd.Parameters.AddWithValue("c", s[2].Value.ToLowerInvariant());
+                        cmd.ExecuteNonQuery();
+                    }
+                return true;
+            }
             int disk = s.FindIndex(t => t.IsWord("DISK"));
             if (s.Count < 3 || disk < 0 || disk + 2 >= s.Count || s[disk + 2].Kind != TokenKind.String)
                 throw new NotSupportedException(first + " DATABASE is supported to and from one DISK only");

@@ -1,9 +1,15 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.AuditArchive;
 using SyteVio.G4Client.G4Shared;
 using Xunit;
 
@@ -59,7 +65,9 @@ namespace SyteVio.Tests
             Guid lastName, description;
             Guid contact = InsertContactObject(out lastName, out description);
             OrganizationUser user = OrganizationUser.Insert();
-            AsLoggedOnUser(user, () =>
+            try
+            {
+                AsLoggedOnUser(user, () =>
             {
                 var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact, TypeCode = 0, IsSystem = false };
                 template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = lastName, Value = BinarySerializer.Serialize("Lovelace") });
@@ -72,11 +80,16 @@ namespace SyteVio.Tests
                 TemplateEntity found = Assert.Single(DataManager.Instance.GetTemplatesCacheData(contact), t => t.ID == template.ID);
                 Assert.Equal(2, found.TemplateValue.Count);
                 var result = DataManager.Instance.GetNewTemplatedRecord(template.ID, null, null);
-                Console.WriteLine("RESULT " + result + " " + (result == null ? "" : string.Join("; ", result.ErrorMessages) + " " + result.Record));
                 var record = (ContactEntity)result.Record;
                 Assert.Equal("Lovelace", record.LastName);
                 Assert.Equal("Welcomed", record.Description);
             });
+            }
+            finally
+            {
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0", contact);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Object] WHERE [ID] = @p0", contact);
+            }
         }
 
         [Fact]
@@ -99,6 +112,120 @@ namespace SyteVio.Tests
                 var stored = (FieldDependencyEntity)DataManager.Instance.FetchEntity(new FieldDependencyEntity(dependency.ID), path);
                 Assert.Equal(2, stored.DependentType);
                 Assert.Single(stored.FieldDependencyValues);
+            });
+        }
+
+        /// <summary>The first column of the first row of a query on the SQL Server stand-in of App.config.</summary>
+        private static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(string.Format(ConfigurationManager.AppSettings["Main.ConnectionString"], "sa")))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static void SetSetup(string name, string value)
+        {
+            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = @p0", name);
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES (@p0, @p1)", name, value);
+        }
+
+        private static Guid InsertAudit(DateTime auditDate)
+        {
+            Guid id = Guid.NewGuid();
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Audit] ([ID], [Object_Id], [ObjectName], [RowId], [RecordName], [ActionId], [UserId], [LocationId], [AuditDate]) " +
+                "VALUES (@p0, @p1, 'Account', @p1, 'Acme', 3, @p1, @p1, @p2)", id, Guid.NewGuid(), auditDate);
+            return id;
+        }
+
+        [Fact]
+        public void TheArchiveTickAtItsHourMovesAuditsOlderThanTheAuditAgeOutOfAudit()
+        {
+            OrganizationUser.Insert();
+            SetSetup("AuditAge", "6");
+            SetSetup("DeleteRecycleBinItemsDays", "30");
+            Guid old = InsertAudit(DateTime.UtcNow.AddMonths(-8)), deleted = InsertAudit(DateTime.UtcNow.AddMonths(-2)), recent = InsertAudit(DateTime.UtcNow);
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[RecycleBin] ([AuditId]) VALUES (@p0)", deleted);
+
+            // The worker's timer tick, run at 1 o'clock local time: the time zone whose hour it is now.
+            int offset = ((1 - DateTime.UtcNow.Hour) % 24 + 24) % 24;
+            if (offset > 12) offset -= 24;
+            string timeZone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (offset > 0 ? "-" + offset : offset < 0 ? "+" + (-offset) : ""));
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Assert.Equal(1, DateTime.Now.Hour);
+                typeof(AuditArchiveWorker).GetMethod("ArchiveAudits", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", timeZone);
+                TimeZoneInfo.ClearCachedData();
+            }
+
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[Audit] WHERE [ID] = @p0", old)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[AuditArchive] WHERE [ID] = @p0", old)));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[Audit] WHERE [ID] IN (@p0, @p1)", deleted, recent)));
+            // The recycle bin keeps no item whose audit is older than its days.
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[RecycleBin] WHERE [AuditId] = @p0", deleted)));
+        }
+
+        [Fact]
+        public void DownloadDBsSizeQueryReturnsTheDatabasesSize()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            AsLoggedOnUser(user, () =>
+            {
+                // App.xaml.cs IsDBOverSized: the size in 8 KB pages, as gigabytes.
+                DataTable size = DataManager.Instance.ExecuteSQL("select ((SUM(size))/1000.00/1000.00) * 8 from [G4Template].sys.database_files");
+                var gigabytes = (decimal)size.Rows[0][0];
+                Assert.InRange(gigabytes, 0.0001m, 4m);
+            });
+        }
+
+        /// <summary>Whether the setting reads "false"; while the database is restored it can't be read.</summary>
+        private static bool Restored(Func<object> setting)
+        {
+            try
+            {
+                return "false".Equals(setting());
+            }
+            catch (SqlException)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void BackupDBLeavesAFileThatRestoreOfflineDBRestores()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            SetSetup("ReadOnlyPwd", "read-only-password");
+            SetSetup("OfflineDBUpgrade", "true");
+            string offlineDBId = Guid.NewGuid().ToString(), install = Path.Combine(Path.GetTempPath(), "offline-" + offlineDBId) + "/";
+            string backup = "/tmp/G4Template_" + user.OrganizationId + ".zip";
+            Directory.CreateDirectory(install + "Database/Backup");
+            File.Delete(backup);
+            AsLoggedOnUser(user, () =>
+            {
+                DataManager.Instance.BackupDB("G4Template", user.OrganizationId.ToString(), offlineDBId);
+                Assert.True(new FileInfo(backup).Length > 0);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[OfflineDB] WHERE [ID] = @p0", new Guid(offlineDBId))));
+
+                // The restore runs on a thread of its own: it backs the database up again, copies the file to the install
+                // folder and restores it there, then marks the offline database as upgraded.
+                DataManager.Instance.RestoreOfflineDB("G4Template", user.OrganizationId.ToString(), "", install, offlineDBId);
+                Func<object> upgrade = () => Scalar("SELECT [Setup_Value] FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'OfflineDBUpgrade'");
+                for (int i = 0; i < 60 && !Restored(upgrade); i++)
+                    Thread.Sleep(1000);
+                Assert.Equal("false", upgrade());
+                Assert.True(File.Exists(install + "Database/Backup/G4Template_" + user.OrganizationId + ".zip"));
+                Assert.Equal(user.Username, Scalar("SELECT [Username] FROM [G4Template].[User].[User] WHERE [ID] = @p0", user.UserId));
             });
         }
     }
