@@ -1,8 +1,9 @@
 // Stand-in for SQL Server (see Program.cs): BACKUP DATABASE ... TO DISK and RESTORE DATABASE ... FROM DISK. A backup
 // file holds a first line naming the catalog, then PostgreSQL's archive (pg_dump's custom format) of the catalog's
 // schemas with their tables and rows; a restore (pg_restore) puts those schemas in place of the catalog's, renamed when
-// it restores under another name. ALTER DATABASE ... WITH ROLLBACK IMMEDIATE (SET SINGLE_USER before a restore) ends the
-// other connections' open transactions on the catalog; user access, recovery model and the like have nothing to change.
+// it restores under another name, and moves the full-text indexes of the tables it replaces over to them.
+// ALTER DATABASE ... WITH ROLLBACK IMMEDIATE (SET SINGLE_USER before a restore) ends the other connections' open
+// transactions on the catalog; user access, recovery model and the like have nothing to change here.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -82,6 +83,11 @@ namespace SqlServerStandIn
             }
             if (source != catalog)
                 foreach (string name in CatalogSchemas(source)) RenameSchema(name, catalog + name.Substring(source.Length));
+            // The full-text indexes of the tables replaced go over to the restored tables of the same names.
+            Run("UPDATE public.standin_fulltext f SET table_oid = nc.oid, columns = ARRAY(SELECT na.attnum FROM unnest(f.columns) WITH ORDINALITY AS c(n, i) " +
+                "JOIN pg_attribute oa ON oa.attrelid = f.table_oid AND oa.attnum = c.n JOIN pg_attribute na ON na.attrelid = nc.oid AND na.attname = oa.attname ORDER BY c.i) " +
+                "FROM pg_class oc JOIN pg_namespace ons ON ons.oid = oc.relnamespace, pg_class nc JOIN pg_namespace nns ON nns.oid = nc.relnamespace " +
+                "WHERE oc.oid = f.table_oid AND nc.relname = oc.relname AND ons.nspname = 'standin_old_' || nns.nspname");
             foreach (string name in replaced)
             {
                 if (source != catalog && name.StartsWith(source + "_") && !name.StartsWith(catalog + "_")) RenameSchema("standin_old_" + name, name);
