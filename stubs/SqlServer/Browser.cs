@@ -12,7 +12,17 @@ namespace SqlServerStandIn
     {
         public static void Start(int port)
         {
-            var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+            UdpClient udp;
+            try
+            {
+                udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+            }
+            catch (SocketException e)
+            {
+                // Another stand-in of this machine answers for the instances.
+                Console.Error.WriteLine("SqlServerStandIn: no SQL Server Browser on UDP 1434: " + e.Message);
+                return;
+            }
             var thread = new Thread(() =>
             {
                 while (true)

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DAL.EntityClasses;
-using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.AuditArchive;
 using SyteVio.G4Client.G4Shared;
