@@ -338,9 +338,7 @@ namespace SqlServerStandIn
 
         private void Begin(byte isolation, TdsWriter w)
         {
-            // SQL Server's REPEATABLE READ and SERIALIZABLE lock what they read, and each statement reads what is committed when it
-            // runs; PostgreSQL's read one snapshot for the whole transaction. Only SNAPSHOT (5) reads one snapshot there.
-            string[] levels = { null, "READ UNCOMMITTED", "READ COMMITTED", "READ COMMITTED", "READ COMMITTED", "REPEATABLE READ" };
+            string[] levels = { null, "READ UNCOMMITTED", "READ COMMITTED", "REPEATABLE READ", "SERIALIZABLE", "REPEATABLE READ" };
             Run("BEGIN" + (isolation > 0 && isolation < levels.Length ? " ISOLATION LEVEL " + levels[isolation] : ""));
             _inTransaction = true;
             w.EnvChangeBytes(8, BitConverter.GetBytes(++_transactionId), new byte[0]);

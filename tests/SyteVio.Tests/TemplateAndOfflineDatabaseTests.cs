@@ -40,59 +40,35 @@ namespace SyteVio.Tests
                 });
         }
 
-        /// <summary>
-        /// A Contact object of the organization's metadata, which log-on loads, with the first three columns of the table
-        /// (log-on maps each listed field by its ColumnNumber): the key, RecordName (text) and LocationId (a location).
-        /// </summary>
-        private static Guid InsertContactObject(out Guid recordNameField, out Guid locationField)
+        /// <summary>The id of a field of the Contact object that the organization's metadata ships.</summary>
+        private static Guid ContactField(string codeName)
         {
-            Guid objectId = Guid.NewGuid(), userId = Guid.NewGuid();
-            OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Object] ([ID], [Name], [PluralName], [SchemaName], [TableName], [ObjectType], [AccessLevel], " +
-                "[IsDeployed], [EnableReports], [EnableTrackAct], [AllowCustomFields], [EnableTemplating], [EnableCloning], [EnableImportExport], [CreatedByUserID], " +
-                "[ModifiedByUserID], [AllowOnlyOneRecord], [EnableSocialSharing], [IsPage]) VALUES (@p0, 'Contact', 'Contacts', 'Custom', 'Contact', 1, 1, 1, 1, 0, 1, 1, 0, 0, @p1, @p1, 0, 0, 0)",
-                objectId, userId);
-            var fields = new[] { Guid.NewGuid(), recordNameField = Guid.NewGuid(), locationField = Guid.NewGuid() };
-            string[] names = { "ID", "RecordName", "LocationId" };
-            var types = new[] { CustFieldType.PrimaryKey, CustFieldType.SingleString, CustFieldType.PredefinedLocationName };
-            for (int i = 0; i < fields.Length; i++)
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Field] ([ID], [FieldTypeID], [Object_ID], [DisplayName], [CodeName], [IsSystemField], [IsReadOnly], " +
-                    "[IsNullable], [IsActive], [CanSearch], [ColumnNumber], [CreatedByUserID], [ModifiedByUserID], [IsPlugin], [IsFieldMap], [IsRequiredForPageLayout]) " +
-                    "VALUES (@p0, @p1, @p2, @p3, @p3, @p4, 0, @p5, 1, 1, @p6, @p7, @p7, 0, 0, 0)",
-                    fields[i], (int)types[i], objectId, names[i], i == 0, i != 0, i, userId);
-            return objectId;
+            return (Guid)Scalar("SELECT [Field].[ID] FROM [G4Template].[Framework].[Field] INNER JOIN [G4Template].[Framework].[Object] ON [Object].[ID] = [Field].[Object_ID] " +
+                "WHERE [Object].[TableName] = 'Contact' AND [Field].[CodeName] = @p0", codeName);
         }
 
         [Fact]
         public void ATemplateAddedIsFoundAndFillsANewRecord()
         {
-            Guid recordName, location, office = Guid.NewGuid();
-            Guid contact = InsertContactObject(out recordName, out location);
             OrganizationUser user = OrganizationUser.Insert();
-            try
+            Guid contact = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact'");
+            AsLoggedOnUser(user, () =>
             {
-                AsLoggedOnUser(user, () =>
-                {
-                    // A template with two values, one of them with a tag.
-                    var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact, TypeCode = 0, IsSystem = false };
-                    template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = recordName, Value = BinarySerializer.Serialize("Lovelace") });
-                    var place = new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = location, Value = BinarySerializer.Serialize(office) };
-                    place.TemplateValueTag.Add(new TemplateValueTagEntity { ID = Guid.NewGuid(), TemplateTagId = Guid.NewGuid(), TagOrder = 0 });
-                    template.TemplateValue.Add(place);
+                // A template with two values, one of them with a tag.
+                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact, TypeCode = 0, IsSystem = false };
+                template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = ContactField("LastName"), Value = BinarySerializer.Serialize("Lovelace") });
+                var description = new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = ContactField("Description"), Value = BinarySerializer.Serialize("Welcomed") };
+                description.TemplateValueTag.Add(new TemplateValueTagEntity { ID = Guid.NewGuid(), TemplateTagId = Guid.NewGuid(), TagOrder = 0 });
+                template.TemplateValue.Add(description);
 
-                    Assert.True(DataManager.Instance.AddTemplateData(template));
+                Assert.True(DataManager.Instance.AddTemplateData(template));
 
-                    TemplateEntity found = Assert.Single(DataManager.Instance.GetTemplatesCacheData(contact), t => t.ID == template.ID);
-                    Assert.Equal(2, found.TemplateValue.Count);
-                    var record = (ContactEntity)DataManager.Instance.GetNewTemplatedRecord(template.ID, null, null).Record;
-                    Assert.Equal("Lovelace", record.RecordName);
-                    Assert.Equal(office, record.LocationId);
-                });
-            }
-            finally
-            {
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0", contact);
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Object] WHERE [ID] = @p0", contact);
-            }
+                TemplateEntity found = Assert.Single(DataManager.Instance.GetTemplatesCacheData(contact), t => t.ID == template.ID);
+                Assert.Equal(2, found.TemplateValue.Count);
+                var record = (ContactEntity)DataManager.Instance.GetNewTemplatedRecord(template.ID, null, null).Record;
+                Assert.Equal("Lovelace", record.LastName);
+                Assert.Equal("Welcomed", record.Description);
+            });
         }
 
         [Fact]
