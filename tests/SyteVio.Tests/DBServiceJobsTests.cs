@@ -74,10 +74,12 @@ namespace SyteVio.Tests
             {
                 var host = new ServiceHost(typeof(DBService), Address);
                 DBService.PrepareHost(host);
-                host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
+                // The wire of the programs' configurations: their IDBService endpoints name the netDataContract behavior.
+                host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "").Behaviors.Add(new NetDataContractBehaviorElement());
                 MonoWebConfiguration.OnOwnThread(host.Open);
                 DBService.StartBackgroundWork();
                 var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(Address));
+                factory.Endpoint.Behaviors.Add(new NetDataContractBehaviorElement());
                 var metadata = new EntityCollection<CommonEntityBase>();
                 try
                 {
@@ -95,30 +97,6 @@ namespace SyteVio.Tests
                     }
                 }
             });
-        }
-
-        private static void EnsureFieldTypes()
-        {
-            using (new Session())
-                SaveMissingFieldTypes();
-        }
-
-        /// <summary>
-        /// The platform's field types up to PrimaryKey, by ID, which CustomObjectDBService loads once; in the session of
-        /// the operation context.
-        /// </summary>
-        internal static void SaveMissingFieldTypes()
-        {
-            using (var adapter = new G4DataAdapter { CatalogNameToUse = "G4Platform", CatalogNameUsageSetting = CatalogNameUsage.ForceExplicit })
-            {
-                var fieldTypes = new EntityCollection<FieldTypeEntity>();
-                adapter.FetchEntityCollection(fieldTypes, null);
-                for (int type = fieldTypes.Count + 1; type <= (int)CustFieldType.PrimaryKey; type++)
-                {
-                    string actualType = type == (int)CustFieldType.PrimaryKey ? "System.Guid" : "System.String";
-                    adapter.SaveEntity(new FieldTypeEntity { ID = type, Name = ((CustFieldType)type).ToString(), ActualType = actualType });
-                }
-            }
         }
 
         /// <summary>An object of one of the organization tables, with its key and the text fields named.</summary>
@@ -180,7 +158,6 @@ namespace SyteVio.Tests
         [Fact]
         public void AViewsPageHoldsTheRecordsOfItsFilterInItsSortOrder()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 string prefix = "View " + Guid.NewGuid().ToString("N") + " ";
@@ -199,13 +176,11 @@ namespace SyteVio.Tests
                     SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
                 }
 
-                using (new Session())
+                using (var session = new Session())
                 {
                     // What a client does to show a view: the view's SQL from its metadata, then a page of it from DBService.
                     SqlSelect sql = new ViewExecuter(account.ID, view.ID).sqlStatement;
-                    // In-process: Mono's NetDataContractSerializer does not read back the page's DataTable from its
-                    // object-typed member (PagingFetcherResult.PageData), so the reply can't cross WCF under Mono.
-                    PagingFetcherResult page = new DBService().GetViewPage(sql, 2, 2);
+                    PagingFetcherResult page = session.Call(channel, () => channel.GetViewPage(sql, 2, 2));
 
                     Assert.Equal(5, page.TotalRecords);
                     Assert.Equal(3, page.TotalPages);
@@ -219,7 +194,6 @@ namespace SyteVio.Tests
         [Fact]
         public void ASavedSummaryReportRunsOverTheRecordsOfItsFilterInItsSortOrderWithItsSummary()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 string prefix = "Report " + Guid.NewGuid().ToString("N") + " ";
@@ -260,7 +234,6 @@ namespace SyteVio.Tests
         [Fact]
         public void ASynchronousWorkflowOnInsertUpdatesTheSavedRecordFromItsTemplate()
         {
-            EnsureFieldTypes();
             WithDBService((channel, metadata) =>
             {
                 ObjectEntity contact = NewObject("Contact", "LastName", "Description");
