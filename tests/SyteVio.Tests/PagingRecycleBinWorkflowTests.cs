@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -8,6 +7,7 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.G4Shared;
 using Xunit;
 
@@ -15,7 +15,7 @@ namespace SyteVio.Tests
 {
     /// <summary>
     /// The jobs whose scopes meet Mono's SqlClient (issue 21), as a user runs them: DBServiceHost started, the user
-    /// logged on, DataManager's calls through the channel.
+    /// logged on, DataManager's calls through the channel, over the objects the schema ships.
     /// </summary>
     [Collection("RunningPrograms")]
     public class PagingRecycleBinWorkflowTests
@@ -35,40 +35,15 @@ namespace SyteVio.Tests
             }
         }
 
-        /// <summary>
-        /// The object (Framework.Object and its Framework.Field rows, ColumnNumber the field index) of an organization
-        /// table, which the organization's cache loads at log-on; the rows are deleted when the job is done.
-        /// </summary>
-        private static Guid InsertObject(List<Guid> inserted, OrganizationUser user, CommonEntityBase entity, string table, params string[] codeNames)
-        {
-            var objectId = Guid.NewGuid();
-            OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Object] ([ID], [Name], [PluralName], [SchemaName], [TableName], [ObjectType], [AccessLevel], " +
-                "[IsDeployed], [EnableReports], [EnableTrackAct], [AllowCustomFields], [EnableTemplating], [EnableCloning], [EnableImportExport], [CreatedByUserID], " +
-                "[ModifiedByUserID], [AllowOnlyOneRecord], [EnableSocialSharing], [IsPage]) VALUES (@p0, @p1, @p2, 'Custom', @p1, 1, 1, 1, 1, 0, 1, 0, 0, 0, @p3, @p3, 0, 0, 0)",
-                objectId, table, table + "s", user.UserId);
-            inserted.Add(objectId);
-            foreach (string codeName in codeNames)
-            {
-                int type = (int)(codeName == "ID" ? CustFieldType.PrimaryKey : codeName == "LocationId" ? CustFieldType.PredefinedLocationName : CustFieldType.SingleString);
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Framework].[Field] ([ID], [FieldTypeID], [Object_ID], [DisplayName], [CodeName], [IsSystemField], [IsReadOnly], " +
-                    "[IsNullable], [IsActive], [CanSearch], [ColumnNumber], [CreatedByUserID], [ModifiedByUserID], [IsPlugin], [IsFieldMap], [IsRequiredForPageLayout]) " +
-                    "VALUES (@p0, @p1, @p2, @p3, @p3, 0, 0, 1, 1, 1, @p4, @p5, @p5, 0, 0, 0)", Guid.NewGuid(), type, objectId, codeName, entity.Fields[codeName].FieldIndex, user.UserId);
-            }
-            return objectId;
-        }
-
-        private static void DeleteObjects(List<Guid> inserted)
-        {
-            foreach (Guid objectId in inserted)
-            {
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0", objectId);
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[Object] WHERE [ID] = @p0", objectId);
-            }
-        }
-
         private static AccountEntity SaveAccount(OrganizationUser user, string name)
         {
             return (AccountEntity)DataManager.Instance.SaveEntity(new AccountEntity { Name = name, RecordName = name, Rating = "Hot", LocationId = user.LocationId });
+        }
+
+        /// <summary>The records of the entity's table that match the filter, fetched through DataManager.</summary>
+        private static EntityCollection<T> Fetch<T>(IPredicate filter, IPrefetchPath2 prefetch = null) where T : CommonEntityBase
+        {
+            return (EntityCollection<T>)DataManager.Instance.FetchEntityCollection(new EntityCollection<T>(), new RelationPredicateBucket(filter), null, prefetch, 0);
         }
 
         [Fact]
@@ -80,78 +55,83 @@ namespace SyteVio.Tests
                 foreach (string name in new[] { "Ada", "Bea", "Cy", "Dee", "Eve" })
                     SaveAccount(user, prefix + name);
 
-                // No filter (a predicate in the bucket can't cross the channel under Mono yet): the page size that
-                // makes three pages of the whole table.
-                int total = DataManager.Instance.GetEntityCollectionSize(new EntityCollection<AccountEntity>(), null);
-                int rowsPerPage = (total + 2) / 3;
-                PagingFetcherResult page = DataManager.Instance.FetchEntityCollectionPage(new EntityCollection<AccountEntity>(), null,
-                    new SortExpression(AccountFields.Name | SortOperator.Ascending), null, 0, null, rowsPerPage, 2);
+                PagingFetcherResult page = DataManager.Instance.FetchEntityCollectionPage(new EntityCollection<AccountEntity>(),
+                    new RelationPredicateBucket(AccountFields.Name % (prefix + "%")), new SortExpression(AccountFields.Name | SortOperator.Ascending),
+                    null, 0, null, 2, 2);
 
-                Assert.NotNull(page);
-                Assert.Equal(total, page.TotalRecords);
+                Assert.Equal(5, page.TotalRecords);
                 Assert.Equal(3, page.TotalPages);
                 Assert.Equal(2, page.CurrentPage);
-                var rows = (EntityCollection<AccountEntity>)page.PageData;
-                Assert.Equal(rowsPerPage, rows.Count);
+                Assert.Equal(new[] { "Cy", "Dee" }, ((EntityCollection<AccountEntity>)page.PageData).Select(a => a.Name.Substring(prefix.Length)));
             });
         }
+
+        [Fact]
+        public void ADeletedRecordIsListedInTheRecycleBinAndRestoredWhole()
+        {
+            AsLoggedOnUser(user =>
+            {
+                AccountEntity account = SaveAccount(user, "Binned " + Guid.NewGuid().ToString("N"));
+                Assert.True(DataManager.Instance.DeleteEntity(account));
+
+                var locations = new EntityCollection<UserLocationEntity> { new UserLocationEntity { UserID = user.UserId, LocationID = user.LocationId } };
+                PagingFetcherResult bin = DataManager.Instance.GetRecycleBinData(user.UserId, locations, 1);
+                AuditEntity deletion = ((EntityCollection<AuditEntity>)bin.PageData).Single(a => a.RowId == account.ID);
+                Assert.Equal(account.Name, deletion.RecordName);
+
+                // The page's audits come without their prefetched RecycleBin under Mono's fast serialization: fetched by its key.
+                RecycleBinEntity binned = Fetch<RecycleBinEntity>(RecycleBinFields.AuditId == deletion.ID).Single();
+                RecycleBinResult restored = DataManager.Instance.RestoreFromRecycleBin(new EntityCollection<RecycleBinEntity> { binned });
+                Assert.Equal(string.Empty, restored.ActualErrorMessage);
+                Assert.Empty(restored.ReturnCollection);
+                AccountEntity back = Fetch<AccountEntity>(AccountFields.ID == account.ID).Single();
+                Assert.Equal(new object[] { account.Name, account.Rating, user.LocationId }, new object[] { back.Name, back.Rating, back.LocationId });
+                Assert.Empty(Fetch<RecycleBinEntity>(RecycleBinFields.AuditId == deletion.ID));
+            });
+        }
+
         [Fact]
         public void AnAsynchronousWorkflowFiredByASaveInsertsItsRecordOnTheBackgroundQueue()
         {
-            OrganizationUser user = OrganizationUser.Insert();
-            var objects = new List<Guid>();
-            try
+            AsLoggedOnUser(user =>
             {
-                Guid contact = InsertObject(objects, user, new ContactEntity(), "Contact", "ID", "LastName", "RecordName", "LocationId");
-                Guid account = InsertObject(objects, user, new AccountEntity(), "Account", "ID", "Name", "RecordName", "LocationId");
-                using (RunningProgram.PlatformService())
-                using (RunningProgram.DBServiceHost())
+                var path = new PrefetchPath2((int)EntityType.ObjectEntity) { ObjectEntity.PrefetchPathField };
+                ObjectEntity account = Fetch<ObjectEntity>(ObjectFields.TableName == "Account", path).Single();
+                ObjectEntity contact = Fetch<ObjectEntity>(ObjectFields.TableName == "Contact").Single();
+                string name = "Welcomed " + Guid.NewGuid().ToString("N");
+                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome account", ObjectId = account.ID, TypeCode = 0, IsSystem = false };
+                foreach (string codeName in new[] { "Name", "RecordName" })
                 {
-                    MonoWebConfiguration.OnOwnThread(() => { try { Body(); } catch (System.ServiceModel.FaultException<System.ServiceModel.ExceptionDetail> f) { throw new Exception("DEBUG " + f.Detail.StackTrace + " INNER " + f.Detail.InnerException); } });
-                    void Body()
+                    template.TemplateValue.Add(new TemplateValueEntity
                     {
-                        user.LogOn();
-                        string name = "Welcomed " + Guid.NewGuid().ToString("N");
-                        var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome account", ObjectId = account, TypeCode = 0, IsSystem = false };
-                        FieldEntity nameField = DataManager.Instance.FetchEntity(new ObjectEntity(account), new PrefetchPath2((int)EntityType.ObjectEntity) { ObjectEntity.PrefetchPathField }) is ObjectEntity obj
-                            ? obj.Field.Single(f => f.CodeName == "Name") : null;
-                        template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = nameField.ID, Value = BinarySerializer.Serialize(name) });
-                        DataManager.Instance.SaveEntity(template);
-                        var workflow = new WorkFlowEntity
-                        {
-                            ID = Guid.NewGuid(), Object_Id = contact, Name = "An account for each new contact", IsSystem = false, OnInsert = true, OnUpdate = false, OnDelete = false,
-                            OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = false
-                        };
-                        var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
-                        rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.InsertRecord, TemplateId = template.ID });
-                        workflow.Rule.Add(rule);
-                        Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
-
-                        var saved = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { ID = Guid.NewGuid(), LastName = "Lovelace", RecordName = "Lovelace", LocationId = user.LocationId });
-
-                        // The background queue runs the workflow after the save's reply.
-                        var accounts = new EntityCollection<AccountEntity>();
-                        var history = new EntityCollection<WorkFlowHistoryEntity>();
-                        for (int i = 0; i < 60 && (accounts.Count == 0 || history.Count == 0); i++)
-                        {
-                            Thread.Sleep(500);
-                            accounts = (EntityCollection<AccountEntity>)DataManager.Instance.FetchEntityCollection(new EntityCollection<AccountEntity>(), null);
-                            accounts = new EntityCollection<AccountEntity>(accounts.Where(a => a.Name == name).ToList());
-                            history = (EntityCollection<WorkFlowHistoryEntity>)DataManager.Instance.FetchEntityCollection(new EntityCollection<WorkFlowHistoryEntity>(), null);
-                            history = new EntityCollection<WorkFlowHistoryEntity>(history.Where(h => h.WorkFlowId == workflow.ID).ToList());
-                        }
-                        Assert.Single(accounts);
-                        Assert.Equal(saved.ID, Assert.Single(history).RecordId);
-                        Assert.Equal((int)TransactionType.Insert, history[0].TransactionType);
-                        DataManager.Instance.LogOff();
-                        ContextPusher.SessionId = null;
-                    }
+                        ID = Guid.NewGuid(), FieldId = account.Field.Single(f => f.CodeName == codeName).ID, Value = BinarySerializer.Serialize(name)
+                    });
                 }
-            }
-            finally
-            {
-                DeleteObjects(objects);
-            }
+                DataManager.Instance.SaveEntity(template);
+                var workflow = new WorkFlowEntity
+                {
+                    ID = Guid.NewGuid(), Object_Id = contact.ID, Name = "An account for each new contact", IsSystem = false, OnInsert = true, OnUpdate = false,
+                    OnDelete = false, OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = false, Frequency2 = 0,
+                    IsSynchronous = false
+                };
+                var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
+                rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.InsertRecord, TemplateId = template.ID });
+                workflow.Rule.Add(rule);
+                Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
+
+                var saved = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Lovelace", RecordName = "Lovelace", LocationId = user.LocationId });
+
+                // The background queue runs the workflow after the save has answered.
+                EntityCollection<WorkFlowHistoryEntity> history = null;
+                for (int i = 0; i < 60 && (history == null || history.Count == 0); i++)
+                {
+                    Thread.Sleep(500);
+                    history = Fetch<WorkFlowHistoryEntity>(WorkFlowHistoryFields.WorkFlowId == workflow.ID);
+                }
+                Assert.Equal(saved.ID, Assert.Single(history).RecordId);
+                Assert.Equal((int)TransactionType.Insert, history[0].TransactionType);
+                Assert.Single(Fetch<AccountEntity>(AccountFields.Name == name));
+            });
         }
     }
 }
