@@ -146,6 +146,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private IDbConnection _activeConnection;
 		private string _activeConnectionString;
 		private TransactionConnections _systemTransaction;
+		private IDbConnection _takenConnection;
 		private IDbTransaction _physicalTransaction;
 		private readonly IPersistenceInfoProvider _persistenceInfoProvider;
 		private readonly IComPlusAdapterContext _comPlusContext;
@@ -217,7 +218,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				_systemTransaction = TransactionConnections.OfCurrent();
 				_activeConnectionString = ConnectionString;
-				_activeConnection = _systemTransaction != null ? _systemTransaction.Take(ConnectionString) : null;
+				_activeConnection = _takenConnection = _systemTransaction != null ? _systemTransaction.Take(ConnectionString) : null;
 				if(_activeConnection == null)
 				{
 					_activeConnection = _comPlusContext != null ? _comPlusContext.GetConnection(ConnectionString) : CreateNewPhysicalConnection(ConnectionString);
@@ -318,6 +319,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				try { Rollback(); }
 				catch(Exception) { }
 			}
+			// a connection taken from the transaction goes back to it, also when a subclass that shares its own
+			// connections in a scope has let go of it
+			_activeConnection = _activeConnection ?? _takenConnection;
 			if(_activeConnection != null)
 			{
 				if(_systemTransaction == null || !_systemTransaction.Keep(_activeConnectionString, _activeConnection))
