@@ -880,7 +880,7 @@ CREATE TABLE [G4Platform].[Framework].[SectionField] (
 	[RowNumber] int NOT NULL,
 	[IsRequired] bit NOT NULL,
 	[IsReadOnly] bit NOT NULL,
-	[IsInSummary] bit NOT NULL,
+	[IsInSummary] bit NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -1330,4 +1330,31 @@ CREATE TABLE [G4Platform].[dbo].[CreditHistory] (
 	[TransactionDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	PRIMARY KEY ([ID])
 )
+GO
+-- The deployments a sign-up installs (InstallServicesForSignup), and the template databases a sign-up is made from,
+-- with the script run after the install (postInstallServiceForSignup); only the columns those read.
+CREATE TABLE [G4Platform].[dbo].[SignupDeployment] (
+	[SignupID] uniqueidentifier NOT NULL,
+	[DeploymentID] uniqueidentifier NOT NULL,
+	PRIMARY KEY ([SignupID], [DeploymentID])
+)
+GO
+CREATE TABLE [G4Platform].[dbo].[TemplateDatabase] (
+	[ID] uniqueidentifier NOT NULL,
+	[sqlUpdate] nvarchar(max) NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+-- Removes an application (a service) from the platform: its subscriptions, deployments and categories, then the
+-- service itself (PlatformServiceBL.DeleteService, before it detaches the organization's objects).
+CREATE PROCEDURE [dbo].[DeleteApplication]
+	@ServiceID uniqueidentifier
+AS
+BEGIN
+	SET NOCOUNT ON;
+	DELETE FROM [G4Platform].[dbo].[Subscriber] WHERE [DeploymentId] IN (SELECT [ID] FROM [G4Platform].[Framework].[Deployment] WHERE [ServiceId] = @ServiceID)
+	DELETE FROM [G4Platform].[Framework].[Deployment] WHERE [ServiceId] = @ServiceID
+	DELETE FROM [G4Platform].[dbo].[ServiceCategory] WHERE [ServiceId] = @ServiceID
+	DELETE FROM [G4Platform].[dbo].[Service] WHERE [Id] = @ServiceID
+END
 GO
