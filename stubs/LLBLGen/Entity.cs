@@ -655,7 +655,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			INotifyPropertyChanged notifier = relatedEntity as INotifyPropertyChanged;
 			if(notifier != null && handler != null) { notifier.PropertyChanged -= handler; }
 			if(thisIsFkSide) { relatedEntity.AfterSave -= OnEntityAfterSave; }
-			if(signalRelatedEntity && !_isDeserializing)
+			// an entity being deserialized restores its own references (a 1:1 PK side sets itself on its related entity)
+			if(signalRelatedEntity && !_isDeserializing && !relatedEntity.IsDeserializing)
 			{
 				relatedEntity.UnsetRelatedEntity(this, relatedEntityFieldName, false);
 			}

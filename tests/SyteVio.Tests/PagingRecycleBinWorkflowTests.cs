@@ -79,9 +79,7 @@ namespace SyteVio.Tests
                 AuditEntity deletion = ((EntityCollection<AuditEntity>)bin.PageData).Single(a => a.RowId == account.ID);
                 Assert.Equal(account.Name, deletion.RecordName);
 
-                // The page's audits come without their prefetched RecycleBin under Mono's fast serialization: fetched by its key.
-                RecycleBinEntity binned = Fetch<RecycleBinEntity>(RecycleBinFields.AuditId == deletion.ID).Single();
-                RecycleBinResult restored = DataManager.Instance.RestoreFromRecycleBin(new EntityCollection<RecycleBinEntity> { binned });
+                RecycleBinResult restored = DataManager.Instance.RestoreFromRecycleBin(new EntityCollection<RecycleBinEntity> { deletion.RecycleBin });
                 Assert.Equal(string.Empty, restored.ActualErrorMessage);
                 Assert.Empty(restored.ReturnCollection);
                 AccountEntity back = Fetch<AccountEntity>(AccountFields.ID == account.ID).Single();
