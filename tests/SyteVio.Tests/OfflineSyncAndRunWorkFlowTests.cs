@@ -45,26 +45,30 @@ namespace SyteVio.Tests
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
                     user.LogOn();
-                    // The shipped Contact object and its Description field.
-                    Guid contactObject = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact'");
-                    Guid descriptionField = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0 AND [CodeName] = 'Description'", contactObject);
-                    var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Called", ObjectId = contactObject, TypeCode = 0, IsSystem = false };
-                    template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = descriptionField, Value = BinarySerializer.Serialize("Called back") });
-                    DataManager.Instance.SaveEntity(template);
-                    var workflow = new WorkFlowEntity
+                    try
                     {
-                        ID = Guid.NewGuid(), Object_Id = contactObject, Name = "Call back", IsSystem = false, OnInsert = false, OnUpdate = false, OnDelete = false,
-                        OnCriteriaMeet = false, OnCustomButtonClick = true, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = false
-                    };
-                    var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
-                    rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.UpdateRecord, TemplateId = template.ID });
-                    workflow.Rule.Add(rule);
-                    Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
+                        // The shipped Contact object and its Description field.
+                        Guid contactObject = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact'");
+                        Guid descriptionField = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Field] WHERE [Object_ID] = @p0 AND [CodeName] = 'Description'", contactObject);
+                        var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Called", ObjectId = contactObject, TypeCode = 0, IsSystem = false };
+                        template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = descriptionField, Value = BinarySerializer.Serialize("Called back") });
+                        DataManager.Instance.SaveEntity(template);
+                        var workflow = new WorkFlowEntity
+                        {
+                            ID = Guid.NewGuid(), Object_Id = contactObject, Name = "Call back", IsSystem = false, OnInsert = false, OnUpdate = false, OnDelete = false,
+                            OnCriteriaMeet = false, OnCustomButtonClick = true, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = false
+                        };
+                        var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
+                        rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.UpdateRecord, TemplateId = template.ID });
+                        workflow.Rule.Add(rule);
+                        Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
 
-                    var contact = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Hopper", RecordName = "Hopper", LocationId = user.LocationId });
-                    Assert.Null(contact.Description);
-                    Assert.True(DataManager.Instance.RunWorkFlow(workflow.ID, contact));
-                    Assert.Equal("Called back", ((ContactEntity)DataManager.Instance.FetchEntity(new ContactEntity(contact.ID), null)).Description);
+                        var contact = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Hopper", RecordName = "Hopper", LocationId = user.LocationId });
+                        Assert.Null(contact.Description);
+                        Assert.True(DataManager.Instance.RunWorkFlow(workflow.ID, contact));
+                        Assert.Equal("Called back", ((ContactEntity)DataManager.Instance.FetchEntity(new ContactEntity(contact.ID), null)).Description);
+                    }
+                    finally { DataManager.Instance.LogOff(); ContextPusher.SessionId = null; }
                 });
             }
         }
@@ -161,6 +165,7 @@ namespace SyteVio.Tests
             }
             finally
             {
+                ContextPusher.SessionId = null;
                 // Uninstalled as DownloadDB does, so that later saves log no changes for it.
                 OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] WHERE [OfflineDBID] = @p0", offlineDBID);
                 OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline] WHERE [ID] NOT IN (SELECT [DataChangeOfflineID] FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB])");
