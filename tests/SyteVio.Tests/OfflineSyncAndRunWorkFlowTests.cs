@@ -73,6 +73,21 @@ namespace SyteVio.Tests
             }
         }
 
+        /// <summary>DBServiceHost as the online server, another machine than the offline install's: a registry (HOME) of its own.</summary>
+        private static RunningProgram OnlineDBServiceHost()
+        {
+            string home = Environment.GetEnvironmentVariable("HOME");
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(Path.GetTempPath(), "online-server-home"));
+            try
+            {
+                return RunningProgram.DBServiceHost();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("HOME", home);
+            }
+        }
+
         /// <summary>The offline install's SQL Server: the stand-in on a new PostgreSQL database of its own.</summary>
         private static RunningProgram OfflineSqlServer()
         {
@@ -132,7 +147,7 @@ namespace SyteVio.Tests
             try
             {
                 using (RunningProgram.PlatformService())
-                using (RunningProgram.DBServiceHost())
+                using (OnlineDBServiceHost())
                 using (OfflineSqlServer())
                 using (OfflineInstall(user, offlineDBID))
                 {
@@ -156,10 +171,12 @@ namespace SyteVio.Tests
                         serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
 
                         foreach (string server in new[] { "127.0.0.1,14330", OfflineServer })
-                        {
                             Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
-                            Assert.Equal(0, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
-                        }
+                        // Settled: online, the change is no longer pending for this offline database (the record that came from it is
+                        // logged again for any other offline database of the organization); offline, no change is left.
+                        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
+                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1", online, offlineDBID)));
+                        Assert.Equal(0, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
                     });
                 }
             }
