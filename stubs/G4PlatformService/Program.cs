@@ -4,12 +4,16 @@
 // (SyteVio.G4Platform.DAL and its DatabaseSpecific adapter), on the connection "Main.ConnectionString" of App.config.
 // Written from the callers in 002 (what they pass and what they read back). The platform keeps no maintenance notices
 // in the catalog that the 007 mappings describe, so it lists none; the billing-registration questions answer "not
-// registered" (unpaid) for every organization. Operations that nothing calls are not stood in and fail.
+// registered" (unpaid) for every organization. SaveMetaData saves a service, its deployment and the published objects with
+// their fields in the catalog, and keeps the deployment's whole ApplicationMetadata package (binary-serialized, in the
+// folder ApplicationMetadata beside the program) for FetchApplicationMetadata and the lookups made from it. Operations that nothing calls are not stood in and fail.
 // Usage: mono G4PlatformServiceStandIn.exe (runs until Ctrl+C)
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -114,6 +118,158 @@ namespace G4PlatformServiceStandIn
             return false;
         }
 
+        public EntityCollection<ObjectEntity> ListObjects()
+        {
+            var objects = new EntityCollection<ObjectEntity>();
+            var path = new PrefetchPath2((int)EntityType.ObjectEntity);
+            path.Add(ObjectEntity.PrefetchPathField);
+            using (var adapter = new DataAccessAdapter())
+                adapter.FetchEntityCollection(objects, null, path);
+            return objects;
+        }
+
+        /// <summary>The services with a deployment available online, each with those deployments, the newest first.</summary>
+        public EntityCollection<ServiceEntity> ListAvailableServices()
+        {
+            var services = new EntityCollection<ServiceEntity>();
+            var path = new PrefetchPath2((int)EntityType.ServiceEntity);
+            path.Add(ServiceEntity.PrefetchPathDeployment, 0, new PredicateExpression(DeploymentFields.IsAvailableOnline == true),
+                null, new SortExpression(DeploymentFields.CreatedDate | SortOperator.Descending));
+            using (var adapter = new DataAccessAdapter())
+                adapter.FetchEntityCollection(services, null, path);
+            foreach (ServiceEntity service in services.Where(service => service.Deployment.Count == 0).ToList())
+                services.Remove(service);
+            return services;
+        }
+
+        public void SaveMetaData(ServiceEntity service, ApplicationMetadata metaData)
+        {
+            using (var adapter = new DataAccessAdapter())
+            {
+                adapter.StartTransaction(IsolationLevel.ReadCommitted, "SaveMetaData");
+                adapter.SaveEntity(service, false, true);
+                adapter.SaveEntity(metaData.Deployment, false, false);
+                foreach (ObjectEntity platformObject in metaData.Objects)
+                {
+                    adapter.SaveEntity(platformObject, false, false);
+                    foreach (FieldEntity field in platformObject.Field)
+                        adapter.SaveEntity(field, false, false);
+                }
+                adapter.Commit();
+            }
+            Directory.CreateDirectory(MetadataFolder);
+            using (FileStream file = File.Create(MetadataFile(metaData.Deployment.ID)))
+                new BinaryFormatter().Serialize(file, metaData);
+        }
+
+        /// <summary>The package SaveMetaData kept for the deployment; null when none was published.</summary>
+        public ApplicationMetadata FetchApplicationMetadata(Guid deploymentId)
+        {
+            if (!File.Exists(MetadataFile(deploymentId)))
+                return null;
+            using (FileStream file = File.OpenRead(MetadataFile(deploymentId)))
+                return (ApplicationMetadata)new BinaryFormatter().Deserialize(file);
+        }
+
+        /// <summary>The deployments of the same service as the given one and not older, the newest first, with their service.</summary>
+        public EntityCollection<DeploymentEntity> FetchNewerDeployments(Guid deploymentId)
+        {
+            var given = new DeploymentEntity(deploymentId);
+            var deployments = new EntityCollection<DeploymentEntity>();
+            var path = new PrefetchPath2((int)EntityType.DeploymentEntity);
+            path.Add(DeploymentEntity.PrefetchPathService);
+            using (var adapter = new DataAccessAdapter())
+            {
+                adapter.FetchEntity(given);
+                adapter.FetchEntityCollection(deployments, new RelationPredicateBucket(DeploymentFields.ServiceId == given.ServiceId), 0,
+                    new SortExpression(DeploymentFields.CreatedDate | SortOperator.Descending), path);
+            }
+            // Compared here, on the values read: a datetime parameter is rounded on its way to the server.
+            foreach (DeploymentEntity older in deployments.Where(deployment => deployment.CreatedDate < given.CreatedDate).ToList())
+                deployments.Remove(older);
+            return deployments;
+        }
+
+        /// <summary>
+        /// For each given deployment, its service and the services its deployment requirements name; with filterByDeployments,
+        /// only the required services among the given deployments'.
+        /// </summary>
+        public Dictionary<Guid, List<Guid>> FetchServiceDependencies(List<Guid> deploymentIDs, bool filterByDeployments)
+        {
+            var deployments = new EntityCollection<DeploymentEntity>();
+            var path = new PrefetchPath2((int)EntityType.DeploymentEntity);
+            path.Add(DeploymentEntity.PrefetchPathDeploymentRequirement, 0, new PredicateExpression(DeploymentRequirementFields.EntityId == (int)EntityType.ServiceEntity));
+            var dependencies = new Dictionary<Guid, List<Guid>>();
+            using (var adapter = new DataAccessAdapter())
+            {
+                adapter.FetchEntityCollection(deployments, new RelationPredicateBucket(DeploymentFields.ID == deploymentIDs), path);
+                List<Guid> given = deployments.Select(deployment => deployment.ServiceId).ToList();
+                foreach (DeploymentEntity deployment in deployments)
+                {
+                    List<Guid> required = deployment.DeploymentRequirement.Select(requirement => requirement.RecordId).ToList();
+                    var requiredDeployments = new EntityCollection<DeploymentEntity>();
+                    if (required.Count > 0)
+                        adapter.FetchEntityCollection(requiredDeployments, new RelationPredicateBucket(DeploymentFields.ID == required));
+                    dependencies[deployment.ServiceId] = requiredDeployments.Select(requirement => requirement.ServiceId).Distinct()
+                        .Where(serviceId => !filterByDeployments || given.Contains(serviceId)).ToList();
+                }
+            }
+            return dependencies;
+        }
+
+        /// <summary>The client ids of the applications the deployment's package holds.</summary>
+        public List<Guid> FetchApplications(Guid deploymentId)
+        {
+            ApplicationMetadata metaData = FetchApplicationMetadata(deploymentId);
+            return metaData == null || metaData.Applications == null ? new List<Guid>() : metaData.Applications.Select(application => application.ClientID).ToList();
+        }
+
+        /// <summary>The client id of the top report folder of the deployment's package; empty when it has none.</summary>
+        public Guid FetchPrimaryReportFolderID(Guid deploymentId)
+        {
+            ApplicationMetadata metaData = FetchApplicationMetadata(deploymentId);
+            FolderEntity primary = metaData == null || metaData.Folders == null ? null : metaData.Folders.FirstOrDefault(folder => folder.ParentFolderID == null);
+            return primary == null ? Guid.Empty : primary.ClientID;
+        }
+
+        /// <summary>The client ids of every record the deployment's package holds.</summary>
+        public HashSet<Guid> FetchClientRecordIDs(Guid deploymentId)
+        {
+            var ids = new HashSet<Guid>();
+            ApplicationMetadata metaData = FetchApplicationMetadata(deploymentId);
+            if (metaData == null)
+                return ids;
+            foreach (var property in typeof(ApplicationMetadata).GetProperties().Where(property => typeof(IEntityCollection2).IsAssignableFrom(property.PropertyType)))
+            {
+                var records = (IEntityCollection2)property.GetValue(metaData);
+                if (records == null)
+                    continue;
+                foreach (IEntity2 record in records)
+                {
+                    IEntityField2 clientId = record.Fields["ClientID"];
+                    if (clientId != null && clientId.CurrentValue is Guid)
+                        ids.Add((Guid)clientId.CurrentValue);
+                }
+            }
+            return ids;
+        }
+
+        /// <summary>How each field of the platform object syncs, by the field's code name.</summary>
+        public Dictionary<string, int> FetchFieldSyncTypes(Guid objectId)
+        {
+            return Fetch<FieldEntity>(FieldFields.Object_ID == objectId).ToDictionary(field => field.CodeName, field => field.SyncType);
+        }
+
+        private static string MetadataFolder
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ApplicationMetadata"); }
+        }
+
+        private static string MetadataFile(Guid deploymentId)
+        {
+            return Path.Combine(MetadataFolder, deploymentId.ToString("N") + ".bin");
+        }
+
         private static EntityCollection<TEntity> Fetch<TEntity>(IPredicate filter) where TEntity : EntityBase2, IEntity2
         {
             var collection = new EntityCollection<TEntity>();
@@ -128,24 +284,14 @@ namespace G4PlatformServiceStandIn
         }
 
         public string HelloWorld(string input) { throw NotStoodIn(); }
-        public EntityCollection<ServiceEntity> ListAvailableServices() { throw NotStoodIn(); }
-        public EntityCollection<ObjectEntity> ListObjects() { throw NotStoodIn(); }
         public bool DeleteEntity(CommonEntityBase entity) { throw NotStoodIn(); }
-        public ApplicationMetadata FetchApplicationMetadata(Guid deploymentId) { throw NotStoodIn(); }
         public int Test() { throw NotStoodIn(); }
         public void TestServiceAvailablity() { throw NotStoodIn(); }
         public ServiceSyncInfo FetchServiceSyncInfo(Guid serviceId, Guid deploymentId) { throw NotStoodIn(); }
         public SyncData GetSyncInfo() { throw NotStoodIn(); }
-        public Guid FetchPrimaryReportFolderID(Guid deploymentId) { throw NotStoodIn(); }
-        public List<Guid> FetchApplications(Guid deploymentId) { throw NotStoodIn(); }
-        public HashSet<Guid> FetchClientRecordIDs(Guid deploymentId) { throw NotStoodIn(); }
-        public Dictionary<string, int> FetchFieldSyncTypes(Guid objectId) { throw NotStoodIn(); }
         public EntityCollection<OrganizationEntity> FetchUpdatedOrganizations(DateTime updatedDate) { throw NotStoodIn(); }
         public DateTime HasChangesToSync(string databaseName, DateTime lastSyncDate) { throw NotStoodIn(); }
         public HashSet<Guid> GetServiceChanges() { throw NotStoodIn(); }
-        public EntityCollection<DeploymentEntity> FetchNewerDeployments(Guid deploymentId) { throw NotStoodIn(); }
-        public Dictionary<Guid, List<Guid>> FetchServiceDependencies(List<Guid> deploymentIDs, bool filterByDeployments) { throw NotStoodIn(); }
-        public void SaveMetaData(ServiceEntity service, ApplicationMetadata metaData) { throw NotStoodIn(); }
         public void SaveLastSyncDate(Guid orgId, DateTime dateTime) { throw NotStoodIn(); }
         public DateTime GetLastSyncDate(Guid orgId) { throw NotStoodIn(); }
     }

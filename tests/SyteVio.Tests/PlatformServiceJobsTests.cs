@@ -54,5 +54,30 @@ namespace SyteVio.Tests
                     Assert.Contains(organizations, o => o.ID == user.OrganizationId);
                 });
         }
+
+        [Fact]
+        public void AServiceSavedWithAnOnlineDeploymentIsListedByFetchAvailableServices()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            LoggedOn(user, () =>
+                {
+                    var service = new ServiceEntity
+                    {
+                        Id = Guid.NewGuid(), CodeName = "Tickets", Name = "Tickets", OrganizationId = user.OrganizationId, IsManaged = false, IsNative = false,
+                        EnableSync = false, CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
+                    };
+                    var deployment = new DeploymentEntity
+                    {
+                        ID = Guid.NewGuid(), Version = "1.0", Status = 0, IsCertified = false, IsAvailableOnline = true,
+                        CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
+                    };
+                    service.Deployment.Add(deployment);
+                    Assert.True(DataManager.Instance.SavePlatformEntity(service));
+
+                    ServiceEntity listed = Assert.Single(DataManager.Instance.FetchAvailableServices(), s => s.Id == service.Id);
+                    Assert.Equal(deployment.ID, Assert.Single(listed.Deployment).ID);
+                    Assert.False(listed.IsInstalledOnClient);
+                });
+        }
     }
 }
