@@ -191,14 +191,15 @@ namespace G4PlatformServiceStandIn
         }
 
         /// <summary>
-        /// For each given deployment, its service and the services its deployment requirements name; with filterByDeployments,
+        /// For each given deployment, its service and the services its deployment requirements name (EntityId Entities.Service,
+        /// as publishing writes them); with filterByDeployments,
         /// only the required services among the given deployments'.
         /// </summary>
         public Dictionary<Guid, List<Guid>> FetchServiceDependencies(List<Guid> deploymentIDs, bool filterByDeployments)
         {
             var deployments = new EntityCollection<DeploymentEntity>();
             var path = new PrefetchPath2((int)EntityType.DeploymentEntity);
-            path.Add(DeploymentEntity.PrefetchPathDeploymentRequirement, 0, new PredicateExpression(DeploymentRequirementFields.EntityId == (int)EntityType.ServiceEntity));
+            path.Add(DeploymentEntity.PrefetchPathDeploymentRequirement, 0, new PredicateExpression(DeploymentRequirementFields.EntityId == (int)Entities.Service));
             var dependencies = new Dictionary<Guid, List<Guid>>();
             using (var adapter = new DataAccessAdapter())
             {
