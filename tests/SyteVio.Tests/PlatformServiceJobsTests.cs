@@ -9,6 +9,7 @@ using Xunit;
 namespace SyteVio.Tests
 {
     /// <summary>The organization server's jobs that go to the G4Platform service: through DataManager, DBServiceHost and the service stand-in.</summary>
+    [Collection("RunningPrograms")]
     public class PlatformServiceJobsTests
     {
         /// <summary>Starts the stand-in and DBServiceHost, logs the user on through DataManager, runs the job and logs off.</summary>
@@ -50,8 +51,8 @@ namespace SyteVio.Tests
             LoggedOn(user, () =>
                 {
                     var organizations = (EntityCollection<OrganizationEntity>)DataManager.Instance.FetchEntityCollectionPlatForm(
-                        new EntityCollection<OrganizationEntity>(), null);
-                    Assert.Contains(organizations, o => o.ID == user.OrganizationId);
+                        new EntityCollection<OrganizationEntity>(), new RelationPredicateBucket(OrganizationFields.ID == user.OrganizationId));
+                    Assert.Equal("Acme", Assert.Single(organizations).Name);
                 });
         }
 
