@@ -204,9 +204,9 @@ CREATE TABLE [G4Platform].[dbo].[Subscriber] (
 	[OrganizationId] uniqueidentifier NOT NULL,
 	[DeploymentId] uniqueidentifier NOT NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
-	[CreatedByUserId] uniqueidentifier NOT NULL,
+	[CreatedByUserId] uniqueidentifier NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
-	[ModifiedByUserId] uniqueidentifier NOT NULL,
+	[ModifiedByUserId] uniqueidentifier NULL,
 	PRIMARY KEY ([ID])
 )
 GO

@@ -88,8 +88,14 @@ namespace G4PlatformServiceStandIn
             return collection;
         }
 
+        /// <summary>Saves the entity and what hangs on it; a new record whose Guid key the caller left unset gets one here.</summary>
         public bool SaveEntity(CommonEntityBase entity)
         {
+            foreach (IEntityField2 key in entity.PrimaryKeyFields)
+            {
+                if (entity.IsNew && key.DataType == typeof(Guid) && !key.IsChanged && (key.CurrentValue == null || (Guid)key.CurrentValue == Guid.Empty))
+                    key.CurrentValue = Guid.NewGuid();
+            }
             using (var adapter = new DataAccessAdapter())
                 return adapter.SaveEntity(entity, true);
         }
