@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
+using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
 using Xunit;
+using Client = SyteVio.G4Client.DAL.EntityClasses;
 
 namespace SyteVio.Tests
 {
@@ -57,28 +62,64 @@ namespace SyteVio.Tests
         }
 
         [Fact]
-        public void AServiceSavedWithAnOnlineDeploymentIsListedByFetchAvailableServices()
+        public void AServicePublishedFromACustomObjectIsListedByFetchAvailableServices()
         {
             OrganizationUser user = OrganizationUser.Insert();
             LoggedOn(user, () =>
                 {
-                    var service = new ServiceEntity
-                    {
-                        Id = Guid.NewGuid(), CodeName = "Tickets", Name = "Tickets", OrganizationId = user.OrganizationId, IsManaged = false, IsNative = false,
-                        EnableSync = false, CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
-                    };
-                    var deployment = new DeploymentEntity
-                    {
-                        ID = Guid.NewGuid(), Version = "1.0", Status = 0, IsCertified = false, IsAvailableOnline = true,
-                        CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
-                    };
-                    service.Deployment.Add(deployment);
-                    Assert.True(DataManager.Instance.SavePlatformEntity(service));
+                    Client.ObjectEntity ticket = AddCustomObject(user);
+                    ServiceEntity service = Publish(user, ticket);
 
                     ServiceEntity listed = Assert.Single(DataManager.Instance.FetchAvailableServices(), s => s.Id == service.Id);
-                    Assert.Equal(deployment.ID, Assert.Single(listed.Deployment).ID);
-                    Assert.False(listed.IsInstalledOnClient);
+                    Assert.Equal(service.Deployment[0].ID, Assert.Single(listed.Deployment).ID);
+                    var published = (EntityCollection<ObjectEntity>)DataManager.Instance.FetchPlatformCollection(new EntityCollection<ObjectEntity>(),
+                        new RelationPredicateBucket(ObjectFields.ServiceId == service.Id), null, null, 0);
+                    Assert.Equal(ticket.TableName, Assert.Single(published, o => o.ClientID == ticket.ID).TableName);
                 });
+        }
+
+        /// <summary>A custom object with its record name, added through DataManager; the session is renewed so that the organization's objects hold it.</summary>
+        private static Client.ObjectEntity AddCustomObject(OrganizationUser user)
+        {
+            string table = "Ticket" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var ticket = new Client.ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
+                EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
+                EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
+            };
+            foreach (string codeName in new[] { "ID", "RecordName" })
+            {
+                ticket.Field.Add(new Client.FieldEntity(Guid.NewGuid())
+                {
+                    CodeName = codeName, DisplayName = codeName, FieldTypeID = (int)(codeName == "ID" ? CustFieldType.PrimaryKey : CustFieldType.SingleString),
+                    IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = codeName != "ID", IsActive = true, CanSearch = true, MaxLength = 100,
+                    IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false
+                });
+            }
+            Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(ticket).ErrorMessage);
+            DataManager.Instance.LogOff();
+            ContextPusher.SessionId = null;
+            user.LogOn();
+            return ticket;
+        }
+
+        /// <summary>A service of the user's organization with a deployment available online, saved on the platform, then published with the object.</summary>
+        private static ServiceEntity Publish(OrganizationUser user, Client.ObjectEntity obj)
+        {
+            var service = new ServiceEntity
+            {
+                Id = Guid.NewGuid(), CodeName = "Tickets", Name = "Tickets", OrganizationId = user.OrganizationId, IsManaged = false, IsNative = false,
+                EnableSync = false, CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
+            };
+            service.Deployment.Add(new DeploymentEntity
+            {
+                ID = Guid.NewGuid(), Version = "1.0", Status = 0, IsCertified = false, IsAvailableOnline = true, CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId
+            });
+            Assert.True(DataManager.Instance.SavePlatformEntity(service));
+            service = DataManager.Instance.FetchAvailableServices().Single(s => s.Id == service.Id);
+            DataManager.Instance.CreatePlatformApplication(service, new PackageInfo { ObjectIDs = new List<Guid> { obj.ID } });
+            return service;
         }
     }
 }
