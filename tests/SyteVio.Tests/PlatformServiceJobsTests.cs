@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.ServiceModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.DataDefinition;
@@ -78,6 +79,49 @@ namespace SyteVio.Tests
                 });
         }
 
+        [Fact]
+        public void InstallServiceIntoAnotherOrganizationCreatesTheObjectAndUninstallServiceRemovesIt()
+        {
+            OrganizationUser publisher = OrganizationUser.Insert(), subscriber = OrganizationUser.Insert();
+            LoggedOn(publisher, () =>
+                {
+                    Client.ObjectEntity ticket = AddCustomObject(publisher);
+                    ServiceEntity service = Publish(publisher, ticket);
+                    // The organizations share the SQL Server stand-in's one catalog: the publisher's object goes, as the other's catalog has none.
+                    Assert.True(DataManager.Instance.DeleteCustObject(ticket.ID));
+                    string objectRows = "SELECT ID FROM Framework.Object WHERE TableName = '" + ticket.TableName + "'";
+
+                    Renew(subscriber);
+                    EndsAtTheAddInStep(() => DataManager.Instance.InstallService(DataManager.Instance.FetchAvailableServices().Single(s => s.Id == service.Id), 0));
+                    Assert.Equal(1, DataManager.Instance.ExecuteSQL(objectRows).Rows.Count);
+
+                    Renew(subscriber);
+                    ServiceEntity installed = DataManager.Instance.FetchAvailableServices().Single(s => s.Id == service.Id);
+                    Assert.True(installed.IsInstalledOnClient);
+                    EndsAtTheAddInStep(() => DataManager.Instance.UninstallService(installed));
+                    Assert.Equal(0, DataManager.Instance.ExecuteSQL(objectRows).Rows.Count);
+                });
+        }
+
+        /// <summary>
+        /// Install and uninstall end with their add-ins, after the objects' work; under Mono, which ships no System.AddIn,
+        /// that step fails (AddInEntity, see the README).
+        /// </summary>
+        private static void EndsAtTheAddInStep(Func<SaveDataResult> call)
+        {
+            var fault = Record.Exception(() => Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, call().ErrorMessage)) as FaultException<ExceptionDetail>;
+            if (fault != null)
+                Assert.True(fault.Detail.Message.Contains("System.AddIn") || fault.Detail.StackTrace.Contains("DeleteAddIns"), fault.Detail.Message);
+        }
+
+        /// <summary>Logs off and the user on anew, so that the session's organization data holds what changed.</summary>
+        private static void Renew(OrganizationUser user)
+        {
+            DataManager.Instance.LogOff();
+            ContextPusher.SessionId = null;
+            user.LogOn();
+        }
+
         /// <summary>A custom object with its record name, added through DataManager; the session is renewed so that the organization's objects hold it.</summary>
         private static Client.ObjectEntity AddCustomObject(OrganizationUser user)
         {
@@ -98,9 +142,7 @@ namespace SyteVio.Tests
                 });
             }
             Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(ticket).ErrorMessage);
-            DataManager.Instance.LogOff();
-            ContextPusher.SessionId = null;
-            user.LogOn();
+            Renew(user);
             return ticket;
         }
 
