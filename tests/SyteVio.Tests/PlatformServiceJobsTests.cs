@@ -9,6 +9,7 @@ using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Platform.DAL.EntityClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
+using SyteVio.G4Client.DAL.DatabaseGeneric.HelperClasses;
 using Xunit;
 using Client = SyteVio.G4Client.DAL.EntityClasses;
 
@@ -100,6 +101,46 @@ namespace SyteVio.Tests
                     Assert.True(installed.IsInstalledOnClient);
                     EndsAtTheAddInStep(() => DataManager.Instance.UninstallService(installed));
                     Assert.Equal(0, DataManager.Instance.ExecuteSQL(objectRows).Rows.Count);
+                });
+        }
+
+        [Fact]
+        public void SyncSaveChangesAppliesTheSyncingFieldsOfAChangedRecord()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            LoggedOn(user, () =>
+                {
+                    // The platform's Contact object: its last name syncs (FieldSyncType.Enabled), its first name does not.
+                    var platformContact = new ObjectEntity
+                    {
+                        ID = Guid.NewGuid(), ClientID = Guid.NewGuid(), Name = "Contact", PluralName = "Contacts", SchemaName = "Custom", TableName = "Contact", Number = 10,
+                        ServiceId = Guid.NewGuid(), ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
+                        EnableTemplating = false, EnableCloning = false, EnableImportExport = false, EnableSocialSharing = false, IsPage = false,
+                        CreatedByUserID = user.UserId, ModifiedByUserID = user.UserId
+                    };
+                    foreach (string codeName in new[] { "LastName", "FirstName" })
+                    {
+                        platformContact.Field.Add(new FieldEntity
+                        {
+                            ID = Guid.NewGuid(), ClientID = Guid.NewGuid(), FieldTypeID = (int)CustFieldType.SingleString, DisplayName = codeName, CodeName = codeName,
+                            IsSystemField = false, IsReadOnly = false, IsNullable = true, IsActive = true, CanSearch = true, IsPlugin = false, IsFieldMap = false,
+                            SyncType = codeName == "LastName" ? 1 : 0, IsRequiredForPageLayout = false, CreatedByUserID = user.UserId, ModifiedByUserID = user.UserId
+                        });
+                    }
+                    Assert.True(DataManager.Instance.SavePlatformEntity(platformContact));
+                    var contact = new Client.ContactEntity(Guid.NewGuid()) { RecordName = "Ada Lovelace", LocationId = user.LocationId, FirstName = "Ada", LastName = "Lovelace" };
+                    DataManager.Instance.SaveObjectRecord(contact, null, null, null, null);
+
+                    var change = new SyteVio.G4Server.G4ServiceInterface.cObject("Contact", null) { PlatformObject_Id = platformContact.ID };
+                    change.ID = contact.ID;
+                    change.DataChangeStatus = (int)DataChangeStatus.Edited;
+                    change.SetValue("LastName", "King");
+                    change.SetValue("FirstName", "Augusta");
+                    DataSaveResult saved = Assert.Single(DataManager.Instance.SyncSaveChanges(new[] { change }));
+                    Assert.True(saved.Success, saved.ErrorMessage);
+
+                    var stored = (Client.ContactEntity)DataManager.Instance.FetchEntity(new Client.ContactEntity(contact.ID), null);
+                    Assert.Equal(new[] { "King", "Ada" }, new[] { stored.LastName, stored.FirstName });
                 });
         }
 
