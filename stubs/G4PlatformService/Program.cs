@@ -6,7 +6,8 @@
 // in the catalog that the 007 mappings describe, so it lists none; the billing-registration questions answer "not
 // registered" (unpaid) for every organization. SaveMetaData saves a service, its deployment and the published objects with
 // their fields in the catalog, and keeps the deployment's whole ApplicationMetadata package (binary-serialized, in the
-// folder ApplicationMetadata beside the program) for FetchApplicationMetadata and the lookups made from it. Operations that nothing calls are not stood in and fail.
+// folder ApplicationMetadata beside the program) for FetchApplicationMetadata and the lookups made from it. Operations
+// that nothing calls are not stood in and fail.
 // Usage: mono G4PlatformServiceStandIn.exe (runs until Ctrl+C)
 using System;
 using System.Collections.Generic;
@@ -20,7 +21,6 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using SyteVio.G4Platform.DAL;
 using SyteVio.G4Platform.DAL.DatabaseSpecific;
 using SyteVio.G4Platform.DAL.EntityClasses;
-using SyteVio.G4Platform.DAL.FactoryClasses;
 using SyteVio.G4Platform.DAL.HelperClasses;
 
 namespace G4PlatformServiceStandIn
