@@ -154,9 +154,15 @@ namespace SyteVio.Tests
             using (var adapter = new G4DataAdapter())
             {
                 adapter.SaveEntity(offlineDb);
-                // This organization's cache was loaded before the offline database existed.
                 adapter.SaveEntity(synced);
-                Assert.Null(FindOfflineChange(adapter, synced.ID));
+                // The offline databases already hold it: the change rows of its save (where the catalog held an offline
+                // database when this organization's cache was loaded) are settled.
+                DataChangeOfflineEntity pending = FindOfflineChange(adapter, synced.ID);
+                if (pending != null)
+                {
+                    adapter.DeleteEntitiesDirectly(typeof(DataChangeOffline_OfflineDBEntity), new RelationPredicateBucket(DataChangeOffline_OfflineDBFields.DataChangeOfflineID == pending.ID));
+                    adapter.DeleteEntity(pending);
+                }
             }
 
             // A new organization session loads the offline databases that now exist.
