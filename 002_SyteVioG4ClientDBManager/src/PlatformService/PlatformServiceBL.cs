@@ -173,7 +173,9 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             }
 
             // Logs on as the new account's own user so installs run in that organization's
-            // context; the access log entries this creates are deleted right after.
+            // context; the access log entries this creates are deleted right after. A caller's
+            // session is detached first, so the log-on and log-off below use a session of their own.
+            SessionInfo.RemoveFromOperationContext();
             LogOnInfo logonInfo = DBService.CurrentInstance.LogOn(username, password, "127.0.0.1", 0, false, new Version(99, 9), false);
             DBService.CurrentInstance.DeleteEntitiesDirectly("AccessLogEntity", null);
             // ChangePasswordRequired is accepted because installing does not need the user to have
