@@ -94,6 +94,11 @@ namespace SyteVio.G4Client.DBManager
                             return theResult;
                         }
 
+                        // The field mappings take only fields with a column number: those given none are numbered in their order.
+                        foreach (FieldEntity field in obj.Field)
+                        {
+                            field.SetNewFieldValue((int)FieldFieldIndex.ColumnNumber, field.ColumnNumber ?? obj.Field.IndexOf(field));
+                        }
                         result = result && adapter.SaveEntity(obj, true, false);
                         result = result && (adapter.SaveEntityCollection(obj.Field, true, false) > 0);
 

@@ -443,7 +443,7 @@ CREATE TABLE [G4Platform].[Framework].[Field] (
 	[LookupDisplayId] uniqueidentifier NULL,
 	[IsFieldMap] bit NOT NULL,
 	[AddressHideCountry] bit NULL,
-	[SyncType] int NOT NULL,
+	[SyncType] int NOT NULL DEFAULT 0,
 	[RowVersion] rowversion,
 	[PicklistType] int NULL,
 	[IsRequiredForPageLayout] bit NOT NULL,
