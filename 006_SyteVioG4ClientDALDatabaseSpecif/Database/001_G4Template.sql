@@ -754,14 +754,14 @@ CREATE TABLE [G4Template].[Framework].[FieldType] (
 )
 GO
 CREATE TABLE [G4Template].[Framework].[Filter] (
-	[ID] uniqueidentifier NOT NULL,
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
 	[Name] nvarchar(100) NOT NULL,
 	[Object_ID] uniqueidentifier NOT NULL,
 	[AdvanceFilter] nvarchar(1000) NULL,
 	[IsSystemFilter] bit NOT NULL,
-	[IsShared] bit NOT NULL,
-	[UseLocationFilter] bit NOT NULL,
-	[FilterType] int NOT NULL,
+	[IsShared] bit NOT NULL DEFAULT 0,
+	[UseLocationFilter] bit NOT NULL DEFAULT 0,
+	[FilterType] int NOT NULL DEFAULT 0,
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
@@ -1366,7 +1366,7 @@ CREATE TABLE [G4Template].[Framework].[View] (
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[RowVersion] rowversion,
-	[ViewType] int NOT NULL,
+	[ViewType] int NOT NULL DEFAULT 0,
 	PRIMARY KEY ([ID])
 )
 GO
@@ -1602,11 +1602,11 @@ CREATE TABLE [G4Template].[Report].[Section] (
 	[NumColumns] int NOT NULL,
 	[NumRows] int NULL,
 	[SplitOffset] int NULL,
-	[DisplayNameOnDetail] bit NOT NULL,
-	[DisplayNameOnEdit] bit NOT NULL,
+	[DisplayNameOnDetail] bit NOT NULL DEFAULT 0,
+	[DisplayNameOnEdit] bit NOT NULL DEFAULT 0,
 	[DisplayOrder] int NOT NULL,
 	[Expandable] bit NULL,
-	[SectionType] int NOT NULL,
+	[SectionType] int NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -1638,7 +1638,7 @@ CREATE TABLE [G4Template].[Report].[SectionField] (
 	[RowNumber] int NOT NULL,
 	[IsRequired] bit NOT NULL,
 	[IsReadOnly] bit NOT NULL,
-	[IsInSummary] bit NOT NULL,
+	[IsInSummary] bit NOT NULL DEFAULT 0,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[CreatedByUserID] uniqueidentifier NOT NULL,
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),

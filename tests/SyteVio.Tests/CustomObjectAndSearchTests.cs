@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Linq;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
+using SyteVio.G4Client.G4Shared;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>
+    /// Custom objects and fields, and full-text search, through DataManager against DBServiceHost: the tables go through the
+    /// SMO stand-in and the SQL Server stand-in's catalog views.
+    /// </summary>
+    public class CustomObjectAndSearchTests
+    {
+        /// <summary>A custom object as an administrator defines it: its name, its key, its record name and its location.</summary>
+        private static ObjectEntity NewObject(string table)
+        {
+            var obj = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table,
+                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
+                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
+                EnableSocialSharing = false, IsPage = false
+            };
+            obj.Field.Add(NewField(obj, "ID", CustFieldType.PrimaryKey));
+            obj.Field.Add(NewField(obj, "RecordName", CustFieldType.SingleString));
+            obj.Field.Add(NewField(obj, "LocationId", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Location));
+            return obj;
+        }
+
+        private static FieldEntity NewField(ObjectEntity obj, string codeName, CustFieldType type)
+        {
+            var field = new FieldEntity(Guid.NewGuid())
+            {
+                CodeName = codeName, DisplayName = codeName, FieldTypeID = (int)type, MaxLength = 200,
+                IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = type == CustFieldType.SingleString && codeName != "RecordName", IsActive = true,
+                CanSearch = true, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false, Object_ID = obj.ID
+            };
+            field.Fields["ColumnNumber"].CurrentValue = obj.Field.Count;
+            return field;
+        }
+
+        [Fact]
+        public void ACustomObjectIsAddedWithItsTable()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            // The organization's primary location, whose Everyone profile sees an object's default view.
+            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'PrimaryLocationID'");
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('PrimaryLocationID', @p0)", user.LocationId.ToString());
+            // The platform's field types up to Location, which issue 20's metadata is to ship: keys and locations are Guids.
+            for (int type = 1; type <= (int)FieldTypeEntity.FieldDataTypeEnum.Location; type++)
+            {
+                bool guid = type == (int)CustFieldType.PrimaryKey || type == (int)FieldTypeEntity.FieldDataTypeEnum.Location;
+                OrganizationUser.Execute("INSERT INTO [G4Platform].[Framework].[FieldType] ([ID], [Name], [ActualType], [DatabaseType]) SELECT @p0, @p1, @p2, @p3 " +
+                    "WHERE NOT EXISTS (SELECT 1 FROM [G4Platform].[Framework].[FieldType] WHERE [ID] = @p0)",
+                    type, "Type" + type, guid ? "System.Guid" : "System.String", guid ? "uniqueidentifier" : "nvarchar");
+            }
+            using (RunningProgram.PlatformService())
+            using (RunningProgram.DBServiceHost())
+            {
+                MonoWebConfiguration.OnOwnThread(() =>
+                {
+                    user.LogOn();
+                    string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    ObjectEntity obj = NewObject(table);
+                    Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                    SaveDataResult added = DataManager.Instance.AddCustObject(obj);
+                    Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
+                    // The table now stands in the catalog that sys.tables shows, so its name is taken.
+                    Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                });
+            }
+        }
+    }
+}
