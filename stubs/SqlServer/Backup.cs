@@ -82,11 +82,11 @@ namespace SqlServerStandIn
             Run("ALTER SCHEMA " + TSqlLexer.QuoteName(name) + " RENAME TO " + TSqlLexer.QuoteName(newName));
         }
 
-        /// <summary>The PostgreSQL schemas of a catalog: "catalog_schema".</summary>
+        /// <summary>The PostgreSQL schemas of a catalog: "catalog_schema", but for its catalog views ("catalog_sys", CatalogViews).</summary>
         private List<string> CatalogSchemas(string catalog)
         {
             var schemas = new List<string>();
-            using (var cmd = new NpgsqlCommand("SELECT nspname FROM pg_namespace WHERE nspname LIKE replace(@c, '_', '\\_') || '\\_%'", _pg))
+            using (var cmd = new NpgsqlCommand("SELECT nspname FROM pg_namespace WHERE nspname LIKE replace(@c, '_', '\\_') || '\\_%' AND nspname <> @c || '_sys'", _pg))
             {
                 cmd.Parameters.AddWithValue("c", catalog);
                 using (var r = cmd.ExecuteReader())

@@ -44,20 +44,12 @@ namespace SyteVio.Tests
         }
 
         [Fact]
-        public void ACustomObjectIsAddedWithItsTable()
+        public void ACustomObjectIsAddedWithItsTableAndDeleted()
         {
             OrganizationUser user = OrganizationUser.Insert();
             // The organization's primary location, whose Everyone profile sees an object's default view.
             OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'PrimaryLocationID'");
             OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('PrimaryLocationID', @p0)", user.LocationId.ToString());
-            // The platform's field types up to Location, which issue 20's metadata is to ship: keys and locations are Guids.
-            for (int type = 1; type <= (int)FieldTypeEntity.FieldDataTypeEnum.Location; type++)
-            {
-                bool guid = type == (int)CustFieldType.PrimaryKey || type == (int)FieldTypeEntity.FieldDataTypeEnum.Location;
-                OrganizationUser.Execute("INSERT INTO [G4Platform].[Framework].[FieldType] ([ID], [Name], [ActualType], [DatabaseType]) SELECT @p0, @p1, @p2, @p3 " +
-                    "WHERE NOT EXISTS (SELECT 1 FROM [G4Platform].[Framework].[FieldType] WHERE [ID] = @p0)",
-                    type, "Type" + type, guid ? "System.Guid" : "System.String", guid ? "uniqueidentifier" : "nvarchar");
-            }
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
@@ -71,6 +63,10 @@ namespace SyteVio.Tests
                     Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
                     // The table now stands in the catalog that sys.tables shows, so its name is taken.
                     Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                    DataManager.Instance.LogOff();
+                    ContextPusher.SessionId = null;
+                    user.LogOn();
+                    Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
                 });
             }
         }

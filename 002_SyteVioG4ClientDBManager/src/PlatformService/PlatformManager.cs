@@ -93,7 +93,11 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                             _platformProxy.Abort();
                         }
 
+                        // Mono's CreateChannel leaves an ambient transaction of its own on the calling thread, in which
+                        // the rest of the request (and later requests on the thread) would run uncommitted: the thread's is put back.
+                        System.Transactions.Transaction ambient = System.Transactions.Transaction.Current;
                         _platformService = _cf.CreateChannel();
+                        System.Transactions.Transaction.Current = ambient;
 
                         IClientChannel clientChannel = (IClientChannel)(object)_platformService;
                         clientChannel.Open();
