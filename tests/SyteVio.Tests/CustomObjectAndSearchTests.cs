@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.G4Shared;
@@ -15,7 +16,7 @@ namespace SyteVio.Tests
     /// </summary>
     public class CustomObjectAndSearchTests
     {
-        /// <summary>A custom object as an administrator defines it: its name, its key, its record name and its location.</summary>
+        /// <summary>A custom object as an administrator defines it: its name and its system fields (key, record name, location, stamps).</summary>
         private static ObjectEntity NewObject(string table)
         {
             var obj = new ObjectEntity(Guid.NewGuid())
@@ -28,6 +29,13 @@ namespace SyteVio.Tests
             obj.Field.Add(NewField(obj, "ID", CustFieldType.PrimaryKey));
             obj.Field.Add(NewField(obj, "RecordName", CustFieldType.SingleString));
             obj.Field.Add(NewField(obj, "LocationId", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Location));
+            foreach (string date in new[] { "CreatedDate", "ModifiedDate" })
+                obj.Field.Add(NewField(obj, date, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.DateTime));
+            foreach (string userId in new[] { "CreatedByUserID", "ModifiedByUserID" })
+                obj.Field.Add(NewField(obj, userId, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Guid));
+            obj.Field.Add(NewField(obj, "RowVersion", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.RowVersion));
+            // Read-only on the entity; the cache loads only the fields that have one. A field added later gets its number from the service.
+            foreach (FieldEntity field in obj.Field) field.Fields["ColumnNumber"].CurrentValue = obj.Field.IndexOf(field);
             return obj;
         }
 
@@ -39,17 +47,19 @@ namespace SyteVio.Tests
                 IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = type == CustFieldType.SingleString && codeName != "RecordName", IsActive = true,
                 CanSearch = true, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false, Object_ID = obj.ID
             };
-            field.Fields["ColumnNumber"].CurrentValue = obj.Field.Count;
             return field;
         }
 
         [Fact]
-        public void ACustomObjectIsAddedWithItsTableAndDeleted()
+        public void ACustomObjectAndItsFieldAreAddedHoldARecordAndAreDeleted()
         {
             OrganizationUser user = OrganizationUser.Insert();
             // The organization's primary location, whose Everyone profile sees an object's default view.
             OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'PrimaryLocationID'");
             OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('PrimaryLocationID', @p0)", user.LocationId.ToString());
+            // The user's location, which the object's records name.
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
@@ -66,6 +76,20 @@ namespace SyteVio.Tests
                     DataManager.Instance.LogOff();
                     ContextPusher.SessionId = null;
                     user.LogOn();
+                    FieldEntity color = NewField(obj, "Color", CustFieldType.SingleString);
+                    Assert.True(DataManager.Instance.AddCustomField(table, color));
+
+                    // A record of the object, its fields (read back from the service) mapped as the client maps an object's fields.
+                    CustomFieldsHelper.TranslateToFieldInfo(table + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
+                    var record = new CustomObjectEntity(table, Guid.NewGuid());
+                    record.SetNewFieldValue("RecordName", "First");
+                    record.SetNewFieldValue("LocationId", user.LocationId);
+                    record.SetNewFieldValue("Color", "teal");
+                    DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
+                    Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Color] FROM [Custom].[" + table + "]").Rows[0][0]);
+
+                    Assert.True(DataManager.Instance.DeleteCustomField(table, color.ID, obj.ID));
+                    Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Color"));
                     Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
                 });
             }
