@@ -2024,3 +2024,16 @@ CREATE TABLE [G4Template].[User].[UserProfile] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- The state/province and country names that the search of addresses (FindAndSearchDBService.SearchAddress) joins.
+CREATE TABLE [G4Template].[Custom].[StateProv] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(100) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[Custom].[Country] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(100) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO

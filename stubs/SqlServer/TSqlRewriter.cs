@@ -261,7 +261,7 @@ namespace SqlServerStandIn
             switch (word)
             {
                 case "INSERT": case "DECLARE": case "USE": case "TRUNCATE": case "EXEC": case "EXECUTE": case "IF": case "PRINT": case "RETURN": case "BEGIN":
-                    return !first.IsWord("CREATE") || word == "USE";
+                    return !first.IsWord("CREATE") || word == "USE" || current.Where(t => t.IsSignificant).Skip(1).Take(1).Any(t => t.IsWord("TABLE"));
                 case "CREATE": case "ALTER": case "DROP":
                     return prev != "(";
                 case "DELETE": case "UPDATE":

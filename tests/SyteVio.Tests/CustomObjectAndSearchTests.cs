@@ -50,8 +50,11 @@ namespace SyteVio.Tests
             return field;
         }
 
-        [Fact]
-        public void ACustomObjectAndItsFieldAreAddedHoldARecordAndAreDeleted()
+        /// <summary>
+        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user (its location the
+        /// primary one) after adding a new custom object, whose table AddCustObject creates.
+        /// </summary>
+        private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job)
         {
             OrganizationUser user = OrganizationUser.Insert();
             // The organization's primary location, whose Everyone profile sees an object's default view.
@@ -60,11 +63,18 @@ namespace SyteVio.Tests
             // The user's location, which the object's records name.
             OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
                 "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+            // The user administers its location (ProfileType.Admin): custom objects are an administrator's to define.
+            Guid adminProfileId = Guid.NewGuid();
+            OrganizationUser.Execute("INSERT INTO [G4Template].[User].[Profile] ([ID], [Name], [ProfileTypeID], [OwnerLocationID], [InheritPermissions], [CreatedByUserID], [ModifiedByUserID]) " +
+                "VALUES (@p0, 'Administrators', 50, @p1, 0, @p2, @p2)", adminProfileId, user.LocationId, user.UserId);
+            OrganizationUser.Execute("INSERT INTO [G4Template].[User].[UserProfile] ([ID], [UserID], [ProfileID], [LocationID], [InheritBySubRegions], [CreatedByUserID], [ModifiedByUserID]) " +
+                "VALUES (@p0, @p1, @p2, @p3, 0, @p1, @p1)", Guid.NewGuid(), user.UserId, adminProfileId, user.LocationId);
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
                 MonoWebConfiguration.OnOwnThread(() =>
                 {
+                    ContextPusher.SessionId = null;
                     user.LogOn();
                     string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
                     ObjectEntity obj = NewObject(table);
@@ -73,26 +83,57 @@ namespace SyteVio.Tests
                     Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
                     // The table now stands in the catalog that sys.tables shows, so its name is taken.
                     Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                    // A new log-on loads the organization's objects again, the new one with them.
                     DataManager.Instance.LogOff();
                     ContextPusher.SessionId = null;
                     user.LogOn();
-                    FieldEntity color = NewField(obj, "Color", CustFieldType.SingleString);
-                    Assert.True(DataManager.Instance.AddCustomField(table, color));
-
-                    // A record of the object, its fields (read back from the service) mapped as the client maps an object's fields.
-                    CustomFieldsHelper.TranslateToFieldInfo(table + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
-                    var record = new CustomObjectEntity(table, Guid.NewGuid());
-                    record.SetNewFieldValue("RecordName", "First");
-                    record.SetNewFieldValue("LocationId", user.LocationId);
-                    record.SetNewFieldValue("Color", "teal");
-                    DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
-                    Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Color] FROM [Custom].[" + table + "]").Rows[0][0]);
-
-                    Assert.True(DataManager.Instance.DeleteCustomField(table, color.ID, obj.ID));
-                    Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Color"));
-                    Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+                    job(user, obj);
+                    DataManager.Instance.LogOff();
+                    ContextPusher.SessionId = null;
                 });
             }
+        }
+
+        /// <summary>Saves a record of the object through SaveObjectRecord, its fields (read back from the service) mapped as the client maps them.</summary>
+        private static void SaveRecord(ObjectEntity obj, OrganizationUser user, string recordName, string codeName = null, object value = null)
+        {
+            CustomFieldsHelper.TranslateToFieldInfo(obj.TableName + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
+            var record = new CustomObjectEntity(obj.TableName, Guid.NewGuid());
+            record.SetNewFieldValue("RecordName", recordName);
+            record.SetNewFieldValue("LocationId", user.LocationId);
+            if (codeName != null) record.SetNewFieldValue(codeName, value);
+            DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
+        }
+
+        [Fact]
+        public void ACustomObjectAndItsFieldAreAddedHoldARecordAndAreDeleted()
+        {
+            WithNewObject((user, obj) =>
+            {
+                string table = obj.TableName;
+                FieldEntity color = NewField(obj, "Color", CustFieldType.SingleString);
+                Assert.True(DataManager.Instance.AddCustomField(table, color));
+                SaveRecord(obj, user, "First", "Color", "teal");
+                Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Color] FROM [Custom].[" + table + "]").Rows[0][0]);
+
+                Assert.True(DataManager.Instance.DeleteCustomField(table, color.ID, obj.ID));
+                Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Color"));
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            });
+        }
+
+        [Fact]
+        public void ASearchFindsTheTwoRecordsWithTheWordAndNotTheThird()
+        {
+            WithNewObject((user, obj) =>
+            {
+                // AddCustObject gave the object's table a full-text index on its record name.
+                SaveRecord(obj, user, "Blue harbour lamp");
+                SaveRecord(obj, user, "Harbour crane");
+                SaveRecord(obj, user, "Desert road");
+                DataSet found = DataManager.Instance.ExecuteSearch(false, "harbour", 10, 10, 1, 10);
+                Assert.Equal(2, found.Tables[obj.TableName].Rows.Count);
+            });
         }
     }
 }
