@@ -113,10 +113,10 @@ CREATE OR REPLACE VIEW {sys}.check_constraints AS
 CREATE OR REPLACE VIEW {sys}.fulltext_catalogs AS
   SELECT DISTINCT hashtext(catalog_name) AS fulltext_catalog_id, catalog_name AS name FROM public.standin_fulltext;
 CREATE OR REPLACE VIEW {sys}.fulltext_indexes AS
-  SELECT f.table_oid::int AS object_id, i.index_id AS unique_index_id, hashtext(f.catalog_name) AS fulltext_catalog_id,
-    f.change_tracking AS change_tracking_state, true AS is_enabled
-  FROM public.standin_fulltext f JOIN {sys}.objects o ON o.object_id = f.table_oid::int
-  LEFT JOIN {sys}.indexes i ON i.object_id = o.object_id AND lower(i.name) = lower(f.key_index);
+  SELECT f.table_oid::int AS object_id, hashtext(f.catalog_name) AS fulltext_catalog_id, f.change_tracking AS change_tracking_state,
+    true AS is_enabled, (SELECT i.index_id FROM {sys}.indexes i WHERE i.object_id = o.object_id AND (lower(i.name) = lower(f.key_index) OR i.is_primary_key)
+      ORDER BY lower(i.name) = lower(f.key_index) DESC LIMIT 1) AS unique_index_id
+  FROM public.standin_fulltext f JOIN {sys}.objects o ON o.object_id = f.table_oid::int;
 CREATE OR REPLACE VIEW {sys}.fulltext_index_columns AS
   SELECT f.table_oid::int AS object_id, c.attnum::int AS column_id
   FROM public.standin_fulltext f JOIN {sys}.objects o ON o.object_id = f.table_oid::int CROSS JOIN LATERAL unnest(f.columns) AS c(attnum);
