@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
@@ -41,13 +40,12 @@ namespace SyteVio.Tests
 
         private static FieldEntity NewField(ObjectEntity obj, string codeName, CustFieldType type)
         {
-            var field = new FieldEntity(Guid.NewGuid())
+            return new FieldEntity(Guid.NewGuid())
             {
                 CodeName = codeName, DisplayName = codeName, FieldTypeID = (int)type, MaxLength = 200,
                 IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = type == CustFieldType.SingleString && codeName != "RecordName", IsActive = true,
                 CanSearch = true, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false, Object_ID = obj.ID
             };
-            return field;
         }
 
         /// <summary>
