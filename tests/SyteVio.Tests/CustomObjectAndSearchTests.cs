@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
@@ -85,9 +86,18 @@ namespace SyteVio.Tests
                     DataManager.Instance.LogOff();
                     ContextPusher.SessionId = null;
                     user.LogOn();
-                    job(user, obj);
-                    DataManager.Instance.LogOff();
-                    ContextPusher.SessionId = null;
+                    // The client works in the user's location, which it names in each call's SelectedLocations header.
+                    DataManager.SelectedLocations = new List<Guid> { user.LocationId };
+                    try
+                    {
+                        job(user, obj);
+                        DataManager.Instance.LogOff();
+                    }
+                    finally
+                    {
+                        DataManager.SelectedLocations = null;
+                        ContextPusher.SessionId = null;
+                    }
                 });
             }
         }
