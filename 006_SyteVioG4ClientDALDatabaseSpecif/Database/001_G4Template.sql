@@ -448,7 +448,7 @@ CREATE TABLE [G4Template].[Framework].[ApplicationProfile] (
 )
 GO
 CREATE TABLE [G4Template].[Framework].[Audit] (
-	[ID] uniqueidentifier NOT NULL,
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
 	[Object_Id] uniqueidentifier NOT NULL,
 	[ObjectName] nvarchar(200) NULL,
 	[RowId] uniqueidentifier NOT NULL,

@@ -14,6 +14,7 @@ namespace SyteVio.Tests
     /// Custom objects and fields, and full-text search, through DataManager against DBServiceHost: the tables go through the
     /// SMO stand-in and the SQL Server stand-in's catalog views.
     /// </summary>
+    [Collection("RunningPrograms")]
     public class CustomObjectAndSearchTests
     {
         /// <summary>A custom object as an administrator defines it: its name and its system fields (key, record name, location, stamps).</summary>
@@ -50,15 +51,11 @@ namespace SyteVio.Tests
         }
 
         /// <summary>
-        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user (its location the
-        /// primary one) after adding a new custom object, whose table AddCustObject creates.
+        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user after adding a new custom object, whose table AddCustObject creates.
         /// </summary>
         private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job)
         {
             OrganizationUser user = OrganizationUser.Insert();
-            // The organization's primary location, whose Everyone profile sees an object's default view.
-            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'PrimaryLocationID'");
-            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Setup] ([Setup_Name], [Setup_Value]) VALUES ('PrimaryLocationID', @p0)", user.LocationId.ToString());
             // The user's location, which the object's records name.
             OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
                 "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
@@ -68,37 +65,47 @@ namespace SyteVio.Tests
                 "VALUES (@p0, 'Administrators', 50, @p1, 0, @p2, @p2)", adminProfileId, user.LocationId, user.UserId);
             OrganizationUser.Execute("INSERT INTO [G4Template].[User].[UserProfile] ([ID], [UserID], [ProfileID], [LocationID], [InheritBySubRegions], [CreatedByUserID], [ModifiedByUserID]) " +
                 "VALUES (@p0, @p1, @p2, @p3, 0, @p1, @p1)", Guid.NewGuid(), user.UserId, adminProfileId, user.LocationId);
-            using (RunningProgram.PlatformService())
-            using (RunningProgram.DBServiceHost())
+            try
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                using (RunningProgram.PlatformService())
+                using (RunningProgram.DBServiceHost())
                 {
-                    ContextPusher.SessionId = null;
-                    user.LogOn();
-                    string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                    ObjectEntity obj = NewObject(table);
-                    Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
-                    SaveDataResult added = DataManager.Instance.AddCustObject(obj);
-                    Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
-                    // The table now stands in the catalog that sys.tables shows, so its name is taken.
-                    Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
-                    // A new log-on loads the organization's objects again, the new one with them.
-                    DataManager.Instance.LogOff();
-                    ContextPusher.SessionId = null;
-                    user.LogOn();
-                    // The client works in the user's location, which it names in each call's SelectedLocations header.
-                    DataManager.SelectedLocations = new List<Guid> { user.LocationId };
-                    try
+                    MonoWebConfiguration.OnOwnThread(() =>
                     {
-                        job(user, obj);
-                        DataManager.Instance.LogOff();
-                    }
-                    finally
-                    {
-                        DataManager.SelectedLocations = null;
                         ContextPusher.SessionId = null;
-                    }
-                });
+                        user.LogOn();
+                        string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                        ObjectEntity obj = NewObject(table);
+                        Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                        SaveDataResult added = DataManager.Instance.AddCustObject(obj);
+                        Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
+                        // The table now stands in the catalog that sys.tables shows, so its name is taken.
+                        Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                        // A new log-on loads the organization's objects again, the new one with them.
+                        DataManager.Instance.LogOff();
+                        ContextPusher.SessionId = null;
+                        user.LogOn();
+                        // The client works in the user's location, which it names in each call's SelectedLocations header.
+                        DataManager.SelectedLocations = new List<Guid> { user.LocationId };
+                        try
+                        {
+                            job(user, obj);
+                            DataManager.Instance.LogOff();
+                        }
+                        finally
+                        {
+                            DataManager.SelectedLocations = null;
+                            ContextPusher.SessionId = null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                // The organization keeps one location for the other jobs: the user's administrator profile and location go.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[User].[UserProfile] WHERE [ProfileID] = @p0", adminProfileId);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[User].[Profile] WHERE [ID] = @p0", adminProfileId);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
             }
         }
 
@@ -141,6 +148,7 @@ namespace SyteVio.Tests
                 SaveRecord(obj, user, "Desert road");
                 DataSet found = DataManager.Instance.ExecuteSearch(false, "harbour", 10, 10, 1, 10);
                 Assert.Equal(2, found.Tables[obj.TableName].Rows.Count);
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
             });
         }
     }

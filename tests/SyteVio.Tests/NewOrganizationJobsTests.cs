@@ -14,6 +14,7 @@ namespace SyteVio.Tests
     /// the user logs on through DataManager against DBServiceHost, and the metadata, reference rows, defaults and
     /// procedures each job reads come from the schema files.
     /// </summary>
+    [Collection("RunningPrograms")]
     public class NewOrganizationJobsTests
     {
         private static void AsNewOrganizationUser(Action<OrganizationUser> job)

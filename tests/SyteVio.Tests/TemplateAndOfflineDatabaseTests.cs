@@ -19,6 +19,7 @@ namespace SyteVio.Tests
     /// DBServiceHost: templates and field dependencies (saved in a transaction whose connection is reused), the offline
     /// database's backup and restore, the audit archive and DownloadDB's size check.
     /// </summary>
+    [Collection("RunningPrograms")]
     public class TemplateAndOfflineDatabaseTests
     {
         /// <summary>Runs the job as the user logged on through DataManager, with the programs DBServiceHost needs.</summary>
