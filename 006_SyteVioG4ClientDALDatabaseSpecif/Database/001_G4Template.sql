@@ -448,7 +448,7 @@ CREATE TABLE [G4Template].[Framework].[ApplicationProfile] (
 )
 GO
 CREATE TABLE [G4Template].[Framework].[Audit] (
-	[ID] uniqueidentifier NOT NULL,
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
 	[Object_Id] uniqueidentifier NOT NULL,
 	[ObjectName] nvarchar(200) NULL,
 	[RowId] uniqueidentifier NOT NULL,
@@ -754,7 +754,7 @@ CREATE TABLE [G4Template].[Framework].[FieldType] (
 )
 GO
 CREATE TABLE [G4Template].[Framework].[Filter] (
-	[ID] uniqueidentifier NOT NULL,
+	[ID] uniqueidentifier NOT NULL DEFAULT NEWID(),
 	[Name] nvarchar(100) NOT NULL,
 	[Object_ID] uniqueidentifier NOT NULL,
 	[AdvanceFilter] nvarchar(1000) NULL,
@@ -2119,6 +2119,19 @@ CREATE TABLE [G4Template].[KB].[SolutionLocale] (
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[ModifiedByUserID] uniqueidentifier NOT NULL,
 	[RowVersion] rowversion,
+	PRIMARY KEY ([ID])
+)
+GO
+-- The state/province and country names that the search of addresses (FindAndSearchDBService.SearchAddress) joins.
+CREATE TABLE [G4Template].[Custom].[StateProv] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(100) NOT NULL,
+	PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [G4Template].[Custom].[Country] (
+	[ID] int NOT NULL,
+	[Name] nvarchar(100) NOT NULL,
 	PRIMARY KEY ([ID])
 )
 GO

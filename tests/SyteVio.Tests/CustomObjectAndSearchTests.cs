@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
+using SyteVio.G4Client.G4Shared;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>
+    /// Custom objects and fields, and full-text search, through DataManager against DBServiceHost: the tables go through the
+    /// SMO stand-in and the SQL Server stand-in's catalog views.
+    /// </summary>
+    [Collection("RunningPrograms")]
+    public class CustomObjectAndSearchTests
+    {
+        /// <summary>A custom object as an administrator defines it: its name and its system fields (key, record name, location, stamps).</summary>
+        private static ObjectEntity NewObject(string table)
+        {
+            var obj = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table,
+                ObjectType = 1, AccessLevel = 1, IsDeployed = true, EnableReports = true, EnableTrackAct = false, AllowCustomFields = true,
+                EnableTemplating = false, EnableCloning = false, EnableImportExport = false, AllowOnlyOneRecord = false,
+                EnableSocialSharing = false, IsPage = false
+            };
+            obj.Field.Add(NewField(obj, "ID", CustFieldType.PrimaryKey));
+            obj.Field.Add(NewField(obj, "RecordName", CustFieldType.SingleString));
+            obj.Field.Add(NewField(obj, "LocationId", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Location));
+            foreach (string date in new[] { "CreatedDate", "ModifiedDate" })
+                obj.Field.Add(NewField(obj, date, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.DateTime));
+            foreach (string userId in new[] { "CreatedByUserID", "ModifiedByUserID" })
+                obj.Field.Add(NewField(obj, userId, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Guid));
+            obj.Field.Add(NewField(obj, "RowVersion", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.RowVersion));
+            // Read-only on the entity; the cache loads only the fields that have one. A field added later gets its number from the service.
+            foreach (FieldEntity field in obj.Field) field.Fields["ColumnNumber"].CurrentValue = obj.Field.IndexOf(field);
+            return obj;
+        }
+
+        private static FieldEntity NewField(ObjectEntity obj, string codeName, CustFieldType type)
+        {
+            return new FieldEntity(Guid.NewGuid())
+            {
+                CodeName = codeName, DisplayName = codeName, FieldTypeID = (int)type, MaxLength = 200,
+                IsSystemField = codeName == "ID", IsReadOnly = false, IsNullable = type == CustFieldType.SingleString && codeName != "RecordName", IsActive = true,
+                CanSearch = true, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false, Object_ID = obj.ID
+            };
+        }
+
+        /// <summary>
+        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user after adding a new custom object, whose table AddCustObject creates.
+        /// </summary>
+        private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job)
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            // The user's location, which the object's records name.
+            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+            // The user administers its location (ProfileType.Admin): custom objects are an administrator's to define.
+            Guid adminProfileId = Guid.NewGuid();
+            OrganizationUser.Execute("INSERT INTO [G4Template].[User].[Profile] ([ID], [Name], [ProfileTypeID], [OwnerLocationID], [InheritPermissions], [CreatedByUserID], [ModifiedByUserID]) " +
+                "VALUES (@p0, 'Administrators', 50, @p1, 0, @p2, @p2)", adminProfileId, user.LocationId, user.UserId);
+            OrganizationUser.Execute("INSERT INTO [G4Template].[User].[UserProfile] ([ID], [UserID], [ProfileID], [LocationID], [InheritBySubRegions], [CreatedByUserID], [ModifiedByUserID]) " +
+                "VALUES (@p0, @p1, @p2, @p3, 0, @p1, @p1)", Guid.NewGuid(), user.UserId, adminProfileId, user.LocationId);
+            try
+            {
+                using (RunningProgram.PlatformService())
+                using (RunningProgram.DBServiceHost())
+                {
+                    MonoWebConfiguration.OnOwnThread(() =>
+                    {
+                        ContextPusher.SessionId = null;
+                        user.LogOn();
+                        string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                        ObjectEntity obj = NewObject(table);
+                        Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                        SaveDataResult added = DataManager.Instance.AddCustObject(obj);
+                        Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
+                        // The table now stands in the catalog that sys.tables shows, so its name is taken.
+                        Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                        // A new log-on loads the organization's objects again, the new one with them.
+                        DataManager.Instance.LogOff();
+                        ContextPusher.SessionId = null;
+                        user.LogOn();
+                        // The client works in the user's location, which it names in each call's SelectedLocations header.
+                        DataManager.SelectedLocations = new List<Guid> { user.LocationId };
+                        try
+                        {
+                            job(user, obj);
+                            DataManager.Instance.LogOff();
+                        }
+                        finally
+                        {
+                            DataManager.SelectedLocations = null;
+                            ContextPusher.SessionId = null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                // The organization keeps one location for the other jobs: the user's administrator profile and location go.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[User].[UserProfile] WHERE [ProfileID] = @p0", adminProfileId);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[User].[Profile] WHERE [ID] = @p0", adminProfileId);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+            }
+        }
+
+        /// <summary>Saves a record of the object through SaveObjectRecord, its fields (read back from the service) mapped as the client maps them.</summary>
+        private static void SaveRecord(ObjectEntity obj, OrganizationUser user, string recordName, string codeName = null, object value = null)
+        {
+            CustomFieldsHelper.TranslateToFieldInfo(obj.TableName + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
+            var record = new CustomObjectEntity(obj.TableName, Guid.NewGuid());
+            record.SetNewFieldValue("RecordName", recordName);
+            record.SetNewFieldValue("LocationId", user.LocationId);
+            if (codeName != null) record.SetNewFieldValue(codeName, value);
+            DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
+        }
+
+        [Fact]
+        public void ACustomObjectAndItsFieldAreAddedHoldARecordAndAreDeleted()
+        {
+            WithNewObject((user, obj) =>
+            {
+                string table = obj.TableName;
+                FieldEntity color = NewField(obj, "Color", CustFieldType.SingleString);
+                Assert.True(DataManager.Instance.AddCustomField(table, color));
+                SaveRecord(obj, user, "First", "Color", "teal");
+                Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Color] FROM [Custom].[" + table + "]").Rows[0][0]);
+
+                Assert.True(DataManager.Instance.DeleteCustomField(table, color.ID, obj.ID));
+                Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Color"));
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            });
+        }
+
+        [Fact]
+        public void ASearchFindsTheTwoRecordsWithTheWordAndNotTheThird()
+        {
+            WithNewObject((user, obj) =>
+            {
+                // AddCustObject gave the object's table a full-text index on its record name.
+                SaveRecord(obj, user, "Blue harbour lamp");
+                SaveRecord(obj, user, "Harbour crane");
+                SaveRecord(obj, user, "Desert road");
+                DataSet found = DataManager.Instance.ExecuteSearch(false, "harbour", 10, 10, 1, 10);
+                Assert.Equal(2, found.Tables[obj.TableName].Rows.Count);
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            });
+        }
+    }
+}
