@@ -64,10 +64,10 @@ namespace SyteVio.Tests
                         Assert.True(DataManager.Instance.SavePlatformEntity(platformTicket));
 
                         Guid id = Guid.NewGuid();
-                        // A record of the object, in a location of the organization (one, as the user's, when it has none).
+                        // A record of the object, in the user's location.
                         DataManager.Instance.ExecuteSQLNonQuery(string.Format("INSERT INTO Custom.Location (ID, OwnerUserID, Name, LocationLicenses, UserLicenses, LanguageID, CreatedByUserID, " +
-                            "ModifiedByUserID, Active) SELECT '{2}', '{3}', 'Head office', 1, 1, 1, '{3}', '{3}', 1 WHERE NOT EXISTS (SELECT 1 FROM Custom.Location); INSERT INTO Custom.{0} " +
-                            "(ID, RecordName, LocationId, CreatedByUserID, ModifiedByUserID) SELECT TOP 1 '{1}', 'Printer jam', ID, '{3}', '{3}' FROM Custom.Location", table, id, user.LocationId, user.UserId));
+                            "ModifiedByUserID, Active) VALUES ('{2}', '{3}', 'Head office', 1, 1, 1, '{3}', '{3}', 1); INSERT INTO Custom.{0} " +
+                            "(ID, RecordName, LocationId, CreatedByUserID, ModifiedByUserID) VALUES ('{1}', 'Printer jam', '{2}', '{3}', '{3}')", table, id, user.LocationId, user.UserId));
                         var change = new SyteVio.G4Server.G4ServiceInterface.cObject(table, null) { PlatformObject_Id = platformTicket.ID };
                         change.ID = id;
                         change.DataChangeStatus = (int)DataChangeStatus.Edited;
@@ -76,6 +76,9 @@ namespace SyteVio.Tests
                         Assert.True(saved.Success, saved.ErrorMessage);
 
                         Assert.Equal("Printer fixed", DataManager.Instance.ExecuteSQL("SELECT RecordName FROM Custom." + table + " WHERE ID = '" + id + "'").Rows[0][0]);
+
+                        // The organization keeps a single location for the other jobs.
+                        OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[" + table + "]; DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
                     }
                     finally { ContextPusher.SessionId = null; }
                 });

@@ -69,6 +69,8 @@ namespace SyteVio.Tests
                 var stored = (LocationEntity)DataManager.Instance.FetchEntity(new LocationEntity(location.ID), null);
                 Assert.Equal("Springfield", stored.Name);
                 Assert.Equal("1 Main Street", ((AddressEntity)DataManager.Instance.FetchEntity(new AddressEntity(stored.Address.Value), null)).Street);
+                // The organization keeps a single location for the other jobs.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", location.ID);
             });
         }
 
