@@ -309,9 +309,12 @@ namespace SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL
                                                                dataChangeOfflineRecord.RecordID));
 
                             // One change entry can have a link row per offline database, and each
-                            // link's Status chooses insert, update or delete.
+                            // link's Status chooses insert, update or delete. Towards an offline
+                            // database only its own link is handled; the others wait for theirs.
                             foreach (DataChangeOffline_OfflineDBEntity objOff in dataChangeOfflineRecord.DataChangeOffline_OfflineDB)
                             {
+                                if (sourceOfflineDBID != Guid.Empty && objOff.OfflineDBID != sourceOfflineDBID)
+                                    continue;
                                 // The record is re-read from the source for every link. If it no
                                 // longer exists, nothing is saved and the change entry stays
                                 // pending.
