@@ -143,9 +143,11 @@ namespace SyteVio.Tests
         public void TheSyncServiceMovesAChangedRecordBothWaysAndSettlesTheChangeRows()
         {
             OrganizationUser user = OrganizationUser.Insert();
-            Guid offlineDBID = Guid.NewGuid();
+            Guid offlineDBID = Guid.NewGuid(), otherDBID = Guid.NewGuid();
             try
             {
+                // The organization's other offline database, installed before by DownloadDB on another machine: its OfflineDB row online.
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[OfflineDB] ([ID], [LastSync]) VALUES (@p0, @p1)", otherDBID, DateTime.UtcNow);
                 using (RunningProgram.PlatformService())
                 using (OnlineDBServiceHost())
                 using (OfflineSqlServer())
@@ -159,6 +161,8 @@ namespace SyteVio.Tests
                         ContextPusher.SessionId = DataManager.Instance.OrganizationLogOn(user.Username, user.Password, "", 0, new Version("9.0"), user.OrganizationId, "", true).SessionId;
                         Guid offline = SaveContact("Offline", user.LocationId);
                         Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", online)));
+                        Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
+                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] IN (@p1, @p2)", online, offlineDBID, otherDBID)));
                         Assert.Equal(1, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", offline)));
 
                         // The service started, and its timer's handler run as the five minutes' tick runs it.
@@ -166,9 +170,8 @@ namespace SyteVio.Tests
                         Type serviceType = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncOfflineService");
                         object syncService = Activator.CreateInstance(serviceType);
                         serviceType.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, new object[] { new string[0] });
-                        service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL.SyncManager").GetMethod("_monitorTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static)
-                            .Invoke(null, new object[] { null, null });
-                        serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
+                        MethodInfo tick = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL.SyncManager").GetMethod("_monitorTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static);
+                        tick.Invoke(null, new object[] { null, null });
 
                         foreach (string server in new[] { "127.0.0.1,14330", OfflineServer })
                             Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
@@ -177,6 +180,16 @@ namespace SyteVio.Tests
                         Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
                             "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1", online, offlineDBID)));
                         Assert.Equal(0, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
+                        // The online change stays, with its link, for the other offline database until that one syncs (this install's
+                        // registry pointed at it, its server standing in for the other machine's).
+                        string onlineChangeFor = "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
+                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1";
+                        Assert.Equal(1, Convert.ToInt32(Scalar(onlineChangeFor, online, otherDBID)));
+                        new ModifyRegistry().Write("OfflineDBID", otherDBID);
+                        tick.Invoke(null, new object[] { null, null });
+                        serviceType.GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, null);
+                        Assert.Equal(0, Convert.ToInt32(Scalar(onlineChangeFor, online, otherDBID)));
+                        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", online)));
                     });
                 }
             }
@@ -184,9 +197,9 @@ namespace SyteVio.Tests
             {
                 ContextPusher.SessionId = null;
                 // Uninstalled as DownloadDB does, so that later saves log no changes for it.
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] WHERE [OfflineDBID] = @p0", offlineDBID);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] WHERE [OfflineDBID] IN (@p0, @p1)", offlineDBID, otherDBID);
                 OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChangeOffline] WHERE [ID] NOT IN (SELECT [DataChangeOfflineID] FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB])");
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[OfflineDB] WHERE [ID] = @p0", offlineDBID);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[OfflineDB] WHERE [ID] IN (@p0, @p1)", offlineDBID, otherDBID);
             }
         }
     }
