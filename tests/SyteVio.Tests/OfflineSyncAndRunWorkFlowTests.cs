@@ -177,13 +177,12 @@ namespace SyteVio.Tests
                             Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM [G4Template].[Custom].[Contact] WHERE [ID] IN (@p0, @p1)", online, offline)));
                         // Settled: online, the change is no longer pending for this offline database (the record that came from it is
                         // logged again for any other offline database of the organization); offline, no change is left.
-                        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
-                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1", online, offlineDBID)));
+                        string onlineChangeFor = "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
+                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1";
+                        Assert.Equal(0, Convert.ToInt32(Scalar(onlineChangeFor, online, offlineDBID)));
                         Assert.Equal(0, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] IN (@p0, @p1)", online, offline)));
                         // The online change stays, with its link, for the other offline database until that one syncs (this install's
                         // registry pointed at it, its server standing in for the other machine's).
-                        string onlineChangeFor = "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline_OfflineDB] l JOIN [G4Template].[Custom].[DataChangeOffline] c " +
-                            "ON c.[ID] = l.[DataChangeOfflineID] WHERE c.[RecordID] = @p0 AND l.[OfflineDBID] = @p1";
                         Assert.Equal(1, Convert.ToInt32(Scalar(onlineChangeFor, online, otherDBID)));
                         new ModifyRegistry().Write("OfflineDBID", otherDBID);
                         tick.Invoke(null, new object[] { null, null });
