@@ -77,6 +77,8 @@ namespace SyteVio.G4Client.DBManager
             {
                 using (G4DataAdapter adapter = new G4DataAdapter())
                 {
+                    // G4ClientDBSMO works on the connection the scope holds, so it is opened first.
+                    adapter.OpenConnection();
                     result = G4ClientDBSMO.UpdateColumn(obj.SchemaName, tableName, orgColName, field);
                     result = result && adapter.SaveEntity(field, true, true);
                 }
@@ -258,12 +260,13 @@ namespace SyteVio.G4Client.DBManager
 
         internal static void RefreshObjectMapping(Guid objectId, string tableName)
         {
-            RefreshObjectMapping(objectId, tableName, false);
+            RefreshObjectMapping(objectId, tableName, true);
         }
 
         /// <summary>
         /// Maps the object's table and fields again (persistence and field info) from the database;
-        /// refreshCache also reloads the organization's cached objects.
+        /// refreshCache also reloads the organization's cached objects, where DeleteCustomObject and
+        /// the record jobs find an object and its fields.
         /// </summary>
         internal static void RefreshObjectMapping(Guid objectId, string tableName, bool refreshCache)
         {

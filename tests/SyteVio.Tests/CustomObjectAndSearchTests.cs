@@ -51,7 +51,7 @@ namespace SyteVio.Tests
         }
 
         /// <summary>
-        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user after adding a new custom object, whose table AddCustObject creates.
+        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user, in the session that added a new custom object, whose table AddCustObject creates.
         /// </summary>
         private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job)
         {
@@ -81,10 +81,6 @@ namespace SyteVio.Tests
                         Assert.True(added.ErrorMessage == SaveDataResult.SaveDataErrors.Error_None, added.ErrorMessage + ": " + added.ActualErrorMessage);
                         // The table now stands in the catalog that sys.tables shows, so its name is taken.
                         Assert.False(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
-                        // A new log-on loads the organization's objects again, the new one with them.
-                        DataManager.Instance.LogOff();
-                        ContextPusher.SessionId = null;
-                        user.LogOn();
                         // The client works in the user's location, which it names in each call's SelectedLocations header.
                         DataManager.SelectedLocations = new List<Guid> { user.LocationId };
                         try
@@ -131,9 +127,18 @@ namespace SyteVio.Tests
                 SaveRecord(obj, user, "First", "Color", "teal");
                 Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Color] FROM [Custom].[" + table + "]").Rows[0][0]);
 
+                // UpdateCustomField renames the column, its value kept, and the field.
+                var colour = (FieldEntity)DataManager.Instance.FetchEntity(new FieldEntity(color.ID), null);
+                colour.CodeName = "Colour";
+                Assert.True(DataManager.Instance.UpdateCustomField(table, "Color", colour));
+                Assert.Equal("teal", DataManager.Instance.ExecuteSQL("SELECT [Colour] FROM [Custom].[" + table + "]").Rows[0][0]);
+                Assert.Equal("Colour", ((FieldEntity)DataManager.Instance.FetchEntity(new FieldEntity(color.ID), null)).CodeName);
+
                 Assert.True(DataManager.Instance.DeleteCustomField(table, color.ID, obj.ID));
-                Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Color"));
+                Assert.False(DataManager.Instance.ExecuteSQL("SELECT * FROM [Custom].[" + table + "]").Columns.Contains("Colour"));
+                // In the session that added it, the object and its table go.
                 Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+                Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
             });
         }
 
