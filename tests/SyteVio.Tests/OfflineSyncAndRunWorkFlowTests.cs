@@ -35,8 +35,11 @@ namespace SyteVio.Tests
             }
         }
 
-        [Fact]
-        public void RunWorkFlowOfAnOnDemandWorkflowUpdatesTheRecordFromItsTemplate()
+        /// <summary>
+        /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user, on a new contact and a "Call back"
+        /// workflow (flagged IsSynchronous or not) whose action updates the record from a template; then the contact has the template's value.
+        /// </summary>
+        private static void WithCallBackWorkflow(bool isSynchronous, Action<WorkFlowEntity, ContactEntity> run)
         {
             OrganizationUser user = OrganizationUser.Insert();
             using (RunningProgram.PlatformService())
@@ -56,7 +59,7 @@ namespace SyteVio.Tests
                         var workflow = new WorkFlowEntity
                         {
                             ID = Guid.NewGuid(), Object_Id = contactObject, Name = "Call back", IsSystem = false, OnInsert = false, OnUpdate = false, OnDelete = false,
-                            OnCriteriaMeet = false, OnCustomButtonClick = true, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = false
+                            OnCriteriaMeet = false, OnCustomButtonClick = true, Frequency = false, Active = true, OnTime = false, Frequency2 = 0, IsSynchronous = isSynchronous
                         };
                         var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
                         rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.UpdateRecord, TemplateId = template.ID });
@@ -65,12 +68,46 @@ namespace SyteVio.Tests
 
                         var contact = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Hopper", RecordName = "Hopper", LocationId = user.LocationId });
                         Assert.Null(contact.Description);
-                        Assert.True(DataManager.Instance.RunWorkFlow(workflow.ID, contact));
+                        run(workflow, contact);
                         Assert.Equal("Called back", ((ContactEntity)DataManager.Instance.FetchEntity(new ContactEntity(contact.ID), null)).Description);
                     }
                     finally { DataManager.Instance.LogOff(); ContextPusher.SessionId = null; }
                 });
             }
+        }
+
+        private static int HistoryRows(WorkFlowEntity workflow, ContactEntity contact)
+        {
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[WorkFlowHistory] WHERE [WorkFlowId] = @p0 AND [RecordId] = @p1", workflow.ID, contact.ID));
+        }
+
+        [Fact]
+        public void RunWorkFlowOfAnOnDemandWorkflowUpdatesTheRecordFromItsTemplate()
+        {
+            WithCallBackWorkflow(false, (workflow, contact) => Assert.True(DataManager.Instance.RunWorkFlow(workflow.ID, contact)));
+        }
+
+        [Fact]
+        public void RunWorkflowSynchronousOfASynchronousWorkflowUpdatesTheRecordWritesItsHistoryAndReturnsTheEntity()
+        {
+            WithCallBackWorkflow(true, (workflow, contact) =>
+            {
+                var updated = (ContactEntity)DataManager.Instance.RunWorkflowSynchronous(workflow.ID, contact);
+                Assert.Equal(contact.ID, updated.ID);
+                Assert.Equal("Called back", updated.Description);
+                Assert.Equal(1, HistoryRows(workflow, contact));
+            });
+        }
+
+        [Fact]
+        public void RunWorkflowSynchronousWithClientInfoOfAWorkflowNotFlaggedUpdatesTheRecordWritesItsHistoryAndReturnsItsResults()
+        {
+            WithCallBackWorkflow(false, (workflow, contact) =>
+            {
+                // An update action gives no function result, so the list holds that null alone.
+                Assert.Equal(new object[] { null }, DataManager.Instance.RunWorkflowSynchronousWithClientInfo(workflow.ID, contact));
+                Assert.Equal(1, HistoryRows(workflow, contact));
+            });
         }
 
         /// <summary>DBServiceHost as the online server, another machine than the offline install's: a registry (HOME) of its own.</summary>

@@ -1496,6 +1496,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
             // Outermost run: a new adapter is hooked up so that saves and deletes made by actions
             // raise the handlers below and queue nested work items.
+            _custObjectData = null;
             using (G4DataAdapter adapter = new G4DataAdapter(true))
             {
                 SetupWorkflowAdapter(adapter);
@@ -1524,7 +1525,6 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 // next outermost run on this thread starts clean.
                 this.ClearWorkflowAdapter(adapter);
                 _currentWorkItem = null;
-                _custObjectData = null;
                 _isNestLevelReached = false;
             }
             
