@@ -2052,15 +2052,33 @@ CREATE TABLE [G4Template].[Custom].[Lead] (
 	PRIMARY KEY ([ID])
 )
 GO
+-- EmailTemplateWorkflow: the object of the workflow e-mail action's templates, whose values TemplateValueProcess
+-- reads (TemplateId, Recipient, SMTPAccountId); FindAvailablePackageItems looks it up by table name.
+CREATE TABLE [G4Template].[Custom].[EmailTemplateWorkflow] (
+	[ID] uniqueidentifier NOT NULL,
+	[RecordName] nvarchar(200) NOT NULL,
+	[LocationId] uniqueidentifier NOT NULL,
+	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[CreatedByUserID] uniqueidentifier NOT NULL,
+	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
+	[ModifiedByUserID] uniqueidentifier NOT NULL,
+	[RowVersion] rowversion,
+	[TemplateId] uniqueidentifier NULL,
+	[Recipient] nvarchar(1000) NULL,
+	[SMTPAccountId] uniqueidentifier NULL,
+	PRIMARY KEY ([ID])
+)
+GO
 -- The users as an object (FindObjectByTableName("UserView")); its foreign keys point at [User].[User] (G4ClientDBSMO).
 CREATE VIEW [G4Template].[User].[UserView] AS SELECT * FROM [G4Template].[User].[User]
 GO
 -- The error log, which ErrorDBService writes as the "Error" object (LogError: ErrorType, Description, ModuleName,
--- Number; at least 11 fields) with its occurrences (Stacktrace, SystemState), and the solutions (Votes) of SubmitVote.
+-- Number, which a workflow's errors leave empty; at least 11 fields) with its occurrences (Stacktrace, SystemState),
+-- and the solutions (Votes) of SubmitVote.
 CREATE TABLE [G4Template].[KB].[Error] (
 	[ID] uniqueidentifier NOT NULL,
 	[RecordName] nvarchar(200) NULL,
-	[Number] int NOT NULL,
+	[Number] int NULL,
 	[ErrorType] nvarchar(200) NOT NULL,
 	[Description] nvarchar(1000) NOT NULL,
 	[ModuleName] nvarchar(200) NOT NULL,

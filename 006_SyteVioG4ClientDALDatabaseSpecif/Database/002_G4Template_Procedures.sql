@@ -1,5 +1,5 @@
--- The four stored procedures that RetrievalProcedures calls, and the full-text set-up of a sign-up, in the
--- organization catalog G4Template.
+-- The four stored procedures that RetrievalProcedures calls, the auto-number sequence that G4DataAdapter's saves draw
+-- from, and the full-text set-up of a sign-up, in the organization catalog G4Template.
 USE [G4Template]
 GO
 -- The parents of a profile, nearest first, up the ParentProfileID chain.
@@ -76,6 +76,20 @@ BEGIN
 		pp.[BitMask], 0
 	FROM [User].[ProfilePermission] pp INNER JOIN [User].[Permission] p ON p.[ID] = pp.[PermissionID]
 	WHERE @Profiles IS NOT NULL AND ' ' + @Profiles + ' ' LIKE '% ' + CONVERT(varchar(36), pp.[ProfileID]) + ' %'
+END
+GO
+-- The number an AutoNumber field's record takes: the field's next sequence number in [Framework].[FieldAutoNumber]
+-- (the row AddCustomObject/AddCustomField start), which moves on by one. G4DataAdapter formats the number.
+CREATE PROCEDURE [dbo].[DbFieldAutoNumber]
+	@FieldId uniqueidentifier
+AS
+BEGIN
+	SET NOCOUNT ON;
+	BEGIN TRANSACTION;
+	UPDATE [Framework].[FieldAutoNumber] SET [NextSequenceNumber] = [NextSequenceNumber] + 1, [ModifiedDate] = GETDATE()
+	WHERE [FieldId] = @FieldId;
+	SELECT [NextSequenceNumber] - 1 FROM [Framework].[FieldAutoNumber] WHERE [FieldId] = @FieldId;
+	COMMIT TRANSACTION;
 END
 GO
 -- Full-text search over the record tables that FullTextSearch indexes (the Custom tables with a RecordName, in the

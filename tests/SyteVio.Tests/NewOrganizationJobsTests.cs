@@ -112,21 +112,27 @@ namespace SyteVio.Tests
         }
 
         [Fact]
-        public void ASignUpMakesANewContact()
+        public void ASignUpMakesANewContactAndASecondSignUpWithTheSameEmailFindsIt()
         {
             AsNewOrganizationUser(user =>
             {
-                var values = new Dictionary<string, string> { { "FirstName", "Grace" }, { "LastName", "Hopper" }, { "Email", "grace@example.org" }, { "RecordName", "Grace Hopper" }, { "LocationId", user.LocationId.ToString() } };
-                SignupResult result = DataManager.Instance.SignUp(values, new SignupOptions
-                {
-                    OrganizationID = user.OrganizationId, TableNameForNewRecord = "Contact", PrimaryTableNames = new List<string> { "Contact" }
-                });
+                string email = "grace" + Guid.NewGuid().ToString("N") + "@example.org";
+                Func<SignupResult> signUp = () => DataManager.Instance.SignUp(
+                    new Dictionary<string, string> { { "FirstName", "Grace" }, { "LastName", "Hopper" }, { "Email", email }, { "RecordName", "Grace Hopper " + email }, { "LocationId", user.LocationId.ToString() } },
+                    new SignupOptions { OrganizationID = user.OrganizationId, TableNameForNewRecord = "Contact", PrimaryTableNames = new List<string> { "Contact" } });
+                SignupResult result = signUp();
 
                 Assert.Null(result.ErrorMessage);
                 Assert.True(result.IsNewRecord);
                 var stored = (ContactEntity)DataManager.Instance.FetchEntity(new ContactEntity(result.RecordID), null);
                 Assert.Equal("Hopper", stored.LastName);
-                Assert.Equal("grace@example.org", stored.Email);
+                Assert.Equal(email, stored.Email);
+
+                // The contact's Email field (of the Email type) finds the returning contact.
+                SignupResult again = signUp();
+                Assert.Null(again.ErrorMessage);
+                Assert.False(again.IsNewRecord);
+                Assert.Equal(result.RecordID, again.RecordID);
             });
         }
     }

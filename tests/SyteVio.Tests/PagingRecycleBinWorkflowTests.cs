@@ -88,47 +88,131 @@ namespace SyteVio.Tests
             });
         }
 
+        /// <summary>
+        /// An asynchronous workflow on new contacts whose one action inserts an account with the values given (by code name).
+        /// </summary>
+        private static WorkFlowEntity SaveAccountOnNewContactWorkflow(string name, params string[] codeNamesAndValues)
+        {
+            var path = new PrefetchPath2((int)EntityType.ObjectEntity) { ObjectEntity.PrefetchPathField };
+            ObjectEntity account = Fetch<ObjectEntity>(ObjectFields.TableName == "Account", path).Single();
+            ObjectEntity contact = Fetch<ObjectEntity>(ObjectFields.TableName == "Contact").Single();
+            var template = new TemplateEntity { ID = Guid.NewGuid(), Name = name, ObjectId = account.ID, TypeCode = 0, IsSystem = false };
+            for (int i = 0; i < codeNamesAndValues.Length; i += 2)
+            {
+                template.TemplateValue.Add(new TemplateValueEntity
+                {
+                    ID = Guid.NewGuid(), FieldId = account.Field.Single(f => f.CodeName == codeNamesAndValues[i]).ID, Value = BinarySerializer.Serialize(codeNamesAndValues[i + 1])
+                });
+            }
+            DataManager.Instance.SaveEntity(template);
+            var workflow = new WorkFlowEntity
+            {
+                ID = Guid.NewGuid(), Object_Id = contact.ID, Name = name, IsSystem = false, OnInsert = true, OnUpdate = false,
+                OnDelete = false, OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = false, Frequency2 = 0,
+                IsSynchronous = false
+            };
+            var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
+            rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.InsertRecord, TemplateId = template.ID });
+            workflow.Rule.Add(rule);
+            Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
+            return workflow;
+        }
+
+        /// <summary>Fetches the rows until the background queue has written some (at most 30 seconds).</summary>
+        private static EntityCollection<T> AwaitRows<T>(IPredicate filter) where T : CommonEntityBase
+        {
+            EntityCollection<T> rows = null;
+            for (int i = 0; i < 60 && (rows == null || rows.Count == 0); i++)
+            {
+                Thread.Sleep(500);
+                rows = Fetch<T>(filter);
+            }
+            return rows;
+        }
+
         [Fact]
         public void AnAsynchronousWorkflowFiredByASaveInsertsItsRecordOnTheBackgroundQueue()
         {
             AsLoggedOnUser(user =>
             {
-                var path = new PrefetchPath2((int)EntityType.ObjectEntity) { ObjectEntity.PrefetchPathField };
-                ObjectEntity account = Fetch<ObjectEntity>(ObjectFields.TableName == "Account", path).Single();
-                ObjectEntity contact = Fetch<ObjectEntity>(ObjectFields.TableName == "Contact").Single();
                 string name = "Welcomed " + Guid.NewGuid().ToString("N");
-                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome account", ObjectId = account.ID, TypeCode = 0, IsSystem = false };
-                foreach (string codeName in new[] { "Name", "RecordName" })
-                {
-                    template.TemplateValue.Add(new TemplateValueEntity
-                    {
-                        ID = Guid.NewGuid(), FieldId = account.Field.Single(f => f.CodeName == codeName).ID, Value = BinarySerializer.Serialize(name)
-                    });
-                }
-                DataManager.Instance.SaveEntity(template);
-                var workflow = new WorkFlowEntity
-                {
-                    ID = Guid.NewGuid(), Object_Id = contact.ID, Name = "An account for each new contact", IsSystem = false, OnInsert = true, OnUpdate = false,
-                    OnDelete = false, OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = false, Frequency2 = 0,
-                    IsSynchronous = false
-                };
-                var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Always", SeqOrder = 0 };
-                rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.InsertRecord, TemplateId = template.ID });
-                workflow.Rule.Add(rule);
-                Assert.True(DataManager.Instance.SaveWorkFlow(workflow, null, null, null, null));
+                WorkFlowEntity workflow = SaveAccountOnNewContactWorkflow("An account for each new contact", "Name", name, "RecordName", name);
 
                 var saved = (ContactEntity)DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Lovelace", RecordName = "Lovelace", LocationId = user.LocationId });
 
                 // The background queue runs the workflow after the save has answered.
-                EntityCollection<WorkFlowHistoryEntity> history = null;
-                for (int i = 0; i < 60 && (history == null || history.Count == 0); i++)
-                {
-                    Thread.Sleep(500);
-                    history = Fetch<WorkFlowHistoryEntity>(WorkFlowHistoryFields.WorkFlowId == workflow.ID);
-                }
+                EntityCollection<WorkFlowHistoryEntity> history = AwaitRows<WorkFlowHistoryEntity>(WorkFlowHistoryFields.WorkFlowId == workflow.ID);
                 Assert.Equal(saved.ID, Assert.Single(history).RecordId);
                 Assert.Equal((int)TransactionType.Insert, history[0].TransactionType);
                 Assert.Single(Fetch<AccountEntity>(AccountFields.Name == name));
+            });
+        }
+
+        [Fact]
+        public void AWorkflowWhoseActionFailsLeavesAnErrorAndItsOccurrence()
+        {
+            AsLoggedOnUser(user =>
+            {
+                // An account without the Name that its table requires: the action's insert fails.
+                WorkFlowEntity workflow = SaveAccountOnNewContactWorkflow("A nameless account for each new contact", "RecordName", "Nameless " + Guid.NewGuid().ToString("N"));
+
+                DataManager.Instance.SaveEntity(new ContactEntity { LastName = "Babbage", RecordName = "Babbage", LocationId = user.LocationId });
+
+                WorkflowErrorOccuranceEntity occurrence = Assert.Single(AwaitRows<WorkflowErrorOccuranceEntity>(WorkflowErrorOccuranceFields.ActionId == workflow.Rule[0].Action[0].ID));
+                Assert.Equal(1L, Convert.ToInt64(DataManager.Instance.ExecuteSQL("SELECT COUNT(*) FROM [KB].[Error] WHERE [ID] = '" + occurrence.ErrorID + "'").Rows[0][0]));
+            });
+        }
+
+        [Fact]
+        public void RecordsOfAnObjectWithAnAutoNumberRecordNameSaveWithTheNextFormattedNumbers()
+        {
+            AsLoggedOnUser(user =>
+            {
+                string table = "Receipt" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var receipt = new ObjectEntity(Guid.NewGuid())
+                {
+                    Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
+                    EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
+                    EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
+                };
+                // The system fields of a custom object with their field type ids; the record name is an AutoNumber.
+                foreach (string[] codeAndType in new[] { "ID 6", "RecordName 25", "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
+                    "ModifiedByUserID 6", "RowVersion 67" }.Select(field => field.Split(' ')))
+                {
+                    receipt.Field.Add(new FieldEntity(Guid.NewGuid())
+                    {
+                        CodeName = codeAndType[0], DisplayName = codeAndType[0], FieldTypeID = int.Parse(codeAndType[1]), IsSystemField = true,
+                        IsReadOnly = codeAndType[0] != "LocationId", IsNullable = false, IsActive = true, CanSearch = true, MaxLength = 200, IsPlugin = false,
+                        IsFieldMap = false, IsRequiredForPageLayout = false, AutoNumFormat = codeAndType[0] == "RecordName" ? "RCT-{0000}" : null,
+                        AutoNumStart = codeAndType[0] == "RecordName" ? 7 : (int?)null
+                    });
+                }
+                Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(receipt).ErrorMessage);
+                // A new log-on loads the organization's objects again, the new one with them.
+                DataManager.Instance.LogOff();
+                ContextPusher.SessionId = null;
+                user.LogOn();
+                // The location that the records name.
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                try
+                {
+                    CustomFieldsHelper.TranslateToFieldInfo(table + "Entity", DataManager.Instance.GetObjectEntity(receipt.ID).Field);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var record = new CustomObjectEntity(table, Guid.NewGuid());
+                        record.SetNewFieldValue("LocationId", user.LocationId);
+                        DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
+                    }
+                    Assert.Equal(new[] { "RCT-0007", "RCT-0008" }, DataManager.Instance.ExecuteSQL("SELECT [RecordName] FROM [Custom].[" + table + "] ORDER BY [CreatedDate], [RecordName]")
+                        .Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+                }
+                finally
+                {
+                    // The organization keeps a single location for the other jobs.
+                    Assert.True(DataManager.Instance.DeleteCustObject(receipt.ID));
+                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                }
             });
         }
     }

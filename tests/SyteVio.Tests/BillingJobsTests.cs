@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using SyteVio.G4Client.DAL.EntityClasses;
+using SyteVio.G4Client.DAL.HelperClasses;
+using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.Billing;
+using SyteVio.G4Client.DBManager.DataDefinition;
+using SyteVio.G4Client.G4Shared;
+using Xunit;
+
+namespace SyteVio.Tests
+{
+    /// <summary>
+    /// Billing's jobs through DataManager against DBServiceHost, over the billing objects (Transaction, Invoice, Payment) as an
+    /// organization adds them: AddCustObject and AddCustomField, with the fields that billing reads.
+    /// </summary>
+    [Collection("RunningPrograms")]
+    public class BillingJobsTests
+    {
+        /// <summary>Adds the object with the system fields of a custom object, its record name of the type given, then its fields ("Code typeId").</summary>
+        private static ObjectEntity AddObject(string table, int recordNameType, string autoNumFormat, params string[] fields)
+        {
+            var obj = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
+                EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
+                EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
+            };
+            foreach (string[] codeAndType in new[] { "ID 6", "RecordName " + recordNameType, "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
+                "ModifiedByUserID 6", "RowVersion 67" }.Select(field => field.Split(' ')))
+                obj.Field.Add(NewField(obj, codeAndType[0], int.Parse(codeAndType[1]), true, autoNumFormat));
+            Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(obj).ErrorMessage);
+            foreach (string[] codeAndType in fields.Select(field => field.Split(' ')))
+                Assert.True(DataManager.Instance.AddCustomField(table, NewField(obj, codeAndType[0], int.Parse(codeAndType[1]), false, null)), table + "." + codeAndType[0]);
+            return obj;
+        }
+
+        private static FieldEntity NewField(ObjectEntity obj, string codeName, int type, bool isSystemField, string autoNumFormat)
+        {
+            return new FieldEntity(Guid.NewGuid())
+            {
+                CodeName = codeName, DisplayName = codeName, FieldTypeID = type, IsSystemField = isSystemField, IsReadOnly = false,
+                IsNullable = !isSystemField, IsActive = true, CanSearch = true, MaxLength = type == (int)CustFieldType.Decimal ? 18 : 200,
+                DecimalPlaces = type == (int)CustFieldType.Decimal ? 2 : (int?)null, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false,
+                Object_ID = obj.ID, AutoNumFormat = type == (int)CustFieldType.AutoNumber ? autoNumFormat : null
+            };
+        }
+
+        /// <summary>Saves a record of the object as the client does (SaveObjectRecord), with the values given by code name.</summary>
+        private static Guid SaveRecord(ObjectEntity obj, OrganizationUser user, Dictionary<string, object> values)
+        {
+            CustomFieldsHelper.TranslateToFieldInfo(obj.TableName + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
+            var record = new CustomObjectEntity(obj.TableName, Guid.NewGuid());
+            record.SetNewFieldValue("LocationId", user.LocationId);
+            foreach (var value in values)
+                record.SetNewFieldValue(value.Key, value.Value);
+            DataManager.Instance.SaveObjectRecord(record, null, null, null, null);
+            return (Guid)record.Fields["ID"].CurrentValue;
+        }
+
+        [Fact]
+        public void ProcessInvoiceInHouseSavesAPaymentOfTheBalanceLessThePaymentsInProcess()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            using (RunningProgram.PlatformService())
+            using (RunningProgram.DBServiceHost())
+            {
+                MonoWebConfiguration.OnOwnThread(() =>
+                {
+                    ContextPusher.SessionId = null;
+                    user.LogOn();
+                    var objects = new List<ObjectEntity>();
+                    // The location that the records name.
+                    OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                        "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                    try
+                    {
+                        objects.Add(AddObject("Transaction", (int)CustFieldType.SingleString, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
+                        objects.Add(AddObject("Invoice", (int)CustFieldType.SingleString, null, "Status 14", "Amount 32", "RemainingBalance 32", "TransactionID 6", "FinanceInfoID 6"));
+                        // A payment's record name is its number.
+                        objects.Add(AddObject("Payment", (int)CustFieldType.AutoNumber, "PAY-{0000}", "Status 14", "PaymentStatus 14", "Amount 32", "Invoice 6",
+                            "PaymentMethod 14", "PaymentType 14", "Type 14", "Processor 14", "ProcessedExternally 23", "ManualEntry 23", "FinanceInfoID 6"));
+                        // A new log-on loads the organization's objects again, the new ones with them.
+                        DataManager.Instance.LogOff();
+                        ContextPusher.SessionId = null;
+                        user.LogOn();
+
+                        Guid transaction = SaveRecord(objects[0], user, new Dictionary<string, object> { { "RecordName", "Gym membership " + Guid.NewGuid() }, { "Status", (int)TransactionStatus.Active } });
+                        Guid invoice = SaveRecord(objects[1], user, new Dictionary<string, object>
+                        {
+                            { "RecordName", "Invoice " + Guid.NewGuid() }, { "Status", (int)InvoiceStatus.Scheduled }, { "Amount", 100m }, { "RemainingBalance", 100m }, { "TransactionID", transaction }
+                        });
+                        SaveRecord(objects[2], user, new Dictionary<string, object>
+                        {
+                            { "Status", (int)PaymentStatus.InProcess }, { "PaymentStatus", (int)PaymentStatus.InProcess }, { "Amount", 30m }, { "Invoice", invoice },
+                            { "PaymentMethod", (int)PaymentMethod.Cash }, { "PaymentType", 0 }, { "Type", 0 }, { "Processor", 0 }, { "ProcessedExternally", false }, { "ManualEntry", true }
+                        });
+
+                        DataManager.Instance.ProcessInvoiceInHouse(invoice);
+
+                        DataTable payments = DataManager.Instance.ExecuteSQL("SELECT [RecordName], [Amount] FROM [Custom].[Payment] WHERE [Invoice] = '" + invoice + "' ORDER BY [RecordName]");
+                        Assert.Equal(new object[] { "PAY-0001", 30m, "PAY-0002", 70m },
+                            payments.Rows.Cast<DataRow>().SelectMany(r => new[] { r[0], Convert.ToDecimal(r[1]) }));
+                    }
+                    finally
+                    {
+                        // The organization keeps a single location and no billing objects for the other jobs.
+                        objects.Reverse();
+                        foreach (ObjectEntity obj in objects)
+                            DataManager.Instance.DeleteCustObject(obj.ID);
+                        DataManager.Instance.LogOff();
+                        OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                        ContextPusher.SessionId = null;
+                    }
+                });
+            }
+        }
+    }
+}
