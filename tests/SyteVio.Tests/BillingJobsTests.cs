@@ -106,10 +106,9 @@ namespace SyteVio.Tests
                     }
                     finally
                     {
-                        // The organization keeps a single location and no billing objects for the other jobs.
-                        objects.Reverse();
+                        // The organization keeps a single location for the other jobs: the records that name it go.
                         foreach (ObjectEntity obj in objects)
-                            DataManager.Instance.DeleteCustObject(obj.ID);
+                            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[" + obj.TableName + "]");
                         DataManager.Instance.LogOff();
                         OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
                         ContextPusher.SessionId = null;
