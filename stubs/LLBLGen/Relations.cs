@@ -53,9 +53,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			StartEntityIsPkSide = startEntityIsPkSide;
 		}
 
-		/// <summary>A relation from the start entity: with OneToMany/OneToOne the start is the PK side, with ManyToOne the FK side.</summary>
+		/// <summary>A relation that starts from the entity of its first field, whatever the relation type.</summary>
 		public EntityRelation(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField, RelationType typeOfRelation)
-			: this(typeOfRelation, string.Empty, typeOfRelation != RelationType.ManyToOne)
+			: this(typeOfRelation, string.Empty, true)
 		{
 			AddEntityFieldPair(primaryKeyField, foreignKeyField);
 		}

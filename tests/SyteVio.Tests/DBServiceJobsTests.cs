@@ -9,6 +9,7 @@ using SyteVio.G4Client.DAL.DatabaseSpecific;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DBManager.FilterAndView;
 using SyteVio.G4Client.DBManager.Report;
 using SyteVio.G4Client.G4Shared;
@@ -23,6 +24,7 @@ namespace SyteVio.Tests
     /// workflow) over the objects and fields the schema ships, and the records it needs, through the DAL, then calls the
     /// service in a new organization session, which loads that metadata into its cache.
     /// </summary>
+    [Collection("RunningPrograms")]
     public class DBServiceJobsTests
     {
         private static readonly Uri Address = new Uri("http://127.0.0.1:18945/DBManager");
@@ -252,6 +254,68 @@ namespace SyteVio.Tests
                     Assert.Equal(saved.ID, Assert.Single(history).RecordId);
                     Assert.Equal((int)TransactionType.Insert, history[0].TransactionType);
                 }
+            });
+        }
+    
+        /// <summary>Logs a new organization user on through DataManager to DBServiceHost, runs the job and logs off.</summary>
+        private static void AsLoggedOnUser(Action<OrganizationUser> job)
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            using (RunningProgram.PlatformService())
+            using (RunningProgram.DBServiceHost())
+            {
+                MonoWebConfiguration.OnOwnThread(() =>
+                {
+                    ContextPusher.SessionId = null;
+                    user.LogOn();
+                    try { job(user); }
+                    finally { ContextPusher.SessionId = null; }
+                });
+            }
+        }
+
+        [Fact]
+        public void GetEventsWithinATimeSpanReturnsTheOwnersMeetingWithNoRecurrenceInTheSpan()
+        {
+            AsLoggedOnUser(user =>
+            {
+                // A meeting object as an administrator adds it, with its system fields, then the owner, start and recurrence of a calendar event.
+                string table = "Meeting" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var meeting = new ObjectEntity(Guid.NewGuid())
+                {
+                    Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
+                    EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
+                    EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
+                };
+                Func<string, int, FieldEntity> field = (codeName, type) => new FieldEntity(Guid.NewGuid())
+                {
+                    CodeName = codeName, DisplayName = codeName, FieldTypeID = type, IsSystemField = meeting.Field.Count < 8, IsReadOnly = false,
+                    IsNullable = meeting.Field.Count >= 8, IsActive = true, CanSearch = true, MaxLength = 200, IsPlugin = false, IsFieldMap = false,
+                    IsRequiredForPageLayout = false, Object_ID = meeting.ID
+                };
+                foreach (string[] codeAndType in new[] { "ID 6", "RecordName 4", "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
+                    "ModifiedByUserID 6", "RowVersion 67" }.Select(f => f.Split(' ')))
+                    meeting.Field.Add(field(codeAndType[0], int.Parse(codeAndType[1])));
+                Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(meeting).ErrorMessage);
+                foreach (string[] codeAndType in new[] { "OwnerId 6", "StartTime 15", "RecurrenceId 6" }.Select(f => f.Split(' ')))
+                    Assert.True(DataManager.Instance.AddCustomField(table, field(codeAndType[0], int.Parse(codeAndType[1]))));
+                DataManager.Instance.LogOff();
+                ContextPusher.SessionId = null;
+                user.LogOn();
+                // Two meetings of the user in its location, in March and in April, neither recurring.
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                foreach (string start in new[] { "2030-03-12 10:00", "2030-04-12 10:00" })
+                    DataManager.Instance.ExecuteSQLNonQuery(string.Format("INSERT INTO Custom.{0} (ID, RecordName, LocationId, CreatedByUserID, ModifiedByUserID, OwnerId, StartTime) " +
+                        "VALUES ('{1}', 'Meeting {2}', '{3}', '{4}', '{4}', '{4}', '{2}')", table, Guid.NewGuid(), start, user.LocationId, user.UserId));
+
+                CustomFieldsHelper.TranslateToFieldInfo(table + "Entity", DataManager.Instance.GetObjectEntity(meeting.ID).Field);
+                EntityCollection<CommonEntityBase> march = DataManager.Instance.GetEventsWithinATimeSpan(meeting.ID, meeting.ID, user.UserId,
+                    new DateTime(2030, 3, 1), new DateTime(2030, 3, 31));
+                Assert.Equal(new DateTime(2030, 3, 12, 10, 0, 0), Assert.Single(march).Fields["StartTime"].CurrentValue);
+                Assert.True(DataManager.Instance.DeleteCustObject(meeting.ID));
+                // The organization keeps a single location for the other jobs.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
             });
         }
     }
