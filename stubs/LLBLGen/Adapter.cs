@@ -693,14 +693,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return true;
 		}
 
-		/// <summary>Which fields to leave out: unmapped ones and the excluded (or not included) ones; primary keys are always read.</summary>
+		/// <summary>Which fields to leave out: unmapped ones and the excluded (or not included) ones; primary and foreign keys are always read, so prefetch paths can merge.</summary>
 		private static bool[] SkipList(IEntityFields2 fields, IFieldPersistenceInfo[] infos, ExcludeIncludeFieldsList excludedIncludedFields)
 		{
 			bool[] skip = new bool[fields.Count];
 			for(int i = 0; i < fields.Count; i++)
 			{
 				skip[i] = fields[i] == null || infos[i] == null ||
-					(excludedIncludedFields != null && excludedIncludedFields.Count > 0 && !fields[i].IsPrimaryKey && !excludedIncludedFields.IsFetched(fields[i].Name));
+					(excludedIncludedFields != null && excludedIncludedFields.Count > 0 && !fields[i].IsPrimaryKey && !fields[i].IsForeignKey && !excludedIncludedFields.IsFetched(fields[i].Name));
 			}
 			return skip;
 		}

@@ -105,6 +105,20 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void FindAvailablePackageItemsOffersTheDefaultViewOfACustomObject()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            LoggedOn(user, () =>
+                {
+                    Client.ObjectEntity ticket = AddCustomObject(user);
+
+                    PackageInfo package = DataManager.Instance.FindAvailablePackageItems(new List<Guid> { ticket.ID }, null);
+                    Assert.Equal("(All)", Assert.Single(package.Views, v => v.ObjectName == ticket.Name).Name);
+                    Assert.True(DataManager.Instance.DeleteCustObject(ticket.ID));
+                });
+        }
+
+        [Fact]
         public void SyncSaveChangesAppliesTheSyncingFieldsOfAChangedRecord()
         {
             OrganizationUser user = OrganizationUser.Insert();
