@@ -174,13 +174,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return infos == null ? null : infos.Indexes;
 		}
 
-		/// <summary>Creates a fresh set of fields for the element.</summary>
+		/// <summary>Creates a fresh set of fields for the element; an element it doesn't know has an empty set (callers test Fields.Count == 0).</summary>
 		public IEntityFields2 GetEntityFields(IInheritanceInfoProvider inheritanceInfoProvider, string elementName)
 		{
 			ElementFieldInfos element = GetElementFieldInfos(elementName);
 			if(element == null)
 			{
-				return null;
+				return new EntityFields2(0, inheritanceInfoProvider, null);
 			}
 			IFieldInfo[] infos = element.Infos;
 			int size = 0;

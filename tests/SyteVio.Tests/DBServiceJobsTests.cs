@@ -318,5 +318,17 @@ namespace SyteVio.Tests
                 OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
             });
         }
+    
+        [Fact]
+        public void GetBillingTransactionDataInAnOrganizationWithoutBillingObjectsReturnsAnEmptyResult()
+        {
+            AsLoggedOnUser(user =>
+            {
+                // The organization's catalog ships no Transaction, Invoice or Payment object.
+                SyteVio.G4Client.DBManager.Billing.BillingTransactionData data = DataManager.Instance.GetBillingTransactionData(Guid.NewGuid());
+                Assert.Null(data.Transaction);
+                Assert.Empty(data.Invoices);
+            });
+        }
     }
 }
