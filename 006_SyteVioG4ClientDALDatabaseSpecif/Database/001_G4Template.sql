@@ -1,5 +1,7 @@
 -- The organization catalog G4Template, as the 005/006 persistence mappings name it: a table per mapped entity,
--- with its columns, primary key and identity column. Run by the SQL Server stand-in (stubs/SqlServer) at its start.
+-- with its columns, primary key and identity column; a filter's fields, profiles and views, and a view's fields and
+-- profiles, go with it (DeleteCustomObject deletes an object's filters and leaves the rest to these keys).
+-- Run by the SQL Server stand-in (stubs/SqlServer) at its start.
 USE [G4Template]
 GO
 CREATE SCHEMA [Custom]
@@ -790,7 +792,8 @@ CREATE TABLE [G4Template].[Framework].[FilterField] (
 	[RelatedFieldId] uniqueidentifier NULL,
 	[RelationName] nvarchar(100) NULL,
 	[FieldParentInfoId] uniqueidentifier NULL,
-	PRIMARY KEY ([ID])
+	PRIMARY KEY ([ID]),
+	FOREIGN KEY ([FilterID]) REFERENCES [G4Template].[Framework].[Filter] ([ID]) ON DELETE CASCADE
 )
 GO
 CREATE TABLE [G4Template].[Framework].[FilterProfile] (
@@ -799,7 +802,8 @@ CREATE TABLE [G4Template].[Framework].[FilterProfile] (
 	[ProfileID] uniqueidentifier NOT NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[RowVersion] rowversion,
-	PRIMARY KEY ([ID])
+	PRIMARY KEY ([ID]),
+	FOREIGN KEY ([FilterID]) REFERENCES [G4Template].[Framework].[Filter] ([ID]) ON DELETE CASCADE
 )
 GO
 CREATE TABLE [G4Template].[Framework].[Form] (
@@ -1367,7 +1371,8 @@ CREATE TABLE [G4Template].[Framework].[View] (
 	[ModifiedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[RowVersion] rowversion,
 	[ViewType] int NOT NULL DEFAULT 0,
-	PRIMARY KEY ([ID])
+	PRIMARY KEY ([ID]),
+	FOREIGN KEY ([FilterID]) REFERENCES [G4Template].[Framework].[Filter] ([ID]) ON DELETE CASCADE
 )
 GO
 CREATE TABLE [G4Template].[Framework].[ViewField] (
@@ -1385,7 +1390,8 @@ CREATE TABLE [G4Template].[Framework].[ViewField] (
 	[RelatedFieldId] uniqueidentifier NULL,
 	[Width] int NULL,
 	[FieldParentInfoId] uniqueidentifier NULL,
-	PRIMARY KEY ([ID])
+	PRIMARY KEY ([ID]),
+	FOREIGN KEY ([ViewID]) REFERENCES [G4Template].[Framework].[View] ([ID]) ON DELETE CASCADE
 )
 GO
 CREATE TABLE [G4Template].[Framework].[ViewProfile] (
@@ -1394,7 +1400,8 @@ CREATE TABLE [G4Template].[Framework].[ViewProfile] (
 	[ProfileID] uniqueidentifier NOT NULL,
 	[CreatedDate] datetime NOT NULL DEFAULT GETUTCDATE(),
 	[RowVersion] rowversion,
-	PRIMARY KEY ([ID])
+	PRIMARY KEY ([ID]),
+	FOREIGN KEY ([ViewID]) REFERENCES [G4Template].[Framework].[View] ([ID]) ON DELETE CASCADE
 )
 GO
 CREATE TABLE [G4Template].[Framework].[ViewUserDefault] (

@@ -321,13 +321,13 @@ namespace SqlServerStandIn
             tokens = RewriteFunctionsAndTypes(tokens);
             tokens = RewriteTop(tokens);
             tokens = SystemTables.DeleteFromSource(tokens);
-            // INSERT [INTO], DELETE [FROM]: PostgreSQL needs the second word.
+            // INSERT [INTO], DELETE [FROM]: PostgreSQL needs the second word (not in a key's ON DELETE CASCADE).
             for (int k = 0; k < tokens.Count; k++)
             {
-                int next = Next(tokens, k);
+                int next = Next(tokens, k), previous = Previous(tokens, k);
                 if (next < 0) break;
                 if (tokens[k].IsWord("INSERT") && !tokens[next].IsWord("INTO")) tokens[k] = Sql(tokens[k].Text + " INTO");
-                else if (tokens[k].IsWord("DELETE") && !tokens[next].IsWord("FROM") && tokens[next].IsName) tokens[k] = Sql(tokens[k].Text + " FROM");
+                else if (tokens[k].IsWord("DELETE") && !tokens[next].IsWord("FROM") && tokens[next].IsName && !(previous >= 0 && tokens[previous].IsWord("ON"))) tokens[k] = Sql(tokens[k].Text + " FROM");
             }
             // #name tables are temporary: CREATE TABLE #t, SELECT ... INTO #t
             for (int k = 0; k < tokens.Count; k++)

@@ -106,9 +106,10 @@ namespace SyteVio.Tests
                     }
                     finally
                     {
-                        // The organization keeps a single location for the other jobs: the records that name it go.
+                        // The organization keeps a single location and no billing objects for the other jobs.
+                        objects.Reverse();
                         foreach (ObjectEntity obj in objects)
-                            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[" + obj.TableName + "]");
+                            DataManager.Instance.DeleteCustObject(obj.ID);
                         DataManager.Instance.LogOff();
                         OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
                         ContextPusher.SessionId = null;

@@ -209,8 +209,9 @@ namespace SyteVio.Tests
                 }
                 finally
                 {
-                    // The organization keeps a single location for the other jobs: the records that name it go.
-                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[" + table + "]; DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                    // The organization keeps a single location for the other jobs.
+                    Assert.True(DataManager.Instance.DeleteCustObject(receipt.ID));
+                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
                 }
             });
         }
