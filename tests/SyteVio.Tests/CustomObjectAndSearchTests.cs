@@ -139,6 +139,8 @@ namespace SyteVio.Tests
                 // In the session that added it, the object and its table go.
                 Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
                 Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
+                // Its filters' views went with them (a view left without its filter faults ExecuteSearch).
+                Assert.Equal(0, Convert.ToInt32(DataManager.Instance.ExecuteSQL("SELECT COUNT(*) FROM [Framework].[View] WHERE [FilterID] NOT IN (SELECT [ID] FROM [Framework].[Filter])").Rows[0][0]));
             });
         }
 
