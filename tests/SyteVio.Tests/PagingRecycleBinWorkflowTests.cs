@@ -30,7 +30,13 @@ namespace SyteVio.Tests
                 {
                     user.LogOn();
                     try { job(user); }
-                    finally { DataManager.Instance.LogOff(); ContextPusher.SessionId = null; }
+                    finally
+                    {
+                        DataManager.Instance.LogOff();
+                        ContextPusher.SessionId = null;
+                        // The workflows on new contacts end with their test: later jobs' contacts don't run them.
+                        OrganizationUser.Execute("UPDATE [G4Template].[Framework].[WorkFlow] SET [Active] = 0 WHERE [Name] LIKE '%for each new contact'");
+                    }
                 });
             }
         }
