@@ -19,35 +19,6 @@ namespace SyteVio.Tests
     [Collection("RunningPrograms")]
     public class BillingJobsTests
     {
-        /// <summary>Adds the object with the system fields of a custom object, its record name of the type given, then its fields ("Code typeId").</summary>
-        private static ObjectEntity AddObject(string table, int recordNameType, string autoNumFormat, params string[] fields)
-        {
-            var obj = new ObjectEntity(Guid.NewGuid())
-            {
-                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
-                EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
-                EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
-            };
-            foreach (string[] codeAndType in new[] { "ID 6", "RecordName " + recordNameType, "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
-                "ModifiedByUserID 6", "RowVersion 67" }.Select(field => field.Split(' ')))
-                obj.Field.Add(NewField(obj, codeAndType[0], int.Parse(codeAndType[1]), true, autoNumFormat));
-            Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(obj).ErrorMessage);
-            foreach (string[] codeAndType in fields.Select(field => field.Split(' ')))
-                Assert.True(DataManager.Instance.AddCustomField(table, NewField(obj, codeAndType[0], int.Parse(codeAndType[1]), false, null)), table + "." + codeAndType[0]);
-            return obj;
-        }
-
-        private static FieldEntity NewField(ObjectEntity obj, string codeName, int type, bool isSystemField, string autoNumFormat)
-        {
-            return new FieldEntity(Guid.NewGuid())
-            {
-                CodeName = codeName, DisplayName = codeName, FieldTypeID = type, IsSystemField = isSystemField, IsReadOnly = false,
-                IsNullable = !isSystemField, IsActive = true, CanSearch = true, MaxLength = type == (int)CustFieldType.Decimal ? 18 : 200,
-                DecimalPlaces = type == (int)CustFieldType.Decimal ? 2 : (int?)null, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false,
-                Object_ID = obj.ID, AutoNumFormat = type == (int)CustFieldType.AutoNumber ? autoNumFormat : null
-            };
-        }
-
         /// <summary>Saves a record of the object as the client does (SaveObjectRecord), with the values given by code name.</summary>
         private static Guid SaveRecord(ObjectEntity obj, OrganizationUser user, Dictionary<string, object> values)
         {
@@ -77,10 +48,10 @@ namespace SyteVio.Tests
                         "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
                     try
                     {
-                        objects.Add(AddObject("Transaction", (int)CustFieldType.SingleString, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
-                        objects.Add(AddObject("Invoice", (int)CustFieldType.SingleString, null, "Status 14", "Amount 32", "RemainingBalance 32", "TransactionID 6", "FinanceInfoID 6"));
+                        objects.Add(CustomObjects.Add("Transaction", (int)CustFieldType.SingleString, null, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
+                        objects.Add(CustomObjects.Add("Invoice", (int)CustFieldType.SingleString, null, null, "Status 14", "Amount 32", "RemainingBalance 32", "TransactionID 6", "FinanceInfoID 6"));
                         // A payment's record name is its number.
-                        objects.Add(AddObject("Payment", (int)CustFieldType.AutoNumber, "PAY-{0000}", "Status 14", "PaymentStatus 14", "Amount 32", "Invoice 6",
+                        objects.Add(CustomObjects.Add("Payment", (int)CustFieldType.AutoNumber, "PAY-{0000}", null, "Status 14", "PaymentStatus 14", "Amount 32", "Invoice 6",
                             "PaymentMethod 14", "PaymentType 14", "Type 14", "Processor 14", "ProcessedExternally 23", "ManualEntry 23", "FinanceInfoID 6"));
                         // A new log-on loads the organization's objects again, the new ones with them.
                         DataManager.Instance.LogOff();

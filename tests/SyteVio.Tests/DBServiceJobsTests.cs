@@ -281,24 +281,7 @@ namespace SyteVio.Tests
             {
                 // A meeting object as an administrator adds it, with its system fields, then the owner, start and recurrence of a calendar event.
                 string table = "Meeting" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                var meeting = new ObjectEntity(Guid.NewGuid())
-                {
-                    Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
-                    EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
-                    EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
-                };
-                Func<string, int, FieldEntity> field = (codeName, type) => new FieldEntity(Guid.NewGuid())
-                {
-                    CodeName = codeName, DisplayName = codeName, FieldTypeID = type, IsSystemField = meeting.Field.Count < 8, IsReadOnly = false,
-                    IsNullable = meeting.Field.Count >= 8, IsActive = true, CanSearch = true, MaxLength = 200, IsPlugin = false, IsFieldMap = false,
-                    IsRequiredForPageLayout = false, Object_ID = meeting.ID
-                };
-                foreach (string[] codeAndType in new[] { "ID 6", "RecordName 4", "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
-                    "ModifiedByUserID 6", "RowVersion 67" }.Select(f => f.Split(' ')))
-                    meeting.Field.Add(field(codeAndType[0], int.Parse(codeAndType[1])));
-                Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(meeting).ErrorMessage);
-                foreach (string[] codeAndType in new[] { "OwnerId 6", "StartTime 15", "RecurrenceId 6" }.Select(f => f.Split(' ')))
-                    Assert.True(DataManager.Instance.AddCustomField(table, field(codeAndType[0], int.Parse(codeAndType[1]))));
+                ObjectEntity meeting = CustomObjects.Add(table, (int)CustFieldType.SingleString, null, null, "OwnerId 6", "StartTime 15", "RecurrenceId 6");
                 DataManager.Instance.LogOff();
                 ContextPusher.SessionId = null;
                 user.LogOn();

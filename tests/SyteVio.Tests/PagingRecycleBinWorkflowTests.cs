@@ -175,25 +175,8 @@ namespace SyteVio.Tests
             AsLoggedOnUser(user =>
             {
                 string table = "Receipt" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                var receipt = new ObjectEntity(Guid.NewGuid())
-                {
-                    Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
-                    EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
-                    EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
-                };
-                // The system fields of a custom object with their field type ids; the record name is an AutoNumber.
-                foreach (string[] codeAndType in new[] { "ID 6", "RecordName 25", "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
-                    "ModifiedByUserID 6", "RowVersion 67" }.Select(field => field.Split(' ')))
-                {
-                    receipt.Field.Add(new FieldEntity(Guid.NewGuid())
-                    {
-                        CodeName = codeAndType[0], DisplayName = codeAndType[0], FieldTypeID = int.Parse(codeAndType[1]), IsSystemField = true,
-                        IsReadOnly = codeAndType[0] != "LocationId", IsNullable = false, IsActive = true, CanSearch = true, MaxLength = 200, IsPlugin = false,
-                        IsFieldMap = false, IsRequiredForPageLayout = false, AutoNumFormat = codeAndType[0] == "RecordName" ? "RCT-{0000}" : null,
-                        AutoNumStart = codeAndType[0] == "RecordName" ? 7 : (int?)null
-                    });
-                }
-                Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(receipt).ErrorMessage);
+                // The record name is an AutoNumber.
+                ObjectEntity receipt = CustomObjects.Add(table, (int)CustFieldType.AutoNumber, "RCT-{0000}", 7);
                 // A new log-on loads the organization's objects again, the new one with them.
                 DataManager.Instance.LogOff();
                 ContextPusher.SessionId = null;

@@ -4,7 +4,10 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DBManager;
+using SyteVio.G4Client.DBManager.DataDefinition;
+using SyteVio.G4Client.G4Shared;
 using Xunit;
 
 namespace SyteVio.Tests
@@ -128,6 +131,44 @@ namespace SyteVio.Tests
             Assert.Equal(LogOnState.ValidLocalUser, logOn.State);
             ContextPusher.SessionId = logOn.SessionId;
             return logOn;
+        }
+    }
+
+    /// <summary>Custom objects as an administrator adds them through DataManager.</summary>
+    internal static class CustomObjects
+    {
+        /// <summary>
+        /// Adds the object with the system fields of a custom object, its record name of the type given (an AutoNumber with the
+        /// format and start given), then its fields ("CodeName typeId").
+        /// </summary>
+        internal static ObjectEntity Add(string table, int recordNameType, string autoNumFormat, int? autoNumStart, params string[] fields)
+        {
+            var obj = new ObjectEntity(Guid.NewGuid())
+            {
+                Name = table, PluralName = table + "s", SchemaName = "Custom", TableName = table, ObjectType = 1, AccessLevel = 0, IsDeployed = true,
+                EnableReports = true, EnableTrackAct = false, AllowCustomFields = true, EnableTemplating = false, EnableCloning = false,
+                EnableImportExport = false, AllowOnlyOneRecord = false, EnableSocialSharing = false, IsPage = false
+            };
+            Func<string, bool, FieldEntity> field = (codeAndType, isSystemField) =>
+            {
+                string[] parts = codeAndType.Split(' ');
+                int type = int.Parse(parts[1]);
+                return new FieldEntity(Guid.NewGuid())
+                {
+                    CodeName = parts[0], DisplayName = parts[0], FieldTypeID = type, IsSystemField = isSystemField, IsReadOnly = false,
+                    IsNullable = !isSystemField, IsActive = true, CanSearch = true, MaxLength = type == (int)CustFieldType.Decimal ? 18 : 200,
+                    DecimalPlaces = type == (int)CustFieldType.Decimal ? 2 : (int?)null, IsPlugin = false, IsFieldMap = false, IsRequiredForPageLayout = false,
+                    Object_ID = obj.ID, AutoNumFormat = type == (int)CustFieldType.AutoNumber ? autoNumFormat : null,
+                    AutoNumStart = type == (int)CustFieldType.AutoNumber ? autoNumStart : null
+                };
+            };
+            foreach (string codeAndType in new[] { "ID 6", "RecordName " + recordNameType, "LocationId 21", "CreatedDate 15", "CreatedByUserID 6", "ModifiedDate 15",
+                "ModifiedByUserID 6", "RowVersion 67" })
+                obj.Field.Add(field(codeAndType, true));
+            Assert.Equal(SaveDataResult.SaveDataErrors.Error_None, DataManager.Instance.AddCustObject(obj).ErrorMessage);
+            foreach (string codeAndType in fields)
+                Assert.True(DataManager.Instance.AddCustomField(table, field(codeAndType, false)), table + "." + codeAndType);
+            return obj;
         }
     }
 }
