@@ -73,14 +73,14 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
                 DataTable dt = da.ExecuteSQL(sql);
                 csWhere.Append(CreateInList(dt));
 
-                sql = "select CountryId from Custom.Organization UNION select distinct countryid FROM Custom.Location inner join Custom.[Address] ON Location.[Address] = [Address].ID";
+                sql = "select distinct StateProvID FROM Custom.Location inner join Custom.[Address] ON Location.[Address] = [Address].ID";
                 dt = da.ExecuteSQL(sql);
                 if (dt.Rows.Count > 0)
                 {
                     csWhere.Append("OR [Address].StateProvID IN ");
                     csWhere.Append(CreateInList(dt));
                 }
-                string subWhereClause = csWhere.ToString();
+                string subWhereClause = "(" + csWhere.ToString() + ")";
 
                 sql = "Select ID FROM Custom.Tax";
                 DataTable dtInOrg = da.ExecuteSQL(sql);
@@ -108,7 +108,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
                     da.ExecuteSqlNonQuery(sql);
                 }
 
-                string subWhereClauseRates = csWhere.ToString();
+                string subWhereClauseRates = "(" + csWhere.ToString() + ")";
                 sql = "Select ID FROM Custom.TaxRate";
                 DataTable dtTaxRateInOrg = da.ExecuteSQL(sql);
                 if (dtTaxRateInOrg.Rows.Count > 0)
@@ -128,7 +128,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             StringBuilder csList = new StringBuilder("(");
             foreach (DataRow dr in dt.Rows)
             {
-                csList.Append(dr[0].ToString() + ", ");
+                csList.Append("'" + dr[0].ToString() + "', ");
             }
             csList.Length -= dt.Rows.Count > 0 ? 2 : 1;
             csList.Append(") ");
@@ -360,7 +360,7 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             }
             
             //Used for BPVM workflow;
-            if (WorkflowEngineService.Adapter != null)
+            else if (WorkflowEngineService.Adapter != null)
             {
                 WorkflowEngineService.Adapter.DeleteEntity(ceb); 
             }
