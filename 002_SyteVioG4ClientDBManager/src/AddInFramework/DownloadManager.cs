@@ -15,9 +15,11 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
     {
         /// <summary>
         /// Shared by all callers; the queue and _inProgress are read and written from the caller's
-        /// thread and the completion callback without any lock.
+        /// thread and the completion callback under _syncRoot.
         /// </summary>
         private static Queue<DownloadInfo> _downloadQueue = new Queue<DownloadInfo>();
+
+        private static readonly object _syncRoot = new object();
 
         private static bool _inProgress;
 
@@ -35,11 +37,14 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
         /// </summary>
         public static void StartDownload(DownloadInfo download)
         {
-            _downloadQueue.Enqueue(download);
-
-            if(!_inProgress)
+            lock (_syncRoot)
             {
-                NextDownload();
+                _downloadQueue.Enqueue(download);
+
+                if(!_inProgress)
+                {
+                    NextDownload();
+                }
             }
         }
 
@@ -62,9 +67,8 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
                 // Background threads do not keep the process alive, so a pending download can be
                 // cut short at shutdown.
                 t.IsBackground = true;
-                t.Start();
-
                 _inProgress = true;
+                t.Start();
             }
             else
             {
@@ -149,7 +153,10 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
 
         private static void DownloadCompleteCallback(DownloadInfo download)
         {
-            NextDownload();
+            lock (_syncRoot)
+            {
+                NextDownload();
+            }
         }
 
         private static void DownloadProgressCallback(int bytesSoFar, int totalBytes)
