@@ -215,6 +215,8 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             var dwnldStateObj = (DownloadState)asyncResult.AsyncState;
             Stream responseStream = dwnldStateObj.ResponseStream;
 
+            try
+            {
             int bytesRead = responseStream.EndRead(asyncResult);
 
             if (bytesRead > 0)
@@ -249,9 +251,14 @@ namespace SyteVio.G4Client.DBManager.AddInFramework
             }
             else // if (bytesRead > 0)
             {
-                // A zero-byte read means the stream has ended; this is the only place besides the
-                // response failure that releases the waiting caller.
+                // A zero-byte read means the stream has ended; the caller is also released when the
+                // response or a read fails.
                 responseStream.Close();
+                allDone.Set();
+            }
+            }
+            catch (Exception)
+            {
                 allDone.Set();
             }
         }
