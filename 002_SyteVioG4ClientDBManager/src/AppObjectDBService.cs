@@ -1239,7 +1239,6 @@ namespace SyteVio.G4Client.DBManager
                                 DeleteAddresses(addressids);
                         }
                         catch{}
-                        AzureStorage.DeleteBlobsAsync(blobFieldsToDelete);
 
                         EntityCollection<FieldEntity> mappedFields = FieldMappingDBService.GetAllMappedFieldsForCustomObject(MainObject.ID);
                         if (mappedFields.Count > 0)
@@ -1275,6 +1274,7 @@ namespace SyteVio.G4Client.DBManager
                             }
                         }
 
+                        AzureStorage.DeleteBlobsAsync(blobFieldsToDelete);
                         ts.Complete();
                     }
                     catch (Exception ex)
@@ -1467,22 +1467,23 @@ namespace SyteVio.G4Client.DBManager
                 if (fieldsToFetch != null && fieldsToFetch.Count > 1)
                 {
                     waitEvent = new AutoResetEvent(false);
-                    // The parent records are loaded on a thread-pool thread while the addresses
-                    // load on this thread. The worker is started only when more than one object
-                    // has a field list, and the wait further down is guarded by the same test.
+                    // The parent records are loaded on a thread-pool thread. The addresses load
+                    // on this thread after the worker has finished, since the worker changes
+                    // fieldsToFetch. The worker is started only when more than one object has a
+                    // field list.
                     ThreadPool.QueueUserWorkItem(new WaitCallback(GetParentRecordsWorker), new object[] { appObjectList, OperationContext.Current, objectId, recordId, fieldsToFetch, waitEvent });
+                }
+
+                if (waitEvent != null)
+                {
+                    // This blocks until the worker has filled ParentRecords. Returning before then
+                    // would hand back an object that another thread is still writing to.
+                    waitEvent.WaitOne();
                 }
 
                 if (fetchAddresses)
                 {
                     GetAddresses(appObjectList.MainRecord, appObj, appObjectList.Addresses, fieldsToFetch);
-                }
-
-                if (fieldsToFetch != null && fieldsToFetch.Count > 1)
-                {
-                    // This blocks until the worker has filled ParentRecords. Returning before then
-                    // would hand back an object that another thread is still writing to.
-                    waitEvent.WaitOne();
                 }
 			}
 			else
@@ -1828,7 +1829,7 @@ namespace SyteVio.G4Client.DBManager
                         }
 		            }
                     // problematicIds stays empty, so "Child records exist" is never set.
-                    if (Object.Equals(entities, null) || ((entities.Count == 0) && (problematicIds.Count == 0)))
+                    if (Object.Equals(entities, null) || (String.IsNullOrEmpty(message) && (entities.Count == 0) && (problematicIds.Count == 0)))
                     {
                         message = "No record to delete";
                     }
