@@ -27,6 +27,7 @@ namespace SyteVio.G4Client.DBManager
 
         public static bool SaveApplication(ApplicationEntity applicationEntity, EntityCollection<ApplicationObjectEntity> deletedApplicationObjects)
         {
+            bool applicationIsSaved = false;
             using (MyTransactionScope scope = new MyTransactionScope())
             {
                 using (G4DataAdapter adapter = new G4DataAdapter())
@@ -40,7 +41,7 @@ namespace SyteVio.G4Client.DBManager
 
                     // The application entity is saved on its own with a refetch; its objects are
                     // saved separately below.
-                    bool applicationIsSaved = adapter.SaveEntity(applicationEntity, true, false);
+                    applicationIsSaved = adapter.SaveEntity(applicationEntity, true, false);
 
                     // The scope is completed only when the application save succeeds, so a failed
                     // save rolls back the deletes as well.
@@ -51,11 +52,12 @@ namespace SyteVio.G4Client.DBManager
                     }
                 }
             }
-            return true;
+            return applicationIsSaved;
         }
 
         public static bool SaveApplicationProfile(EntityCollection<ApplicationProfileEntity> applicationProfileEntitiesToSave, EntityCollection<ApplicationProfileEntity> applicationProfileEntitiesToDelete, bool ignoreAudit)
         {
+            bool isSaved = true;
             using (MyTransactionScope scope = new MyTransactionScope())
             {
                 using (G4DataAdapter adapter = new G4DataAdapter())
@@ -66,7 +68,7 @@ namespace SyteVio.G4Client.DBManager
                         adapter.IgnoreAudit = true;
                     }
 
-                    bool isSaved = true;
+                    isSaved = true;
                     if (applicationProfileEntitiesToDelete != null && applicationProfileEntitiesToDelete.Count > 0)
                     {
                         int count = adapter.DeleteEntityCollection(applicationProfileEntitiesToDelete);
@@ -100,7 +102,7 @@ namespace SyteVio.G4Client.DBManager
                     }
                 }
             }
-            return true;
+            return isSaved;
         }
         #endregion Application
 
@@ -408,8 +410,8 @@ namespace SyteVio.G4Client.DBManager
                 }
                 catch (Exception e)
                 {
-                    // Only a reference-constraint failure sets result to false; any exception
-                    // leaves the scope uncompleted, so every delete in it rolls back.
+                    // Any exception leaves the scope uncompleted, so every delete in it rolls
+                    // back and result is set to false.
                     if (e.Message.IndexOf("The DELETE statement conflicted with the REFERENCE constraint") > 0)
                     {
                         result = false;
@@ -419,6 +421,10 @@ namespace SyteVio.G4Client.DBManager
                 if (deleted)
                 {
                     scope.Complete();
+                }
+                else
+                {
+                    result = false;
                 }
 
             }
@@ -470,11 +476,11 @@ namespace SyteVio.G4Client.DBManager
                                 Guid locationId = Guid.Empty;
                                 if (entityBase.Fields["LocationId"] != null)
                                 {
-                                    locationId = (Guid)entityBase["LocationId"];
+                                    locationId = (entityBase["LocationId"] as Guid?) ?? Guid.Empty;
                                 }
                                 else if (entityBase.Fields["LocationID"] != null)
                                 {
-                                    locationId = (Guid)entityBase["LocationID"];
+                                    locationId = (entityBase["LocationID"] as Guid?) ?? Guid.Empty;
                                 }
 
                                 // Records with no location value fall back to the table-wide write
