@@ -96,7 +96,17 @@ namespace SyteVio.G4Client.DBManager.AuditArchive
             if (DatabaseExists(dbName) == false)
               continue;
 
-            int auditLife           = AuditLifeSetting(dbName);
+            int auditLife;
+
+            try
+            {
+              auditLife             = AuditLifeSetting(dbName);
+            }
+            catch (Exception)
+            {
+              // continue on a database with an issue
+              continue;
+            }
 
             // A zero or negative setting leaves audits in place; -1 also skips the recycle-bin
             // purge below.
@@ -140,7 +150,14 @@ namespace SyteVio.G4Client.DBManager.AuditArchive
             // the cutoff.
             if (auditLife != -1)
             {
-              recycleBinAudit         = RecycleBinLifeSetting(dbName);
+              try
+              {
+                recycleBinAudit       = RecycleBinLifeSetting(dbName);
+              }
+              catch (Exception)
+              {
+                continue;
+              }
 
               if (recycleBinAudit > 0)
               {
@@ -162,7 +179,6 @@ namespace SyteVio.G4Client.DBManager.AuditArchive
               }
             }
           }
-		  // A throw from the settings reads is not caught and would leave _isBusy set.
 		  _isBusy = false;
 		}
 
