@@ -485,7 +485,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             if ((PaymentMethod)payment.Fields[PaymentFields.PaymentMethod].CurrentValue != PaymentMethod.Cash &&
                 (PaymentMethod)payment.Fields[PaymentFields.PaymentMethod].CurrentValue != PaymentMethod.Credit)
             {
-                payment.Fields[PaymentFields.ProcessedExternally].CurrentValue = true;
+                payment.SetNewFieldValue(PaymentFields.ProcessedExternally, true);
             }
 
             // Only external payments keep their processor; every in-house action clears it.
