@@ -196,21 +196,29 @@ namespace SyteVio.G4Client.DBManager.Billing
 
                 if (resultData.Success)
                 {
-                    IEntity2 processedPayment = GetPayment(paymentId);
-                    int paymentStatus = (int)processedPayment.Fields[PaymentFields.Status].CurrentValue;
-                    // The status checked is the one stored after the server call, read back from
-                    // the database rather than taken from the response. The card code is cleared
-                    // only for these four statuses.
-                    if (paymentStatus == (int)PaymentStatus.PSCommitted || paymentStatus == (int)PaymentStatus.PSSettled
-                        || paymentStatus == (int)PaymentStatus.PSPending || paymentStatus == (int)PaymentStatus.PSRefunded)
+                    try
                     {
-                        Guid? financeInfoId = (Guid?)processedPayment.Fields[PaymentFields.FinanceInfoID].CurrentValue;
-                        // A null or empty FinanceInfoID means no stored finance record, so there
-                        // is nothing to clear.
-                        if (financeInfoId.HasValue && financeInfoId != Guid.Empty)
+                        IEntity2 processedPayment = GetPayment(paymentId);
+                        int paymentStatus = (int)processedPayment.Fields[PaymentFields.Status].CurrentValue;
+                        // The status checked is the one stored after the server call, read back from
+                        // the database rather than taken from the response. The card code is cleared
+                        // only for these four statuses.
+                        if (paymentStatus == (int)PaymentStatus.PSCommitted || paymentStatus == (int)PaymentStatus.PSSettled
+                            || paymentStatus == (int)PaymentStatus.PSPending || paymentStatus == (int)PaymentStatus.PSRefunded)
                         {
-                            TryClearCVVForFinanceInfo(financeInfoId.Value);
+                            Guid? financeInfoId = (Guid?)processedPayment.Fields[PaymentFields.FinanceInfoID].CurrentValue;
+                            // A null or empty FinanceInfoID means no stored finance record, so there
+                            // is nothing to clear.
+                            if (financeInfoId.HasValue && financeInfoId != Guid.Empty)
+                            {
+                                TryClearCVVForFinanceInfo(financeInfoId.Value);
+                            }
                         }
+                    }
+                    catch (Exception)
+                    {
+                        // The server has already processed the payment, so the result stays
+                        // successful even if the card code could not be cleared.
                     }
                 }
             }
@@ -226,9 +234,9 @@ namespace SyteVio.G4Client.DBManager.Billing
                 catch (Exception)
                 {
                 }
-                // Any exception in the try block becomes a failed result here, including one
-                // thrown after a successful server call while reading back the payment or clearing
-                // the card code.
+                // An exception from the server call or logout becomes a failed result here.
+                // Errors while reading back the payment or clearing the card code are handled
+                // above and do not reach this point.
                 resultData = null;
             }
 
