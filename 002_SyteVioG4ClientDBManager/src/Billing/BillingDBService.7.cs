@@ -383,6 +383,7 @@ namespace SyteVio.G4Client.DBManager.Billing
                         }
                         return invoice;
                     }
+                    continue;
                 }
                 return invoice;
             }
