@@ -270,8 +270,8 @@ namespace SyteVio.G4Client.DBManager.Billing
 
             if (RecurrenceSharedBL.IsOngoing(recurrence))
             {
-                // For an ongoing recurrence -1 stands for no fixed count; the check below only
-                // looks for a count above zero.
+                // For an ongoing recurrence -1 stands for no fixed count; the check below skips
+                // only a count of zero.
                 occurenceCount = -1;
             }
             else
@@ -284,7 +284,7 @@ namespace SyteVio.G4Client.DBManager.Billing
                 occurenceCount = occurrences.Count;
             }
 
-            if (occurenceCount > 0)
+            if (occurenceCount != 0)
             {
                 DateTime newStartDate = (DateTime)((IEntityFieldCore)transaction.Fields[TransactionFields.NextPaymentDueDate]).CurrentValue;
 
