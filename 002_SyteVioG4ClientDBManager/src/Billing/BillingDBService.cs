@@ -451,7 +451,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             payment.SetNewFieldValue(PaymentFields.Amount, processNowInfo.Amount);
             payment.SetNewFieldValue(PaymentFields.LocationId, (Guid?) invoice.Fields[InvoiceFields.LocationId].CurrentValue);
             
-            payment.SetNewFieldValue(PaymentFields.PaymentType, (int) PaymentJournalType.forfeit);
+            payment.SetNewFieldValue(PaymentFields.PaymentType, (int) PaymentJournalType.settlement);
             payment.SetNewFieldValue(PaymentFields.Type, (int) PaymentType.Normal);
             payment.SetNewFieldValue(PaymentFields.ManualEntry, true);
             payment.SetNewFieldValue(PaymentFields.Invoice, invoice.Fields["ID"].CurrentValue);
