@@ -28,7 +28,7 @@ namespace SyteVio.G4Client.DBManager
             {
                 foreach (ButtonFunctionEntity buttonFunction in customButton.ButtonFunction)
                 {
-                    retVal = adapter.SaveEntity(buttonFunction, true, false);
+                    retVal &= adapter.SaveEntity(buttonFunction, true, false);
                     if (retVal)
                     {
                         foreach (ButtonFunctionValueEntity buttonFunctionValue in buttonFunction.ButtonFunctionValue)
