@@ -36,7 +36,7 @@ namespace SyteVio.G4Client.DBManager
             // Function and System objects have no table of their own to alter.
             if(obj.ObjectType != (Int32)ObjectEntity.ObjectTypeEnum.Function && obj.ObjectType != (Int32)ObjectEntity.ObjectTypeEnum.System)
                 result = result && G4ClientDBSMO.ModifyTable(obj, true);
-            result = adapter.SaveEntity(obj, true, true);
+            result = result && adapter.SaveEntity(obj, true, true);
 
             return result;
         }
@@ -167,7 +167,7 @@ namespace SyteVio.G4Client.DBManager
                 FullTextSearch.CreateFullTextIndex(obj);
             }
             // This point is reached after the scope has been disposed.
-            theResult.ErrorMessage = SaveDataResult.SaveDataErrors.Error_None;
+            theResult.ErrorMessage = result ? SaveDataResult.SaveDataErrors.Error_None : SaveDataResult.SaveDataErrors.Error_Save_DataError;
             return theResult;
         }
 
@@ -880,7 +880,7 @@ namespace SyteVio.G4Client.DBManager
 				scope.Dispose();
 			}
 
-			theResult.ErrorMessage = SaveDataResult.SaveDataErrors.Error_None;
+			theResult.ErrorMessage = result ? SaveDataResult.SaveDataErrors.Error_None : SaveDataResult.SaveDataErrors.Error_Save_DataError;
 			return theResult;
 		}
 
