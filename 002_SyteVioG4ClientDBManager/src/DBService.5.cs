@@ -124,6 +124,7 @@ namespace SyteVio.G4Client.DBManager
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
