@@ -47,7 +47,7 @@ namespace SyteVio.G4Client.DBManager
             var addressDefinition = objects.First(o => o.TableName == "Address");
             var tmpAddresses = new Dictionary<Guid, CommonEntityBase>();
 
-            if (type == 1)
+            if (type == 1 || type == 2)
             {
                 foreach (var definition in scopeDefinition.MyFields)
                 {
@@ -58,7 +58,7 @@ namespace SyteVio.G4Client.DBManager
                     }
                 }
 
-                if (Equals(uniqueField, null))
+                if (type == 1 && Equals(uniqueField, null))
                 {
                     throw new InvalidOperationException("Unable to find a unique field for importing.");
                 }
@@ -149,6 +149,7 @@ namespace SyteVio.G4Client.DBManager
                             {
                                 var existingCriteria = new RelationPredicateBucket(uniqueField == customEntity.Fields[uniqueField.Name].CurrentValue);
 
+                                tmpCollection.Clear();
                                 adapter.FetchEntityCollection(tmpCollection, existingCriteria, 0, null, null, excludedFields);
                                 if (tmpCollection.Count >= 1)
                                 {
