@@ -494,8 +494,8 @@ namespace SyteVio.G4Client.DBManager
                     {
                         adapter.OpenConnection();
                         string sqlStatement = string.Format(CultureInfo.InvariantCulture,
-                            "ALTER TABLE [{0}].[{1}] ADD {2} AS {3} ",
-                            field.Object.SchemaName, tableName, field.CodeName, field.DefaultValue);
+                            "ALTER TABLE {0}.{1} ADD {2} AS {3} ",
+                            QuoteIdentifier(field.Object.SchemaName), QuoteIdentifier(tableName), QuoteIdentifier(field.CodeName), field.DefaultValue);
 
                         adapter.ExecuteSqlNonQuery(sqlStatement);
 
@@ -503,8 +503,8 @@ namespace SyteVio.G4Client.DBManager
                         retValue = "Success-FieldType" + dataType;
 
                         // This is done to get the datatype of the computed field.  We cannot set the datatype of existing columns
-                        sqlStatement = string.Format("SELECT TOP 1 [{0}] FROM [{1}].[{2}]", field.CodeName,
-                            field.Object.SchemaName, tableName);
+                        sqlStatement = string.Format("SELECT TOP 1 {0} FROM {1}.{2}", QuoteIdentifier(field.CodeName),
+                            QuoteIdentifier(field.Object.SchemaName), QuoteIdentifier(tableName));
                         adapter.ExecuteSqlNonQuery(sqlStatement);
                     }
                 }
