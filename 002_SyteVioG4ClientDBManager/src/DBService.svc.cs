@@ -125,7 +125,7 @@ namespace SyteVio.G4Client.DBManager
             mm.From = SMTPAccount.FromAddress;
             mm.To = to;
             mm.Body = body;
-            mm.IsBodyHtml = !string.IsNullOrEmpty(body) && (body.StartsWith("<html") || body.StartsWith("<!-- DOCTYPE html"));
+            mm.IsBodyHtml = !string.IsNullOrEmpty(body) && (body.StartsWith("<html") || body.StartsWith("<!-- DOCTYPE html") || body.StartsWith("<!DOCTYPE html", StringComparison.OrdinalIgnoreCase));
             mm.Subject = subject;
             string smtpHost = SMTPAccount.SMTPServer;
 
