@@ -103,7 +103,7 @@ namespace SyteVio.G4Client.DBManager
                      // For a Deleted log entry, a fresh empty entity of the changed type is added
                      // in its place. That keeps ChangedRecords aligned one to one with
                      // DataChangeLogs in log order.
-                     result.ChangedRecords.Add((CommonEntityBase)testChanged);
+                     result.ChangedRecords.Add((CommonEntityBase)changedEntityFactory.Create());
                   }
                }
             }
