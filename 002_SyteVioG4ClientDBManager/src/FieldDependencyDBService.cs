@@ -133,13 +133,26 @@ namespace SyteVio.G4Client.DBManager
                     }
 
                     // Save the new dependency values
+                    success = true;
                     if (fieldDependency.FieldDependencyValues.Count > 0)
                     {
-                        dataAdapter.SaveEntityCollection(fieldDependency.FieldDependencyValues, false, false);
+                        // The old rows are gone, so every value is inserted again with all its fields.
+                        foreach (FieldDependencyValuesEntity value in fieldDependency.FieldDependencyValues)
+                        {
+                            value.IsNew = true;
+                            foreach (IEntityField2 field in value.Fields)
+                            {
+                                field.IsChanged = true;
+                            }
+
+                            value.IsDirty = true;
+                        }
+
+                        success = dataAdapter.SaveEntityCollection(fieldDependency.FieldDependencyValues, false, false) == fieldDependency.FieldDependencyValues.Count;
                     }
 
                     // Update the field dependecy object
-                    success = dataAdapter.SaveEntity(fieldDependency, false, false);
+                    success = success && dataAdapter.SaveEntity(fieldDependency, false, false);
 
                     dataAdapter.CloseConnection();
                 }
