@@ -129,11 +129,13 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             GetCodeNameFromName(filterEntity.Fields[FilterFields.Name.Name].CurrentValue as string);
 
             // Marks this filter as being updated so concurrent UpdateFilter calls wait above. The
-            // mark is removed only after the transaction scope is disposed; if an exception
-            // escapes in between, the ID stays in the set.
+            // mark is removed after the transaction scope is disposed, also when an exception
+            // escapes.
             OrganizationData.Current.UpdatingFilters.Add((Guid)filterEntity.Fields["ID"].CurrentValue);
 
             bool result;
+            try
+            {
             using (MyTransactionScope transaction = new MyTransactionScope())
             {
                 using (G4DataAdapter dataAdapter = new G4DataAdapter())
@@ -159,7 +161,11 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                 }
             }
 
-            OrganizationData.Current.UpdatingFilters.Remove((Guid)filterEntity.Fields["ID"].CurrentValue);
+            }
+            finally
+            {
+                OrganizationData.Current.UpdatingFilters.Remove((Guid)filterEntity.Fields["ID"].CurrentValue);
+            }
             return result;
         }
 
