@@ -228,7 +228,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
 			// Walks from the current relation's grandparent up to the root, comparing each
 			// ancestor's target object with the object just reached.
-			while (parentRelationId != ObjectParentRelation.RootId)//loop until reach to the TOP
+			while (parentRelationId != null)//loop until reach to the TOP
 			{
 				relation = FindRelation(parentRelationId.Value, relations);
 				if (relation.ParentObjectId == objectId)
