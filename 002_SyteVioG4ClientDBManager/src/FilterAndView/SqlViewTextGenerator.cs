@@ -52,6 +52,8 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             this._objectEntity = FetchObjectEntity(objectId);
             this._availableObjects = new List<IObjectEntity>();
             this._graphNodes = new List<TableNode>();
+            if (!fromWorkflow)
+                GetAvailableObjects(this.ObjectEntity, this._availableObjects, this._graphNodes, false);
         }
 
         public SqlViewTextGenerator(IObjectEntity obj, bool forRunning)
@@ -321,7 +323,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                     String neighborName = minNode.Neighbors[i].TableNode.SchemaName + minNode.Neighbors[i].TableNode.TableName + minNode.Neighbors[i].TableNode.RelationName;
                     int currentDist = distance[currentName];
                     int neighborDist = distance[neighborName];
-                    if (neighborDist > currentDist + 1)
+                    if (currentDist != int.MaxValue && neighborDist > currentDist + 1)
                     {
                         distance[neighborName] = currentDist + 1;
                         previous[neighborName] = minNode;
