@@ -85,7 +85,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                 var element = viewFieldsToBeDeleted.FindMatches(ViewFieldFields.ViewID == viewField.ViewID & ViewFieldFields.Type == viewField.Type & ViewFieldFields.FieldID == viewField.FieldID);
                 if (element.Count == 0 && viewField.IsNew && ViewDBService.isViewFieldExist(viewField))
                 {
-                    viewFieldsToBeDeleted.Add(viewField);
+                    viewFieldsToBeDeleted.Add(DataClone.CloneEntityShallow(viewField) as ViewFieldEntity);
                 }
             }
             // Shallow clones stand in as the parent of the rows to be deleted, so pointing those
@@ -96,6 +96,8 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             // 修改filter的时候禁止计算filter count
             OrganizationData.Current.UpdatingFilters.Add(viewEntity.FilterID);
 
+            try
+            {
             using (var scope = new MyTransactionScope())
             {
                 using (G4DataAdapter adapter = new G4DataAdapter(true))
@@ -202,6 +204,12 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                     scope.Complete();
                 }
             }
+            }
+            catch
+            {
+                OrganizationData.Current.UpdatingFilters.Remove(viewEntity.FilterID);
+                throw;
+            }
 
             OrganizationData.Current.UpdatingFilters.Remove(viewEntity.FilterID);
             if (save)
@@ -226,7 +234,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             foreach (ViewFieldEntity viewField in viewEntity.ViewField)
             {
                 if (ViewDBService.isViewFieldExist(viewField))
-                    viewFieldsToBeDelete.Add(viewField);
+                    viewFieldsToBeDelete.Add(DataClone.CloneEntityShallow(viewField) as ViewFieldEntity);
             }
 
             // Check the view name <strong>before</strong> save.
@@ -850,6 +858,10 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
         internal static bool ViewRecordsChanged(SqlSelect sqlSelect, string additionalWhereClause, int lastRecordCount)
         {
             DataTable dataTable = ExecuteView(sqlSelect);
+            if (dataTable == null)
+            {
+                return false;
+            }
             if (dataTable.Rows.Count != lastRecordCount)
             {
                 return true;
@@ -867,7 +879,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             }
 
             dataTable = ExecuteView(sqlSelect);
-            return (dataTable.Rows.Count > 0);
+            return (dataTable != null && dataTable.Rows.Count > 0);
         }
 
         internal static ViewEntity GetViewEntity(Guid viewId)
