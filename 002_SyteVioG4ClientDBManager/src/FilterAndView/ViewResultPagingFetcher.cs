@@ -202,7 +202,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
                 if (trimmed.EndsWith(constDescString, StringComparison.OrdinalIgnoreCase))
                 {
-                    groupField = trimmed.Substring(0, trimmed.Length - 4);
+                    groupField = trimmed.Substring(0, trimmed.Length - constDescString.Length);
                 }
 
                 // This is a plain substring check, so a grouping field whose name appears anywhere
@@ -214,7 +214,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                         sb.Append(",");
                     }
 
-                    sb.Append(groupField);
+                    sb.Append(trimmed);
                 }
             }
 
@@ -332,7 +332,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
                 if (column.EndsWith(constDescString, StringComparison.OrdinalIgnoreCase))
                 {
-                    columnName = column.Substring(0, column.Length - 4);
+                    columnName = column.Substring(0, column.Length - constDescString.Length);
                     direction = constDescString;
                 }
                 if (sb.Length > 0)
