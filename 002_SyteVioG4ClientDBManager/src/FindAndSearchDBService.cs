@@ -680,10 +680,10 @@ namespace SyteVio.G4Client.DBManager
                                                 viewFields[viewIndex].Field.CodeName,
                                                 relationObjectEntityField.CodeName));
                                            
-                                            fieldName = relationObjectField.CodeName;
-                                            fieldObjectID = relationObjectField.Object_ID;
-                                            fieldId = relationObjectField.ID;
                                         }
+                                        fieldName = relationObjectField.CodeName;
+                                        fieldObjectID = relationObjectField.Object_ID;
+                                        fieldId = relationObjectField.ID;
                                     }
 
                                     if (viewFields[viewIndex].Field.FieldTypeID == 27) //= FieldType.Name = "Lead" or "Contact"
@@ -754,7 +754,7 @@ namespace SyteVio.G4Client.DBManager
             if (objects.Count > 0)
             {
                 res = String.Format("AND (t.[Name] = '{0}' ", (objects[0] ?? string.Empty).Replace("'", "''"));
-                objects.Remove(objects[0]);
+                objects = objects.Skip(1).ToList();
                 foreach (var name in objects)
                    res += String.Format("OR t.[Name] = '{0}'", (name ?? string.Empty).Replace("'", "''"));
                 res += ") ";
