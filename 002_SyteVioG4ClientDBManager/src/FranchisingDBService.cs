@@ -157,9 +157,9 @@ namespace SyteVio.G4Client.DBManager
                         foreach (RegionEntity regionToDelete in regionsToDelete)
                         {
                             Nullable<Guid> regionId = regionToDelete.ID;
-                            // Guid.Empty is the fallback parent when no location in
-                            // locationsToSave came from this deleted region.
-                            Nullable<Guid> parentIdToMove = Guid.Empty;
+                            // The deleted region's parent is the fallback for locations that
+                            // have no counterpart in locationsToSave.
+                            Nullable<Guid> parentIdToMove = regionToDelete.ParentID;
                             EntityCollection<LocationEntity> deletedLocations = new EntityCollection<LocationEntity>();
                             RelationPredicateBucket filter = new RelationPredicateBucket(LocationFields.RegionID == regionId);
                             adapter.FetchEntityCollection(deletedLocations, filter);
@@ -171,7 +171,7 @@ namespace SyteVio.G4Client.DBManager
                                 {
                                     if (deletedLocation.ID == locationToSave.ID)
                                     {
-                                        parentIdToMove = locationToSave.RegionID;
+                                        deletedLocation.RegionID = locationToSave.RegionID;
                                         break;
                                     }
                                 }
@@ -180,15 +180,16 @@ namespace SyteVio.G4Client.DBManager
                             //Change location.parentid to the parentid we found
                             foreach (LocationEntity deletedLocationToMove in deletedLocations)
                             {
-                                deletedLocationToMove.RegionID = parentIdToMove;
+                                if (deletedLocationToMove.RegionID == regionId)
+                                {
+                                    deletedLocationToMove.RegionID = parentIdToMove;
+                                }
                             }
 
                             if (deletedLocations.Count > 0)
                             {
-                                // Locations of every deleted region end up under the region of the
-                                // last matching location in locationsToSave. If none match,
-                                // parentIdToMove stays Guid.Empty and they are written with that
-                                // value.
+                                // Each location of a deleted region takes the region of its match
+                                // in locationsToSave, or else the deleted region's parent.
                                 adapter.SaveEntityCollection(deletedLocations, true, false);
                             }
                         }
@@ -248,14 +249,18 @@ namespace SyteVio.G4Client.DBManager
 
             Guid userId = userLocations[0].UserID;
 
-            using (G4DataAdapter adapter = new G4DataAdapter())
+            using (MyTransactionScope scope = new MyTransactionScope())
             {
-                // All existing rows for the user are removed first, so the saved collection
-                // becomes the full selection and duplicates are avoided.
-                adapter.DeleteEntitiesDirectly("UserLocationEntity",
-                    new RelationPredicateBucket(UserLocationFields.UserID == userId));
+                using (G4DataAdapter adapter = new G4DataAdapter())
+                {
+                    // All existing rows for the user are removed first, so the saved collection
+                    // becomes the full selection and duplicates are avoided.
+                    adapter.DeleteEntitiesDirectly("UserLocationEntity",
+                        new RelationPredicateBucket(UserLocationFields.UserID == userId));
 
-                adapter.SaveEntityCollection(userLocations);
+                    adapter.SaveEntityCollection(userLocations);
+                    scope.Complete();
+                }
             }
 
             return true;
