@@ -93,6 +93,10 @@ namespace SyteVio.G4Client.DBManager
                     fullTextIndex.Create();
                 }
             }
+            catch (Microsoft.SqlServer.Management.Smo.FailedOperationException)
+            {
+                status = false;
+            }
             catch (SqlException)
             {
                 status = false;
