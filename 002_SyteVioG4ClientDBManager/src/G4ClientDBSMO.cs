@@ -343,7 +343,7 @@ namespace SyteVio.G4Client.DBManager
             if (database.Tables.Contains(Name,schemaName))
             {
                 // remove all the FK related with IT, if has
-                String sql = "select name as FKName, OBJECT_NAME(parent_object_id) as TableName from sys.foreign_keys where [referenced_object_id] = object_id(@objectName)";
+                String sql = "select name as FKName, OBJECT_NAME(parent_object_id) as TableName, SCHEMA_NAME(schema_id) as SchemaName from sys.foreign_keys where [referenced_object_id] = object_id(@objectName)";
                 SqlCommand comm = new SqlCommand(sql, conn);
                 comm.Parameters.AddWithValue("@objectName", String.Format("[{0}].[{1}]", schemaName, Name));
                 SqlDataReader myReader;
@@ -351,7 +351,7 @@ namespace SyteVio.G4Client.DBManager
                 List<string> sqlList = new List<string>();
                 while (myReader.Read())
                 {
-                    string s = string.Format("ALTER TABLE Custom.[{0}] DROP CONSTRAINT {1}", (string)myReader[1], myReader[0]);
+                    string s = string.Format("ALTER TABLE [{2}].[{0}] DROP CONSTRAINT [{1}]", (string)myReader[1], myReader[0], (string)myReader[2]);
                     sqlList.Add(s);
                 }
                 myReader.Close();
@@ -749,7 +749,7 @@ namespace SyteVio.G4Client.DBManager
             fk.Create();
 
             //add index for FK column
-            string indexName = "UC_" + TableName + "_" + ColumnName;
+            string indexName = "IX_" + TableName + "_" + ColumnName;
             if (!tbl.Indexes.Contains(indexName))
             {
                 Index index = new Index(tbl, indexName);
@@ -839,7 +839,7 @@ namespace SyteVio.G4Client.DBManager
             // Get the index
             foreach (Index ix in table.Indexes)
             {
-                if (ix.IndexedColumns[0].Name == OrgColName)
+                if (ix.IndexedColumns[0].Name == OrgColName && ix.IsUnique)
                 {
                     indexName = ix.Name;
                 }
@@ -1166,7 +1166,10 @@ namespace SyteVio.G4Client.DBManager
                     // DeleteAction == ForeignKeyAction.NoAction == "NO_ACTION" == None
                     if (fk.ReferencedTable == tableName && fk.ReferencedTableSchema == schemaName && fk.DeleteAction == ForeignKeyAction.NoAction)
                     {
-                        relatedTableAndFields.Add(fk.Parent.Name, fk.Columns[0].Name);
+                        if (!relatedTableAndFields.ContainsKey(fk.Parent.Name))
+                        {
+                            relatedTableAndFields.Add(fk.Parent.Name, fk.Columns[0].Name);
+                        }
                     }
                 }                 
             }

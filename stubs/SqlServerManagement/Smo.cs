@@ -346,7 +346,7 @@ namespace Microsoft.SqlServer.Management.Smo
 		private void LoadIndexes()
 		{
 			DataTable rows = Query(
-				@"SELECT i.name, i.is_primary_key, i.is_unique_constraint, col.name
+				@"SELECT i.name, i.is_primary_key, i.is_unique_constraint, col.name, i.is_unique
 				  FROM sys.indexes i
 				  JOIN sys.index_columns ic ON ic.object_id = i.object_id AND ic.index_id = i.index_id
 				  JOIN sys.columns col ON col.object_id = ic.object_id AND col.column_id = ic.column_id
@@ -359,6 +359,7 @@ namespace Microsoft.SqlServer.Management.Smo
 				{
 					index = new Index(this, (string)row[0]);
 					index.IndexKeyType = (bool)row[1] ? IndexKeyType.DriPrimaryKey : (bool)row[2] ? IndexKeyType.DriUniqueKey : IndexKeyType.None;
+					index.UniqueInCatalog = (bool)row[4];
 					index.MarkExisting();
 					Indexes.AddLoaded(index);
 				}
@@ -691,6 +692,9 @@ namespace Microsoft.SqlServer.Management.Smo
 		public Table Parent { get; private set; }
 		public string Name { get; private set; }
 		public IndexKeyType IndexKeyType { get; set; }
+		internal bool UniqueInCatalog;
+		/// <summary>A key constraint, or an index the catalog holds as unique (CREATE UNIQUE INDEX).</summary>
+		public bool IsUnique { get { return UniqueInCatalog || IndexKeyType != IndexKeyType.None; } }
 		public SmoCollection<IndexedColumn> IndexedColumns { get; private set; }
 		public SqlSmoState State { get; private set; }
 
