@@ -41,11 +41,14 @@ namespace SyteVio.G4Client.DBManager
         {
             bool ret = true;
 
+            using (MyTransactionScope scope = new MyTransactionScope())
              using (G4DataAdapter adapter = new G4DataAdapter())
              {
                  adapter.OpenConnection();
                  adapter.DeleteEntityCollection(Menu.MenuAction);
               ret  &= adapter.DeleteEntity(Menu);
+                 if (ret)
+                     scope.Complete();
              }
 
             return ret;
