@@ -61,7 +61,7 @@ namespace SyteVio.G4Client.DBManager
 
             // The stored value of the display field is formatted with ToString, so a linked number
             // or date comes back as its default text form.
-            string retVal = ((objRecord.Fields[fieldToDisplay]).CurrentValue).ToString();
+            string retVal = Convert.ToString((objRecord.Fields[fieldToDisplay]).CurrentValue);
             return retVal;
         }
 
