@@ -1106,7 +1106,7 @@ END",
 
             string fetchOrgInfo = "SELECT [Organization].[Name]" +
                 "FROM [" + dbName + "].[Custom].[Organization]" +
-                "WHERE [Organization].[Name] = '" + orgId.ToString() + "'";
+                "WHERE [Organization].[ID] = '" + orgId.ToString() + "'";
 
             System.Data.DataTable dataTable;
 
