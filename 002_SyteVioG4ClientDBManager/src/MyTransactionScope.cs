@@ -63,7 +63,7 @@ namespace SyteVio.G4Client.DBManager
             // The cast assumes DbConnectionScopeOption has the same numeric values as
             // TransactionScopeOption; Enum.ToObject does not check that the value is defined.
             cs = new DAL.DatabaseSpecific.DbConnectionScope((DAL.DatabaseSpecific.DbConnectionScopeOption)Enum.ToObject(typeof(DAL.DatabaseSpecific.DbConnectionScopeOption), (int)tsOption));
-            _transactionId = Transaction.Current.TransactionInformation.LocalIdentifier;
+            _transactionId = Transaction.Current != null ? Transaction.Current.TransactionInformation.LocalIdentifier : null;
         }
 
         #endregion
@@ -106,6 +106,7 @@ namespace SyteVio.G4Client.DBManager
                     }
                     catch
                     {
+                        _isSuccess = false;
                         //Eat it
                     }
                     if (cs != null)
@@ -116,11 +117,11 @@ namespace SyteVio.G4Client.DBManager
 
                     // Notify the Cache Refresh Manager
 
-                    if (_transactionId != null && Transaction.Current == null)
+                    if (_transactionId != null && (Transaction.Current == null || Transaction.Current.TransactionInformation.LocalIdentifier != _transactionId))
                     {
-                        // Transaction.Current is null once ts is disposed only when this was the
-                        // outermost scope, so nested scopes leave the cache changes for the outer
-                        // scope to handle.
+                        // Once ts is disposed the ambient transaction differs from this one only when
+                        // this scope owned its transaction, so nested joining scopes leave the cache
+                        // changes for the outer scope to handle.
                         if (_isSuccess)
                         {
                             DAL.DatabaseSpecific.CacheRefreshManager.AddCacheChangeForTransaction(_transactionId);
