@@ -27,12 +27,12 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 {
                     var fpList = new EntityCollection<FilterProfileEntity>();
 
-                    // With no filters in the metadata, every filter link is dropped. The continue
-                    // also skips the view trimming for this profile, so its view links stay as
-                    // they are.
+                    // With no filters in the metadata, every filter link is dropped. No views are
+                    // available either, so every view link is dropped before the continue.
                     if (metaData.Filters == null || metaData.Filters.Count == 0)
                     {
                         profile.FilterProfile.Clear();
+                        if (profile.ViewProfile != null) profile.ViewProfile.Clear();
                         continue;
                     }
 
@@ -61,16 +61,15 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 if (profile.ViewProfile != null && profile.ViewProfile.Count > 0)
                 {
                     var vpList = new EntityCollection<ViewProfileEntity>();
-                    // Only the first view of each filter counts. A filter with views A and B keeps
-                    // profiles linked to A and drops those linked to B.
+                    // Every view of each filter counts.
                     var serviceViewIDs = new List<Guid?>();
-                    // metaData.Filters is not null-checked here. If it is null and the profile has
-                    // view links, this throws.
+                    // A null metaData.Filters contributes no views.
+                    if (metaData.Filters != null)
                     foreach (var filter in metaData.Filters)
                     {
                         if (filter.View != null && filter.View.Count > 0)
                         {
-                            serviceViewIDs.Add(filter.View[0].ClientID);
+                            foreach (var v in filter.View) serviceViewIDs.Add(v.ClientID);
                         }
                     }
 
