@@ -153,7 +153,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             {
                 foreach (var platformObj in _platformObjects)
                 {
-                    var matchedIndexes = platformObj.Field.FindMatches(SyteVio.G4Platform.DAL.HelperClasses.FieldFields.ID == clientFieldID);
+                    var matchedIndexes = platformObj.Field.FindMatches(SyteVio.G4Platform.DAL.HelperClasses.FieldFields.ID == platformFieldID);
                     if (matchedIndexes.Count == 1)
                     {
                         CreateDeploymentRequirement(platformObj);
