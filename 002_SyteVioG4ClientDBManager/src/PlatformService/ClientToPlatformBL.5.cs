@@ -215,6 +215,10 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                         {
                             // A folder that holds nothing is still kept when a kept descendant
                             // named it as parent.
+                            if (parentFolderIDs.Contains(folder2.ID))
+                            {
+                                parentFolderIDs.Add(folder2.ParentFolderID.Value);
+                            }
                             if (!parentFolderIDs.Contains(folder2.ID))
                             {
                                 // is not a root folder itself, remove it
