@@ -64,6 +64,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 PrefetchPath2 prefetch = new PrefetchPath2((int)EntityType.FilterEntity);
                 ExcludeIncludeFieldsList excludes = new ExcludeIncludeFieldsList(false);
                 excludes.Add(FilterFieldFields.FieldID);
+                prefetch.Add(FilterEntity.PrefetchPathFilterField, excludes);
                 da.FetchEntityCollection(filterCollection, bucket, 0, null, prefetch);
                 foreach (FilterEntity filter in filterCollection)
                 {
