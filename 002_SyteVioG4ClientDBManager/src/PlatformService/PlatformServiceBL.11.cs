@@ -264,7 +264,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                         RelationPredicateBucket bucketCOF = new RelationPredicateBucket(FieldFields.Object_ID == obj.ID);
 
                         // fix #17537 - don't delete fields with a LookupDisplayId, because they depend on other field records
-                        bucketCOF.PredicateExpression.AddWithAnd(new FieldCompareNullPredicate(FieldFields.LookupDisplayId, null, true));
+                        bucketCOF.PredicateExpression.AddWithAnd(new FieldCompareNullPredicate(FieldFields.LookupDisplayId, null, false));
                         dataAccess.DeleteEntitiesDirectly("FieldEntity", bucketCOF);
 
                         #endregion
@@ -429,14 +429,17 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 else
                 {
                     // On failure the indexes dropped earlier are rebuilt for every custom object,
-                    // although the result is still reported as Success below.
+                    // and the result keeps the NonFatalException code.
                     foreach (ObjectEntity obj in customObjects)
                     {
                         FullTextSearch.CreateFullTextIndex(obj);
                     }
                 }
 
-                result.ErrorMessage = SaveDataResult.SaveDataErrors.Success;
+                if ( result_uninstall )
+                {
+                    result.ErrorMessage = SaveDataResult.SaveDataErrors.Success;
+                }
 
                 return result;
             }
