@@ -211,7 +211,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                                     if (dateTimeUTC.Date != DateTime.MinValue)
                                     {
                                         TimeZoneInfo timeZone = G4SharedBL.CommonUtil.TimeZoneHelper.GetEffectiveOrganizationTimeZone(OrganizationDBService.CurrentOrganization);
-                                        platformField.DefaultValue = DateTimeHelper.ConvertToUTC(dateTimeUTC, timeZone).ToString("MM/dd/yyyy HH:mm:ss tt");
+                                        platformField.DefaultValue = DateTimeHelper.ConvertToUTC(dateTimeUTC, timeZone).ToString("MM/dd/yyyy hh:mm:ss tt");
                                     }
                                 }
                                 catch
