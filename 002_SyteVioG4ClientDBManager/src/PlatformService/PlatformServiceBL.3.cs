@@ -391,7 +391,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             if (obj.ObjectSharing != null)
             {
                 newInstallerObj.ObjectSharing = (ObjectSharingEntity)DataClone.CloneEntityShallow(obj.ObjectSharing);
-                newInstallerObj.IsNew = false;
+                newInstallerObj.ObjectSharing.IsNew = false;
             }
 
             return newInstallerObj;
