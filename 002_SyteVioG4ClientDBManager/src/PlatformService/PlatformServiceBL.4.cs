@@ -415,7 +415,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
             foreach (FormEntity form in forms)
             {
                 if (form.Section.Count == 0)
-                    return;
+                    continue;
 
                 // Only the first section in the prefetched collection is used.
                 SectionEntity section = form.Section[0]; //0: first section only
