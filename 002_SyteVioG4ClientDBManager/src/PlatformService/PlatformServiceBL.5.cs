@@ -203,7 +203,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                         // keeps local edits. Without a previous version every writable field is
                         // overwritten.
                         if (previousPlatform != null || platformEntity.Fields[field.Name] == null
-                            || clientEntity[field.FieldIndex] == platformEntity.Fields[field.Name].CurrentValue)
+                            || !object.Equals(clientEntity[field.FieldIndex], platformEntity.Fields[field.Name].CurrentValue))
                         {
                             if (previousPlatform == null || IsFieldSame(previousPlatform, field))
                             {
