@@ -164,12 +164,12 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                 // 2-column section: rowNumber ends at 5, column 0, so NumRows becomes 5.
                 if (columnNumber == 0)
                     rowNumber--;
-                sectionThatExists.NumRows = rowNumber + 1;
+                if (!sectionThatExists.IsNew)
+                    sectionThatExists.NumRows = rowNumber + 1;
 
-                // A new section that received nothing leaves rowNumber at -1 here (0 + 1 - 1 - 1
-                // when no item was placed), so it is dropped instead of being saved empty;
-                // existing sections are kept even when nothing was added.
-                if (rowNumber < 0 && sectionThatExists.IsNew)
+                // A new section that received no field, chart or lookup is dropped instead of
+                // being saved empty; existing sections are kept even when nothing was added.
+                if (sectionThatExists.IsNew && sectionThatExists.SectionField.Count + sectionThatExists.SectionChart.Count + sectionThatExists.SectionLookup.Count == 0)
                 {
                     clientForm.Section.Remove(sectionThatExists);
                 }
