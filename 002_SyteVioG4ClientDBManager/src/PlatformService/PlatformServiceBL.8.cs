@@ -109,6 +109,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                             SectionFieldEntity newItem = (SectionFieldEntity) DataClone.CloneEntityShallow(field);
 
                             newItem.RowNumber = priceMatchField.RowNumber + 1;
+                            newItem.ColumnNumber = priceMatchField.ColumnNumber;
                             // Makes room by moving down every field in the same column at or below
                             // the target row before the new field is inserted.
                             foreach (var item in priceMatchSection.SectionField)
