@@ -56,7 +56,11 @@ namespace SyteVio.G4Client.DBManager
                 }
                 else
                 {
-                
+                    // Every selected location is combined into one query, so paging and totals
+                    // cover all of them.
+                    RelationPredicateBucket combinedBucket = new RelationPredicateBucket();
+                    combinedBucket.Relations.Add(RecycleBinEntity.Relations.AuditEntityUsingAuditId);
+
                     foreach (UserLocationEntity selUserLocation in selLocations)
                     {
 
@@ -77,16 +81,17 @@ namespace SyteVio.G4Client.DBManager
                         }
                         AddLocationFilter(relationBucket);
 
-                        // Each pass fetches into the shared collection and overwrites the paging
-                        // result, so only the last selected location's page and totals reach the
-                        // caller.
-                        fetchPagingResult = FetchPagingRecords(ret, prefetchPath, pageSize, sorter, relationBucket, currentPage);
+                        // Each location's conditions are joined with OR into the combined query.
+                        combinedBucket.PredicateExpression.AddWithOr(relationBucket.PredicateExpression);
 
                         // entityCollection is never passed to a fetch, so it stays empty and this
                         // branch adds nothing.
                         if (entityCollection.Count > 0)
                             ret.AddRange(entityCollection);
                     }
+
+                    if (combinedBucket.PredicateExpression.Count > 0)
+                        fetchPagingResult = FetchPagingRecords(ret, prefetchPath, pageSize, sorter, combinedBucket, currentPage);
                     
                 }
             
