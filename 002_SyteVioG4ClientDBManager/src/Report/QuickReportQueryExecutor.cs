@@ -521,7 +521,11 @@ namespace SyteVio.G4Client.DBManager.Report
                 // Installs the caller's context on this thread. The finally block clears it so the
                 // pooled thread does not carry it into later work.
                 OperationContext.Current = (OperationContext)arguments[2];
-                chartList.Add(ExecuteChart());
+                DataSet chartDataSet = ExecuteChart();
+                lock (chartList)
+                {
+                    chartList.Add(chartDataSet);
+                }
             }
             catch (Exception error)
             {
@@ -811,7 +815,10 @@ namespace SyteVio.G4Client.DBManager.Report
                     threadPool.WaitOne(60000, false);
                 }
 
-                dataSetList.Add(chartList[0]);
+                lock (chartList)
+                {
+                    dataSetList.Add(chartList.Count > 0 ? chartList[0] : new DataSet());
+                }
             }
             else
             {
