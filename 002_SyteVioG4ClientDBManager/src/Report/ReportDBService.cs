@@ -255,7 +255,7 @@ namespace SyteVio.G4Client.DBManager.Report
             // A child that survived deletion still has state Fetched; any such child means this
             // folder is not empty, so the method returns true only when every child was removed.
             var firstFolder = folders.FirstOrDefault(f => f.Fields.State != SD.LLBLGen.Pro.ORMSupportClasses.EntityState.Deleted);
-			return firstFolder != null;
+			return firstFolder == null;
 		}
 
 		internal static bool DeleteReportFolder(Guid reportFolderId, Guid replacementFolderId)
@@ -616,10 +616,10 @@ namespace SyteVio.G4Client.DBManager.Report
                                     }
                                 }
                             }
-                            // The bound Count - 2 leaves the last entry unvisited; entries added
+                            // The bound Count - 1 visits every entry; entries added
                             // by TryAddParentFolder during the loop extend the range, so newly
                             // added parents are walked too.
-                            for (int i = 0; i <= sharedFolders.Count - 2; i++)
+                            for (int i = 0; i <= sharedFolders.Count - 1; i++)
                             {
                                 TryAddParentFolder(sharedFolders, locationFolders, sharedFolders[i]);
                             }
