@@ -152,6 +152,7 @@ namespace SyteVio.G4Client.DBManager.Report
                 throw new DBServiceException("The filter must not be null.");
             }
 
+            _orgData = OrganizationData.Current;
             _clonedReportFields = GetClonedViewFields(report.ReportField);
 
             _reportEntity = report;
@@ -1000,7 +1001,7 @@ namespace SyteVio.G4Client.DBManager.Report
             // Populate the report result data table.
             EntityCollection<ReportFieldEntity> rowGroupFields = GetGroupByFields(_groupFields, ReportGroupType.Row);
             EntityCollection<ReportFieldEntity> columnGroupFields = GetGroupByFields(_groupFields, ReportGroupType.Main);
-            var sqlStatements = GenerateGroupSummarySqlStatements(columnGroupFields);
+            var sqlStatements = GenerateGroupSummarySqlStatements(columnGroupFields) ?? new SqlSelect[0];
 
             // group summary by column
             if (sqlStatements.Length > 0 && _sqlCacheInfo.GroupSummaryByColumnSqlStatements == null)
@@ -1122,7 +1123,7 @@ namespace SyteVio.G4Client.DBManager.Report
                             }
                             else
                             {
-                                whereClauseBuilder.Append("=N");
+                                whereClauseBuilder.Append(matrixValue.StartsWith("'") ? "=N" : "=");
                                 whereClauseBuilder.Append(matrixValue);
                             }
                         }
@@ -1245,7 +1246,7 @@ namespace SyteVio.G4Client.DBManager.Report
                 var suffix = string.Empty;
                 if (fieldEntity.FieldTypeID == (int)G4DataType.Currency)
                 {
-                    prefix = "Convert(smallint,";
+                    prefix = "Convert(money,";
                     suffix = ")";
                 }
 
