@@ -23,10 +23,9 @@ namespace SyteVio.G4Client.DBManager
         {
             get
             {
-                // Instance reads _clientProxy.State with no null check, so
-                // InitializeServiceDataManager must have run and opened at least one channel
-                // before the first call.
-                if (_clientProxy.State != CommunicationState.Opened)
+                // When no channel has been opened yet, _clientProxy is null and a new open
+                // is attempted.
+                if (_clientProxy == null || _clientProxy.State != CommunicationState.Opened)
                     OpenConnection();
                 return _clientService;
             }
