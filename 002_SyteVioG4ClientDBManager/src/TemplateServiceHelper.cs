@@ -172,7 +172,7 @@ namespace SyteVio.G4Client.DBManager {
                 if (str.IndexOf('{') >= 0 && str.IndexOf('}') >= 0) {
                     //means it is a merge
                     if (field.FieldTypeID == (int)CustFieldType.OtherLookUp) {
-                        id = (Guid)TemplateValueProcess.ParseMergeField(str, TriggerObjectId, TriggerRecord, null, true, out masterObjectId);
+                        id = (Guid?)TemplateValueProcess.ParseMergeField(str, TriggerObjectId, TriggerRecord, null, true, out masterObjectId);
                         if (masterObjectId != Guid.Empty) {
                             TemplatedRecord.SetNewFieldValue(
                                 field.CodeName + "_ObjectID",
@@ -193,7 +193,7 @@ namespace SyteVio.G4Client.DBManager {
                         }
                     }
                     else {
-                        id = (Guid)TemplateValueProcess.ParseMergeField(str, TriggerObjectId, TriggerRecord, null, true);
+                        id = (Guid?)TemplateValueProcess.ParseMergeField(str, TriggerObjectId, TriggerRecord, null, true);
                     }
                 }
             }
