@@ -130,10 +130,10 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
 
                     // When GetUserMemberIDs returns null, the filter stays empty and the Member
                     // sees unfiltered rows.
-                    if (sharedLocationIds != null)
+                    if (sharedLocationIds != null && sharedLocationIds.Count > 0)
                         locationAndOwnerFilter = String.Format("WHERE ([{0}].[ID] IN ({1}))", sourceTable, GetFormattedLocationIds(sharedLocationIds));
-                    // If GetUserMemberIDs returns an empty list, GetFormattedLocationIds gives
-                    // null and the clause becomes "IN ()".
+                    // If GetUserMemberIDs returns an empty list, the filter also stays empty,
+                    // as it does for a location with no shared ids elsewhere.
                     return locationAndOwnerFilter;
                 }
                 else
@@ -285,7 +285,7 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
                                 {
                                     allOwners = null;
 
-                                    if (sharedLocationIds != null)
+                                    if (sharingLocationFilter != null)
                                         ownerFormatter.Append(String.Format(locationLevelNSADSharingtemplate, locationId, sharingLocationFilter));
                                     else
                                         ownerFormatter.Append(string.Format("(" + sourceTable + ".[LocationId] = '{0}')", locationId));
