@@ -258,7 +258,7 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
                     string id;
                     fieldValues.TryGetValue("ThirdPartUid", out id);
 
-                    if (!options.LinkPlatformUserID.HasValue)
+                    if (!options.LinkPlatformUserID.HasValue && !string.IsNullOrEmpty(data.EMail))
                     {
                         //Check again if email is already in use
                         string query = string.Format("SELECT ID FROM [User].[User] where [Username] = '{0}'", data.EMail.Replace("'", "''"));
