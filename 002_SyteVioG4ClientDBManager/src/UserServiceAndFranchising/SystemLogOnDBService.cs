@@ -139,9 +139,9 @@ namespace SyteVio.G4Client.DBManager.UserServiceAndFranchising
                     SessionInfo.AddToOperationContext(tempSession);
 
                     int minutes;
-                    // minutes is read here but not used, so the new session is still created with
-                    // timeout 0.
+                    // The configured minutes become the timeout of the new session.
                     int.TryParse(UserServiceDBService.GetSetting("SessionTimeOut"), out minutes);
+                    sessionTimeout = minutes;
                     SessionInfo.RemoveSession(sessionId);
                     SessionInfo.RemoveFromOperationContext(tempSession);
                 }
