@@ -43,9 +43,11 @@ namespace SyteVio.G4Client.DBManager
             if (userInfo.User != null)
             {
                 result = GetWebLogOnResult(result, userInfo, IPAddress);
-                if (isTemporaryPassword)
+                bool accepted = result.State == LogOnState.OK || result.State == LogOnState.PasswordExpired;
+                if (isTemporaryPassword && accepted)
                     result.State = LogOnState.NeedsToChangePassword;
-                si.User = userInfo.User;
+                if (accepted)
+                    si.User = userInfo.User;
                 return result;
             }
             else
