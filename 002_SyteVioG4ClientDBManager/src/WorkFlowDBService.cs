@@ -119,6 +119,8 @@ namespace SyteVio.G4Client.DBManager
                                                           false);
                                 foreach (ActionEntity action in ruleEntity.Action)
                                 {
+                                    if (!saved)
+                                        break;
                                     if (action.Filter != null)
                                     {
                                         if (action.Filter.IsNew == false || action.Filter.FilterField.Count > 0)
