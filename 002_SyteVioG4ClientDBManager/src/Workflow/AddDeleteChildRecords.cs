@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -56,7 +57,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     EntityCollection<CommonEntityBase> childList = AppObjectDBService.GetObjectRecords(childObject.TableName, recordId, linkChildField.CodeName);
                     // Sorting by the name field puts the children in order, e.g. "Task 1", "Task
                     // 2", before any are added or removed.
-                    childList.Sort(linkField.CodeName, ListSortDirection.Ascending, null);
+                    childList.Sort(linkField.CodeName, ListSortDirection.Ascending, new NameNumberComparer());
 
                     //Add more child
                     if (childList.Count < requiredChildCount)
@@ -107,6 +108,27 @@ namespace SyteVio.G4Client.DBManager.Workflow
             }
 
             return false;
+        }
+
+        private class NameNumberComparer : IComparer
+        {
+            public int Compare(object x, object y)
+            {
+                string a = x as string;
+                string b = y as string;
+                if (a != null && b != null)
+                {
+                    int ia = a.LastIndexOf(' ');
+                    int ib = b.LastIndexOf(' ');
+                    int na, nb;
+                    if (string.Equals(a.Substring(0, ia + 1), b.Substring(0, ib + 1))
+                        && int.TryParse(a.Substring(ia + 1), out na)
+                        && int.TryParse(b.Substring(ib + 1), out nb)
+                        && na != nb)
+                        return na.CompareTo(nb);
+                }
+                return Comparer.Default.Compare(x, y);
+            }
         }
     }
 }
