@@ -174,7 +174,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             if (record.Fields["LocationId"] != null)
                 LocationID = (Guid)record.Fields["LocationId"].CurrentValue;
             
-            EntityCollection<CommonEntityBase> automations = GetAutomationByEntityLocation();
+            EntityCollection<CommonEntityBase> automations = GetAutomationByEntityLocation() ?? new EntityCollection<CommonEntityBase>();
             int[] Minutes = GetMinutesBeforeMinutesAfterFromAutomation(automations);
             // int.MaxValue signals that no automation is set, in which case the parameter values
             // stay in force.
@@ -273,7 +273,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     if (needToBookClass)
                     {
                         //"Smart scanning"
-                        classRecords = SmartScan(record, (bool)automations[0]["SmartScanningbyAge"], (bool)automations[0]["SmartScanningbyRank"], minutesBefore, minutesAfter);
+                        classRecords = SmartScan(record, (automations[0]["SmartScanningbyAge"] as bool?) == true, (automations[0]["SmartScanningbyRank"] as bool?) == true, minutesBefore, minutesAfter);
                     }
                     else
                     {
@@ -398,9 +398,9 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     return result;
                 }
 
-                // This line reads Allowmakeupclasses without checking that the field exists; the
-                // student branch does check.
-                if (automations.Count > 0 && (bool)automations[0].Fields["Allowmakeupclasses"].CurrentValue)
+                // This line checks that Allowmakeupclasses exists before reading it, as the
+                // student branch does.
+                if (automations.Count > 0 && automations[0].Fields["Allowmakeupclasses"] != null && (bool)automations[0].Fields["Allowmakeupclasses"].CurrentValue)
                 {
                     var eventObjectId = OrganizationData.FindObjectEntity("Class").ID;
                     if (eventObjectId == Guid.Empty) eventObjectId = EventObjectId;
@@ -968,14 +968,14 @@ namespace SyteVio.G4Client.DBManager.Workflow
             ISortExpression sorter = null;
             IRelationPredicateBucket filter = new RelationPredicateBucket();
             filter.PredicateExpression.Add(new FieldCompareValuePredicate(student, null, ComparisonOperator.Equal, studentID));
-            // Only memberships whose StartDate is after the day following checkDate pass this
-            // predicate, e.g. checkDate 2 March keeps StartDate 4 March but drops 3 March.
-            filter.PredicateExpression.Add(new FieldCompareValuePredicate(startdate, null, ComparisonOperator.GreaterThan, checkDate.AddDays(1)));
+            // Only memberships whose StartDate is before the day following checkDate pass this
+            // predicate, e.g. checkDate 2 March keeps StartDate 2 March but drops 3 March.
+            filter.PredicateExpression.Add(new FieldCompareValuePredicate(startdate, null, ComparisonOperator.LesserThan, checkDate.AddDays(1)));
             var filter1 = new PredicateExpression();
-            // Limited memberships must also have EndDate on or before checkDate; any other type
+            // Limited memberships must also have EndDate on or after checkDate; any other type
             // passes this group regardless of EndDate.
             filter1.Add(new FieldCompareValuePredicate(type, null, ComparisonOperator.Equal, "Limited"));
-            filter1.Add(new FieldCompareValuePredicate(enddate, null, ComparisonOperator.LessEqual, checkDate));
+            filter1.Add(new FieldCompareValuePredicate(enddate, null, ComparisonOperator.GreaterEqual, checkDate));
             filter1.AddWithOr(new FieldCompareValuePredicate(type, null, ComparisonOperator.NotEqual, "Limited"));
             filter.PredicateExpression.Add(filter1);
             filter.PredicateExpression.Add(new FieldCompareValuePredicate(status, null, ComparisonOperator.Equal, "Active"));
@@ -1071,8 +1071,8 @@ namespace SyteVio.G4Client.DBManager.Workflow
             var to = ageGroup.Fields["To"];
             var style1 = ageGroup.Fields["Style"];
             var filter = new RelationPredicateBucket();
-            filter.PredicateExpression.Add(new FieldCompareValuePredicate(from, null, ComparisonOperator.GreaterEqual, age));
-            filter.PredicateExpression.Add(new FieldCompareValuePredicate(to, null, ComparisonOperator.LessEqual, age));
+            filter.PredicateExpression.Add(new FieldCompareValuePredicate(from, null, ComparisonOperator.LessEqual, age));
+            filter.PredicateExpression.Add(new FieldCompareValuePredicate(to, null, ComparisonOperator.GreaterEqual, age));
             filter.PredicateExpression.Add(new FieldCompareRangePredicate(style1, null, styles));
 
             if (WorkflowEngineService.Adapter != null)
@@ -1537,8 +1537,8 @@ namespace SyteVio.G4Client.DBManager.Workflow
             IRelationPredicateBucket filter = new RelationPredicateBucket();
             if (timeAttendedToCheck != null)
             {
-                filter.PredicateExpression.Add(new FieldCompareValuePredicate(timeAttended, null, ComparisonOperator.LessEqual, timeAttendedToCheck.Value));
-                filter.PredicateExpression.Add(new FieldCompareValuePredicate(timeAttended, null, ComparisonOperator.GreaterEqual, DateTime.UtcNow));
+                filter.PredicateExpression.Add(new FieldCompareValuePredicate(timeAttended, null, ComparisonOperator.GreaterEqual, timeAttendedToCheck.Value));
+                filter.PredicateExpression.Add(new FieldCompareValuePredicate(timeAttended, null, ComparisonOperator.LessEqual, DateTime.UtcNow));
             }
             filter.PredicateExpression.Add(new FieldCompareValuePredicate(objectId, null, ComparisonOperator.Equal, attendeeObjectId));
             filter.PredicateExpression.Add(new FieldCompareValuePredicate(attendeeId, null, ComparisonOperator.Equal, attendeeRecordId));
