@@ -595,7 +595,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
         /// <summary>
         /// This handles three cases. A one-off event inside the window gets a new attendance. A
-        /// child occurrence gets its attendances copied. A recurring parent gets today's occurrence
+        /// child occurrence gets a new attendance too. A recurring parent gets today's occurrence
         /// created, and then the member is attended on it. resultEntities holds whatever was
         /// created.
         /// </summary>
@@ -616,12 +616,12 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 return result;
             }
             // A child occurrence, meaning one with a ParentId, has no RecurrenceId but is still
-            // accepted inside the window. The attendance records for it are made by copying.
+            // accepted inside the window. The member gets a new attendance record on it.
             if (theEvent.Fields["ParentId"].CurrentValue != null && !((Guid)theEvent.Fields["ParentId"].CurrentValue == Guid.Empty) && IsNowValid(date, theEvent, eventObjId, eventfieldMappingInfo, minutesBefore, minutesAfter))
             {
-                var attendances = CreateNewAttendances((Guid)theEvent.Fields[0].CurrentValue, (Guid)theEvent.Fields[0].CurrentValue);
-                resultEntities = attendances;
-                return attendances.Count > 0;
+                var result = CreateClassAttendance(attendeeID, attendeeObjID, (Guid)theEvent.Fields[0].CurrentValue, eventObjId, locationId, out newAttendance, runWorkflows);
+                resultEntities.Add((CommonEntityBase)newAttendance);
+                return result;
             }
             RecurrenceEntity recurrence = GetRecurrece(recurrenceId);
             if (recurrence == null)
