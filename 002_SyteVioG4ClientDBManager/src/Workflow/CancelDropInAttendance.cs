@@ -438,7 +438,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 {
                     // Memberships without a style cannot be matched to a class, so they are
                     // skipped.
-                    membershipId = (Guid)x.Fields["Style"].CurrentValue;
+                    membershipId = (Guid?)x.Fields["Style"].CurrentValue ?? Guid.Empty;
                     if (membershipId == Guid.Empty)
                     {
                         continue;
