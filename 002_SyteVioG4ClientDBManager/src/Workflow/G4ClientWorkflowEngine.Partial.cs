@@ -23,9 +23,10 @@ namespace SyteVio.G4Client.DBManager.Workflow
     {
         #region Members
         /// <summary>
-        /// The list is never locked, so concurrent Add, Remove or Initilize calls can race on it.
+        /// Add and Remove serialize their changes to the list through _syncRoot.
         /// </summary>
         private static List<Guid> _OrgIds = new List<Guid>();
+        private static readonly object _syncRoot = new object();
         private static bool _isInit = false;
         #endregion
 
@@ -81,17 +82,23 @@ namespace SyteVio.G4Client.DBManager.Workflow
         /// </summary>
         private static void Add(Guid organizationID)
         {
-            if (! OrgIds.Contains(organizationID))
+            lock (_syncRoot)
             {
-                OrgIds.Add(organizationID);
+                if (! OrgIds.Contains(organizationID))
+                {
+                    OrgIds.Add(organizationID);
+                }
             }
         }
         
         private static void Remove(Guid organizationID)
         {
-            if (OrgIds.Contains(organizationID))
+            lock (_syncRoot)
             {
-                OrgIds.Remove(organizationID);
+                if (OrgIds.Contains(organizationID))
+                {
+                    OrgIds.Remove(organizationID);
+                }
             }
         }
 
