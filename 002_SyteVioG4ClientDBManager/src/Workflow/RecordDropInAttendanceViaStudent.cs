@@ -162,7 +162,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 else
                 {
                     //fetch scan device location
-                    if (record.Fields["LocationId"] != null)
+                    if (record.Fields["LocationId"] != null && record.Fields["LocationId"].CurrentValue != null)
                     {
                         LocationId = (Guid)record.Fields["LocationId"].CurrentValue;
                     }
@@ -224,7 +224,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 {
                     foreach (var membership in studentMemberships)
                     {
-                        var styleId = (Guid)membership.Fields["Style"].CurrentValue;
+                        var styleId = (Guid)(membership.Fields["Style"].CurrentValue ?? Guid.Empty);
                         if (styleId != Guid.Empty)
                         {
                             foreach (var cls in classEntitys)
@@ -540,7 +540,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
             var entityObjects = AppObjectDBService.GetObjectRecords(EntityObjectTableName, EntityRecordID, "ID");
             if (entityObjects.Count > 0)
             {
-                LocationId = (Guid)entityObjects[0].Fields["LocationId"].CurrentValue;
+                LocationId = (Guid)(entityObjects[0].Fields["LocationId"].CurrentValue ?? Guid.Empty);
             }
 
             if (LocationId == Guid.Empty)
@@ -666,12 +666,12 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 {
                     foreach (var membership in studentMemberships)
                     {
-                        var styleId = (Guid)membership.Fields["Style"].CurrentValue;
+                        var styleId = (Guid)(membership.Fields["Style"].CurrentValue ?? Guid.Empty);
                         if (styleId != Guid.Empty)
                         {
                             foreach (var cls in classDetails)
                             {
-                                var clsStyle = (Guid)cls.Fields["Style"].CurrentValue;
+                                var clsStyle = (Guid)(cls.Fields["Style"].CurrentValue ?? Guid.Empty);
                                 if (clsStyle == styleId)
                                 {
                                     ret2.IsMatchedClass = true;
