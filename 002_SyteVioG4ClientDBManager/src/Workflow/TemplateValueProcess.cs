@@ -880,9 +880,9 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
       public static void DivideValue(int param)
       {
-         // Unlike the other arithmetic functions, a null InputParam is not treated as 0 here.
+         // As in the other arithmetic functions, a null InputParam is treated as 0 here.
          // Division by 0 gives "0".
-         var val = (decimal)InputParam;
+         var val = InputParam != null ? (decimal)InputParam : new decimal(0);
 
          if (param != 0)
          {
