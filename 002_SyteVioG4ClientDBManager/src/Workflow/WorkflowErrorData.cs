@@ -82,12 +82,13 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 _workflowErrorOccurance.Description = ex.GetType().Name + " " + ex.Message;
                 _workflowErrorOccurance.CreatedDate = DateTime.Now;
                 _workflowErrorOccurance.StackTrace = ex.StackTrace;
-                using (new TransactionScope(TransactionScopeOption.RequiresNew))
+                using (var scope = new TransactionScope(TransactionScopeOption.RequiresNew))
                 {
                     using (var adapter = new G4DataAdapter(true))
                     {
                         adapter.SaveEntity(_workflowErrorOccurance);
                     }
+                    scope.Complete();
                 }
             }
             catch (Exception ex2)
