@@ -155,7 +155,6 @@ namespace SyteVio.G4Client.DBManager
             catch
             {
             }
-            throw new ApplicationException("Channel Failure to DBManager");
         }
 
         private static readonly ThreadSafeDictionary<string, IDBService> _instances
