@@ -228,11 +228,11 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                     // MI 7934: If the field is type Date Only (like "Birthdate") we must remove the time
                     // from the field to make sure begin and end dates are inside the range.
                     fieldName = "dbo.DateOnly(" + fieldName + ")";
-                    ret = DateValue.Value.ToString("MM/dd/yyyy");
+                    ret = DateValue.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    ret = DateValue.Value.ToString("MM/dd/yyyy HH:mm:ss");
+                    ret = DateValue.Value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 }
 
                 Value = ret;
@@ -404,12 +404,13 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
             }           
            
             DateTime dt;
-            if (!this.ConversionSuccess(out dt))
+            bool parsed = this.ConversionSuccess(out dt);
+            if (!parsed)
             {
-                DateTime.TryParseExact(Value, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
+                parsed = DateTime.TryParseExact(Value, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
             }
 
-            if (this.ConversionSuccess(out dt))
+            if (parsed)
             {
                 string ret = string.Empty;
                 // MI 7934: If the field is type Date Only (like "Birthdate") we must remove the time
