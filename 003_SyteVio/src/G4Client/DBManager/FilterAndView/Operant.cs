@@ -284,7 +284,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
         public Collection<Operant> GetOperantForFieldType(string actualTypeName, bool isPickList)
         {
-            return GetOperantForFieldType(actualTypeName, false, false, false);
+            return GetOperantForFieldType(actualTypeName, isPickList, false, false);
         }
 
         public Collection<Operant> GetOperantForFieldType(string actualTypeName, bool isPickList, bool isAggregate, bool removeIsNull)
