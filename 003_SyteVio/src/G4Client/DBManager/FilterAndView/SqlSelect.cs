@@ -218,9 +218,8 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 					// Name) AS RowNumber".
 					sb.Append(",ROW_NUMBER() OVER (");
 
-                    // Only null triggers the fallback here; an empty string gives "OVER ()",
-                    // whereas the union branch also falls back on an empty string.
-                    if (_orderByClause != null)
+                    // Null or an empty string triggers the fallback here, as in the union branch.
+                    if (!string.IsNullOrEmpty(_orderByClause))
                         sb.Append(_orderByClause);
                     else
                     {
