@@ -386,12 +386,15 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncRecycleBin(IEntity2 relatedEntity)
 		{
-			// Any RecycleBin that is already linked is desynced first, signalling that entity, so
-			// that an old handler never stays attached next to the new one.
-			DesetupSyncRecycleBin(true, true);
+			if(_recycleBin!=relatedEntity)
+			{
+				// A different RecycleBin that is already linked is desynced first, signalling that
+				// entity, so that an old handler never stays attached next to the new one.
+				DesetupSyncRecycleBin(true, true);
 
-			_recycleBin = (RecycleBinEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _recycleBin, new PropertyChangedEventHandler( OnRecycleBinPropertyChanged ), "RecycleBin", Relations.RecycleBinEntityUsingAuditId, false, new string[] { } );
+				_recycleBin = (RecycleBinEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity( _recycleBin, new PropertyChangedEventHandler( OnRecycleBinPropertyChanged ), "RecycleBin", Relations.RecycleBinEntityUsingAuditId, false, new string[] { } );
+			}
 		}
 
 		/// <summary>Handles property changed events of related entity of type 'RecycleBin'. These events are used to do special actions, like performing FK field updates on this entity, which depend on field actions in the related entity.</summary>
