@@ -493,13 +493,15 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityName</param>
 		private void SetupSyncComponent(IEntity2 relatedEntity)
 		{
-			// Fully detaches the old component, signalling it and resetting the foreign key,
-			// before the new one is attached.
-			DesetupSyncComponent(true, true);
-			_component = (ComponentEntity)relatedEntity;
-			// The empty array means no component property is mirrored into this entity.
-			base.PerformSetupSyncRelatedEntity( _component, new PropertyChangedEventHandler( OnComponentPropertyChanged ), "Component", ComponentParameterEntity.Relations.ComponentEntityUsingComponentId, true, new string[] {  } );
-			
+			if(_component!=relatedEntity)
+			{
+				// Fully detaches the old component, signalling it and resetting the foreign key,
+				// before the new one is attached.
+				DesetupSyncComponent(true, true);
+				_component = (ComponentEntity)relatedEntity;
+				// The empty array means no component property is mirrored into this entity.
+				base.PerformSetupSyncRelatedEntity( _component, new PropertyChangedEventHandler( OnComponentPropertyChanged ), "Component", ComponentParameterEntity.Relations.ComponentEntityUsingComponentId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary> Handles property changed events on the referenced entity _component</summary>
