@@ -113,9 +113,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// The old folder is released first. That removes its property-changed handler, signals
 			// the old folder and resets the FK before the new one is wired, so no handler stays
 			// attached to a folder that is no longer linked.
-			DesetupSyncFolder(true, true);
-			_folder = (FolderEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _folder, new PropertyChangedEventHandler( OnFolderPropertyChanged ), "Folder", DashboardEntity.Relations.FolderEntityUsingFolderId, true, new string[] { } );
+			if(_folder!=relatedEntity)
+			{
+				DesetupSyncFolder(true, true);
+				_folder = (FolderEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity( _folder, new PropertyChangedEventHandler( OnFolderPropertyChanged ), "Folder", DashboardEntity.Relations.FolderEntityUsingFolderId, true, new string[] { } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>
