@@ -422,9 +422,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Any previous Recurrence is unhooked first, so the old one never keeps a
 			// property-changed handler pointing at this entity.
-			DesetupSyncRecurrence(true, true);
-			_recurrence = (RecurrenceEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity(_recurrence, new PropertyChangedEventHandler( OnRecurrencePropertyChanged ), "Recurrence", Relations.RecurrenceEntityUsingRecurrenceId, true, new string[] { } );
+			if(_recurrence!=relatedEntity)
+			{
+				DesetupSyncRecurrence(true, true);
+				_recurrence = (RecurrenceEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity(_recurrence, new PropertyChangedEventHandler( OnRecurrencePropertyChanged ), "Recurrence", Relations.RecurrenceEntityUsingRecurrenceId, true, new string[] { } );
+			}
 		}
 		
 		/// <summary>
