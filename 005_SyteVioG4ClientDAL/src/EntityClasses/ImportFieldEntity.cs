@@ -414,6 +414,9 @@ namespace SyteVio.G4Client.DAL.EntityClasses {
         private void SetupSyncImportMap(IEntity2 relatedEntity) {
             // The previous ImportMap is detached first so that its handler is removed and this
             // entity leaves the old map's collection.
+            if (_importMap == relatedEntity) {
+                return;
+            }
             this.DesetupSyncImportMap(true, true);
 
             _importMap = (ImportMapEntity)relatedEntity;
