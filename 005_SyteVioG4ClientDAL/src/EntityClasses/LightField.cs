@@ -282,6 +282,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
             field.Fields[FieldFieldIndex.AutoNumFormat.ToString()].ForcedCurrentValueWrite(lightField.AutoNumFormat, lightField.AutoNumFormat);
 
             field.Fields[FieldFieldIndex.FormulaDataType.ToString()].ForcedCurrentValueWrite(lightField.FormulaDataType, lightField.FormulaDataType);
+            field.Fields[FieldFieldIndex.Description.ToString()].ForcedCurrentValueWrite(lightField.Description, lightField.Description);
 
             // List values are copied only when the source supplies them; for a LightField this is
             // always null, so no list values are added.
