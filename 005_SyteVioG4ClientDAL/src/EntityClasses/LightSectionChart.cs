@@ -20,9 +20,9 @@ namespace SyteVio.G4Client.DAL.EntityClasses
             get
             {
                 
-                // Throws when Chart is null, which happens when the source section chart had no
+                // Returns an empty id when Chart is null, which happens when the source section chart had no
                 // chart.
-                return Chart.ID;
+                return Chart == null ? Guid.Empty : Chart.ID;
             }
         }
 
