@@ -368,12 +368,15 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// Any previous Object is unhooked first, with its side signalled and the FK reset, so
 			// the old Object no longer points back here and no property-changed handler stays
 			// attached to it.
-			DesetupSyncObject(true, true);
-			_object = (ObjectEntity)relatedEntity;
-			// The empty array means no fields of Object are mirrored into this entity; the
-			// property-changed handler is still attached and currently ignores every property
-			// name.
-			base.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", PlannerObjectEntity.Relations.ObjectEntityUsingObject_Id, true, new string[] {  } );
+			if(_object!=relatedEntity)
+			{
+				DesetupSyncObject(true, true);
+				_object = (ObjectEntity)relatedEntity;
+				// The empty array means no fields of Object are mirrored into this entity; the
+				// property-changed handler is still attached and currently ignores every property
+				// name.
+				base.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", PlannerObjectEntity.Relations.ObjectEntityUsingObject_Id, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Event handler which will be called when the related entity signals that its entity has changed (one of its field values changed).</summary>
@@ -417,7 +420,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// Order matters: Fields must be assigned before InitClassMembers runs, and
 			// OnInitialized fires only after members and dependency injection are in place.
 			OnInitializing();
-			this.Fields = fields;
+			this.Fields = fields ?? CreateFields();
 			this.IsNew = true;
 			this.Validator = validator;
 			InitClassMembers();
