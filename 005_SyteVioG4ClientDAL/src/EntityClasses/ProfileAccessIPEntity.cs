@@ -401,13 +401,16 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncProfile(IEntity2 relatedEntity)
 		{
-			// The old profile is unlinked first, signalling it and resetting the foreign key, so a
-			// range never stays listed under two profiles.
-			DesetupSyncProfile(true, true);
-			_profile = (ProfileEntity)relatedEntity;
-			// The true flag and the ProfileID mapping keep ProfileID in step with the linked
-			// profile's ID.
-			this.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", ProfileAccessIPEntity.Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			if(_profile!=relatedEntity)
+			{
+				// The old profile is unlinked first, signalling it and resetting the foreign key, so a
+				// range never stays listed under two profiles.
+				DesetupSyncProfile(true, true);
+				_profile = (ProfileEntity)relatedEntity;
+				// The true flag and the ProfileID mapping keep ProfileID in step with the linked
+				// profile's ID.
+				this.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", ProfileAccessIPEntity.Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>
