@@ -403,11 +403,14 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		}
 		private void SetupSyncProfile(IEntity2 relatedEntity)
 		{
-			// The old profile is always detached before the new one is stored, so at most one
+			// A different old profile is detached before the new one is stored, so at most one
 			// profile holds this entity's change handler at a time.
-			this.DesetupSyncProfile(true, true);
-			_profile = (ProfileEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			if(_profile!=relatedEntity)
+			{
+				this.DesetupSyncProfile(true, true);
+				_profile = (ProfileEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			}
 		}
 		private void OnProfilePropertyChanged( object sender, PropertyChangedEventArgs e )
 		{
