@@ -578,6 +578,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// The old filter is detached first, which unhooks its property-changed handler and
 			// resets FilterID. Only then is the new one attached, so a replaced filter never keeps
 			// a handler into this report.
+			if(_filter == relatedEntity) { return; }
 			DesetupSyncFilter(true, true);
 			_filter = (FilterEntity)relatedEntity;
 			// The empty array means no filter properties are mirrored into this entity. The
@@ -613,6 +614,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// This follows the same order as SetupSyncFilter: detach and reset FolderID, then
 			// attach the new folder.
+			if(_folder == relatedEntity) { return; }
 			DesetupSyncFolder(true, true);
 			_folder = (FolderEntity)relatedEntity;
 			this.PerformSetupSyncRelatedEntity(_folder, new PropertyChangedEventHandler(OnFolderPropertyChanged), "Folder", ReportEntity.Relations.FolderEntityUsingFolderID, true, new string[] {  } );
