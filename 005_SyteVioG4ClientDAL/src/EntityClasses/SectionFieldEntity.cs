@@ -720,10 +720,10 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			get
 			{
 				// True when this mapping sets IsRequired, or when the Field definition is
-				// non-nullable and has a non-empty default value. Example: IsRequired false,
-				// Field.IsNullable false, DefaultValue "0" gives true. Field must already be
+				// non-nullable and has no default value. Example: IsRequired false,
+				// Field.IsNullable false, DefaultValue empty gives true. Field must already be
 				// loaded.
-				return IsRequired || (!Field.IsNullable && !string.IsNullOrEmpty(Field.DefaultValue));
+				return IsRequired || (!Field.IsNullable && string.IsNullOrEmpty(Field.DefaultValue));
 			}
 			// Only the local flag is written, so the getter can still return true after it is set
 			// to false.
