@@ -464,11 +464,14 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Detaching first removes the handler from the previous profile, so two profiles never
 			// both notify this entity.
-			DesetupSyncProfile(true, true);
-			_profile = (ProfileEntity)relatedEntity;
-			// The empty string array means no properties of the profile are synced into fields of
-			// this entity.
-			base.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", SharingRuleProfileEntity.Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			if(_profile!=relatedEntity)
+			{
+				DesetupSyncProfile(true, true);
+				_profile = (ProfileEntity)relatedEntity;
+				// The empty string array means no properties of the profile are synced into fields of
+				// this entity.
+				base.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", SharingRuleProfileEntity.Relations.ProfileEntityUsingProfileID, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property changed events of related entity Profile</summary>
@@ -497,9 +500,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		private void SetupSyncSharingRule(IEntity2 relatedEntity)
 		{
 			// The old rule is unhooked and signalled before the new one is stored.
-			DesetupSyncSharingRule(true, true);
-			_sharingRule = (SharingRuleEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _sharingRule, new PropertyChangedEventHandler( OnSharingRulePropertyChanged ), "SharingRule", SharingRuleProfileEntity.Relations.SharingRuleEntityUsingSharingRuleID, true, new string[] {  } );
+			if(_sharingRule!=relatedEntity)
+			{
+				DesetupSyncSharingRule(true, true);
+				_sharingRule = (SharingRuleEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _sharingRule, new PropertyChangedEventHandler( OnSharingRulePropertyChanged ), "SharingRule", SharingRuleProfileEntity.Relations.SharingRuleEntityUsingSharingRuleID, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property changed events of related entity SharingRule</summary>
