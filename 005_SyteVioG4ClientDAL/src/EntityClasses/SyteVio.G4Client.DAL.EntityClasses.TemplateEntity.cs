@@ -507,9 +507,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Removes any previous link first, telling the old Object and clearing its FK, so an
 			// entity is never subscribed to two Objects.
-			DesetupSyncObject(true, true);
-			_object = (ObjectEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", TemplateEntity.Relations.ObjectEntityUsingObjectId, true, new string[] {  } );
+			if(_object!=relatedEntity)
+			{
+				DesetupSyncObject(true, true);
+				_object = (ObjectEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", TemplateEntity.Relations.ObjectEntityUsingObjectId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary> Handles property change events on 'single' related entities, like one-to-one or many-to-one.</summary>
