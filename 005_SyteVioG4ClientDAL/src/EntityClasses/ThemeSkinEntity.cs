@@ -467,6 +467,8 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		
 		private void SetupSyncThemeTemplate(IEntity2 relatedEntity)
 		{
+			if(_themeTemplate!=relatedEntity)
+			{
 			// The previous template is unhooked first, with the signal sent and the FK fields
 			// reset. This ensures its property-changed handler and FK sync do not remain attached
 			// alongside the new one.
@@ -475,6 +477,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// The empty array means no template fields are mirrored onto this skin.
 			// OnThemeTemplatePropertyChanged has no cases for the same reason.
 			base.PerformSetupSyncRelatedEntity( _themeTemplate, new PropertyChangedEventHandler( OnThemeTemplatePropertyChanged ), "ThemeTemplate", ThemeSkinEntity.Relations.ThemeTemplateEntityUsingTemplateId, true, new string[] {  } );
+			}
 		}
 		
 		private void OnThemeTemplatePropertyChanged( object sender, PropertyChangedEventArgs e )
