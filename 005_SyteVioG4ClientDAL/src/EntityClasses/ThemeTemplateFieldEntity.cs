@@ -515,6 +515,10 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncThemeTemplate(IEntity2 relatedEntity)
 		{
+			if(_themeTemplate==relatedEntity)
+			{
+				return;
+			}
 			// Detaching the old template before the new one is assigned keeps the old template's
 			// collection from still holding this entity.
 			DesetupSyncThemeTemplate(true, true);
