@@ -538,9 +538,12 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// The old filter is detached, with its FK field reset, before the new one is stored.
 			// Its property-changed handler is removed at that point, so only one filter stays
 			// wired to this entity.
-			DesetupSyncFilter(true, true);
-			_filter = (FilterEntity)relatedEntity;
-			base.PerformSetupSyncRelatedEntity( _filter, new PropertyChangedEventHandler( OnFilterPropertyChanged ), "Filter", Relations.FilterEntityUsingFilterID, true, new string[] { } );
+			if(_filter!=relatedEntity)
+			{
+				DesetupSyncFilter(true, true);
+				_filter = (FilterEntity)relatedEntity;
+				base.PerformSetupSyncRelatedEntity( _filter, new PropertyChangedEventHandler( OnFilterPropertyChanged ), "Filter", Relations.FilterEntityUsingFilterID, true, new string[] { } );
+			}
 		}
 
 		/// <summary>Handles property change events of properties of a related entity. It will check which property changed and will synchronize field contents of 'this' entity with field contents of changed related entity if related fields are present</summary>
