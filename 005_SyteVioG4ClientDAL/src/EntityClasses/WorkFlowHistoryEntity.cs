@@ -404,6 +404,8 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncWorkFlow(IEntity2 relatedEntity)
 		{
+			if(_workFlow!=relatedEntity)
+			{
 			// Detaching first keeps two parents from ever being attached at once and drops the old
 			// handler from the old WorkFlow.
 			DesetupSyncWorkFlow(true, true);
@@ -411,6 +413,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 			// The empty string array means no WorkFlow property changes are forwarded, which
 			// matches the empty switch in OnWorkFlowPropertyChanged.
 			base.PerformSetupSyncRelatedEntity( _workFlow, new PropertyChangedEventHandler( OnWorkFlowPropertyChanged ), "WorkFlow", WorkFlowHistoryEntity.Relations.WorkFlowEntityUsingWorkFlowId, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property changed events of related entities. It will throw these events for the navigator properties of this entity which are related to the properties of the related entity which changed</summary>
