@@ -30,12 +30,12 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 			{
 				switch(predicateTypeToCreate)
 				{
-					// Only deletes get a version check; updates and every other type fall to
-					// default and return an empty expression, so no version condition is added for
-					// them.
+					// Deletes and saves get a version check; every other type falls to default and
+					// returns an empty expression, so no version condition is added for it.
+					case ConcurrencyPredicateType.Save:
 					case ConcurrencyPredicateType.Delete:
 						// DbValue holds the version last read from the database, so a row changed
-						// since the read no longer matches and the delete affects no rows.
+						// since the read no longer matches and the delete or update affects no rows.
 						if(concurrencyField.DbValue != null)
 						{
 							toReturn.Add(concurrencyField==concurrencyField.DbValue);
@@ -44,7 +44,7 @@ namespace SyteVio.G4Client.DAL.HelperClasses
 						{
 							// With no database value, as on an entity that was never fetched, the
 							// current value is compared instead, so the caller must have set
-							// RowVersion for the delete to match.
+							// RowVersion for the delete or update to match.
 							toReturn.Add(concurrencyField==concurrencyField.CurrentValue);
 						}
 						break;
