@@ -74,7 +74,11 @@ namespace SyteVio.G4Client.DAL.HelperClasses
             {
                 if (ff.Field.IsSystemField)
                 {
-                    GetSystemField(ff.FieldID);
+                    EntityClasses.FieldEntity cached = GetSystemField(ff.FieldID) as EntityClasses.FieldEntity;
+                    if (cached != null)
+                    {
+                        ff.Field = cached;
+                    }
                 }
             }
         }
