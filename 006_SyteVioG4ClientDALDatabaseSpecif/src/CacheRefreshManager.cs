@@ -801,9 +801,12 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
                     //org data can be null i.e. if sub-domain was not set
                     if (orgData != null)
                     {
-                        foreach (var cache in orgData.CacheChanges.Values)
+                        using (TimedLock.Lock(orgData.CacheChangeLock))
                         {
-                            cache.Add(info);
+                            foreach (var cache in orgData.CacheChanges.Values)
+                            {
+                                cache.Add(info);
+                            }
                         }
                     }
                 }                  
