@@ -380,7 +380,7 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
                 {
                     if (GetDataChangeStatus(dataChange) == cObjectState.Deleted)
                     {
-                        adapter.DeleteEntity(dataChange);
+                        DeleteDataChangeOffline(dataChange, adapter);
                         return;
                     }
                     // An existing non-deleted entry for a new record is reused and reset to
