@@ -687,9 +687,9 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
 		/// <returns>The beginning of the week that this date falls on</returns>
 		private static DateTime GetWeekStart(DateTime date)
 		{
-			// DayOfWeek is 0 on Sunday, so a Sunday moves forward one day to the following Monday
-			// rather than back six. For example, Wed (3) moves by -2.
-			return date.AddDays((int)date.DayOfWeek * -1 + 1);
+			// DayOfWeek is 0 on Sunday, so days are counted from Monday and a Sunday moves back
+			// six to the Monday before it. For example, Wed (3) moves by -2.
+			return date.AddDays(-(((int)date.DayOfWeek + 6) % 7));
 		}
 
 
