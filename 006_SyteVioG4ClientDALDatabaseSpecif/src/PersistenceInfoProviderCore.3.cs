@@ -205,14 +205,14 @@ namespace SyteVio.G4Client.DAL.DatabaseSpecific
                 try
                 {
                     // ColumnNumber.Value throws if ColumnNumber is null. In this branch that
-                    // exception, like any other from the mapping call, is caught and the field is
-                    // left unmapped.
+                    // exception, like any other from the mapping call, is passed on to the caller.
                     this.AddElementFieldMapping(entityName, field.CodeName, field.CodeName,
                                                 field.IsNullable, sqlDbType, length, 0, (byte)decimalPlace,
                                                 false, string.Empty, null, type, field.ColumnNumber.Value);
                 }
                 catch (Exception )
                 {
+                    throw;
                 }
             }
             else
