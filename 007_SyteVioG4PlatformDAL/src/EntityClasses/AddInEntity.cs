@@ -487,6 +487,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			// The old deployment is detached before the new one is stored, so no event handler or
 			// back reference stays on the previous object.
+			if(_deployment==relatedEntity) { return; }
 			DesetupSyncDeployment(true, true);
 			_deployment = (DeploymentEntity)relatedEntity;
 			// The empty string array means no deployment property changes are forwarded as this
