@@ -476,6 +476,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			// The previous related entity is detached first, with signalling and FK reset, so it
 			// never stays linked to this row after the swap. Passing null simply leaves the member
 			// empty.
+			if(_application==relatedEntity) { return; }
 			DesetupSyncApplication(true, true);
 			_application = (ApplicationEntity)relatedEntity;
 			this.PerformSetupSyncRelatedEntity( _application, new PropertyChangedEventHandler( OnApplicationPropertyChanged ), "Application", Relations.ApplicationEntityUsingApplicationId, true, new string[] {  } );
@@ -510,6 +511,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			// Detach the previous profile before assigning, for the same reason as
 			// SetupSyncApplication.
+			if(_profile==relatedEntity) { return; }
 			DesetupSyncProfile(true, true);
 			_profile = (ProfileEntity)relatedEntity;
 			this.PerformSetupSyncRelatedEntity( _profile, new PropertyChangedEventHandler( OnProfilePropertyChanged ), "Profile", Relations.ProfileEntityUsingProfileId, true, new string[] {  } );
