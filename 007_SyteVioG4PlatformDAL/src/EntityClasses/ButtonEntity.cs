@@ -500,9 +500,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			// The old link is torn down before the new entity is stored. That step resets the
 			// foreign key and signals the previous Object, so no stale sync handler is left
 			// attached to it.
-			DesetupSyncObject(true, true);
-			_object = (ObjectEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", ButtonEntity.Relations.ObjectEntityUsingObject_Id, true, new string[] { } );
+			if(_object!=relatedEntity)
+			{
+				DesetupSyncObject(true, true);
+				_object = (ObjectEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity( _object, new PropertyChangedEventHandler( OnObjectPropertyChanged ), "Object", ButtonEntity.Relations.ObjectEntityUsingObject_Id, true, new string[] { } );
+			}
 		}
 
 		/// <summary>Handles property change notifications from below objects and sets off the necessary actions in this and other objects. Specifically created for p2p synchronization.</summary>
