@@ -393,6 +393,10 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncButtonFunction(IEntity2 relatedEntity)
 		{
+			if(_buttonFunction==relatedEntity)
+			{
+				return;
+			}
 			// Any previous parent is released in full, key included, before the new one is stored,
 			// so one entity never stays subscribed to two parents.
 			DesetupSyncButtonFunction(true, true);
