@@ -702,8 +702,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncObject(IEntity2 relatedEntity)
 		{
-			// The previous Object is always unhooked first, with the other side signalled and the
+			// A different previous Object is unhooked first, with the other side signalled and the
 			// FK cleared, so an entity can never stay subscribed to two Objects.
+			if(_object==relatedEntity)
+			{
+				return;
+			}
 			DesetupSyncObject(true, true);
 			_object = (ObjectEntity)relatedEntity;
 			// The base takes over keeping the FK and the reference in step; the empty array means
