@@ -655,14 +655,17 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityName</param>
 		private void SetupSyncOrganization(IEntity2 relatedEntity)
 		{
-			// This detaches any previous organization, including its property-changed handler,
-			// before the new one is stored. Skipping it would leave the old organization still
-			// wired to this entity.
-			DesetupSyncOrganization(true, true);
-			_organization = (OrganizationEntity)relatedEntity;
-			// The empty string array means no extra fields of the organization are synced into
-			// this entity beyond the relation's own FK.
-			base.PerformSetupSyncRelatedEntity( _organization, new PropertyChangedEventHandler( OnOrganizationPropertyChanged ), "Organization", ServiceEntity.Relations.OrganizationEntityUsingOrganizationId, true, new string[] { } );
+			if(_organization!=relatedEntity)
+			{
+				// This detaches any previous organization, including its property-changed handler,
+				// before the new one is stored. Skipping it would leave the old organization still
+				// wired to this entity.
+				DesetupSyncOrganization(true, true);
+				_organization = (OrganizationEntity)relatedEntity;
+				// The empty string array means no extra fields of the organization are synced into
+				// this entity beyond the relation's own FK.
+				base.PerformSetupSyncRelatedEntity( _organization, new PropertyChangedEventHandler( OnOrganizationPropertyChanged ), "Organization", ServiceEntity.Relations.OrganizationEntityUsingOrganizationId, true, new string[] { } );
+			}
 		}
 		
 		/// <summary> Event handler for property changed events in _organization.</summary>
