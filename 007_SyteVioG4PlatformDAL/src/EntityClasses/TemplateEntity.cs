@@ -581,6 +581,10 @@ namespace SyteVio.G4Platform.DAL.EntityClasses {
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncObject(IEntity2 relatedEntity)
 		{
+			if(_object==relatedEntity)
+			{
+				return;
+			}
 			// Any previous Object is detached first, with signalling and FK reset, so the old
 			// entity no longer lists this Template and its change events stop reaching this
 			// instance.
