@@ -394,9 +394,12 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncTemplateValueTag(IEntity2 relatedEntity)
 		{
-			DesetupSyncTemplateValueTag(true, true);
-			_templateValueTag = (TemplateValueTagEntity)relatedEntity;
-			this.PerformSetupSyncRelatedEntity(_templateValueTag, new PropertyChangedEventHandler(OnTemplateValueTagPropertyChanged), "TemplateValueTag", Relations.TemplateValueTagEntityUsingTemplateValueTagId, true, new string[] { });
+			if(_templateValueTag!=relatedEntity)
+			{
+				DesetupSyncTemplateValueTag(true, true);
+				_templateValueTag = (TemplateValueTagEntity)relatedEntity;
+				this.PerformSetupSyncRelatedEntity(_templateValueTag, new PropertyChangedEventHandler(OnTemplateValueTagPropertyChanged), "TemplateValueTag", Relations.TemplateValueTagEntityUsingTemplateValueTagId, true, new string[] { });
+			}
 		}
 
 		/// <summary>Handles property change events of properties in a related entity.</summary>
