@@ -615,13 +615,16 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		/// <param name="relatedEntity">Instance to set as the related entity of type entityType</param>
 		private void SetupSyncFilter(IEntity2 relatedEntity)
 		{
-			// The old Filter is always detached first, with signalling and FK reset, so its
-			// handler is never left hooked to this entity.
-			DesetupSyncFilter(true, true);
-			_filter = (FilterEntity)relatedEntity;
-			// The empty string array means no property changes on the Filter are forwarded to this
-			// entity.
-			this.PerformSetupSyncRelatedEntity( _filter, new PropertyChangedEventHandler( OnFilterPropertyChanged ), "Filter", ViewEntity.Relations.FilterEntityUsingFilterID, true, new string[] {  } );
+			// When a different Filter is set, the old Filter is detached first, with signalling and
+			// FK reset, so its handler is never left hooked to this entity.
+			if(_filter!=relatedEntity)
+			{
+				DesetupSyncFilter(true, true);
+				_filter = (FilterEntity)relatedEntity;
+				// The empty string array means no property changes on the Filter are forwarded to this
+				// entity.
+				this.PerformSetupSyncRelatedEntity( _filter, new PropertyChangedEventHandler( OnFilterPropertyChanged ), "Filter", ViewEntity.Relations.FilterEntityUsingFilterID, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change events of properties in a related entity.</summary>
@@ -711,7 +714,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 		{
 			// A non-generic EntityCollection is enough because the single Filter is set through
 			// SetRelatedEntityProperty, not kept as a collection.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FilterEntityFactory))), (IEntityRelation)Relations.FilterEntityUsingFilterID, (int)SyteVio.G4Platform.DAL.EntityType.ViewEntity, (int)SyteVio.G4Platform.DAL.EntityType.FilterEntity, 0, null, null, null, null, "Filter", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FilterEntityFactory))), (IEntityRelation)Relations.FilterEntityUsingFilterID, (int)SyteVio.G4Platform.DAL.EntityType.ViewEntity, (int)SyteVio.G4Platform.DAL.EntityType.FilterEntity, 0, null, null, null, null, "Filter", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>Returns the value of the CustomProperty for this instance of the type specified.</summary>
