@@ -489,6 +489,7 @@ namespace SyteVio.G4Platform.DAL.EntityClasses
 			// The old related Object is detached first, signalling it and resetting the foreign
 			// key. Without this, the previous instance would keep its event handler and its
 			// back-reference to this entity.
+			if(_object == relatedEntity) { return; }
 			DesetupSyncObject(true, true);
 			_object = (ObjectEntity)relatedEntity;
 			// The empty array means no related field is mirrored locally. OnObjectPropertyChanged
