@@ -741,10 +741,13 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         {
             public int Compare(cObject x, cObject y)
             {
-                // A missing date compares equal to any other date, so records without one do not
-                // move relative to their neighbours.
-                if (x.ModifiedDate == null || y.ModifiedDate == null)
+                // A missing date sorts before any present date; two missing dates compare equal.
+                if (x.ModifiedDate == null && y.ModifiedDate == null)
                     return 0;
+                else if (x.ModifiedDate == null)
+                    return -1;
+                else if (y.ModifiedDate == null)
+                    return 1;
                 else
                     return (x.ModifiedDate.Value).CompareTo(y.ModifiedDate.Value);
             }
