@@ -176,7 +176,7 @@ namespace SyteVio.G4Client.G4Shared
                 append += "Current Thread User: " + currentThreadUser + newLine;
                 if (null != additionalInformation && additionalInformation.Count > 0)
                 {
-                    append += "Additional Information: " + currentThreadUser + newLine;
+                    append += "Additional Information: " + string.Join(", ", additionalInformation.AllKeys.Select(k => k + ": " + additionalInformation[k]).ToArray()) + newLine;
                     return append;
                 }
                 else
