@@ -663,6 +663,13 @@ namespace SyteVio.G4Client.G4SharedBL
                                 {
                                     firstRowBoolean = false;
                                     row["RowGroupLevel2"] = _dtByRowSummaryLevel2.Rows[rowIndex2][1];
+
+                                    var convertResult = TryGetConvertedValue(row["RowGroupLevel2"], GroupByRowFields[1].Field);
+
+                                    if (!string.IsNullOrEmpty(convertResult))
+                                    {
+                                        row["RowGroupLevel2"] = convertResult;
+                                    }
                                 }
                             }
 
