@@ -171,9 +171,8 @@ namespace SyteVio.G4Client.G4SharedBL
             if (_permissionTypeEntities == null || _permissionTypeEntities.Count <= 0)
                 return -1;
 
-            // Unlike the per-site lookup, this alias match is case-sensitive and ignores location
-            // and region.
-            PermissionEntity permissionEntity = _effectivePermissions.Where(e => e.CodeName == permissionAlias && e.ApplyToOwnerOrAdmin != null && e.ApplyToOwnerOrAdmin.Value).FirstOrDefault();
+            // Unlike the per-site lookup, this alias match ignores location and region.
+            PermissionEntity permissionEntity = _effectivePermissions.Where(e => string.Equals(e.CodeName, permissionAlias, StringComparison.OrdinalIgnoreCase) && e.ApplyToOwnerOrAdmin != null && e.ApplyToOwnerOrAdmin.Value).FirstOrDefault();
 
             // No entry flagged for owners/admins means no restriction, so all bits are returned.
             if (permissionEntity == null)
