@@ -190,7 +190,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     break;
                 case EndDateType.SpecificDate:
                     if (EndDate.HasValue)
-                        result = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0;
+                        result = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0;
 
                     break;
             }
@@ -215,9 +215,9 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     result = true;
                     break;
                 case EndDateType.NumberOfOccurrences:
-                    DateTime endDateOfOccurences = GetEndDateOfOccurrences();
-                    // GetEndDateOfOccurrences returns UTC, but only its Date is compared against
-                    // an owner-time date here.
+                    DateTime endDateOfOccurences = ConvertToOwnerDateTime(GetEndDateOfOccurrences());
+                    // GetEndDateOfOccurrences returns UTC, so it is converted to owner time before
+                    // its Date is compared against an owner-time date here.
                     result = DateTime.Compare(checkDate.Date, endDateOfOccurences.Date) <= 0;
                     break;
                 case EndDateType.SpecificDate:
@@ -439,7 +439,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
             switch (RegenType)
             {
                 case DailyType.OnEveryWeekday:
-                    result = GetNextWeekday(input);
+                    result = GetNextWeekday(input.Date).Add(stDate.TimeOfDay);
                     break;
                 case DailyType.OnEveryXDays:
                     // Whole days elapsed divided by the interval, then one step further. Example:
