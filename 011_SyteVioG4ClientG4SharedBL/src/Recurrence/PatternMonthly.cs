@@ -210,7 +210,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                         endDateOfOccurrences = GetEndDateOfOccurrences();
                         // For a count-limited series, the last occurrence's date is the inclusive
                         // upper bound, and time of day is ignored.
-                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(endDateOfOccurrences.Date)) <= 0;
+                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(endDateOfOccurrences).Date) <= 0;
                         break;
                     case EndDateType.SpecificDate:
                         if (EndDate != null) { retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0; }
@@ -455,8 +455,9 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     else
                     {
                         // Walks forward day by day into the following months until the day number
-                        // matches. A value that no month has, such as 0 or 32, never matches.
-                        while (retValue.Day != RegenerateOnSpecificDateDayValue)
+                        // matches. A value of 0 is taken as 1. A value that no month has, such as
+                        // 32, never matches.
+                        while (retValue.Day != Math.Max(RegenerateOnSpecificDateDayValue, 1))
                         { retValue = retValue.AddDays(1); }
                     }
                     break;
@@ -855,6 +856,10 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
             while (true)
             {
                 currentMovingRegenDate = CalcNextOccurance(startDate, cntPeriod, monthlyRegenerationType, this.CustomDateFormatDay, this.RegenEveryXMonths);
+                if (currentMovingRegenDate == null)
+                {
+                    return null;
+                }
                 if ((currentMovingRegenDate != null) && (IsNoDate != true))
                 {
                     if (IsNumberOfOccurrences == true && isIgnoreNumberConstraint == false)
