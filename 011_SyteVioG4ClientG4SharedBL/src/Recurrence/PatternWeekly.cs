@@ -293,15 +293,15 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     retVal = true;
                     break;
                 case EndDateType.NumberOfOccurrences:
-                    // The count-based end is worked out in UTC and compared here against an
-                    // owner-local check date. Near midnight the date parts can differ by one day.
-                    DateTime endDateOfOcc = GetEndDateOfOccurrences();
+                    // The count-based end is worked out in UTC and converted to owner time before
+                    // it is compared with the owner-local check date.
+                    DateTime endDateOfOcc = ConvertToOwnerDateTime(GetEndDateOfOccurrences());
                     retVal = DateTime.Compare(checkDate.Date, endDateOfOcc.Date) <= 0;
                     break;
                 case EndDateType.SpecificDate:
                     if (EndDate.HasValue)
                     {
-                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0;
+                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0;
                     }
                     break;
             }
@@ -359,6 +359,11 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                 return true;
             }
 
+            if (!_sunday && !_monday && !_tuesday && !_wednesday && !_thursday && !_friday && !_saturday)
+            {
+                return retVal;
+            }
+
             while (DateTime.Compare(searchDate.Date, defaultTargetDate) <= 0)
             {
                 searchDate = GetNextDay(searchDate);
@@ -380,6 +385,11 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                 return true;
             }
 
+            if (!_sunday && !_monday && !_tuesday && !_wednesday && !_thursday && !_friday && !_saturday)
+            {
+                return retVal;
+            }
+
             while (DateTime.Compare(searchDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0)
             {
                 searchDate = GetNextDay(searchDate);
@@ -392,14 +402,14 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
         }
 
         /// <summary>
-        /// Walks NumberOfOccurrences steps past the start. The start counts as a match even when
-        /// its weekday is unchecked, so the matched range can reach one occurrence beyond
+        /// Walks NumberOfOccurrences steps from the day before the start, so the start matches
+        /// only when its weekday is checked, and the matched range ends at
         /// GetEndDateOfOccurrences.
         /// </summary>
         private bool isOccurrencesDay(DateTime checkDate)
         {
             bool retVal = false;
-            DateTime searchDate = ConvertToOwnerDateTime(StartDate);
+            DateTime searchDate = ConvertToOwnerDateTime(StartDate).AddDays(-1);
             if (DateTime.Compare(checkDate.Date, searchDate.Date) == 0)
             {
                 return true;
@@ -430,13 +440,13 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     retVal = true;
                     break;
                 case EndDateType.NumberOfOccurrences:
-                    DateTime endDateOfOcc = GetEndDateOfOccurrences();
+                    DateTime endDateOfOcc = ConvertToOwnerDateTime(GetEndDateOfOccurrences());
                     retVal = DateTime.Compare(checkDate.Date, endDateOfOcc.Date) <= 0;
                     break;
                 case EndDateType.SpecificDate:
                     if (EndDate.HasValue)
                     {
-                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0;
+                        retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0;
                     }
                     break;
             }
@@ -446,8 +456,8 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
 
         /// <summary>
         /// With no day checked, the start date is returned unchanged. Otherwise the loop moves
-        /// forward one day at a time until it reaches a checked weekday, so it takes at most six
-        /// steps.
+        /// forward one day at a time until it reaches a checked weekday inside an occurrence
+        /// week.
         /// </summary>
         public override DateTime GetActualStartDate()
         {
@@ -505,6 +515,11 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                             found = true;
                         }
                         break;
+                }
+
+                if (found && !IsOccurrenceWeek(retVal))
+                {
+                    found = false;
                 }
 
                 if (!found)
@@ -638,18 +653,18 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
         private bool IsInSameWeek(DateTime dt1, DateTime dt2)
         {
             DateTime firstDateOfWeek = GetFirstDayOfTheWeek(dt1);
-            DateTime endDateOfWeek = firstDateOfWeek.AddDays(6);
+            DateTime endDateOfWeek = firstDateOfWeek.AddDays(7);
 
-            return dt2 >= firstDateOfWeek && dt2 <= endDateOfWeek;
+            return dt2 >= firstDateOfWeek && dt2 < endDateOfWeek;
         }
 
         /// <summary>
         /// Sunday is the first day of the week, because DayOfWeek.Sunday is 0. The time of day is
-        /// kept.
+        /// dropped.
         /// </summary>
         private DateTime GetFirstDayOfTheWeek(DateTime dt)
         {
-            return dt.AddDays(-(int)dt.DayOfWeek);
+            return dt.Date.AddDays(-(int)dt.DayOfWeek);
         }
 
         public override DateTime? GetNextOccurrence(DateTime input, bool isIgnoreNumberConstranit)
