@@ -186,11 +186,12 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence {
             switch (RegenType)
             {
                 case YearlyType.OnSpecificDayOfYear:
-                    // Steps forward one day at a time until both month and day match. For a valid
-                    // month and day this ends within one year, or within four years for February
-                    // 29.
+                    // Steps forward one day at a time until both month and day match. A day of 0
+                    // or less uses the start day, and a day beyond the month length uses the
+                    // month's last day, so for a valid month this ends within one year.
+                    int specificDay = RegenerateOnSpecificDateDayValue > 0 ? RegenerateOnSpecificDateDayValue : dtTask.Day;
                     while ((dtTask.Month != RegenerateOnSpecificDateMonthValue ||
-                        dtTask.Day != RegenerateOnSpecificDateDayValue))
+                        dtTask.Day != Math.Min(specificDay, DateTime.DaysInMonth(dtTask.Year, dtTask.Month))))
                     {
                         dtTask = dtTask.AddDays(1);
                     }
@@ -260,7 +261,10 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence {
                         dtTask = specified;
                     break;
                 case YearlyType.OnCustomDateFormat:
-                    dtTask = GetCustomDate(dtTask.Year);
+                    DateTime customDate = GetCustomDate(dtTask.Year);
+                    if (customDate < dtTask.Date)
+                        customDate = GetCustomDate(dtTask.Year + 1);
+                    dtTask = customDate;
                     break;
             }
 
@@ -665,7 +669,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence {
                         // and the caller has not asked to ignore it.
                         if ((IsNumberOfOccurrences == true) && (isIgnoreNumberConstraint==false))
                         {
-                            if (cntPeriod > NumberOfOccurrences)
+                            if (cntPeriod >= NumberOfOccurrences)
                             {
                                 PrintInfo("cntPeriod > NumberOfOccurrences");
                                 return null;
