@@ -49,7 +49,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                 // Each search continues from the last occurrence found, so dates are collected in
                 // ascending order.
                 tempDate = occurence.Value;
-                if (occurence <= endTime)
+                if (occurence >= startTime && occurence <= endTime)
                 {
                     dateList.Add(occurence.Value);
                 }
