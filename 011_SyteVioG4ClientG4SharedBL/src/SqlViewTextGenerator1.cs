@@ -489,24 +489,24 @@ namespace SyteVio.G4Client.G4SharedBL
                             else if (!string.IsNullOrEmpty(filterFields[i].FilterValue))
                             {
                                 #region
-                                filterFields[i].FilterValue = Regex.Replace(filterFields[i].FilterValue, "'", "''");
+                                string filterValue = Regex.Replace(filterFields[i].FilterValue, "'", "''");
                                 // Logged on user username
                                 if (loggedOnUser != null &&
                                     obt.TableName == "UserView" &&
                                     obt.ObjectType == 3 &&
                                     field.CodeName.ToString().Equals("UserName", StringComparison.OrdinalIgnoreCase) &&
-                                    filterFields[i].FilterValue.ToString().Equals("Current User", StringComparison.OrdinalIgnoreCase))
+                                    filterValue.Equals("Current User", StringComparison.OrdinalIgnoreCase))
                                 {
                                     temp = operant.GetExpression(tableColumnName, loggedOnUser.Username, null);
                                 }
                                 else if (field.CodeName == "CreatedByUserID" || field.CodeName == "ModifiedByUserID")
                                 {
-                                    Guid userID = ViewHelper.ViewDataProvider.GetUserIDByUserNameForFilter(filterFields[i].FilterValue.ToString());
+                                    Guid userID = ViewHelper.ViewDataProvider.GetUserIDByUserNameForFilter(filterValue);
                                     if (userID == Guid.Empty) temp = "1 > 2"; else temp = operant.GetExpression(tableColumnName, userID.ToString(), null);
                                 }
                                 else if (field.FieldTypeID == 12)
                                 {
-                                    string value = filterFields[i].FilterValue.ToString().EndsWith("&#g4;&#4g;") ? filterFields[i].FilterValue.ToString() : filterFields[i].FilterValue.ToString() + "&#g4;&#4g;";
+                                    string value = filterValue.EndsWith("&#g4;&#4g;") ? filterValue : filterValue + "&#g4;&#4g;";
                                     if (operant.OperantType == OperantType.Equals)
                                     {
                                         Operant tempOperant = operants.GetOperant(OperantType.Contains_String, fieldType.ActualType);
@@ -517,7 +517,7 @@ namespace SyteVio.G4Client.G4SharedBL
                                         temp = operant.GetExpression(tableColumnName, value, null);
                                     }
                                 }
-                                else if (field.FieldTypeID == 3 && filterFields[i].FilterValue == "--None--")
+                                else if (field.FieldTypeID == 3 && filterValue == "--None--")
                                 {
                                     if (operant.OperantType == OperantType.Equals)
                                     {
@@ -534,10 +534,10 @@ namespace SyteVio.G4Client.G4SharedBL
                                 }
                                 else
                                 {
-                                    temp = operant.GetExpression(tableColumnName, filterFields[i].FilterValue, null);
+                                    temp = operant.GetExpression(tableColumnName, filterValue, null);
                                 }
 
-                                if ((operant.OperantType == OperantType.NotEquals) && !(filterFields[i].FilterValue == "--None--" && field.FieldTypeID == 3))
+                                if ((operant.OperantType == OperantType.NotEquals) && !(filterValue == "--None--" && field.FieldTypeID == 3))
                                 {
                                     string isNull = string.Format("{0} is null", tableColumnName);
                                     temp = string.Format("({0} or {1})", temp, isNull);
