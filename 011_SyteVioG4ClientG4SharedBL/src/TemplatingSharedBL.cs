@@ -138,11 +138,11 @@ namespace SyteVio.G4Client.G4SharedBL
             EntityCollection<TemplateTagEntity> collection;
             RelationPredicateBucket bucket;
             PrefetchPath2 prefetch;
-            // This check runs outside the lock, so two threads missing together both fetch and the
-            // second Add throws on the duplicate key.
-            if (!_tagDictionary.ContainsKey(fieldTypeId))
+            // The check, fetch and read all run inside the lock, so only one thread fetches a
+            // missing field type.
+            lock (locker)
             {
-                lock (locker)
+                if (!_tagDictionary.ContainsKey(fieldTypeId))
                 {
                     collection = new EntityCollection<TemplateTagEntity>();
                     bucket = new RelationPredicateBucket();
@@ -158,8 +158,8 @@ namespace SyteVio.G4Client.G4SharedBL
 
                     _tagDictionary.Add(fieldTypeId, collection);
                 }
+                return _tagDictionary[fieldTypeId];
             }
-            return _tagDictionary[fieldTypeId];
         }
 
 		public static int? SetFieldType(int? id)
@@ -320,9 +320,6 @@ namespace SyteVio.G4Client.G4SharedBL
 
 					}
 
-					// This assignment runs after both branches, so a decimal parameter always
-					// yields "0" and never throws, whatever its text.
-					result = "0";
 				}
 				else if (tagParam.ParamType.ToUpper() == "SYSTEM.DATETIME")
 				{
@@ -410,9 +407,14 @@ namespace SyteVio.G4Client.G4SharedBL
             // The flag is reset right after parsing so later calls through other overloads produce
             // display values, not SQL text.
             _isForFieldDefaultValue = isForFieldDefaultValue;
-            string parsedTag = ParseTags(tag, value, collection);
-            _isForFieldDefaultValue = false;
-            return parsedTag;
+            try
+            {
+                return ParseTags(tag, value, collection);
+            }
+            finally
+            {
+                _isForFieldDefaultValue = false;
+            }
 		}
 
 		/// <summary>
