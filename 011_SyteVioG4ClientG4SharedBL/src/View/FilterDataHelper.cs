@@ -111,10 +111,10 @@ namespace SyteVio.G4Client.G4SharedBL.View
                 // Create symmetric relationship
                 TableLink link = new TableLink();
                 link.TableNode = objNode;
-                link.PrimarySchemaName = obj.SchemaName;
-                link.ForeignSchemaName = parent.SchemaName;
-                link.PrimaryTableName = obj.TableName;
-                link.ForeignTableName = parent.TableName;
+                link.PrimarySchemaName = parent.SchemaName;
+                link.ForeignSchemaName = obj.SchemaName;
+                link.PrimaryTableName = parent.TableName;
+                link.ForeignTableName = obj.TableName;
                 // The primary key is the parent's ID field and the foreign key is the field on
                 // obj. The reverse link keeps these same key names.
                 link.PrimaryKeyFieldName = parentPK.CodeName;
