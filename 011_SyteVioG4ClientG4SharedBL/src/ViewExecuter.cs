@@ -966,7 +966,7 @@ namespace SyteVio.G4Client.G4SharedBL
                 {
                     if (criteriaSB.ToString().IndexOf("WHERE") > -1)
                     {
-                        locationFilterWhereClause = locationFilterWhereClause.Replace("WHERE", " and ");
+                        locationFilterWhereClause = locationFilterWhereClause.Replace("WHERE", " and (") + ")";
                         criteriaSB.Append(locationFilterWhereClause);
                     }
                     else
@@ -1448,7 +1448,7 @@ namespace SyteVio.G4Client.G4SharedBL
                     {
                         newfilter = newfilter + string.Format(" OR", new object[0]);
                     }
-                    newfilter = newfilter + string.Format("[{0}].[{1}] = {2}", firstparts[index], firstparts[index + 1], parts[index + 1]);
+                    newfilter = newfilter + string.Format("[{0}].[{1}] = {2}", firstparts[0], firstparts[1], parts[index + 1]);
                 }
             }
             newfilter = newfilter + " )";
