@@ -100,9 +100,10 @@ namespace SyteVio.G4Client.SyncOfflineWindowsService.OnlineDBManager
                         {
                             _proxy.Abort();
                         }
-                        // Runs on every attempt, and the behavior property hands back the same
-                        // instance each time, so repeated reconnects add that one object again.
-                        _cf.Endpoint.Behaviors.Add(EndpointBehavior);
+                        // The behavior property hands back the same instance each time, so it is
+                        // added only when the endpoint does not already hold that behavior type.
+                        if (!_cf.Endpoint.Behaviors.Contains(EndpointBehavior.GetType()))
+                            _cf.Endpoint.Behaviors.Add(EndpointBehavior);
 
 
                         _g4ClientDB = _cf.CreateChannel();
