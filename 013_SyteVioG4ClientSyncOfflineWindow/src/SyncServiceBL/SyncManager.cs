@@ -51,8 +51,9 @@ namespace SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL
                 var orgSyncManager = new OrgSyncManager();
                 orgSyncManager.StartSync();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Organization sync failed: {0}", ex);
             }
             finally
             {
