@@ -722,7 +722,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
         }
         /// <summary>
         /// Attends a class directly. A non-recurring class in its window is attended as it is; a
-        /// child occurrence copies its attendances; a recurring class gets today's occurrence
+        /// child occurrence gets a new attendance too; a recurring class gets today's occurrence
         /// created once, with the booked attendances copied across and this attendee marked.
         /// </summary>
         private static bool AttendSingleEvent(CommonEntityBase theEvent, Guid attendeeObjID, Guid attendeeID, Guid locationId, out EntityCollection<CommonEntityBase> resultEntities, Dictionary<ServiceFieldKey, FieldEntity> eventfieldMappingInfo, int minutesBefore, int minutesAfter, ref bool enableWorkflows)
@@ -744,15 +744,15 @@ namespace SyteVio.G4Client.DBManager.Workflow
             }
 
 
-            // An occurrence that already exists copies the attendances from itself, not from a
-            // parent.
+            // An occurrence that already exists gets a new attendance for this attendee.
             if (theEvent.Fields["ParentId"].CurrentValue != null && (Guid)theEvent.Fields["ParentId"].CurrentValue != Guid.Empty)
             {
                 if (IsNowValid(startTime, theEvent, eventObjId, eventfieldMappingInfo, minutesBefore, minutesAfter))
                 {
-                    var result = CreateNewAttendances((Guid)theEvent.Fields[0].CurrentValue, (Guid)theEvent.Fields[0].CurrentValue, ref enableWorkflows);
-                    resultEntities = result;
-                    return result.Count > 0;
+                    var result = CreateClassAttendance(
+                        attendeeID, attendeeObjID, (Guid)theEvent.Fields[0].CurrentValue, eventObjId, locationId, out attendedEvent, ref enableWorkflows);
+                    resultEntities.Add((CommonEntityBase)attendedEvent);
+                    return result;
                 }
 
             }
