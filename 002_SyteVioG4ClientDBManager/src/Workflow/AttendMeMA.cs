@@ -171,7 +171,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                 _statusValues = GetAttendanceStatusPickListValues();
             Guid attendeeID = (Guid)record.Fields["ID"].CurrentValue;
             Guid LocationID = Guid.Empty;
-            if (record.Fields["LocationId"] != null)
+            if (record.Fields["LocationId"] != null && record.Fields["LocationId"].CurrentValue != null)
                 LocationID = (Guid)record.Fields["LocationId"].CurrentValue;
             
             EntityCollection<CommonEntityBase> automations = GetAutomationByEntityLocation() ?? new EntityCollection<CommonEntityBase>();
