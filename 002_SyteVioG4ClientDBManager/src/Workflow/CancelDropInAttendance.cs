@@ -445,7 +445,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     }
                     foreach (IEntity2 y in ClassRecord)
                     {
-                        styleIdforclass = (Guid)y.Fields["Style"].CurrentValue;
+                        styleIdforclass = (Guid)(y.Fields["Style"].CurrentValue ?? Guid.Empty);
                         // Memberships are sorted by StartDate ascending, so the earliest-starting
                         // membership whose style matches the class's style gets the session back.
                         // The method returns after the first match, so at most one membership is
