@@ -73,6 +73,22 @@ namespace SyteVio.Tests
                 OperationContext.Current = previous;
             }
         }
+
+        /// <summary>
+        /// A workflow's DivideValue tag on an empty number field counts the field as 0, as the other arithmetic
+        /// tags do, and gives "0".
+        /// </summary>
+        [Fact]
+        public void TheDivideValueTagOfAnEmptyNumberGivesZero()
+        {
+            var divide = new TemplateTagEntity { ID = Guid.NewGuid(), Tag = "DivideValue(n)", TagFunction = "DivideValue" };
+            divide.TemplateTagParam.Add(new TemplateTagParamEntity { ID = Guid.NewGuid(), ParamName = "n", ParamType = "System.Decimal" });
+            var tags = new EntityCollection<TemplateTagEntity> { divide };
+
+            Assert.True(TemplateValueProcess.ValidateTag("DivideValue(4)", tags));
+            TemplateValueProcess.InputParam = null;
+            Assert.Equal("0", TemplateValueProcess.ParseTags(TemplateValueProcess.Tag, TemplateValueProcess.ParamValue, tags, CustFieldType.Decimal));
+        }
     }
 
     /// <summary>The billing calculations of 002's BillingDBService that take their data as arguments.</summary>
