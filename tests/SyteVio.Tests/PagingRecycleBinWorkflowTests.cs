@@ -94,6 +94,25 @@ namespace SyteVio.Tests
             });
         }
 
+        [Fact]
+        public void TheRecycleBinOfTwoSelectedLocationsPagesAndCountsTheDeletionsOfAll()
+        {
+            AsLoggedOnUser(user =>
+            {
+                AccountEntity account = SaveAccount(user, "Binned " + Guid.NewGuid().ToString("N"));
+                Assert.True(DataManager.Instance.DeleteEntity(account));
+
+                var locations = new EntityCollection<UserLocationEntity>
+                {
+                    new UserLocationEntity { UserID = user.UserId, LocationID = user.LocationId },
+                    new UserLocationEntity { UserID = user.UserId, LocationID = Guid.NewGuid() }
+                };
+                PagingFetcherResult bin = DataManager.Instance.GetRecycleBinData(user.UserId, locations, 1);
+                Assert.Equal(account.ID, ((EntityCollection<AuditEntity>)bin.PageData).Single().RowId);
+                Assert.Equal(new[] { 1, 1 }, new[] { bin.TotalRecords, bin.TotalPages });
+            });
+        }
+
         /// <summary>
         /// An asynchronous workflow on new contacts whose one action inserts an account with the values given (by code name).
         /// </summary>
