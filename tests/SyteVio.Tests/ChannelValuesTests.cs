@@ -104,6 +104,25 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void AViewPageGroupedDescendingListsTheGroupsDescending()
+        {
+            AsLoggedOnUser(user =>
+            {
+                SaveCategories(user, "Cy", "Ada", "Bea");
+                var sql = new SqlSelect
+                {
+                    SelectClause = "SELECT [ID], [Name]", FromClause = "FROM [Custom].[Category]",
+                    WhereClause = "WHERE [LocationID] = '" + user.LocationId + "'", OrderByClause = "ORDER BY [ID]", FirstField = "Name"
+                };
+                sql.GroupingFieldNames.Add("[Name] DESC");
+
+                PagingFetcherResult page = DataManager.Instance.GetViewPage(sql, 3, 1);
+
+                Assert.Equal(new[] { "Cy", "Bea", "Ada" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+            });
+        }
+
+        [Fact]
         public void CreatedAndUpsertedCObjectsAreStored()
         {
             AsLoggedOnUser(user =>
