@@ -424,7 +424,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                                         {
                                             // hierarchy
                                             Guid parentGuid;
-                                            idParsedValue = (Guid)TemplateValueProcess.ParseMergeField(strValue, triggerObjectId, triggerObjectData, null, true, out parentGuid);
+                                            idParsedValue = (Guid?)TemplateValueProcess.ParseMergeField(strValue, triggerObjectId, triggerObjectData, null, true, out parentGuid) ?? Guid.Empty;
                                             // The parent's object ID goes to the companion field
                                             // named with "_ObjectID" appended, so "Parent" becomes
                                             // "Parent_ObjectID".
@@ -448,7 +448,7 @@ namespace SyteVio.G4Client.DBManager.Workflow
                                         else
                                         {
                                             // related table
-                                            idParsedValue = (Guid)TemplateValueProcess.ParseMergeField(strValue, triggerObjectId, triggerObjectData, null, true);
+                                            idParsedValue = (Guid?)TemplateValueProcess.ParseMergeField(strValue, triggerObjectId, triggerObjectData, null, true) ?? Guid.Empty;
                                         }
 
                                     }
