@@ -218,6 +218,38 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void ASavedMatrixReportGroupedByRowsOnlyRunsOverTheRecordsOfItsFilterWithItsSummary()
+        {
+            WithDBService((channel, metadata) =>
+            {
+                string prefix = "Matrix " + Guid.NewGuid().ToString("N") + " ";
+                ObjectEntity account = ShippedObject("Account");
+                var report = new ReportEntity(Guid.NewGuid())
+                {
+                    RecordName = "Accounts by rating", Type = ReportType.Matrix, ShowHeader = true, ShowGridLines = true, GrandTotalPosition = 0,
+                    Filter = StartsWithFilter(account, "Name", prefix)
+                };
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Column, FieldOrder = 0 });
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, FieldUsage = (int)ReportFieldUsage.Group, FieldOrder = 0, GroupOrder = (int)ReportGroupType.Row });
+                report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Summary, FieldOrder = 0, SummaryBitMask = (int)ReportFieldAggregateFunction.Max });
+                using (new Session())
+                using (var adapter = new G4DataAdapter())
+                {
+                    adapter.SaveEntity(report, false, true);
+                    SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Hot");
+                }
+
+                using (var session = new Session())
+                {
+                    DataSet result = session.Call(channel, () => channel.RunSavedReport(report.ID, Guid.Empty));
+
+                    Assert.Equal(3, result.Tables["Records"].Rows.Count);
+                    Assert.Equal(prefix + "Cy", result.Tables["ReportSummary"].Rows[0]["Max__FilterResult__Name"]);
+                }
+            });
+        }
+
+        [Fact]
         public void ASynchronousWorkflowOnInsertUpdatesTheSavedRecordFromItsTemplate()
         {
             WithDBService((channel, metadata) =>
@@ -302,6 +334,32 @@ namespace SyteVio.Tests
             });
         }
     
+        [Fact]
+        public void DeletingAReportFolderKeepsItsSubfolderWhoseOwnSubfolderHoldsADashboard()
+        {
+            AsLoggedOnUser(user =>
+            {
+                // Folder A holds folder B, which holds nothing but folder C, which holds a dashboard.
+                Guid a = Guid.NewGuid(), b = Guid.NewGuid(), c = Guid.NewGuid();
+                string prefix = "Folder " + a.ToString("N") + " ";
+                string insert = "INSERT INTO [G4Template].[Report].[Folder] ([ID], [RecordName], [ParentFolderID], [CreatedByUserID], [ModifiedByUserID]) VALUES (@p0, @p1, {0}, @p2, @p2)";
+                OrganizationUser.Execute(string.Format(insert, "NULL"), a, prefix + "A", user.UserId);
+                OrganizationUser.Execute(string.Format(insert, "@p3"), b, prefix + "B", user.UserId, a);
+                OrganizationUser.Execute(string.Format(insert, "@p3"), c, prefix + "C", user.UserId, b);
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Report].[Dashboard] ([ID], [Title], [FolderId], [Columns], [Rows], [DisplayHeader], " +
+                    "[CreatedByUserId], [ModifiedByUserId]) VALUES (@p0, 'Sales', @p1, 1, 1, 0, @p2, @p2)", Guid.NewGuid(), c, user.UserId);
+
+                Assert.True(DataManager.Instance.DeleteReportFolder(a, Guid.Empty));
+
+                // A is gone, its content moved to a backup folder: B is kept, and C stays below B.
+                DataTable left = DataManager.Instance.ExecuteSQL("SELECT [RecordName], [ParentFolderID] FROM [Report].[Folder] WHERE [RecordName] LIKE '" + prefix + "%' ORDER BY [RecordName]");
+                Assert.Equal(new[] { "A - Backup", "B", "C" }, left.Rows.Cast<DataRow>().Select(r => ((string)r[0]).Substring(prefix.Length)));
+                Assert.Equal(b, left.Rows[2][1]);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Report].[Dashboard] WHERE [FolderId] = @p0", c);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Report].[Folder] WHERE [RecordName] LIKE @p0", prefix + "%");
+            });
+        }
+
         [Fact]
         public void GetBillingTransactionDataInAnOrganizationWithoutBillingObjectsReturnsAnEmptyResult()
         {
