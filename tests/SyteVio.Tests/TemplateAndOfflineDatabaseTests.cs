@@ -155,6 +155,39 @@ namespace SyteVio.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[RecycleBin] WHERE [AuditId] = @p0", deleted)));
         }
 
+        /// <summary>The worker's timer tick, run at 1 o'clock local time.</summary>
+        private static void ArchiveTickAtOne()
+        {
+            int offset = ((1 - DateTime.UtcNow.Hour) % 24 + 24) % 24;
+            if (offset > 12) offset -= 24;
+            string timeZone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (offset > 0 ? "-" + offset : offset < 0 ? "+" + (-offset) : ""));
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                typeof(AuditArchiveWorker).GetMethod("ArchiveAudits", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", timeZone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
+        public void ATickOverAnAuditAgeThatIsNoNumberLeavesTheNextTickToArchive()
+        {
+            OrganizationUser.Insert();
+            SetSetup("AuditAge", "6 months");
+            Guid old = InsertAudit(DateTime.UtcNow.AddMonths(-8));
+
+            ArchiveTickAtOne();
+            SetSetup("AuditAge", "6");
+            ArchiveTickAtOne();
+
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Framework].[AuditArchive] WHERE [ID] = @p0", old)));
+        }
+
         [Fact]
         public void DownloadDBsSizeQueryReturnsTheDatabasesSize()
         {
