@@ -185,7 +185,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     result = true;
                     break;
                 case EndDateType.NumberOfOccurrences:
-                    DateTime endDateOfOccurences = GetEndDateOfOccurrences();
+                    DateTime endDateOfOccurences = ConvertToOwnerDateTime(GetEndDateOfOccurrences());
                     result = DateTime.Compare(checkDate.Date, endDateOfOccurences.Date) <= 0;
                     break;
                 case EndDateType.SpecificDate:
@@ -222,7 +222,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     break;
                 case EndDateType.SpecificDate:
                     if (EndDate.HasValue)
-                        result = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0;
+                        result = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0;
                     break;
             }
 
