@@ -213,7 +213,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                         retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(endDateOfOccurrences).Date) <= 0;
                         break;
                     case EndDateType.SpecificDate:
-                        if (EndDate != null) { retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0; }
+                        if (EndDate != null) { retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0; }
                         break;
                 }
             }
@@ -278,7 +278,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                         retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(endDateOfOccurrences).Date) <= 0;
                         break;
                     case EndDateType.SpecificDate:
-                        if (EndDate != null) { retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value.Date)) <= 0; }
+                        if (EndDate != null) { retVal = DateTime.Compare(checkDate.Date, ConvertToOwnerDateTime(EndDate.Value).Date) <= 0; }
                         break;
                 }
             }
@@ -865,8 +865,8 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     if (IsNumberOfOccurrences == true && isIgnoreNumberConstraint == false)
                     {
                         // cntPeriod counts periods after the start, so the start plus
-                        // NumberOfOccurrences periods are allowed.
-                        if (cntPeriod > NumberOfOccurrences)
+                        // NumberOfOccurrences - 1 periods are allowed.
+                        if (cntPeriod >= NumberOfOccurrences)
                         {
                             PrintInfo("cntPeriod > NumberOfOccurrences");
                             return null;
