@@ -992,11 +992,11 @@ namespace SyteVio.G4Client.G4SharedBL
             string locationFilterWhereClause = GenerateLocationAndOwnerSharingFilter(_useLocationFilter, _forceOwnership, _currentUserOnlyOwner, _currentOwner
                 , _primaryObjectEntity, FilterAlias, _dataProvider);
 
-            if (locationFilterWhereClause != "WHERE ")
+            if (!string.IsNullOrEmpty(locationFilterWhereClause) && locationFilterWhereClause != "WHERE ")
             {
                 if (whereClause.IndexOf("WHERE") > -1)
                 {
-                    locationFilterWhereClause = locationFilterWhereClause.Replace("WHERE", " and ");
+                    locationFilterWhereClause = locationFilterWhereClause.Replace("WHERE", " and (") + ")";
                     whereClause += locationFilterWhereClause;
                 }
                 else
