@@ -112,8 +112,9 @@ namespace SyteVio.G4Client.SyncOfflineWindowsService.SyncServiceBL
             }
             catch (Exception ex)
             {
-                // Exceptions with these messages flag the offline database for an upgrade. Any
-                // other exception is dropped here, and LogOff still runs.
+                // Exceptions with these messages flag the offline database for an upgrade. Every
+                // exception is logged, and LogOff still runs.
+                System.Diagnostics.Trace.TraceError("Organization sync failed: {0}", ex);
                 if (ex.Message.StartsWith("The element name") || ex.GetType().ToString() == "System.IndexOutOfRangeException")
                 {
 
