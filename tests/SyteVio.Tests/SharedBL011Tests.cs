@@ -85,6 +85,52 @@ namespace SyteVio.Tests
             Assert.Equal(new[] { At9(2024, 2, 29), At9(2025, 2, 28), At9(2026, 2, 28), At9(2027, 2, 28), At9(2028, 2, 29) }, dates);
         }
 
+        [Fact]
+        public void OccurrencesBeforeTheStartOfTheAskedSpanAreLeftOut()
+        {
+            var pattern = new PatternDaily(At9(2024, 1, 1), At9(2024, 1, 10));
+
+            var dates = Occurrences(RecurrencePattern.Daily, pattern, new DateTime(2024, 1, 5, 12, 0, 0), new DateTime(2024, 1, 7, 23, 0, 0));
+
+            Assert.Equal(new[] { At9(2024, 1, 6), At9(2024, 1, 7) }, dates);
+        }
+
+        static List<DateTime> NextOccurrences(PatternBase pattern)
+        {
+            var dates = new List<DateTime>();
+            for (DateTime? next = pattern.GetNextOccurrence(pattern.StartDate.AddDays(-1), false); next != null && dates.Count < 10; next = pattern.GetNextOccurrence(next.Value, false))
+                dates.Add(next.Value);
+            return dates;
+        }
+
+        [Fact]
+        public void CountedMonthlyAndYearlySeriesGiveTheirCountOfNextOccurrences()
+        {
+            var monthly = new PatternMonthly(new DateTime(2024, 1, 10), 3) { RegenType = MonthlyType.OnSpecificDayOfMonth, RegenerateOnSpecificDateDayValue = 10 };
+            var yearly = new PatternYearly(new DateTime(2024, 3, 10), 3) { RegenType = YearlyType.OnSpecificDayOfYear, RegenerateOnSpecificDateMonthValue = 3, RegenerateOnSpecificDateDayValue = 10 };
+
+            Assert.Equal(new[] { new DateTime(2024, 1, 10), new DateTime(2024, 2, 10), new DateTime(2024, 3, 10) }, NextOccurrences(monthly));
+            Assert.Equal(new[] { new DateTime(2024, 3, 10), new DateTime(2025, 3, 10), new DateTime(2026, 3, 10) }, NextOccurrences(yearly));
+        }
+
+        [Fact]
+        public void WeeklyEveryOtherWeekStartsOnACheckedDayOfAnOccurrenceWeek()
+        {
+            var pattern = new PatternWeekly(At9(2024, 1, 3)) { RegenEveryXWeeks = 2 };
+            pattern.ClearCheckedDay();
+            pattern.IsMonday = true;
+
+            Assert.Equal(At9(2024, 1, 15), pattern.GetActualStartDate());
+        }
+
+        [Fact]
+        public void DailySeriesOfANewYorkOwnerIncludesItsEndDay()
+        {
+            var pattern = new PatternDaily(new DateTime(2024, 1, 1, 14, 0, 0), new DateTime(2024, 1, 10, 14, 0, 0)) { OwnerTimeZone = "America/New_York" };
+
+            Assert.True(pattern.IsOccurenceDay(new DateTime(2024, 1, 10, 14, 0, 0)));
+        }
+
         #endregion
 
         #region Reports
@@ -235,6 +281,21 @@ namespace SyteVio.Tests
             var owner = new PermissionBL(User("owner", 60, Here), permissions, null);
             Assert.True(owner.IsOwner());
             Assert.True(owner.CheckPermission("Contact", PermissionBits.Delete, Elsewhere));
+        }
+
+        [Fact]
+        public void AnOwnerRestrictionHoldsWhateverTheCaseOfTheAlias()
+        {
+            var permissions = new List<PermissionEntity>
+            {
+                new PermissionEntity { ID = Guid.NewGuid(), CodeName = "Contact", Permission_LocationID = Here, Permission_EffectiveBitMask = (int)PermissionBits.View, ApplyToOwnerOrAdmin = true }
+            };
+            var types = new List<PermissionTypeEntity> { new PermissionTypeEntity() };
+
+            var owner = new PermissionBL(User("owner", 60, Here), permissions, types);
+
+            Assert.True(owner.CheckPermission("contact", PermissionBits.View, Here));
+            Assert.False(owner.CheckPermission("contact", PermissionBits.Delete, Here));
         }
 
         static EntityCollection<RegionEntity> Regions(out RegionEntity parent, out RegionEntity child)
