@@ -315,7 +315,14 @@ namespace SyteVio.G4Client.DBManager
 			{
 				if (_proxy != null && _proxy.State != CommunicationState.Closed)
 				{
-					_proxy.Close();
+					if (_proxy.State == CommunicationState.Faulted)
+					{
+						_proxy.Abort();
+					}
+					else
+					{
+						_proxy.Close();
+					}
 				}
 
 				_g4ClientDB = null;
