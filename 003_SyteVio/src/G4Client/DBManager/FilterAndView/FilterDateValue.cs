@@ -418,7 +418,7 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
                 if (fieldTypeId == 2)
                 {
                     fieldName = "dbo.DateOnly(" + fieldName + ")";
-                    ret = dt.ToString("MM/dd/yyyy");
+                    ret = dt.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 }
                 else
                 {
