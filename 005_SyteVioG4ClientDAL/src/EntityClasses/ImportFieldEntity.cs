@@ -391,6 +391,9 @@ namespace SyteVio.G4Client.DAL.EntityClasses {
         private void SetupSyncField(IEntity2 relatedEntity) {
             // The previous Field is detached first so that its PropertyChanged handler is removed
             // and the old link is cleared before the new one is attached.
+            if (_field == relatedEntity) {
+                return;
+            }
             this.DesetupSyncField(true, true);
 
             _field = (FieldEntity)relatedEntity;
