@@ -369,6 +369,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Any previously related Field is detached first, with a signal and an FK reset. This
 			// way an entity never stays subscribed to two Fields.
+			if(_field == relatedEntity) { return; }
 			DesetupSyncField(true, true);
 			_field = (FieldEntity)relatedEntity;
 			base.PerformSetupSyncRelatedEntity( _field, new PropertyChangedEventHandler( OnFieldPropertyChanged), "Field", Relations.FieldEntityUsingFieldID, true, new string[] {  } );
@@ -404,6 +405,7 @@ namespace SyteVio.G4Client.DAL.EntityClasses
 		{
 			// Detaches the old Section, including its back reference, before the new one is
 			// stored.
+			if(_section == relatedEntity) { return; }
 			DesetupSyncSection(true, true);
 			_section = (SectionEntity)relatedEntity;
 			base.PerformSetupSyncRelatedEntity( _section, new PropertyChangedEventHandler( OnSectionPropertyChanged), "Section", Relations.SectionEntityUsingSectionID, true, new string[] {  } );
