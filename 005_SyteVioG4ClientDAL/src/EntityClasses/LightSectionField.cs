@@ -46,10 +46,9 @@ namespace SyteVio.G4Client.DAL.EntityClasses
         {
             get
             {
-                // A field also counts as required when it is not nullable and has a non-empty
-                // default value, e.g. IsRequired false, IsNullable false, DefaultValue "1" gives
-                // true.
-                return IsRequired || (!Field.IsNullable && !string.IsNullOrEmpty(Field.DefaultValue));
+                // A field also counts as required when it is not nullable and has no default
+                // value, e.g. IsRequired false, IsNullable false, DefaultValue empty gives true.
+                return IsRequired || (!Field.IsNullable && string.IsNullOrEmpty(Field.DefaultValue));
             }
             set { IsRequired = value; }
         }
