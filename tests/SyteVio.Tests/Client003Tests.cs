@@ -66,6 +66,25 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void FilterDateValueOfAFixedDateKeepsItsSqlTextUnderAGermanCulture()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var equalTo = new Operants().GetOperant(OperantType.EqualTo, "System.DateTime");
+                string stored = new FilterDateValue { Value = "03/15/2024" }.ToString();
+
+                Assert.Equal("dbo.DateOnly([Birthdate])='03/15/2024'", equalTo.GetDateExpression("[Birthdate]", 2, stored, "UTC", false));
+                Assert.Equal("dbo.DateOnly([Birthdate])='03/15/2024'", equalTo.GetDateExpression("[Birthdate]", 2, stored, "UTC", true));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void FilterDateValueKeepsANamedRangeForTheServerToResolve()
         {
             var lessThan = new Operants().GetOperant(OperantType.LessThan, "System.DateTime");
