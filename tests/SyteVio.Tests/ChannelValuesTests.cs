@@ -100,6 +100,30 @@ namespace SyteVio.Tests
                 Assert.Equal(3, page.TotalRecords);
                 Assert.Equal(2, page.TotalPages);
                 Assert.Equal(new[] { "Cy" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+
+                // With the sorting cleared, the rows are numbered by the first field.
+                sql.OrderByClause = string.Empty;
+                page = DataManager.Instance.GetViewPage(sql, 2, 2);
+                Assert.Equal(new[] { "Cy" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+            });
+        }
+
+        [Fact]
+        public void AStaleCopyDoesNotOverwriteANewerSave()
+        {
+            AsLoggedOnUser(user =>
+            {
+                var id = Guid.NewGuid();
+                DataManager.Instance.SaveEntity(new CategoryEntity(id) { Name = "Old", LocationID = user.LocationId });
+                var first = (CategoryEntity)DataManager.Instance.FetchEntity(new CategoryEntity(id), null);
+                var stale = (CategoryEntity)DataManager.Instance.FetchEntity(new CategoryEntity(id), null);
+
+                first.Name = "First";
+                DataManager.Instance.SaveEntity(first);
+                stale.Name = "Stale";
+                Assert.ThrowsAny<Exception>(() => DataManager.Instance.SaveEntity(stale));
+
+                Assert.Equal("First", ((CategoryEntity)DataManager.Instance.FetchEntity(new CategoryEntity(id), null)).Name);
             });
         }
 
