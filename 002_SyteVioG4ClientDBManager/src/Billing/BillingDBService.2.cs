@@ -175,7 +175,7 @@ namespace SyteVio.G4Client.DBManager.Billing
             }
             else
             {
-                transaction.SetNewFieldValue(TransactionFields.NextPaymentAmount, (decimal)invoice.Fields[InvoiceFields.RemainingBalance].CurrentValue);
+                transaction.SetNewFieldValue(TransactionFields.NextPaymentAmount, (decimal?)invoice.Fields[InvoiceFields.RemainingBalance].CurrentValue ?? 0);
                 using (G4DataAdapter adapter = new G4DataAdapter())
                 {
                     adapter.SaveEntity(transaction, false);
