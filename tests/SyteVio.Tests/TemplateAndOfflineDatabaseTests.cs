@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -93,6 +94,62 @@ namespace SyteVio.Tests
                 Assert.Equal(2, stored.DependentType);
                 Assert.Single(stored.FieldDependencyValues);
             });
+        }
+
+        [Fact]
+        public void AFieldDependencysUpdateKeepsTheValuesLoadedWithIt()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            AsLoggedOnUser(user, () =>
+            {
+                var dependency = new FieldDependencyEntity { ID = Guid.NewGuid(), ControlFieldID = Guid.NewGuid(), DependentFieldID = Guid.NewGuid(), DependentType = 1 };
+                dependency.FieldDependencyValues.Add(new FieldDependencyValuesEntity { ID = Guid.NewGuid(), ControlFieldListValueID = Guid.NewGuid(), DependentFieldListValues = new byte[] { 1 } });
+                Assert.True(DataManager.Instance.AddFieldDependency(dependency));
+
+                // The dependency as a client loads it, its value left as it was.
+                var path = new PrefetchPath2((int)SyteVio.G4Client.DAL.EntityType.FieldDependencyEntity) { FieldDependencyEntity.PrefetchPathFieldDependencyValues };
+                var loaded = (FieldDependencyEntity)DataManager.Instance.FetchEntity(new FieldDependencyEntity(dependency.ID), path);
+                loaded.DependentType = 2;
+                Assert.True(DataManager.Instance.UpdateFieldDependency(loaded));
+
+                var stored = (FieldDependencyEntity)DataManager.Instance.FetchEntity(new FieldDependencyEntity(dependency.ID), path);
+                Assert.Equal(2, stored.DependentType);
+                Assert.Equal(new byte[] { 1 }, Assert.Single(stored.FieldDependencyValues).DependentFieldListValues);
+            });
+        }
+
+        [Fact]
+        public void DeletingARegionMovesEachOfItsLocationsToTheRegionGivenForIt()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            Guid deleted = Guid.NewGuid(), east = Guid.NewGuid(), west = Guid.NewGuid(), shop = Guid.NewGuid(), depot = Guid.NewGuid();
+            foreach (var region in new[] { Tuple.Create(deleted, "Central"), Tuple.Create(east, "East"), Tuple.Create(west, "West") })
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[g4_Region] ([ID], [RecordName], [SortOrder], [CreatedByUserID], [ModifiedByUserID]) VALUES (@p0, @p1, 0, @p2, @p2)",
+                    region.Item1, region.Item2, user.UserId);
+            foreach (Guid location in new[] { shop, depot })
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [RegionID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, @p2, 'Branch', 1, 1, 1, @p2, @p2, 1)", location, deleted, user.UserId);
+            try
+            {
+                AsLoggedOnUser(user, () =>
+                {
+                    var moved = new SyteVio.G4Client.DAL.HelperClasses.EntityCollection<LocationEntity>
+                    {
+                        new LocationEntity(shop) { IsNew = false, RegionID = east }, new LocationEntity(depot) { IsNew = false, RegionID = west }
+                    };
+                    var regions = DataManager.Instance.SaveRegions(new SyteVio.G4Client.DAL.HelperClasses.EntityCollection<RegionEntity>(), moved,
+                        new SyteVio.G4Client.DAL.HelperClasses.EntityCollection<RegionEntity> { new RegionEntity(deleted) { IsNew = false } });
+
+                    Assert.Equal(shop, Assert.Single(regions.Single(r => r.ID == east).Location).ID);
+                    Assert.Equal(depot, Assert.Single(regions.Single(r => r.ID == west).Location).ID);
+                });
+            }
+            finally
+            {
+                // The organization keeps a single location and no regions for the other jobs.
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] IN (@p0, @p1)", shop, depot);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[g4_Region] WHERE [ID] IN (@p0, @p1, @p2)", deleted, east, west);
+            }
         }
 
         /// <summary>The first column of the first row of a query on the SQL Server stand-in of App.config.</summary>
