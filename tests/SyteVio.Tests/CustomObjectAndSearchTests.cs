@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
 using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
@@ -155,6 +156,32 @@ namespace SyteVio.Tests
                 SaveRecord(obj, user, "Desert road");
                 DataSet found = DataManager.Instance.ExecuteSearch(false, "harbour", 10, 10, 1, 10);
                 Assert.Equal(2, found.Tables[obj.TableName].Rows.Count);
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            });
+        }
+
+        [Fact]
+        public void AnImportThatInsertsOrUpdatesUpdatesTheRecordOfTheSameUniqueValue()
+        {
+            WithNewObject((user, obj) =>
+            {
+                FieldEntity code = NewField(obj, "Code", CustFieldType.SingleString);
+                code.IsUnique = true;
+                Assert.True(DataManager.Instance.AddCustomField(obj.TableName, code));
+                CustomFieldsHelper.TranslateToFieldInfo(obj.TableName + "Entity", DataManager.Instance.GetObjectEntity(obj.ID).Field);
+                var fields = new CustomObjectEntity(obj.TableName).Fields;
+                var columns = new[] { "Code", "RecordName", "LocationId" };
+                var map = columns.Select((c, i) => new ImportMap { DisplayName = c, ObjectID = obj.ID, EntityFieldIndex = fields[c].FieldIndex, SourceColumnIndex = i }).ToList();
+                // The same file imported twice, the second time with the record renamed (type 2: insert or update).
+                foreach (string name in new[] { "First", "Renamed" })
+                {
+                    var records = new DataTable(obj.TableName);
+                    foreach (string column in columns) records.Columns.Add(column, column == "LocationId" ? typeof(Guid) : typeof(string));
+                    records.Rows.Add("A-1", name, user.LocationId);
+                    Assert.Null(Assert.Single(DataManager.Instance.SaveCollection(2, BinarySerializer.Serialize(records), map)).Value);
+                }
+                DataTable rows = DataManager.Instance.ExecuteSQL("SELECT [RecordName] FROM [Custom].[" + obj.TableName + "]");
+                Assert.Equal("Renamed", Assert.Single(rows.Rows.Cast<DataRow>())[0]);
                 Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
             });
         }
