@@ -88,5 +88,55 @@ namespace SyteVio.Tests
                 });
             }
         }
+
+        [Fact]
+        public void ProcessInvoiceNowInHouseJournalsThePaymentAsASettlement()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            using (RunningProgram.PlatformService())
+            using (RunningProgram.DBServiceHost())
+            {
+                MonoWebConfiguration.OnOwnThread(() =>
+                {
+                    ContextPusher.SessionId = null;
+                    user.LogOn();
+                    var objects = new List<ObjectEntity>();
+                    OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                        "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                    try
+                    {
+                        objects.Add(CustomObjects.Add("Transaction", (int)CustFieldType.SingleString, null, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
+                        objects.Add(CustomObjects.Add("Invoice", (int)CustFieldType.SingleString, null, null, "Status 14", "Amount 32", "RemainingBalance 32", "TransactionID 6", "FinanceInfoID 6"));
+                        objects.Add(CustomObjects.Add("Payment", (int)CustFieldType.AutoNumber, "PAY-{0000}", null, "Status 14", "PaymentStatus 14", "Amount 32", "Invoice 6",
+                            "PaymentMethod 14", "PaymentType 14", "Type 14", "Processor 14", "ProcessedExternally 23", "ManualEntry 23", "FinanceInfoID 6"));
+                        DataManager.Instance.LogOff();
+                        ContextPusher.SessionId = null;
+                        user.LogOn();
+
+                        Guid transaction = SaveRecord(objects[0], user, new Dictionary<string, object> { { "RecordName", "Gym membership " + Guid.NewGuid() }, { "Status", (int)TransactionStatus.Active } });
+                        Guid invoice = SaveRecord(objects[1], user, new Dictionary<string, object>
+                        {
+                            { "RecordName", "Invoice " + Guid.NewGuid() }, { "Status", (int)InvoiceStatus.Scheduled }, { "Amount", 100m }, { "RemainingBalance", 100m }, { "TransactionID", transaction }
+                        });
+
+                        DataManager.Instance.ProcessInvoiceWithProcessNowInfo(invoice, false,
+                            new ProcessNowInfo(40m, BillingProcessor.InHouse, PaymentMethod.Cash, null, null, null));
+
+                        DataTable payments = DataManager.Instance.ExecuteSQL("SELECT [Amount], [PaymentType] FROM [Custom].[Payment] WHERE [Invoice] = '" + invoice + "'");
+                        Assert.Equal(new object[] { 40m, (int)PaymentJournalType.settlement },
+                            payments.Rows.Cast<DataRow>().SelectMany(r => new object[] { Convert.ToDecimal(r[0]), Convert.ToInt32(r[1]) }));
+                    }
+                    finally
+                    {
+                        objects.Reverse();
+                        foreach (ObjectEntity obj in objects)
+                            DataManager.Instance.DeleteCustObject(obj.ID);
+                        DataManager.Instance.LogOff();
+                        OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                        ContextPusher.SessionId = null;
+                    }
+                });
+            }
+        }
     }
 }
