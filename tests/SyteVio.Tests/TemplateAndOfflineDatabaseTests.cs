@@ -152,6 +152,32 @@ namespace SyteVio.Tests
             }
         }
 
+        [Fact]
+        public void DataChangeInfoHoldsARecordForEachDeletedRecordsLogEntry()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            Guid contact = (Guid)Scalar("SELECT [ID] FROM [G4Template].[Framework].[Object] WHERE [TableName] = 'Contact'");
+            // Later than the other jobs' log entries.
+            DateTime since = DateTime.UtcNow.Date.AddDays(1);
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            foreach (Guid record in new[] { first, second })
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[DataChange] ([Object_ID], [RecordID], [Status], [ModifiedDate]) VALUES (@p0, @p1, @p2, @p3)",
+                    contact, record, (int)DataChangeStatus.Deleted, since);
+            try
+            {
+                AsLoggedOnUser(user, () =>
+                {
+                    var info = DataManager.Instance.GetChangedRecords("Contact", since);
+                    Assert.Equal(2, info.DataChangeLogs.Count);
+                    Assert.Equal(2, info.ChangedRecords.Count);
+                });
+            }
+            finally
+            {
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[DataChange] WHERE [RecordID] IN (@p0, @p1)", first, second);
+            }
+        }
+
         /// <summary>The first column of the first row of a query on the SQL Server stand-in of App.config.</summary>
         private static object Scalar(string sql, params object[] values)
         {
