@@ -14,7 +14,7 @@ using Xunit;
 namespace SyteVio.Tests
 {
     /// <summary>
-    /// The jobs whose scopes meet Mono's SqlClient (issue 21), as a user runs them: DBServiceHost started, the user
+    /// The jobs whose scopes meet Mono's SqlClient, as a user runs them: DBServiceHost started, the user
     /// logged on, DataManager's calls through the channel, over the objects the schema ships.
     /// </summary>
     [Collection("RunningPrograms")]
