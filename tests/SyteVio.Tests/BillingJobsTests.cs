@@ -38,7 +38,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     ContextPusher.SessionId = null;
                     user.LogOn();
@@ -96,7 +96,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     ContextPusher.SessionId = null;
                     user.LogOn();

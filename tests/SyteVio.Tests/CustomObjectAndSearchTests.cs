@@ -71,7 +71,7 @@ namespace SyteVio.Tests
                 using (RunningProgram.PlatformService())
                 using (RunningProgram.DBServiceHost())
                 {
-                    MonoWebConfiguration.OnOwnThread(() =>
+                    MonoWcf.OnOwnThread(() =>
                     {
                         ContextPusher.SessionId = null;
                         user.LogOn();

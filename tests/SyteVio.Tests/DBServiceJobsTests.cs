@@ -73,13 +73,13 @@ namespace SyteVio.Tests
         /// </summary>
         private static void WithDBService(Action<IDBService, Action<IEntity2>> test)
         {
-            MonoWebConfiguration.OnOwnThread(() =>
+            MonoWcf.OnOwnThread(() =>
             {
                 var host = new ServiceHost(typeof(DBService), Address);
                 DBService.PrepareHost(host);
                 // The wire of the programs' configurations: their IDBService endpoints name the netDataContract behavior.
                 host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "").Behaviors.Add(new NetDataContractBehaviorElement());
-                MonoWebConfiguration.OnOwnThread(host.Open);
+                MonoWcf.OnOwnThread(host.Open);
                 DBService.StartBackgroundWork();
                 var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(Address));
                 factory.Endpoint.Behaviors.Add(new NetDataContractBehaviorElement());
@@ -296,7 +296,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     ContextPusher.SessionId = null;
                     user.LogOn();

@@ -206,7 +206,7 @@ namespace SyteVio.Tests
         public void AnAccountIsSavedFetchedAndDeletedThroughDBServiceInASession()
         {
             // The calls run on a thread of their own: Mono's WCF client leaves an ambient transaction on the caller.
-            MonoWebConfiguration.OnOwnThread(SaveFetchAndDeleteThroughDBService);
+            MonoWcf.OnOwnThread(SaveFetchAndDeleteThroughDBService);
         }
 
         private static void SaveFetchAndDeleteThroughDBService()
@@ -219,7 +219,7 @@ namespace SyteVio.Tests
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "");
             // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it: a thread of its own,
             // not a pool thread that WCF would then dispatch a call on.
-            MonoWebConfiguration.OnOwnThread(host.Open);
+            MonoWcf.OnOwnThread(host.Open);
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(address));
             SessionInfo session = SessionInfo.GetSession(Guid.NewGuid().ToString());
             session.OrganizationId = Guid.NewGuid();

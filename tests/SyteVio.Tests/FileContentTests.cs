@@ -35,7 +35,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     // The sign-up's install, before its user logs on.
                     SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization = SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast;

@@ -42,7 +42,7 @@ namespace SyteVio.Tests
         {
             // Mono's WCF leaves an ambient transaction on the thread that opens and calls: the test runs on a
             // thread of its own, so that later tests see none.
-            MonoWebConfiguration.OnOwnThread(() =>
+            MonoWcf.OnOwnThread(() =>
             {
                 var gateway = new FakeGateway();
                 var host = new ServiceHost(gateway, new Uri("http://127.0.0.1:18931/G4ServiceGateway"));

@@ -23,7 +23,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     user.LogOn();
                     try

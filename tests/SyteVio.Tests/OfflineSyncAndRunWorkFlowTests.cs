@@ -45,7 +45,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     user.LogOn();
                     try
@@ -190,7 +190,7 @@ namespace SyteVio.Tests
                 using (OfflineSqlServer())
                 using (OfflineInstall(user, offlineDBID))
                 {
-                    MonoWebConfiguration.OnOwnThread(() =>
+                    MonoWcf.OnOwnThread(() =>
                     {
                         user.LogOn();
                         Guid online = SaveContact("Online", user.LocationId);

@@ -14,7 +14,7 @@ namespace SyteVio.Tests
         {
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     // As 004 does: the endpoint of the EndpointToUse setting, the address from configuration.
                     DataManager.InitDataManager(System.Configuration.ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);
@@ -36,7 +36,7 @@ namespace SyteVio.Tests
             using (RunningProgram.PlatformService())
             using (RunningProgram.DBServiceHost())
             {
-                MonoWebConfiguration.OnOwnThread(() =>
+                MonoWcf.OnOwnThread(() =>
                 {
                     SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization = SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast;
                     DataManager.InitDataManager(ConfigurationManager.AppSettings["EndpointToUse"], String.Empty);

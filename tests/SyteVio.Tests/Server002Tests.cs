@@ -26,7 +26,7 @@ namespace SyteVio.Tests
 
         private static void CallService(Action<IDBService> call)
         {
-            MonoWebConfiguration.OnOwnThread(() => CallServiceOnThisThread(call));
+            MonoWcf.OnOwnThread(() => CallServiceOnThisThread(call));
         }
 
         private static void CallServiceOnThisThread(Action<IDBService> call)
@@ -37,7 +37,7 @@ namespace SyteVio.Tests
             host.AddServiceEndpoint(typeof(IDBService), new BasicHttpBinding(), "").Behaviors.Add(new NetDataContractBehaviorElement());
             // Mono's ServiceHost.Open leaves an ambient transaction on the thread that opens it: a thread of its own,
             // not a pool thread that WCF would then dispatch a call on.
-            MonoWebConfiguration.OnOwnThread(host.Open);
+            MonoWcf.OnOwnThread(host.Open);
             var factory = new ChannelFactory<IDBService>(new BasicHttpBinding(), new EndpointAddress(ServiceAddress));
             factory.Endpoint.Behaviors.Add(new NetDataContractBehaviorElement());
             try

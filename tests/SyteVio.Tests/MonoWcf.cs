@@ -2,8 +2,8 @@ using System;
 
 namespace SyteVio.Tests
 {
-    /// <summary>What the tests need to run under Mono. (Its configuration quirk is mended in the library: 005 WebCache.)</summary>
-    internal static class MonoWebConfiguration
+    /// <summary>What the tests need to run WCF calls under Mono.</summary>
+    internal static class MonoWcf
     {
         /// <summary>
         /// Runs WCF calls on a thread of their own: Mono's WCF leaves an ambient transaction on the thread
