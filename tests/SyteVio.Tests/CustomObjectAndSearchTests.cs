@@ -30,12 +30,12 @@ namespace SyteVio.Tests
             };
             obj.Field.Add(NewField(obj, "ID", CustFieldType.PrimaryKey));
             obj.Field.Add(NewField(obj, "RecordName", CustFieldType.SingleString));
-            obj.Field.Add(NewField(obj, "LocationId", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Location));
+            obj.Field.Add(NewField(obj, "LocationId", (CustFieldType)FieldTypeEntity.FieldDataTypeEnum.Location));
             foreach (string date in new[] { "CreatedDate", "ModifiedDate" })
-                obj.Field.Add(NewField(obj, date, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.DateTime));
+                obj.Field.Add(NewField(obj, date, (CustFieldType)FieldTypeEntity.FieldDataTypeEnum.DateTime));
             foreach (string userId in new[] { "CreatedByUserID", "ModifiedByUserID" })
-                obj.Field.Add(NewField(obj, userId, (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.Guid));
-            obj.Field.Add(NewField(obj, "RowVersion", (CustFieldType)(int)FieldTypeEntity.FieldDataTypeEnum.RowVersion));
+                obj.Field.Add(NewField(obj, userId, (CustFieldType)FieldTypeEntity.FieldDataTypeEnum.Guid));
+            obj.Field.Add(NewField(obj, "RowVersion", (CustFieldType)FieldTypeEntity.FieldDataTypeEnum.RowVersion));
             // Read-only on the entity; the cache loads only the fields that have one. A field added later gets its number from the service.
             foreach (FieldEntity field in obj.Field) field.Fields["ColumnNumber"].CurrentValue = obj.Field.IndexOf(field);
             return obj;

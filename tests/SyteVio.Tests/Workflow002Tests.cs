@@ -131,7 +131,7 @@ namespace SyteVio.Tests
                 Invoice(SharedInvoiceStatus.New, nextDue, 25m),
                 Invoice(SharedInvoiceStatus.New, new DateTime(2026, 3, 20), 50m),
                 Invoice(SharedInvoiceStatus.Delinquent, new DateTime(2026, 2, 10), 30m),
-                Invoice((SharedInvoiceStatus)(int)SyteVio.G4Client.DBManager.Billing.InvoiceStatus.Paid, new DateTime(2026, 3, 1), 40m),
+                Invoice((SharedInvoiceStatus)SyteVio.G4Client.DBManager.Billing.InvoiceStatus.Paid, new DateTime(2026, 3, 1), 40m),
             };
 
             Assert.Equal(105m, BillingDBService.CalcNextTransactionPaymentAmount(transaction, invoices));
