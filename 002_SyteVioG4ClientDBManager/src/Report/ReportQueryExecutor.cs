@@ -160,7 +160,6 @@ namespace SyteVio.G4Client.DBManager.Report
             _executorType = type;
 
 
-            _orgData = OrganizationData.Current;
             if (_orgData.ReportQueries.TryGetValue(report.ID, out _sqlCacheInfo))
             {
                 _hasCacheEntry = true;
