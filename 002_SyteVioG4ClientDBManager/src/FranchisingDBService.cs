@@ -234,7 +234,7 @@ namespace SyteVio.G4Client.DBManager
         /// </summary>
         internal static bool SaveUserSelectedLocations(EntityCollection<UserLocationEntity> userLocations)
         {
-            // Bug #120634584: Exception saving an empty user location collection when a new 
+            // Exception saving an empty user location collection when a new 
             // user logs into G4 from a mobile service.
 
             if (userLocations.Count == 0 || SessionInfo.Current == null)
@@ -272,7 +272,7 @@ namespace SyteVio.G4Client.DBManager
         /// </summary>
         internal static bool SaveAddedLocations(EntityCollection<UserLocationEntity> userLocations)
         {
-            // Bug #120634584: Exception saving an empty user location collection when a new 
+            // Exception saving an empty user location collection when a new 
             // user logs into G4 from a mobile service.
             if (userLocations.Count == 0)
             {
@@ -347,7 +347,7 @@ namespace SyteVio.G4Client.DBManager
             {
                 using (G4DataAdapter adapter = new G4DataAdapter())
                 {
-                    // Bug #18481892: Allow saving incomplete modifications to locations.
+                    // Allow saving incomplete modifications to locations.
                     if (addressEntity.IsNew && addressEntity.ID == Guid.Empty)
                     {
                         addressEntity.ID = Guid.NewGuid();

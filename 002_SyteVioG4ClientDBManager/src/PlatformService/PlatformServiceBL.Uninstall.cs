@@ -233,7 +233,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                             bucketCO = new RelationPredicateBucket(EventResourceSetupFields.ResourceFieldId == fieldIds);
                             dataAccess.DeleteEntitiesDirectly("EventResourceSetupEntity", bucketCO);
 
-                            #region also delete FieldDependencies TP017840
+                            #region also delete FieldDependencies
                             // Dependency values are removed before the dependencies that own them,
                             // and the same bucket then deletes the dependency rows.
                             bucketCO = new RelationPredicateBucket(FieldDependencyFields.DependentFieldID == fieldIds);
@@ -282,7 +282,7 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                         // remaining objects.
                         result_uninstall = result_uninstall && CustomObjectDBService.DeleteCustomObject(obj.ID, false, true); //fix #18620
 
-                        // fix TP24520...We also need to cleanup any Client non-reference fields that reference this Deleted SubType or the parentObjectID, etc
+                        // We also need to cleanup any Client non-reference fields that reference this Deleted SubType or the parentObjectID, etc
                         var parentObjectList = FilterAndView.SqlViewTextGenerator.FetchParentObjects(obj.ID);
                         foreach (IObjectEntity parentObject in parentObjectList)
                         {
@@ -290,7 +290,6 @@ namespace SyteVio.G4Client.DBManager.PlatformService
                             // most once in the next loop.
                             if (!objectScriptsToDelete.Contains(parentObject.ID))
                             {
-                                // fix TP25003, TP25114
                                 objectScriptsToDelete.Add(parentObject.ID);
                             }
                         }
