@@ -100,11 +100,11 @@ namespace SyteVio.G4Client.DBManager
                             Guid functionId = new Guid(action.Fields["FunctionId"].CurrentValue.ToString());
                             if (functionId == perfectAttendanceFunctionId)
                             {
-                                return 110;
+                                return (int)Workflow.FunctionNumber.AttendMeWithoutBooking;
                             }
                             else if (functionId == bookEventFunctionId)
                             {
-                                return 12;
+                                return (int)Workflow.FunctionNumber.AttendMeMA;
                             }
                         }
                     }
@@ -135,8 +135,8 @@ namespace SyteVio.G4Client.DBManager
             var functionNumber = GetFunctionNumberFromPScanObject(objectId);
             switch (functionNumber)
             {
-                case 12:
-                case 110:
+                case (int)Workflow.FunctionNumber.AttendMeMA:
+                case (int)Workflow.FunctionNumber.AttendMeWithoutBooking:
                     PopupInfo popupInfo = null;
                     DataDefinition.AttendMeMaResult amResult = new DataDefinition.AttendMeMaResult();
                     List<DataDefinition.BookEventInfo> bookEventInfos = new List<DataDefinition.BookEventInfo>(4);
@@ -150,7 +150,7 @@ namespace SyteVio.G4Client.DBManager
                     // Function 12 uses the class popup and function 110 uses the event popup.
                     // Every later step goes through this popup, so swapping the two would change
                     // which sessions are searched.
-                    if (functionNumber == 12)
+                    if (functionNumber == (int)Workflow.FunctionNumber.AttendMeMA)
                     {
                         popupInfo = new ClassPopupInfo();
                     }
