@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the SQL Server stand-in on 127.0.0.1:<port> (default 14330) with PostgreSQL behind it: installs PostgreSQL
 # when missing, starts it, makes a fresh database "sytevio" (user postgres, password postgres), builds the stand-in
-# and starts it in the background with the schema of 006_SyteVioG4ClientDALDatabaseSpecif/Database. Needs root.
+# and starts it in the background with the schema of SyteVio.G4Client.DAL.DatabaseSpecific/Database. Needs root.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 root="$(cd "$here/../.." && pwd)"
@@ -25,7 +25,7 @@ pidfile="$run.pid"
 if [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; then kill "$(cat "$pidfile")"; sleep 1; fi
 dotnet build "$here/SqlServer.csproj" -v q -clp:NoSummary -nologo
 rm -rf "$run" && mkdir -p "$run" && cp -r "$here/bin/Debug/net48/." "$run/"
-nohup mono "$run/SqlServerStandIn.exe" "$port" --schema "$root/006_SyteVioG4ClientDALDatabaseSpecif/Database" > "$run.log" 2>&1 &
+nohup mono "$run/SqlServerStandIn.exe" "$port" --schema "$root/SyteVio.G4Client.DAL.DatabaseSpecific/Database" > "$run.log" 2>&1 &
 echo $! > "$pidfile"
 for _ in $(seq 1 60); do
   if grep -q "listening" "$run.log"; then echo "SQL Server stand-in on 127.0.0.1:$port (log: $run.log)"; exit 0; fi

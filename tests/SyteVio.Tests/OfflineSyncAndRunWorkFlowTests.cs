@@ -132,7 +132,7 @@ namespace SyteVio.Tests
                 { UseShellExecute = false, EnvironmentVariables = { { "PGPASSWORD", "postgres" } } }))
                 createDatabase.WaitForExit();
             return new RunningProgram("stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe", "listening",
-                "14331 \"Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=sytevio_offline\" --schema \"" + Path.Combine(RunningProgram.RepoRoot, "006_SyteVioG4ClientDALDatabaseSpecif/Database") + "\"");
+                "14331 \"Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=sytevio_offline\" --schema \"" + Path.Combine(RunningProgram.RepoRoot, "SyteVio.G4Client.DAL.DatabaseSpecific/Database") + "\"");
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace SyteVio.Tests
             registry.Write("DBManagerAddress", OfflineDBManager);
 
             string host = Path.Combine(Path.GetTempPath(), "offline-dbservicehost");
-            string build = Path.Combine(RunningProgram.RepoRoot, "002_SyteVioG4ClientDBManager/DBServiceHost/bin/Debug/net48");
+            string build = Path.Combine(RunningProgram.RepoRoot, "DBServiceHost/bin/Debug/net48");
             Directory.CreateDirectory(host);
             foreach (string file in Directory.GetFiles(build))
                 File.Copy(file, Path.Combine(host, Path.GetFileName(file)), true);
@@ -203,7 +203,7 @@ namespace SyteVio.Tests
                         Assert.Equal(1, Convert.ToInt32(Scalar(OfflineServer, "SELECT COUNT(*) FROM [G4Template].[Custom].[DataChangeOffline] WHERE [RecordID] = @p0", offline)));
 
                         // The service started, and its timer's handler run as the five minutes' tick runs it.
-                        Assembly service = Assembly.LoadFrom(Path.Combine(RunningProgram.RepoRoot, "013_SyteVioG4ClientSyncOfflineWindow/bin/Debug/net48/SyncOfflineWindowsService.exe"));
+                        Assembly service = Assembly.LoadFrom(Path.Combine(RunningProgram.RepoRoot, "SyncOfflineWindowsService/bin/Debug/net48/SyncOfflineWindowsService.exe"));
                         Type serviceType = service.GetType("SyteVio.G4Client.SyncOfflineWindowsService.SyncOfflineService");
                         object syncService = Activator.CreateInstance(serviceType);
                         serviceType.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(syncService, new object[] { new string[0] });

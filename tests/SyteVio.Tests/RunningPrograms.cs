@@ -47,7 +47,7 @@ namespace SyteVio.Tests
         /// <summary>DBServiceHost, as the README starts it.</summary>
         internal static RunningProgram DBServiceHost()
         {
-            return new RunningProgram("002_SyteVioG4ClientDBManager/DBServiceHost/bin/Debug/net48/DBServiceHost.exe", "DBService listening on");
+            return new RunningProgram("DBServiceHost/bin/Debug/net48/DBServiceHost.exe", "DBService listening on");
         }
 
         /// <summary>The G4Platform service stand-in, as the README starts it.</summary>
