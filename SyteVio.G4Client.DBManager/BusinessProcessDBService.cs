@@ -19,9 +19,8 @@ namespace SyteVio.G4Client.DBManager
         /// <returns>updated BusinessProcess</returns>
         public static BusinessProcessEntity SaveBusinessProcess(BusinessProcessEntity businessProcess)
         {
-            // Only new entities are saved; an existing entity is returned unchanged without being
-            // written.
-            if (businessProcess.IsNew)
+            // New and changed entities are saved; an unchanged entity is returned as it is.
+            if (businessProcess.IsNew || businessProcess.IsDirty)
             {
                 using (var txScope = new MyTransactionScope())
                 {

@@ -371,5 +371,20 @@ namespace SyteVio.Tests
                 Assert.Empty(data.Invoices);
             });
         }
+
+        [Fact]
+        public void SaveBusinessProcessWritesTheChangesOfAnExistingBusinessProcess()
+        {
+            AsLoggedOnUser(user =>
+            {
+                var process = DataManager.Instance.SaveBusinessProcess(new BusinessProcessEntity(Guid.NewGuid()) { CreatedByUserId = user.UserId, ModifiedByUserId = user.UserId });
+                Guid goal = Guid.NewGuid();
+                process.GoalFilterId = goal;
+                DataManager.Instance.SaveBusinessProcess(process);
+
+                Assert.Equal(goal, ((BusinessProcessEntity)DataManager.Instance.FetchEntity(new BusinessProcessEntity(process.ID), null)).GoalFilterId);
+                OrganizationUser.Execute("DELETE FROM [G4Template].[Framework].[BusinessProcess] WHERE [ID] = @p0", process.ID);
+            });
+        }
     }
 }
