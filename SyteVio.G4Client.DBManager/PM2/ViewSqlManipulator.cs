@@ -8,8 +8,8 @@ namespace SyteVio.G4Client.DBManager.PM2
         // Select COUNT
         public static string GetSqlForCount(string sql)
         {
-            int i = sql.IndexOf("from", StringComparison.OrdinalIgnoreCase); //case insensitive
-            string newSql = "SELECT COUNT(*) " + sql.Substring(i);
+            // The view's rows are counted as the view returns them (its DISTINCT kept), whatever its select list names.
+            string newSql = "SELECT COUNT(*) FROM (" + sql + ") AS [ViewRows]";
             return newSql;
         }
     }

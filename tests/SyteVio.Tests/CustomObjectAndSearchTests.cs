@@ -54,7 +54,7 @@ namespace SyteVio.Tests
         /// <summary>
         /// Runs the job through DataManager against DBServiceHost, logged on as a new organization user, in the session that added a new custom object, whose table AddCustObject creates.
         /// </summary>
-        private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job)
+        private static void WithNewObject(Action<OrganizationUser, ObjectEntity> job, string name = "Gizmo")
         {
             OrganizationUser user = OrganizationUser.Insert();
             // The user's location, which the object's records name.
@@ -75,7 +75,7 @@ namespace SyteVio.Tests
                     {
                         ContextPusher.SessionId = null;
                         user.LogOn();
-                        string table = "Gizmo" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                        string table = name + Guid.NewGuid().ToString("N").Substring(0, 8);
                         ObjectEntity obj = NewObject(table);
                         Assert.True(DataManager.Instance.IsObjectTableNameUnique(Guid.Empty, table));
                         SaveDataResult added = DataManager.Instance.AddCustObject(obj);
@@ -158,6 +158,26 @@ namespace SyteVio.Tests
                 Assert.Equal(2, found.Tables[obj.TableName].Rows.Count);
                 Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
             });
+        }
+
+        [Fact]
+        public void ARelatedTabCountsTheRecordsOfAnObjectWhoseNameHoldsFrom()
+        {
+            // The view's SQL names the object's table ("GiftFrom...") in its select list, before its FROM.
+            WithNewObject((user, obj) =>
+            {
+                SaveRecord(obj, user, "Vase");
+                SaveRecord(obj, user, "Scarf");
+                object viewId = DataManager.Instance.ExecuteSQL("SELECT [View].[ID] FROM [Framework].[View] JOIN [Framework].[Filter] ON [Filter].[ID] = [View].[FilterID] " +
+                    "WHERE [Filter].[Object_ID] = '" + obj.ID + "'").Rows[0][0];
+                // The tab of the user's location record lists the object's records whose LocationId names it.
+                var tabs = new DataTable("Tabs");
+                foreach (string column in new[] { "ObjectID", "FieldID", "ViewID" }) tabs.Columns.Add(column, typeof(Guid));
+                tabs.Rows.Add(obj.ID, obj.Field.Single(f => f.CodeName == "LocationId").ID, viewId);
+                DataTable counted = DataManager.Instance.GetNumberOfRecordsForRelatedObjects(Guid.Empty, user.LocationId, tabs);
+                Assert.Equal(2, counted.Rows[0]["NumberOfRecords"]);
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            }, "GiftFrom");
         }
 
         [Fact]
