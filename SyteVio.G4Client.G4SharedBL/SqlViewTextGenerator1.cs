@@ -362,6 +362,10 @@ namespace SyteVio.G4Client.G4SharedBL
             }
             if (isAdvanceFilterActive)
             {
+                if (!Regex.IsMatch(advanceFilter, @"^([0-9()\s]|AND|OR|NOT)*$", RegexOptions.IgnoreCase))
+                {
+                    throw new Exception("The advanced filter may hold only filter numbers, AND, OR, NOT and parentheses.");
+                }
                 Dictionary<int, string> nos = GetNumberStrings(advanceFilter);
                 int temp = 0;
                 foreach (KeyValuePair<int, string> kvp in nos)

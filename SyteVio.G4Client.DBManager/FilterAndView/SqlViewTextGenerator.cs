@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Globalization;
 using System.Linq;
 using SyteVio.G4Client.DAL.DatabaseGeneric.HelperClasses;
@@ -400,6 +401,8 @@ namespace SyteVio.G4Client.DBManager.FilterAndView
 
             if (bAdvancedFilter)
             {
+                if (!Regex.IsMatch(sAdvanceFilter, @"^([0-9()\s]|AND|OR|NOT)*$", RegexOptions.IgnoreCase))
+                    throw new DBServiceException("The advanced filter may hold only filter numbers, AND, OR, NOT and parentheses.");
                 wherePart = String.Empty;
                 Dictionary<Int32, String> dicStrIndex = GetNumStrings(sAdvanceFilter);
                 Int32 iIndex = 0;

@@ -180,6 +180,62 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void AnAdvancedFilterCombinesTheNumbersOfItsCriteriaAndTakesNoOtherText()
+        {
+            WithDBService((channel, metadata) =>
+            {
+                string prefix = "Advanced " + Guid.NewGuid().ToString("N") + " ";
+                ObjectEntity account = ShippedObject("Account");
+                Func<string, FilterEntity> advancedFilter = expression =>
+                {
+                    FilterEntity filter = StartsWithFilter(account, "Name", prefix);
+                    filter.FilterField[0].FilterOrder = 1;
+                    filter.FilterField.Add(new FilterFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, OperatorID = (int)OperantType.EqualTo, FilterValue = "Hot", FilterOrder = 2 });
+                    filter.FilterField.Add(new FilterFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Rating").ID, OperatorID = (int)OperantType.EqualTo, FilterValue = "Cold", FilterOrder = 3 });
+                    filter.AdvanceFilter = expression;
+                    return filter;
+                };
+                var views = new[] { "1 AND (2 OR 3)", "1 AND Rating = 'Warm'" }.Select(expression => new ViewEntity(Guid.NewGuid()) { Name = expression, IsShared = true, ViewType = 0, Filter = advancedFilter(expression) }).ToArray();
+                var reports = views.Select(view => new ReportEntity(Guid.NewGuid())
+                {
+                    RecordName = view.Name, Type = ReportType.Summary, ShowHeader = true, ShowGridLines = true, GrandTotalPosition = 0, Filter = advancedFilter(view.Name)
+                }).ToArray();
+                using (new Session())
+                using (var adapter = new G4DataAdapter())
+                {
+                    foreach (ViewEntity view in views)
+                    {
+                        view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldOrder = 0, Type = "o" });
+                        view.ViewField.Add(new ViewFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldOrder = 0, Type = "s", SortDirection = "A" });
+                        adapter.SaveEntity(view, false, true);
+                    }
+                    foreach (ReportEntity report in reports)
+                    {
+                        report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Column, FieldOrder = 0 });
+                        report.ReportField.Add(new ReportFieldEntity(Guid.NewGuid()) { FieldID = FieldOf(account, "Name").ID, FieldUsage = (int)ReportFieldUsage.Sorting, FieldOrder = 0, SortDirection = "A" });
+                        adapter.SaveEntity(report, false, true);
+                    }
+                    SaveAccounts(adapter, prefix, "Ada", "Hot", "Bea", "Cold", "Cy", "Warm");
+                    SaveAccounts(adapter, "Other " + prefix, "Zed", "Hot");
+                }
+
+                using (var session = new Session())
+                {
+                    // The view (the client's SQL) and the report (the service's SQL) of "1 AND (2 OR 3)": the hot or cold accounts of the prefix.
+                    SqlSelect sql = new ViewExecuter(account.ID, views[0].ID).sqlStatement;
+                    PagingFetcherResult page = session.Call(channel, () => channel.GetViewPage(sql, 10, 1));
+                    Assert.Equal(new[] { "Ada", "Bea" }, ((DataTable)page.PageData).Rows.Cast<DataRow>().Select(r => ((string)r["_filter__Name"]).Substring(prefix.Length)));
+                    DataSet result = session.Call(channel, () => channel.RunSavedReport(reports[0].ID, Guid.Empty));
+                    Assert.Equal(new[] { "Ada", "Bea" }, result.Tables["Records"].Rows.Cast<DataRow>().Select(r => ((string)r["_FilterResult__Name"]).Substring(prefix.Length)));
+
+                    // Text other than the numbers, AND, OR, NOT and parentheses is no part of the expression: neither runs it as SQL.
+                    Assert.ThrowsAny<Exception>(() => new ViewExecuter(account.ID, views[1].ID));
+                    Assert.ThrowsAny<Exception>(() => session.Call(channel, () => channel.RunSavedReport(reports[1].ID, Guid.Empty)));
+                }
+            });
+        }
+
+        [Fact]
         public void ASavedSummaryReportRunsOverTheRecordsOfItsFilterInItsSortOrderWithItsSummary()
         {
             WithDBService((channel, metadata) =>
