@@ -649,9 +649,10 @@ namespace SyteVio.G4Client.DBManager
 
             if (creditCardNumber != null)
             {
-                string creditCardNumberStr = creditCardNumber.ToString();
-                // Card number and CVV are encrypted only when they are all digits, so values
-                // already encrypted or containing other characters are stored as given.
+                string creditCardNumberStr = creditCardNumber.ToString().Replace("-", "").Replace(" ", "");
+                // Card number (once its dashes and spaces are dropped) and CVV are encrypted only when
+                // they are all digits, so values already encrypted or containing other characters are
+                // stored as given.
                 if (IsNumberOnlyString(creditCardNumberStr))
                 {
                     financeInfo.SetValue("CreditCardNumber", UserServiceDBService.EncryptMessage(creditCardNumberStr));
