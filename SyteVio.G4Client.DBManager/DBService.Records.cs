@@ -50,7 +50,7 @@ namespace SyteVio.G4Client.DBManager
                 }
 
                 // Create a filestream
-                using (FileStream fs = new FileStream(repository + fileName, FileMode.Create))
+                using (FileStream fs = new FileStream(repository + Path.GetFileName(fileName), FileMode.Create))
                 {
                     // Write the bytes into the file system
                     fs.Write(FileImage, 0, FileImage.Length);
@@ -76,7 +76,7 @@ namespace SyteVio.G4Client.DBManager
                 string imageUploadFolder = ConfigurationManager.AppSettings["ImageUploadPath"];
 
                 string repository = imageUploadFolder + "/Data/" + orgId + "/Images/";
-                string path = repository + fileName;
+                string path = repository + Path.GetFileName(fileName);
                 return File.Exists(path);
             }
             catch (Exception)

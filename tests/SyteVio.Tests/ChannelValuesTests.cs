@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using SD.LLBLGen.Pro.ORMSupportClasses;
@@ -11,6 +12,7 @@ using SyteVio.G4Client.DAL.HelperClasses;
 using SyteVio.G4Client.DBManager;
 using SyteVio.G4Client.DBManager.DataDefinition;
 using SyteVio.G4Client.DBManager.FilterAndView;
+using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Server.G4ServiceInterface;
 using Xunit;
 
@@ -165,6 +167,29 @@ namespace SyteVio.Tests
 
                 var stored = (CategoryEntity)DataManager.Instance.FetchEntity(new CategoryEntity(createResult.ID), null);
                 Assert.Equal("Upserted", stored.Name);
+            });
+        }
+
+        [Fact]
+        public void AnImageFileNamedWithAParentFolderIsSavedInTheOrganizationsImageFolder()
+        {
+            AsLoggedOnUser(user =>
+            {
+                // DBServiceHost's ImageUploadPath, under its build folder.
+                string organization = Path.Combine(RunningProgram.RepoRoot, "DBServiceHost/bin/Debug/net48/ImageUpload/Data", user.OrganizationId.ToString());
+                try
+                {
+                    Assert.Equal("127.0.0.1/Data/" + user.OrganizationId + "/Images/", DataManager.Instance.SaveImageFile(new byte[] { 137, 80, 78, 71 }, "../logo.png"));
+
+                    Assert.True(File.Exists(Path.Combine(organization, "Images", "logo.png")));
+                    Assert.False(File.Exists(Path.Combine(organization, "logo.png")));
+                    Assert.True(DataManager.Instance.SameNameFoundOnServer("../logo.png"));
+                }
+                finally
+                {
+                    if (Directory.Exists(organization))
+                        Directory.Delete(organization, true);
+                }
             });
         }
 
