@@ -648,7 +648,7 @@ namespace SyteVio.G4Client.DBManager
         {
             try
             {
-                string strSql = String.Format("SELECT max(len({0})) FROM [{1}].[{2}]", fieldName, (schemaName ?? "").Replace("]", "]]"), (tableName ?? "").Replace("]", "]]"));
+                string strSql = String.Format("SELECT max(len({0})) FROM [{1}].[{2}]", QuoteIdentifier(fieldName), (schemaName ?? "").Replace("]", "]]"), (tableName ?? "").Replace("]", "]]"));
                 using (G4DataAdapter dataAdapter = new G4DataAdapter())
                 {
                     int resultCount = (int)dataAdapter.ExecuteScalar(strSql);

@@ -194,6 +194,29 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void TheMaxLengthOfAFieldNamedOrderIsTheLengthOfItsLongestValue()
+        {
+            AsLoggedOnUser(user =>
+            {
+                ObjectEntity shipment = CustomObjects.Add("Shipment", (int)CustFieldType.SingleString, null, null, "Order 4");
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                try
+                {
+                    OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Shipment] ([ID], [RecordName], [LocationId], [CreatedDate], [CreatedByUserID], [ModifiedDate], " +
+                        "[ModifiedByUserID], [Order]) VALUES (@p0, 'Parcel', @p1, GETDATE(), @p2, GETDATE(), @p2, 'ORD-12345')", Guid.NewGuid(), user.LocationId, user.UserId);
+
+                    Assert.Equal(9, DataManager.Instance.GetMaxLength("Order", "Custom", "Shipment"));
+                }
+                finally
+                {
+                    DataManager.Instance.DeleteCustObject(shipment.ID);
+                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                }
+            });
+        }
+
+        [Fact]
         public void AnImageUploadIsReadAndReachesTheBlobStorage()
         {
             AsLoggedOnUser(user =>
