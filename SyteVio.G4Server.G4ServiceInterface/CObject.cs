@@ -821,29 +821,60 @@ namespace SyteVio.G4Server.G4ServiceInterface {
     [System.Runtime.Serialization.DataContract]
     public class Contact : cObject
     {
-        private string _firstName;
-        private string _lastName;
-        private Guid? _mailingAddressID;
-        private string _middleName;
-        private int?  _salutationID;
         [System.Runtime.Serialization.DataMember]
-        public Guid? AccountID;
+        public Guid? AccountID
+        {
+            get { return (Guid?)GetValue("AccountID"); }
+            set { SetValue("AccountID", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public DateTime? BirthDate;
+        public DateTime? BirthDate
+        {
+            get { return (DateTime?)GetValue("BirthDate"); }
+            set { SetValue("BirthDate", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string Email;
+        public string Email
+        {
+            get { return (string)GetValue("Email"); }
+            set { SetValue("Email", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string FaxNumber;
+        public string FaxNumber
+        {
+            get { return (string)GetValue("FaxNumber"); }
+            set { SetValue("FaxNumber", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string HomePhone;
+        public string HomePhone
+        {
+            get { return (string)GetValue("HomePhone"); }
+            set { SetValue("HomePhone", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string MobilePhone;
+        public string MobilePhone
+        {
+            get { return (string)GetValue("MobilePhone"); }
+            set { SetValue("MobilePhone", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public Guid? OtherAddressID;
+        public Guid? OtherAddressID
+        {
+            get { return (Guid?)GetValue("OtherAddressID"); }
+            set { SetValue("OtherAddressID", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string Picture;
+        public string Picture
+        {
+            get { return (string)GetValue("Picture"); }
+            set { SetValue("Picture", value); }
+        }
         [System.Runtime.Serialization.DataMember]
-        public string WorkPhone;       
+        public string WorkPhone
+        {
+            get { return (string)GetValue("WorkPhone"); }
+            set { SetValue("WorkPhone", value); }
+        }
        
         /// <summary>
         /// Get/set the Salutation ID for the Contact.
@@ -851,8 +882,8 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         [System.Runtime.Serialization.DataMember]
         public Int32? SalutationID
         {
-            get { return _salutationID; }
-            set { _salutationID = value; }
+            get { return (Int32?)GetValue("SalutationID"); }
+            set { SetValue("SalutationID", value); }
         }
 
         /// <summary>
@@ -861,8 +892,8 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         [System.Runtime.Serialization.DataMember]
         public string FirstName
         {
-            get { return _firstName; }
-            set { _firstName = value; }
+            get { return (string)GetValue("FirstName"); }
+            set { SetValue("FirstName", value); }
         }
 
         /// <summary>
@@ -871,22 +902,22 @@ namespace SyteVio.G4Server.G4ServiceInterface {
         [System.Runtime.Serialization.DataMember]
         public string MiddleName
         {
-            get { return _middleName; }
-            set { _middleName = value; }
+            get { return (string)GetValue("MiddleName"); }
+            set { SetValue("MiddleName", value); }
         }
 
         [System.Runtime.Serialization.DataMember]
         public string LastName
         {
-            get { return _lastName; }
-            set { _lastName = value; }
+            get { return (string)GetValue("LastName"); }
+            set { SetValue("LastName", value); }
         }
 
         [System.Runtime.Serialization.DataMember]
         public Guid? MailingAddressID
         {
-            get { return _mailingAddressID; }
-            set { _mailingAddressID = value; }
+            get { return (Guid?)GetValue("MailingAddressID"); }
+            set { SetValue("MailingAddressID", value); }
         }
 
         public Contact() { }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using SyteVio.G4Client.G4Shared;
 using SyteVio.G4Server.G4ServiceInterface;
@@ -57,6 +59,18 @@ namespace SyteVio.Tests
                     host.Close();
                 }
             });
+        }
+
+        [Fact]
+        public void ContactKeepsItsNameAndEmailThroughTheSurrogate()
+        {
+            var serializer = new DataContractSerializer(typeof(cObject), null, int.MaxValue, false, false, new cObjectSurrogate());
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, new Contact { FirstName = "Ann", Email = "ann@example.com" });
+            stream.Position = 0;
+            var back = (cObject)serializer.ReadObject(stream);
+            Assert.Equal("Ann", back.GetValue("FirstName"));
+            Assert.Equal("ann@example.com", back.GetValue("Email"));
         }
 
         static void Calls(FakeGateway gateway)
