@@ -986,8 +986,9 @@ namespace SyteVio.G4Client.DBManager.Workflow
                     {
 
                         // The trigger record is refetched when not in the fetched state; if it is
-                        // still not fetched, its row is gone.
-                        if (triggerEntity.Fields.State != EntityState.Fetched)
+                        // still not fetched, its row is gone. Without a trigger record the result
+                        // is Guid.Empty.
+                        if (triggerEntity != null && triggerEntity.Fields.State != EntityState.Fetched)
                         {
                             WorkflowEngineService.Adapter.FetchEntity(triggerEntity);
                             if (triggerEntity.Fields.State != EntityState.Fetched)
