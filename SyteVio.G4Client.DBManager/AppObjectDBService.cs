@@ -189,7 +189,7 @@ namespace SyteVio.G4Client.DBManager
 
         public static EntityCollection<CommonEntityBase> GetObjectRecords(string tableName, List<Guid> recordIds)
         {
-            // A null or empty ID list throws. At most 100 records are returned.
+            // A null or empty ID list throws. Every record of the list is returned.
             if (recordIds == null || recordIds.Count == 0)
                 throw new ArgumentException("RecordIDs are missing", "recordIds");
 
@@ -218,7 +218,7 @@ namespace SyteVio.G4Client.DBManager
 
             using (G4DataAdapter adapter = new G4DataAdapter())
             {
-                adapter.FetchEntityCollection(entities, filter, 100, sortExpression, null);
+                adapter.FetchEntityCollection(entities, filter, 0, sortExpression, null);
             }
                 
             return entities;

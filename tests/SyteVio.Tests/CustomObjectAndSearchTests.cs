@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
 using SyteVio.G4Client.DAL.EntityClasses;
@@ -178,6 +179,20 @@ namespace SyteVio.Tests
                 Assert.Equal(2, counted.Rows[0]["NumberOfRecords"]);
                 Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
             }, "GiftFrom");
+        }
+
+        [Fact]
+        public void AMailMergeOverMoreThanAHundredRecordsFillsTheMergeFieldOfTheLast()
+        {
+            WithNewObject((user, obj) =>
+            {
+                for (int i = 0; i <= 100; i++) SaveRecord(obj, user, "Letter " + i.ToString("D3"));
+                var ids = new Collection<object>(DataManager.Instance.ExecuteSQL("SELECT [ID] FROM [Custom].[" + obj.TableName + "] ORDER BY [RecordName]").Rows.Cast<DataRow>().Select(r => r[0]).ToList());
+                string field = "Custom." + obj.TableName + ":RecordName;";
+                DataTable merged = DataManager.Instance.CreateDataTableFromCollectionForMailMerge(obj.TableName, new List<string> { field }, ids);
+                Assert.Equal("Letter 100", merged.Rows[100][field]);
+                Assert.True(DataManager.Instance.DeleteCustObject(obj.ID));
+            });
         }
 
         [Fact]
