@@ -108,6 +108,10 @@ namespace SyteVio.G4Client.DBManager
             {
                 HandleDataAccessException(entity, result, fault, adapter);
             }
+            catch (FaultException<object> fault)
+            {
+                HandleDataAccessException(entity, result, fault, adapter);
+            }
             catch (Exception ex)
             {
                 result.Success = false;

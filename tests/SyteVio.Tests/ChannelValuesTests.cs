@@ -171,6 +171,30 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void AnUpdateWithAStaleRowVersionReturnsAConcurrencyErrorAndTheStoredRecord()
+        {
+            AsLoggedOnUser(user =>
+            {
+                var created = new cObject("Category", "SyteVio.G4Service.CustomObject");
+                created.SetValue("Name", "Old");
+                created.LocationId = user.LocationId;
+                SaveResult createResult = Assert.Single(DataManager.Instance.Create(new[] { created }));
+                Func<string, SaveResult> update = name =>
+                {
+                    var copy = new cObject("Category", "SyteVio.G4Service.CustomObject") { ID = createResult.ID, RowVersion = createResult.RowVersion };
+                    copy.SetValue("Name", name);
+                    return Assert.Single(DataManager.Instance.Update(new[] { copy }));
+                };
+                Assert.True(update("First").Success);
+
+                SaveResult stale = update("Stale");
+
+                Assert.Equal(ErrorCodes.ConcurrencyException, stale.ErrorCode);
+                Assert.Equal("First", stale.ConflictingObject.GetValue("Name"));
+            });
+        }
+
+        [Fact]
         public void AnImageFileNamedWithAParentFolderIsSavedInTheOrganizationsImageFolder()
         {
             AsLoggedOnUser(user =>
