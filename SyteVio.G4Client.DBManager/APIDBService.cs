@@ -625,13 +625,14 @@ namespace SyteVio.G4Client.DBManager
 
             // copy over the change info from the cObject version.
             CopyFieldChangedStates(customObject, cObject);
-            // On an update with no location, LocationId is marked unchanged on the cObject. The
-            // entity's change flags were copied just before, so this changes only the cObject.
+            // On an update with no location, LocationId is marked unchanged on the cObject and on
+            // the entity, so the update keeps the stored location.
             if (!customObject.IsNew && locationField != null)
             {
                 if(locationField.CurrentValue == null || (Guid)locationField.CurrentValue == Guid.Empty)
                 {
                     cObject.SetIsChanged("LocationId", false);
+                    locationField.IsChanged = false;
                 }
             }
             return customObject;

@@ -195,6 +195,41 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void AnUpdateWithAnEmptyLocationKeepsTheStoredLocation()
+        {
+            AsLoggedOnUser(user =>
+            {
+                string table = "Parcel" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                ObjectEntity parcel = CustomObjects.Add(table, (int)CustFieldType.SingleString, null, null);
+                // A new log-on loads the organization's objects again, the new one with them.
+                DataManager.Instance.LogOff();
+                G4Client.DBManager.ContextPusher.SessionId = null;
+                user.LogOn();
+                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                try
+                {
+                    var created = new cObject(table, "SyteVio.G4Service.CustomObject");
+                    created.SetValue("RecordName", "Parcel");
+                    created.LocationId = user.LocationId;
+                    SaveResult createResult = Assert.Single(DataManager.Instance.Create(new[] { created }));
+                    var updated = new cObject(table, "SyteVio.G4Service.CustomObject") { ID = createResult.ID, LocationId = null };
+                    updated.SetValue("RecordName", "Renamed");
+
+                    SaveResult updateResult = Assert.Single(DataManager.Instance.Update(new[] { updated }));
+
+                    Assert.True(updateResult.Success, updateResult.ErrorMessage);
+                    Assert.Equal(user.LocationId, DataManager.Instance.ExecuteSQL("SELECT [LocationId] FROM [Custom].[" + table + "] WHERE [RecordName] = 'Renamed'").Rows[0][0]);
+                }
+                finally
+                {
+                    DataManager.Instance.DeleteCustObject(parcel.ID);
+                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                }
+            });
+        }
+
+        [Fact]
         public void AnImageFileNamedWithAParentFolderIsSavedInTheOrganizationsImageFolder()
         {
             AsLoggedOnUser(user =>
