@@ -310,6 +310,9 @@ namespace SyteVio.Tests
         {
             WithDBService((channel, metadata) =>
             {
+                // The workflow reads the template's fields by their field types, which a log-on loads for the process
+                // (CustomFields.Initialize reads CustomObjectDBService.fieldTypes); the sessions here skip the log-on.
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DBService).Assembly.GetType("SyteVio.G4Client.DBManager.CustomObjectDBService").TypeHandle);
                 ObjectEntity contact = ShippedObject("Contact");
                 var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Welcome", ObjectId = contact.ID, TypeCode = 0, IsSystem = false };
                 template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = FieldOf(contact, "Description").ID, Value = BinarySerializer.Serialize("Welcomed") });
