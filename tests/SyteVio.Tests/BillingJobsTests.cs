@@ -44,8 +44,7 @@ namespace SyteVio.Tests
                     user.LogOn();
                     var objects = new List<ObjectEntity>();
                     // The location that the records name.
-                    OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                        "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                    user.InsertLocation();
                     try
                     {
                         objects.Add(CustomObjects.Add("Transaction", (int)CustFieldType.SingleString, null, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
@@ -82,7 +81,7 @@ namespace SyteVio.Tests
                         foreach (ObjectEntity obj in objects)
                             DataManager.Instance.DeleteCustObject(obj.ID);
                         DataManager.Instance.LogOff();
-                        OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                        user.DeleteLocation();
                         ContextPusher.SessionId = null;
                     }
                 });
@@ -101,8 +100,7 @@ namespace SyteVio.Tests
                     ContextPusher.SessionId = null;
                     user.LogOn();
                     var objects = new List<ObjectEntity>();
-                    OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                        "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                    user.InsertLocation();
                     try
                     {
                         objects.Add(CustomObjects.Add("Transaction", (int)CustFieldType.SingleString, null, null, "Status 14", "RecurrenceID 6", "NextPaymentAmount 32"));
@@ -132,7 +130,7 @@ namespace SyteVio.Tests
                         foreach (ObjectEntity obj in objects)
                             DataManager.Instance.DeleteCustObject(obj.ID);
                         DataManager.Instance.LogOff();
-                        OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                        user.DeleteLocation();
                         ContextPusher.SessionId = null;
                     }
                 });

@@ -205,8 +205,7 @@ namespace SyteVio.Tests
                 DataManager.Instance.LogOff();
                 G4Client.DBManager.ContextPusher.SessionId = null;
                 user.LogOn();
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                user.InsertLocation();
                 try
                 {
                     var created = new cObject(table, "SyteVio.G4Service.CustomObject");
@@ -224,7 +223,7 @@ namespace SyteVio.Tests
                 finally
                 {
                     DataManager.Instance.DeleteCustObject(parcel.ID);
-                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                    user.DeleteLocation();
                 }
             });
         }
@@ -258,8 +257,7 @@ namespace SyteVio.Tests
             AsLoggedOnUser(user =>
             {
                 ObjectEntity shipment = CustomObjects.Add("Shipment", (int)CustFieldType.SingleString, null, null, "Order 4");
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                user.InsertLocation();
                 try
                 {
                     OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Shipment] ([ID], [RecordName], [LocationId], [CreatedDate], [CreatedByUserID], [ModifiedDate], " +
@@ -270,7 +268,7 @@ namespace SyteVio.Tests
                 finally
                 {
                     DataManager.Instance.DeleteCustObject(shipment.ID);
-                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                    user.DeleteLocation();
                 }
             });
         }

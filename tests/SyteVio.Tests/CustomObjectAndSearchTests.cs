@@ -59,8 +59,7 @@ namespace SyteVio.Tests
         {
             OrganizationUser user = OrganizationUser.Insert();
             // The user's location, which the object's records name.
-            OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+            user.InsertLocation();
             // The user administers its location (ProfileType.Admin): custom objects are an administrator's to define.
             Guid adminProfileId = Guid.NewGuid();
             OrganizationUser.Execute("INSERT INTO [G4Template].[User].[Profile] ([ID], [Name], [ProfileTypeID], [OwnerLocationID], [InheritPermissions], [CreatedByUserID], [ModifiedByUserID]) " +
@@ -103,7 +102,7 @@ namespace SyteVio.Tests
                 // The organization keeps one location for the other jobs: the user's administrator profile and location go.
                 OrganizationUser.Execute("DELETE FROM [G4Template].[User].[UserProfile] WHERE [ProfileID] = @p0", adminProfileId);
                 OrganizationUser.Execute("DELETE FROM [G4Template].[User].[Profile] WHERE [ID] = @p0", adminProfileId);
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                user.DeleteLocation();
             }
         }
 

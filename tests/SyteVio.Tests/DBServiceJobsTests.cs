@@ -377,8 +377,7 @@ namespace SyteVio.Tests
                 ContextPusher.SessionId = null;
                 user.LogOn();
                 // Two meetings of the user in its location, in March and in April, neither recurring.
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                user.InsertLocation();
                 foreach (string start in new[] { "2030-03-12 10:00", "2030-04-12 10:00" })
                     DataManager.Instance.ExecuteSQLNonQuery(string.Format("INSERT INTO Custom.{0} (ID, RecordName, LocationId, CreatedByUserID, ModifiedByUserID, OwnerId, StartTime) " +
                         "VALUES ('{1}', 'Meeting {2}', '{3}', '{4}', '{4}', '{4}', '{2}')", table, Guid.NewGuid(), start, user.LocationId, user.UserId));
@@ -389,7 +388,7 @@ namespace SyteVio.Tests
                 Assert.Equal(new DateTime(2030, 3, 12, 10, 0, 0), Assert.Single(march).Fields["StartTime"].CurrentValue);
                 Assert.True(DataManager.Instance.DeleteCustObject(meeting.ID));
                 // The organization keeps a single location for the other jobs.
-                OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                user.DeleteLocation();
             });
         }
     

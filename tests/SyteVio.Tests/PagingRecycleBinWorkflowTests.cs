@@ -201,8 +201,7 @@ namespace SyteVio.Tests
                 ContextPusher.SessionId = null;
                 user.LogOn();
                 // The location that the records name.
-                OrganizationUser.Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
-                    "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", user.LocationId, user.UserId);
+                user.InsertLocation();
                 try
                 {
                     CustomFieldsHelper.TranslateToFieldInfo(table + "Entity", DataManager.Instance.GetObjectEntity(receipt.ID).Field);
@@ -219,7 +218,7 @@ namespace SyteVio.Tests
                 {
                     // The organization keeps a single location for the other jobs.
                     Assert.True(DataManager.Instance.DeleteCustObject(receipt.ID));
-                    OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", user.LocationId);
+                    user.DeleteLocation();
                 }
             });
         }

@@ -122,6 +122,18 @@ namespace SyteVio.Tests
             return user;
         }
 
+        /// <summary>The user's location in the organization's catalog, which the records that name it as their LocationId need.</summary>
+        internal void InsertLocation()
+        {
+            Execute("INSERT INTO [G4Template].[Custom].[Location] ([ID], [OwnerUserID], [Name], [LocationLicenses], [UserLicenses], [LanguageID], " +
+                "[CreatedByUserID], [ModifiedByUserID], [Active]) VALUES (@p0, @p1, 'Head office', 1, 1, 1, @p1, @p1, 1)", LocationId, UserId);
+        }
+
+        internal void DeleteLocation()
+        {
+            Execute("DELETE FROM [G4Template].[Custom].[Location] WHERE [ID] = @p0", LocationId);
+        }
+
         /// <summary>Logs the user on through DataManager as 004 does (fast serialization, the EndpointToUse endpoint) and keeps the session.</summary>
         internal LogOnInfo LogOn()
         {
