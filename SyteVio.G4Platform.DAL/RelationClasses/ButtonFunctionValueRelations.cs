@@ -1,7 +1,7 @@
 namespace SyteVio.G4Platform.DAL.RelationClasses
 {
 	/// <summary>Implements the relations factory for the entity: ButtonFunctionValue. </summary>
-	public class ButtonFunctionValueRelations
+	public partial class ButtonFunctionValueRelations
 	{
 		/// <summary>CTor</summary>
 		public ButtonFunctionValueRelations()
