@@ -723,7 +723,7 @@ namespace SyteVio.G4Client.DBManager.Report
 		}
 
 		/// <summary>
-		/// Despite its name this runs the report, not the chart.
+		/// Runs the chart of the report with the given id.
 		/// </summary>
 		internal static DataSet RunReportChart(Guid reportId, Guid promptRecordId)
 		{
@@ -732,7 +732,7 @@ namespace SyteVio.G4Client.DBManager.Report
 
 			ReportEntity report = FetchReportEntity(reportId);
 
-			return RunReport(report, promptRecordId);
+			return RunReportChart(report, promptRecordId);
 		}
 
 		internal static DataSet RunReport(Guid reportId, Guid promptRecordId)
