@@ -720,9 +720,8 @@ namespace SyteVio.G4Client.G4SharedBL
 		}
 		public static void Now()
 		{
-			// Unlike the date-offset tags, this reads _fieldType.Value unchecked and throws
-			// InvalidOperationException when no field type is set.
-			switch (_fieldType.Value)
+			// With no field type set, the default case gives the UTC time.
+			switch (_fieldType.GetValueOrDefault())
 			{
 				case 9:
 					DateTime convertTime = DateTime.Now.ToUniversalTime();
@@ -764,7 +763,7 @@ namespace SyteVio.G4Client.G4SharedBL
 			// while AddDays accepts any object through Convert.ToString.
 			if (int.TryParse((string)str, out value))
 			{
-				switch (_fieldType.Value)
+				switch (_fieldType.GetValueOrDefault())
 				{
 					case 9:
 						DateTime today = DateTimeHelper.ConvertToTimeZoneDate(DateTime.UtcNow, UserTimeZone.StandardName).Date;
@@ -796,7 +795,7 @@ namespace SyteVio.G4Client.G4SharedBL
 			int value;
 			if (int.TryParse((string)str, out value))
 			{
-				switch (_fieldType.Value)
+				switch (_fieldType.GetValueOrDefault())
 				{
 					case 9:
                         DateTime today = DateTimeHelper.ConvertToTimeZoneDate(DateTime.UtcNow, UserTimeZone.StandardName).Date;
@@ -825,7 +824,7 @@ namespace SyteVio.G4Client.G4SharedBL
 			int value;
 			if (int.TryParse((string)str, out value))
 			{
-				switch (_fieldType.Value)
+				switch (_fieldType.GetValueOrDefault())
 				{
 					case 9:
                         DateTime today = DateTimeHelper.ConvertToTimeZoneDate(DateTime.UtcNow, UserTimeZone.StandardName).Date;

@@ -236,7 +236,9 @@ namespace SyteVio.Tests
             var tags = new EntityCollection<TemplateTagEntity>
             {
                 Tag("AddDays(n)", "AddDays", "System.Decimal"),
-                Tag("Len(str)", "Len", "System.String")
+                Tag("Len(str)", "Len", "System.String"),
+                Tag("Now()", "Now"),
+                Tag("AddHours(n)", "AddHours", "System.Decimal")
             };
 
             Assert.False(TemplatingSharedBL.ValidateTag("Unknown(1)", tags));
@@ -244,6 +246,12 @@ namespace SyteVio.Tests
 
             Assert.True(TemplatingSharedBL.ValidateTag("Len(\"abcd\")", tags));
             Assert.Equal("4", TemplatingSharedBL.ParseTags("Len(\"abcd\")", TemplatingSharedBL.ParamValue, tags, null));
+
+            // With no field type, the date-time tags give the UTC time.
+            Assert.True(TemplatingSharedBL.ValidateTag("Now()", tags));
+            Assert.InRange(DateTime.Parse(TemplatingSharedBL.ParseTags("Now()", TemplatingSharedBL.ParamValue, tags, null)), DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
+            Assert.True(TemplatingSharedBL.ValidateTag("AddHours(2)", tags));
+            Assert.InRange(DateTime.Parse(TemplatingSharedBL.ParseTags("AddHours(2)", TemplatingSharedBL.ParamValue, tags, null)), DateTime.UtcNow.AddMinutes(119), DateTime.UtcNow.AddMinutes(121));
 
             Assert.True(TemplatingSharedBL.ValidateTag("AddDays(5)", tags));
             Assert.Equal("DateAdd(day,5,[dbo].[DateOnly](getdate()))",
