@@ -1739,6 +1739,12 @@ namespace SyteVio.G4Client.DBManager.Workflow
                                 adapter.FetchEntityCollection(scheduleTriggerEntities, vbRPBucket);
 
                             }
+                            // A scheduled rule whose matching records all have history rows runs
+                            // no actions either, and the next rule is tried.
+                            else
+                            {
+                                continue;
+                            }
                             #endregion
                         }
                         
@@ -1811,8 +1817,9 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
                     }
                     // Only the first rule whose filter yields rows runs its actions. Rules whose
-                    // filter matches nothing were skipped by the continue above, and a rule
-                    // without a filter always matches.
+                    // filter matches nothing, or, in scheduled runs, only records with history
+                    // rows, were skipped by the continues above, and a rule without a filter in a
+                    // trigger-driven run always matches.
                     break;
                 }
                 // History and LastTriggered are written only when at least one action succeeded
