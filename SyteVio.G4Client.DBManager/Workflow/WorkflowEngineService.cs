@@ -2133,8 +2133,9 @@ namespace SyteVio.G4Client.DBManager.Workflow
 
 
                 WorkItem item = new WorkItem();
-                // A Routine item at level 0, so every rule that runs gets a fresh transaction ID.
-                item.TransactionType = TransactionType.Routine;
+                // An item at level 0, so every rule that runs gets a fresh transaction ID. Its history
+                // rows carry WorkFlowProcessor, the type the frequency check reads.
+                item.TransactionType = TransactionType.WorkFlowProcessor;
                 using (var adapter = new G4DataAdapter(true))
                 {
                     SetupWorkflowAdapter(adapter);

@@ -349,38 +349,34 @@ namespace SyteVio.Tests
         }
 
         /// <summary>
-        /// The scheduled run (what ScheduledWorkFlowManager runs for each organization) of an on-time workflow that runs
-        /// once on each record, whose one matching record has its history row already, runs its action on no record.
+        /// Two scheduled runs (what ScheduledWorkFlowManager runs for each organization) of an on-time workflow that runs
+        /// once on each record: the first runs its action on the matching record, the second finds the record's history row
+        /// and runs it on no record.
         /// </summary>
         [Fact]
-        public void AScheduledRunOfAnOnceWorkflowWhoseMatchingRecordsAllHaveTheirHistoryRunsItsActionOnNoRecord()
+        public void TwoScheduledRunsOfAnOnceWorkflowRunItsActionOnceOnItsMatchingRecord()
         {
             WithDBService((channel, metadata) =>
             {
                 string prefix = "Scheduled " + Guid.NewGuid().ToString("N") + " ";
-                ObjectEntity contact = ShippedObject("Contact");
-                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "Again", ObjectId = contact.ID, TypeCode = 0, IsSystem = false };
-                template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = FieldOf(contact, "Description").ID, Value = BinarySerializer.Serialize("Again") });
+                ObjectEntity contact = ShippedObject("Contact"), account = ShippedObject("Account");
+                var template = new TemplateEntity { ID = Guid.NewGuid(), Name = "An account", ObjectId = account.ID, TypeCode = 0, IsSystem = false };
+                foreach (string codeName in new[] { "Name", "RecordName" })
+                    template.TemplateValue.Add(new TemplateValueEntity { ID = Guid.NewGuid(), FieldId = FieldOf(account, codeName).ID, Value = BinarySerializer.Serialize(prefix + "Account") });
                 var workflow = new WorkFlowEntity
                 {
                     ID = Guid.NewGuid(), Object_Id = contact.ID, Name = "Once for each contact", IsSystem = false, OnInsert = false, OnUpdate = false, OnDelete = false,
                     OnCriteriaMeet = false, OnCustomButtonClick = false, Frequency = false, Active = true, OnTime = true, Frequency2 = 1, IsSynchronous = false
                 };
                 var rule = new RuleEntity { ID = Guid.NewGuid(), Name = "Of the prefix", SeqOrder = 0, Filter = StartsWithFilter(contact, "LastName", prefix) };
-                rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.UpdateRecord, Template = template });
+                rule.Action.Add(new ActionEntity { ID = Guid.NewGuid(), ActionType = (int)SyteVio.G4Client.DBManager.Workflow.ActionType.InsertRecord, Template = template });
                 workflow.Rule.Add(rule);
-                var run = new ContactEntity { LastName = prefix + "Lovelace", RecordName = "Lovelace", LocationId = Guid.NewGuid() };
                 using (new Session())
                 using (var adapter = new G4DataAdapter())
                 {
                     adapter.SaveEntity(workflow, false, true);
                     metadata(workflow);
-                    adapter.SaveEntity(run, true);
-                    // The workflow's scheduled processing has run on the contact already.
-                    adapter.SaveEntity(new WorkFlowHistoryEntity(Guid.NewGuid())
-                    {
-                        WorkFlowId = workflow.ID, RecordId = run.ID, TransactionType = (int)TransactionType.WorkFlowProcessor, TransactionID = Guid.NewGuid()
-                    });
+                    adapter.SaveEntity(new ContactEntity { LastName = prefix + "Lovelace", RecordName = "Lovelace", LocationId = Guid.NewGuid() });
                 }
 
                 using (new Session())
@@ -389,17 +385,18 @@ namespace SyteVio.Tests
                     // What the organization's system log-on does before the run: the custom objects' fields (the Error's among them).
                     CustomFields.Initialize();
                     new SyteVio.G4Client.DBManager.Workflow.WorkflowEngineService(true).RunScheduledWorkflows();
+                    new SyteVio.G4Client.DBManager.Workflow.WorkflowEngineService(true).RunScheduledWorkflows();
 
                     var errors = new EntityCollection<WorkflowErrorOccuranceEntity>();
                     adapter.FetchEntityCollection(errors, new RelationPredicateBucket(WorkflowErrorOccuranceFields.WorkflowId == workflow.ID));
                     Assert.Empty(errors);
-                    var stored = new ContactEntity(run.ID);
-                    adapter.FetchEntity(stored);
-                    Assert.Null(stored.Description);
+                    var accounts = new EntityCollection<AccountEntity>();
+                    adapter.FetchEntityCollection(accounts, new RelationPredicateBucket(AccountFields.Name == prefix + "Account"));
+                    Assert.Single(accounts);
                 }
             });
         }
-    
+
         /// <summary>Logs a new organization user on through DataManager to DBServiceHost, runs the job and logs off.</summary>
         private static void AsLoggedOnUser(Action<OrganizationUser> job)
         {
