@@ -415,8 +415,8 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
 
         /// <summary>
         /// Returns the first occurrence strictly after input, or null once it would pass the end
-        /// date. A count-based end is applied here only through EndDate, not by counting
-        /// occurrences.
+        /// day, which is inclusive as in IsValidDay. A count-based end is applied here only
+        /// through EndDate, not by counting occurrences.
         /// </summary>
         public override DateTime? GetNextOccurrence(DateTime input, bool isIgnoreNumberConstraint)
         {
@@ -428,7 +428,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
             DateTime? result = null;
             int periods;
 
-            if (EndDate.HasValue && TypeOfEndDate != EndDateType.NoEndDate && input > ConvertToOwnerDateTime(EndDate.Value))
+            if (EndDate.HasValue && TypeOfEndDate != EndDateType.NoEndDate && input.Date > ConvertToOwnerDateTime(EndDate.Value).Date)
                 return null;
 
             // Before the start, the start itself is returned, even when it falls on a weekend for
@@ -452,7 +452,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
 
             // result.Value would throw for a RegenType value outside the two cases; for both
             // handled types result is always set.
-            if (EndDate.HasValue && endDateType != EndDateType.NoEndDate && result.Value > ConvertToOwnerDateTime(EndDate.Value))
+            if (EndDate.HasValue && endDateType != EndDateType.NoEndDate && result.Value.Date > ConvertToOwnerDateTime(EndDate.Value).Date)
                 return null;
 
             if (result.HasValue)

@@ -124,6 +124,16 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void DailyNextOccurrenceOnAnEndDateStoredAtMidnightIsStillGiven()
+        {
+            var pattern = new PatternDaily(At9(2024, 1, 1), new DateTime(2024, 1, 10));
+
+            Assert.Equal(At9(2024, 1, 10), pattern.GetNextOccurrence(At9(2024, 1, 9), false));
+            Assert.Equal(At9(2024, 1, 10), pattern.GetNextOccurrence(new DateTime(2024, 1, 10, 8, 0, 0), false));
+            Assert.Null(pattern.GetNextOccurrence(At9(2024, 1, 10), false));
+        }
+
+        [Fact]
         public void DailySeriesOfANewYorkOwnerIncludesItsEndDay()
         {
             var pattern = new PatternDaily(new DateTime(2024, 1, 1, 14, 0, 0), new DateTime(2024, 1, 10, 14, 0, 0)) { OwnerTimeZone = "America/New_York" };
