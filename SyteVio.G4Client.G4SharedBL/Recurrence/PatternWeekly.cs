@@ -680,9 +680,9 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
             DateTime? returnValue = null;
             if (input < patternStartDate)
             {
-                // Before the pattern starts, the stored UTC start date is returned as it is, not
-                // the first checked weekday.
-                return startDate;
+                // Before the pattern starts, the search runs from the day before the start, so the
+                // start is returned when its weekday is checked, else the first checked weekday.
+                input = patternStartDate.AddDays(-1);
             }
 
             if ( patternEndDate != null && input > (DateTime)patternEndDate)

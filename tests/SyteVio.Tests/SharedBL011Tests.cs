@@ -124,6 +124,16 @@ namespace SyteVio.Tests
         }
 
         [Fact]
+        public void WeeklyNextOccurrenceBeforeTheStartIsTheFirstCheckedDayNotTheStart()
+        {
+            var pattern = new PatternWeekly(At9(2024, 1, 3));
+            pattern.ClearCheckedDay();
+            pattern.IsFriday = true;
+
+            Assert.Equal(At9(2024, 1, 5), pattern.GetNextOccurrence(new DateTime(2024, 1, 1), false));
+        }
+
+        [Fact]
         public void DailyNextOccurrenceOnAnEndDateStoredAtMidnightIsStillGiven()
         {
             var pattern = new PatternDaily(At9(2024, 1, 1), new DateTime(2024, 1, 10));
