@@ -839,7 +839,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
 
             if (EndDate != null && TypeOfEndDate != EndDateType.NoEndDate)
             {
-                if (curDate > ConvertToOwnerDateTime(this.EndDate.Value))
+                if (curDate.Date > ConvertToOwnerDateTime(this.EndDate.Value).Date)
                 {
                     return null;
                 }
@@ -876,7 +876,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
                     {
                         if (EndDate != null)
                         {
-                            if (currentMovingRegenDate > ConvertToOwnerDateTime(EndDate.Value))
+                            if (currentMovingRegenDate.Value.Date > ConvertToOwnerDateTime(EndDate.Value).Date)
                             {
                                 PrintInfo("nextOccDate > EndDate");
                                 return null;

@@ -698,7 +698,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence
             // GetNextDay returns a date strictly after input, so an input that is itself an
             // occurrence gives the following one.
             returnValue = GetNextDay(input);
-            if (patternEndDate != null && this.endDateType!=EndDateType.NoEndDate && returnValue.Value > (DateTime)patternEndDate)
+            if (patternEndDate != null && this.endDateType!=EndDateType.NoEndDate && returnValue.Value.Date > ((DateTime)patternEndDate).Date)
             {
 
                     return null;

@@ -647,10 +647,10 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence {
             }
             else
             {
-                // If curDate is already past the end date, there is nothing to find.
+                // If curDate is already past the end day, there is nothing to find.
                 if (EndDate != null && TypeOfEndDate != EndDateType.NoEndDate)
                 {
-                    if (curDate > ConvertToOwnerDateTime(EndDate.Value))
+                    if (curDate.Date > ConvertToOwnerDateTime(EndDate.Value).Date)
                     {
                         return null;
                     }
@@ -679,7 +679,7 @@ namespace SyteVio.G4Client.G4SharedBL.Recurrence {
                         {
                             if (EndDate != null)
                             {
-                                if (retDate > ConvertToOwnerDateTime(EndDate.Value))
+                                if (retDate.Value.Date > ConvertToOwnerDateTime(EndDate.Value).Date)
                                 {
                                     PrintInfo("nextOccDate > EndDate");
                                     return null;

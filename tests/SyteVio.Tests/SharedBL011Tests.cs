@@ -134,13 +134,19 @@ namespace SyteVio.Tests
         }
 
         [Fact]
-        public void DailyNextOccurrenceOnAnEndDateStoredAtMidnightIsStillGiven()
+        public void NextOccurrenceOnAnEndDateStoredAtMidnightIsStillGiven()
         {
             var pattern = new PatternDaily(At9(2024, 1, 1), new DateTime(2024, 1, 10));
+            var weekly = new PatternWeekly(At9(2024, 1, 1), new DateTime(2024, 1, 8));
+            var monthly = new PatternMonthly(At9(2024, 1, 10), new DateTime(2024, 2, 10)) { RegenType = MonthlyType.OnSpecificDayOfMonth, RegenerateOnSpecificDateDayValue = 10 };
+            var yearly = new PatternYearly(At9(2024, 3, 10), new DateTime(2025, 3, 10)) { RegenType = YearlyType.OnSpecificDayOfYear, RegenerateOnSpecificDateMonthValue = 3, RegenerateOnSpecificDateDayValue = 10 };
 
             Assert.Equal(At9(2024, 1, 10), pattern.GetNextOccurrence(At9(2024, 1, 9), false));
             Assert.Equal(At9(2024, 1, 10), pattern.GetNextOccurrence(new DateTime(2024, 1, 10, 8, 0, 0), false));
             Assert.Null(pattern.GetNextOccurrence(At9(2024, 1, 10), false));
+            Assert.Equal(At9(2024, 1, 8), weekly.GetNextOccurrence(At9(2024, 1, 1), false));
+            Assert.Equal(At9(2024, 2, 10), monthly.GetNextOccurrence(new DateTime(2024, 2, 10, 8, 0, 0), false));
+            Assert.Equal(At9(2025, 3, 10), yearly.GetNextOccurrence(new DateTime(2025, 3, 10, 8, 0, 0), false));
         }
 
         [Fact]
