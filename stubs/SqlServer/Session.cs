@@ -521,6 +521,17 @@ namespace SqlServerStandIn
                 w.Done(done, moreFlag, 0, 0);
                 return;
             }
+            if (first == "CREATE" && second == "LOGIN")
+            {
+                // A login is kept by its name alone (sys.server_principals); its password and options are not checked.
+                using (var cmd = new NpgsqlCommand("INSERT INTO public.standin_server_principals (name) VALUES (@n)", _pg))
+                {
+                    cmd.Parameters.AddWithValue("n", s[2].Value);
+                    cmd.ExecuteNonQuery();
+                }
+                w.Done(done, moreFlag, 0, 0);
+                return;
+            }
             if ((first == "CREATE" || first == "ALTER") && s.Take(4).Any(t => t.IsWord("PROC") || t.IsWord("PROCEDURE")))
             {
                 StoreProcedure(tokens, batchText);
@@ -821,6 +832,9 @@ namespace SqlServerStandIn
                 CatalogViews.Rename(_pg, _catalog, Convert.ToString(arguments[0].Value), Convert.ToString(arguments[1].Value), arguments.Count > 2 ? Convert.ToString(arguments[2].Value) : null);
                 return true;
             }
+            // Server and database roles and the mapping of a database's users to logins: the stand-in grants no permissions.
+            if (body == null && (key[2] == "sp_addsrvrolemember" || key[2] == "sp_addrolemember" || key[2] == "sp_change_users_login"))
+                return true;
             if (body == null)
             {
                 Error(w, 2812, "Could not find stored procedure '" + name + "'.", 0xFF, true);

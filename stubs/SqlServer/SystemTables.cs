@@ -1,7 +1,8 @@
 // Stand-in for SQL Server (see Program.cs): the system tables the program reads by name, served from PostgreSQL's
 // catalog by functions of the schema public: [master].[dbo].[sysdatabases] (the catalogs the stand-in holds, each
 // known by its "<catalog>_dbo" schema) and [catalog].sys.database_files (one data file, its size in 8 KB pages from the
-// size of the catalog's tables and indexes). Also T-SQL's DELETE target FROM source, which PostgreSQL spells USING.
+// size of the catalog's tables and indexes), and sys.server_principals (the logins CREATE LOGIN made, by name). Also
+// T-SQL's DELETE target FROM source, which PostgreSQL spells USING.
 using System;
 using System.Collections.Generic;
 
@@ -18,6 +19,7 @@ CREATE OR REPLACE FUNCTION public.standin_database_files(catalog text) RETURNS T
   $$SELECT 1, 'ROWS'::text, $1, CAST(ceil(COALESCE(SUM(pg_total_relation_size(c.oid)), 0) / 8192.0) AS int)
     FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
     WHERE c.relkind IN ('r', 'm') AND n.nspname LIKE replace(lower($1), '_', '\_') || '\_%'$$;
+CREATE TABLE IF NOT EXISTS public.standin_server_principals (name text PRIMARY KEY);
 ";
 
         /// <summary>Replaces a named system table (a dotted chain of names) by the function that returns its rows.</summary>
@@ -46,6 +48,8 @@ CREATE OR REPLACE FUNCTION public.standin_database_files(catalog text) RETURNS T
                     text = "public.standin_sysdatabases()";
                 else if (table.Equals("database_files", StringComparison.OrdinalIgnoreCase) && parts.Count >= 2 && parts[parts.Count - 2].Equals("sys", StringComparison.OrdinalIgnoreCase))
                     text = "public.standin_database_files('" + (parts.Count >= 3 && parts[0] != "" ? parts[0] : catalog).Replace("'", "''") + "')";
+                else if (table.Equals("server_principals", StringComparison.OrdinalIgnoreCase) && parts.Count >= 2 && parts[parts.Count - 2].Equals("sys", StringComparison.OrdinalIgnoreCase))
+                    text = "public.standin_server_principals";
                 if (text == null)
                 {
                     output.Add(t);
