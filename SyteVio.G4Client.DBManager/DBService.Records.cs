@@ -756,26 +756,34 @@ namespace SyteVio.G4Client.DBManager
             string installPath = value[3];
             string orgOfflineDBID = value[4];
 
-            BackupOnlineDB(dbName, orgID, offlineTempFolder, connectionString, orgOfflineDBID);
-            string onlineTempFile = dbName + "_" + orgID + ".zip";
-
-            //get the copy to to the offlinetempfolderclient 
-            string offlineClientTemp = System.Configuration.ConfigurationManager.AppSettings["OfflineTempDBFolderClient"];
-
-            if (!CopyFile(offlineClientTemp, installPath + "Database\\Backup\\", onlineTempFile))
-                return;
-
-
-            bool checkAndAddUser = false;
-            if (value.Length > 5)
+            try
             {
-                checkAndAddUser = true;
-            }
+                BackupOnlineDB(dbName, orgID, offlineTempFolder, connectionString, orgOfflineDBID);
+                string onlineTempFile = dbName + "_" + orgID + ".zip";
 
-            CheckAndRestore(dbName, installPath, onlineTempFile, checkAndAddUser);
-            string sqlconn = "data source=localhost\\PMSQLEXP2008;initial catalog=master;User ID=sa;Password='SA_PASSWORD_PLACEHOLDER';persist security info=False;";
-            updateOnlineInfo(sqlconn, dbName, orgOfflineDBID, orgID);
-            updateOfflineInfo(sqlconn, dbName, orgOfflineDBID);
+                //get the copy to to the offlinetempfolderclient 
+                string offlineClientTemp = System.Configuration.ConfigurationManager.AppSettings["OfflineTempDBFolderClient"];
+
+                if (!CopyFile(offlineClientTemp, installPath + "Database\\Backup\\", onlineTempFile))
+                    return;
+
+
+                bool checkAndAddUser = false;
+                if (value.Length > 5)
+                {
+                    checkAndAddUser = true;
+                }
+
+                CheckAndRestore(dbName, installPath, onlineTempFile, checkAndAddUser);
+                string sqlconn = "data source=localhost\\PMSQLEXP2008;initial catalog=master;User ID=sa;Password='SA_PASSWORD_PLACEHOLDER';persist security info=False;";
+                updateOnlineInfo(sqlconn, dbName, orgOfflineDBID, orgID);
+                updateOfflineInfo(sqlconn, dbName, orgOfflineDBID);
+            }
+            catch (Exception)
+            {
+                // A failed step stops the restore and leaves the install "Pending", as a failed copy does.
+                return;
+            }
             reg.Write("InstallStatus", "Started");
             reg.Write("OFFLINEENABLED", "true");
         }
@@ -951,6 +959,7 @@ namespace SyteVio.G4Client.DBManager
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
 
                 }

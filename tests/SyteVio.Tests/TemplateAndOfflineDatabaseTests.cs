@@ -324,5 +324,36 @@ namespace SyteVio.Tests
                 Assert.Equal(user.Username, Scalar("SELECT [Username] FROM [G4Template].[User].[User] WHERE [ID] = @p0", user.UserId));
             });
         }
+
+        [Fact]
+        public void RestoreOfflineDBWithoutAReadOnlyPasswordForItsLoginStaysPendingAndDBServiceHostGoesOn()
+        {
+            OrganizationUser user = OrganizationUser.Insert();
+            OrganizationUser.Execute("DELETE FROM [G4Template].[Custom].[Setup] WHERE [Setup_Name] = 'ReadOnlyPwd'");
+            new ModifyRegistry().DeleteKey("OFFLINEENABLED");
+            Guid offlineDBId = Guid.NewGuid();
+            string install = Path.Combine(Path.GetTempPath(), "offline-" + offlineDBId) + "/";
+            Directory.CreateDirectory(install + "Database/Backup");
+            AsLoggedOnUser(user, () =>
+            {
+                DataManager.Instance.RestoreOfflineDB("G4Template", user.OrganizationId.ToString(), "", install, offlineDBId.ToString());
+                // The copy is made once the online backup is taken and its OfflineDB row added; the restore takes the row away,
+                // and the read-only login, which has no password to take, is the next step.
+                Func<bool> restored = () =>
+                {
+                    try { return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [G4Template].[Custom].[OfflineDB] WHERE [ID] = @p0", offlineDBId)) == 0; }
+                    catch (SqlException) { return false; }
+                };
+                for (int i = 0; i < 60 && !File.Exists(install + "Database/Backup/G4Template_" + user.OrganizationId + ".zip"); i++)
+                    Thread.Sleep(1000);
+                for (int i = 0; i < 60 && !restored(); i++)
+                    Thread.Sleep(1000);
+                Thread.Sleep(2000);
+                Assert.Equal("Pending", new ModifyRegistry().Read("InstallStatus"));
+                Assert.Null(new ModifyRegistry().Read("OFFLINEENABLED"));
+                // DBServiceHost still answers.
+                Assert.Equal(1, Convert.ToInt32(DataManager.Instance.ExecuteSQL("SELECT COUNT(*) FROM [G4Template].[User].[User] WHERE [ID] = '" + user.UserId + "'").Rows[0][0]));
+            });
+        }
     }
 }
